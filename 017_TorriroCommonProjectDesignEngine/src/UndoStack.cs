@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+
+namespace Torriro.Common.Project.DesignEngine.PictureFraming
+{
+	/// <summary>
+	/// Undo history where consecutive pushes join one group until CloseGroup starts a new one.
+	/// </summary>
+	public class UndoStack
+	{
+		private List<UndoItemGroup> groups;
+
+		private UndoItemGroup currentGroup;
+
+		public EventHandler UndoChange;
+
+		public int Count
+		{
+			get
+			{
+				return groups.Count;
+			}
+		}
+
+		private void OnUndoChange()
+		{
+			if (UndoChange != null)
+			{
+				UndoChange(this, EventArgs.Empty);
+			}
+		}
+
+		public UndoStack()
+		{
+			groups = new List<UndoItemGroup>();
+			currentGroup = null;
+		}
+
+		public void Push(UndoItemBase item)
+		{
+			// A push after CloseGroup or at start opens a new group and appends it to the history.
+			if (currentGroup == null)
+			{
+				currentGroup = new UndoItemGroup();
+				groups.Add(currentGroup);
+			}
+			currentGroup.Add(item);
+			OnUndoChange();
+		}
+
+		public UndoItemGroup Pop()
+		{
+			// Popping an empty stack returns null instead of throwing.
+			if (groups.Count == 0)
+			{
+				return null;
+			}
+			UndoItemGroup result = groups[groups.Count - 1];
+			// Pop does not reset currentGroup, so a later push can still add to a popped group
+			// that is no longer in the list.
+			groups.RemoveAt(groups.Count - 1);
+			OnUndoChange();
+			return result;
+		}
+
+		public void CloseGroup()
+		{
+			currentGroup = null;
+		}
+
+		public void Clear()
+		{
+			// currentGroup is kept, so a push after Clear adds to a group no longer in the list.
+			groups.Clear();
+			OnUndoChange();
+		}
+	}
+}

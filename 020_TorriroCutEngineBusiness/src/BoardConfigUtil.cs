@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using Torriro.Common.Core;
+
+namespace Torriro.CutEngine.Business
+{
+    /// <summary>
+    /// Holds clamp file paths per machine model; each is built once, when the class is first used.
+    /// </summary>
+    class BoardConfigUtil
+    {
+        /// <summary>
+        /// Path is fixed at type initialization; later changes to the torriro path are not picked
+        /// up.
+        /// </summary>
+        internal static string fileNameZ = Localization.GetWizPath() + "\\Configs\\9000ZClamps.dat";
+        internal static string fileNameZ2 = Localization.GetWizPath() + "\\Configs\\Z2Clamps.dat";
+        internal static string fileNameZPlus = Localization.GetWizPath() + "\\Configs\\ZPlusClamps.dat";
+    }
+}

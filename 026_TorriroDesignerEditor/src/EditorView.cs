@@ -1,0 +1,31 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using Torriro.Common.Business;
+using Torriro.Common.Controls;
+using Torriro.Common.Properties;
+using Torriro.Common.Admin;
+using Torriro.Business.Cut;
+using Torriro.Common.UI;
+using Torriro.Common.UI.Theme;
+using Torriro.Common.UI.Preferences;
+using Torriro.Designer.Business.Project;
+using Torriro.Designer.Business.Export;
+using Torriro.Designer.UI.Library;
+using Torriro.Designer.UI.Library.ThumbViewer;
+using Torriro.Business.Project;
+using Torriro.Common.BusinessUI;
+using Torriro.Common.Products;
+
+namespace Torriro.Designer.Editor
+{
+    /// <summary>
+    /// Edit is 0 and so the value of any uninitialized EditorView. Numbers follow declaration order
+    /// (Capture 1, Visualize 2), so inserting a member shifts them.
+    /// </summary>
+    public enum EditorView
+    {
+        Edit,
+        Capture,
+        Visualize
+    }
+}
