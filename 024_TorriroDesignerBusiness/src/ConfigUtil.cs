@@ -76,7 +76,7 @@ namespace Torriro.Designer.Business
 
             // Only keys in the factory file's Default section are imported; keys only in the
             // current file are dropped.
-            string[] settingKeys = factoryIni.GetSectionKeys("Default");
+            var settingKeys = factoryIni.GetSectionKeys("Default");
             foreach (string key in settingKeys)
             {
                 // do not include this in the result, it's a name and won't add.
