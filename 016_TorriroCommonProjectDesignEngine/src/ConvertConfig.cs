@@ -128,7 +128,10 @@ namespace Torriro.Common.Project.DesignEngine
             HClamp,
             FlexPen,
             HomePlate,
-            ClampBar
+            ClampBar,
+            Activation, Bar, Clamp, ClampPosition, Down, FlexCutCut, HorizontalClamp, LeftNotSet,
+            LongSide, Main, Pen, PenPastLeftEdge, PenPastRightEdge, PenTooCloseToLeftEdge, ShortSide,
+            Side, Unavailable, VerticalClamp, Wall, Width, yMin
         }
 
         /// <summary>

@@ -10,5 +10,10 @@ namespace Torriro.Plugins.Boxes
         DebossThin = 15,
 
         Crease = 28,
+        Knife,
+        CreaseBrush,
+        ScoringTool,
+        IndToolGroup0,
+        IndToolGroup3,
     }
 }

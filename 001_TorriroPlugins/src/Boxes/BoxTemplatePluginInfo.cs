@@ -8,11 +8,17 @@ namespace Torriro.Plugins.Boxes
         BaseAndLid,
         BaseOnly,
         LidOnly,
+        Unknown,
+        Base = BaseOnly,
+        Both = BaseAndLid,
+        Lid = LidOnly,
+        WhatYouSee = BaseAndLid,
     }
 
     public enum BoxParameterType
     {
         Float,
         Int,
+        Integer = Int,
     }
 }

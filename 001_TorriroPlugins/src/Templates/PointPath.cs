@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
+using Torriro.Common;
+using Torriro.Common.Project.DesignEngine;
+using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Plugins.PluginUtil;
 
 namespace Torriro.Plugins.Templates {

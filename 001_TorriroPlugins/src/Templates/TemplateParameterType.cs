@@ -11,5 +11,6 @@ namespace Torriro.Plugins.Templates
         Int,
         Boolean,
         Enum,
+        Distance,
     }
 }
