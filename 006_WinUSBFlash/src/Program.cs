@@ -60,7 +60,7 @@ namespace WinUSBFlash
             //NativeMethods.Win32 function WinUsb_Initialize obtains a WinUSB interface handle for a USB device. The call must be made for each new device prior to any I/O calls.
             WinUsbDevice.WinUsb_Initialize(TestDevice.myDevInfo.deviceHandle, ref winusbHandle);
 
-            StreamReader oStreamReader = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Torriro\\WizUSB.hex");
+            StreamReader oStreamReader = new StreamReader(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Torriro", "WizUSB.hex"));
             while ((HexLine = oStreamReader.ReadLine()) != null)
             {
                 // Record layout is ":LLAAAATT" then LL data bytes; lines not starting with ':' are
