@@ -1,4 +1,3 @@
-using Torriro.Common.Core.Exception;
 
 namespace Torriro.Common.Core
 {

@@ -65,8 +65,6 @@ namespace Torriro.Common.Core
 								}
 							}
 
-							/// <summary>"ArrowHead"</summary>
-							public static new Types.Product.MatDesign.ProductID.Templates.ArrowHead instance = new ArrowHead();
 							/// <summary>"513cbaef-ddcf-4712-ba57-e708db41acff"</summary>
 							public static readonly Guid guid = new System.Guid("513cbaef-ddcf-4712-ba57-e708db41acff");
 							/// <summary>"650dc0c0-c2fb-4b43-aeac-7c12ffb69510"</summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Xml.Xsl;
 using System.Xml.Serialization;
-using Torriro.Common.Core.Exception;
 using System.CodeDom.Compiler;
 
 namespace Torriro.Common.Core

@@ -537,6 +537,14 @@ public abstract partial class Types
             guid = new("bef2a73b-7da3-4ee7-8992-fefdcfff8821"),
             parentID = System.Guid.Empty;
 
+        public static class Strings
+        {
+            public const string
+                Inches = UnitOfMeasure.Inches.guidstring,
+                Centimeters = UnitOfMeasure.Centimeters.guidstring,
+                Millimeters = UnitOfMeasure.Millimeters.guidstring;
+        }
+
         /// <summary>
         /// Inches has ordinal 0, the first unit. Where a zero default is read as an ordinal, it
         /// lands on this entry.

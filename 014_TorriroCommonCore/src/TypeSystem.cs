@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using Torriro.PluginRef;
-using Torriro.EntityUpdater;
 using System.CodeDom.Compiler;
 
 

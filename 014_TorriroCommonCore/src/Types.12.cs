@@ -4,7 +4,6 @@ using System.Collections;
 #pragma warning disable 1591 // ignore missing XML doc warnings
 namespace Torriro.Common.Core
 {
-    [System.CodeDom.Compiler.GeneratedCode("Torriro.GenerateTypes", "2.0.0.0")]
     public abstract partial class Types
     {
         public partial class Config : MasterType

@@ -5,7 +5,6 @@ using Torriro.Common;
 namespace Torriro.Common.Core
 {
     #region Types class
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Torriro.GenerateTypes", "2.0.0.0")]
     public abstract partial class Types
     {
         public partial class LocaleString : MasterType

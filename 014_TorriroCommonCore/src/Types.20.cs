@@ -93,7 +93,7 @@ namespace Torriro.Common.Core
                             /// returns for the shared Templates parent id; the property itself
                             /// caches nothing.
                             /// </summary>
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             /// <summary>
                             /// Compares exact types only, this class and its four enclosing
@@ -193,7 +193,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             /// <summary>
                             /// Exact type match against this class and its enclosing classes only,
@@ -268,7 +268,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             /// <summary>
                             /// Exact type match only. Derived or sibling types give false.
@@ -340,7 +340,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -405,7 +405,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -470,7 +470,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -535,7 +535,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -600,7 +600,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -666,7 +666,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -731,7 +731,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -796,7 +796,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -862,7 +862,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             public bool IsA(Type t)
                             {
@@ -925,7 +925,7 @@ namespace Torriro.Common.Core
                             public Guid Guid { get { return guid; } }
                             public long Ordinal { get { return ordinal; } }
                             public Guid ParentID { get { return parentID; } }
-                            public Types.MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
+                            public MasterType Parent { get { return Types.TypeFromID(parentID.ToString()); } }
                             public string ResourceID { get { return resourceID; } }
                             /// <summary>
                             /// Exact type match against this class and its enclosing classes only.

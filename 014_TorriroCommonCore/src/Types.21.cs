@@ -11,31 +11,31 @@ namespace Torriro.Common.Core
 		// Product
 		//
 		public partial class Product :
-		Types.MasterType
+		MasterType
 		{
 			//
 			// Product.MatDesign
 			//
 			public partial class MatDesign :
-			Types.MasterType
+			MasterType
 			{
 				//
 				// Product.MatDesign.ProductID
 				//
 				public partial class ProductID :
-				Types.MasterType
+				MasterType
 				{
 					//
 					// Product.MatDesign.ProductID.Templates
 					//
 					public partial class Templates :
-					Types.MasterType
+					MasterType
 					{
 						//
 						// Product.MatDesign.ProductID.Templates.Palisades
 						//
 						public partial class Palisades :
-						Types.MasterType
+						MasterType
 						{
 							// Leaf - instantiate
 							public static Palisades instance = new Palisades();
@@ -51,7 +51,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Photo
 						//
 						public class Photo :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Photo";
@@ -162,7 +162,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Deco
 						//
 						public class Deco :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Deco";
@@ -222,7 +222,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.CamelbackFlare
 						//
 						public class CamelbackFlare :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "CamelbackFlare";
@@ -273,7 +273,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.DecoShowcase
 						//
 						public class DecoShowcase :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "DecoShowcase";
@@ -324,7 +324,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Oriental
 						//
 						public class Oriental :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Oriental";
@@ -383,7 +383,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Classic
 						//
 						public class Classic :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Classic";
@@ -434,7 +434,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Crescent
 						//
 						public class Crescent :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Crescent";
@@ -485,7 +485,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.IndiaNotch
 						//
 						public class IndiaNotch :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "IndiaNotch";
@@ -536,7 +536,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Persian
 						//
 						public class Persian :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Persian";
@@ -587,7 +587,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Grecian
 						//
 						public class Grecian :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Grecian";
@@ -638,7 +638,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.GrecianNotch
 						//
 						public class GrecianNotch :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "GrecianNotch";
@@ -689,7 +689,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.Imperial
 						//
 						public class Imperial :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "Imperial";
@@ -740,7 +740,7 @@ namespace Torriro.Common.Core
 						// Product.MatDesign.ProductID.Templates.IndiaNotchTop
 						//
 						public partial class IndiaNotchTop :
-						Types.MasterType
+						MasterType
 						{
 							// Data
 							public const string name = "IndiaNotchTop";
