@@ -10,7 +10,7 @@ namespace ZalreVik
 {
     internal class SetupTests
     {
-        internal const string UninstallKeyPath = "SOFTWARE\\\\WOW6432Node\\\\Microsoft\\\\Windows\\\\CurrentVersion\\\\Uninstall\\\\{0177080D-AC55-4572-A4D1-8D17464405E0}";
+        private const string UninstallKeyPath = "SOFTWARE\\\\WOW6432Node\\\\Microsoft\\\\Windows\\\\CurrentVersion\\\\Uninstall\\\\{0177080D-AC55-4572-A4D1-8D17464405E0}";
 
         public bool HasFrameshopRegKeys { get; private set; }
         public bool FoundExecutables { get; private set; }
