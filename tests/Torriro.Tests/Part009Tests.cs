@@ -30,6 +30,68 @@ namespace Torriro.Tests
 			Assert.Equal(0, Framework.ParseType(typeof(Side), "right"));
 			Assert.Equal(5, Framework.ParseType(typeof(Side), "Up", 5, false));
 		}
+
+		[Fact]
+		public void NumbersAreWrittenWithAPointAndInchFractions()
+		{
+			Assert.Equal("1.25", Util.FloatToSafeString(1.2549f, 2));
+			Assert.Equal("0.5", 0.5.ToSafeString("0.####"));
+			Assert.Equal("1 3/4", Util.FractionToString(1.75f));
+			Assert.Equal("-3/8", Util.FractionToString(-0.375f));
+			Assert.Equal("2", Util.FractionToString(1.99999f));
+			Assert.Equal("0.3", Util.FractionToString(0.3f));
+			Assert.Equal(3, "2.6".ToInt());
+			Assert.Equal(2, 2.4.ToInt());
+		}
+	}
+
+	public class Part009GeometryTests
+	{
+		[Fact]
+		public void ArcThroughThreePointsHasItsCenterRadiusAndSignedSweep()
+		{
+			PointD start = new PointD(1, 0), mid = new PointD(0, 1), end = new PointD(-1, 0);
+			PointD center = MathUtil.ComputeCenter(start, mid, end);
+			Assert.Equal(0, center.X, 9);
+			Assert.Equal(0, center.Y, 9);
+			Assert.Equal(1, MathUtil.ComputeRadius(start, center), 9);
+
+			double startAngle, sweep;
+			MathUtil.CalcCircularArcAngles(start, mid, end, center, out startAngle, out sweep);
+			Assert.Equal(0, startAngle, 9);
+			Assert.Equal(180, MathUtil.RadiansToDegrees(sweep), 9);
+			MathUtil.CalcCircularArcAngles(start, new PointD(0, -1), end, center, out startAngle, out sweep);
+			Assert.Equal(-180, MathUtil.RadiansToDegrees(sweep), 9);
+
+			PointD onLine = MathUtil.ComputeCenter(new PointD(0, 0), new PointD(1, 1), new PointD(2, 2));
+			Assert.Equal(1, onLine.X, 9);
+		}
+
+		[Fact]
+		public void SegmentsAreTestedAgainstRectanglesAndMeasured()
+		{
+			var rect = new System.Drawing.RectangleF(0, 0, 10, 10);
+			Assert.True(MathUtil.LineIntersectsRect(new PointD(-5, 5), new PointD(15, 5), rect));
+			Assert.True(MathUtil.LineIntersectsRect(new PointD(2, 2), new PointD(3, 3), rect));
+			Assert.False(MathUtil.LineIntersectsRect(new PointD(-5, -1), new PointD(15, -1), rect));
+			Assert.Equal(5, MathUtil.DistanceToLineSegment(new PointD(5, 5), new PointD(0, 0), new PointD(10, 0)), 9);
+			Assert.Equal(5, MathUtil.DistanceToLineSegment(new PointD(-3, 4), new PointD(0, 0), new PointD(10, 0)), 9);
+			Assert.Equal(5.5f, MathUtil.NearestMultiple(5.3f, 0.5f, true), 4);
+			Assert.Equal(5.0f, MathUtil.NearestMultiple(5.3f, 0.5f, false), 4);
+		}
+	}
+
+	public class Part009XmlTests
+	{
+		[Fact]
+		public void EscapedTextComesBackAndNodesAreRead()
+		{
+			string text = "<a & \"b\" 'c'>";
+			Assert.Equal(text, Xml.UnEscapeXml(Xml.EscapeXml(text)));
+			Assert.Equal("&amp;", Xml.EscapeXml("&"));
+			Assert.Equal("42", Xml.FindNodeXml("descendant::DRM/GUID", "<A><DRM><GUID>42</GUID></DRM></A>"));
+			Assert.Equal(string.Empty, Xml.FindNodeXml("descendant::Missing", "<A/>"));
+		}
 	}
 
 	public class Part009IniFileTests
