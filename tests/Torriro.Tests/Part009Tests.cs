@@ -128,4 +128,53 @@ namespace Torriro.Tests
 			}
 		}
 	}
+
+	public class Part009FileFormatTests
+	{
+		[Fact]
+		public void EncryptedTextRoundTripsUnderTheKeyItsReaderUses()
+		{
+			var files = new FileEncryption();
+			string xml = "<CutArt><Name>Ros\u00e9</Name></CutArt>";
+			string written = files.Encrypt(new EncryptionKey(EncryptionKey.KeyType.WCX), xml);
+			Assert.DoesNotContain("\n", written);
+			Assert.Equal(xml, files.Decrypt(new EncryptionKey(EncryptionKey.KeyType.CutArt), written.Insert(10, "\r\n")));
+			Assert.Equal(xml, files.Decrypt(new EncryptionKey(EncryptionKey.KeyType.xmJR370fV8e), written));
+			Assert.Equal(string.Empty, files.Decrypt(new EncryptionKey(EncryptionKey.KeyType.PATH_FILE), written));
+			Assert.Equal(string.Empty, files.Decrypt(new EncryptionKey(EncryptionKey.KeyType.PATH_FILE), "not encrypted"));
+		}
+
+		[Fact]
+		public void CameraProfileRoundTripsThroughItsXml()
+		{
+			var camera = new Camera("Overhead", CameraModel.None) { Rotate180 = true };
+			camera.Settings.Add(new CameraSetting(CameraSettingType.Exposure, "Exposure", -5));
+			var sb = new System.Text.StringBuilder();
+			using (var writer = System.Xml.XmlWriter.Create(sb, Xml.GetCommonSettings()))
+				camera.WriteXML(writer);
+
+			var doc = new System.Xml.XmlDocument();
+			doc.LoadXml(sb.ToString());
+			var read = new Camera();
+			read.LoadXML(doc.DocumentElement);
+			Assert.Equal("Overhead", read.Name);
+			Assert.True(read.Rotate180);
+			Assert.Equal(-5, read.Settings.SettingByType(CameraSettingType.Exposure).Value);
+		}
+
+		[Fact]
+		public void LockedPixelsReachTheBitmapOnFlush()
+		{
+			using (var bitmap = new System.Drawing.Bitmap(2, 1))
+			{
+				var locked = new LockableBitmap(bitmap);
+				locked.Pixel[0, 0] = System.Drawing.Color.FromArgb(200, 0, 0);
+				locked.Pixel[1, 0] = System.Drawing.Color.FromArgb(0, 100, 50);
+				Assert.Equal(System.Drawing.Color.FromArgb(100, 50, 25), locked.AverageColor());
+				Assert.Equal(0, bitmap.GetPixel(0, 0).R);
+				locked.Flush();
+				Assert.Equal(200, bitmap.GetPixel(0, 0).R);
+			}
+		}
+	}
 }
