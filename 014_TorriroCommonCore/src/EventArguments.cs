@@ -4,6 +4,8 @@ namespace Torriro.Common.Core
     {
         Product,
         Content,
+        ProductLicense = Product,
+        ContentLicense = Content,
     }
 
     /// <summary>

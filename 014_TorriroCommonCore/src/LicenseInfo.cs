@@ -91,6 +91,25 @@ namespace Torriro.Common.Core
             get;
             set;
         }
+        /// <summary>
+        /// The short code of a licence held on this PC, as the licence remover lists it.
+        /// </summary>
+        public string ProductCode
+        {
+            get;
+            set;
+        }
+        public LicenseType Type
+        {
+            get;
+            set;
+        }
+
+        public LicenseInfo(string productCode, LicenseType type)
+        {
+            ProductCode = productCode;
+            Type = type;
+        }
 
         public LicenseInfo(string licenseID, string customerID, string systemID, int activated, DateTime? createDT, string productKey, 
             string licenseMode, string softwareVersion, DateTime? activationDT, string createdBy, string products, string platform, 

@@ -14,5 +14,7 @@ namespace Torriro.Common.Core
     Basic,
     Essential,
     Premier,
+    Single,
+    Ultimate,
   }
 }

@@ -13,6 +13,10 @@ namespace Torriro.Common.UI
 	{
 		NotNotified			= 0	,  // User has not been notified about impending expiration (so prompt the user)
 		AlreadyNotified		= 1	,  // User has already been notified (prevents multiple notifications within a session)
+		Startup,
+		PopupDialogs,
+		Action,
+		Design_CreatePrintCutError,
 	}
 
 	/// <summary>
