@@ -102,7 +102,6 @@ namespace Torriro.Common.Core
             {
                 CloudLogger ws = new CloudLogger();
                 ws.Timeout = CoreGlobals.TimeoutInMilliseconds;
-                ws.Url = "http://logger.example/CloudLogger/CloudLogger.svc";
 
                 //Check there is a license key file
                 LicenseIdentity cnxConfig = TWizLicense.ReadLicenseIndentity(false);

@@ -59,7 +59,8 @@ namespace Torriro.Common.Core
 
 		/// <summary>
 		/// The program's data folder, %ProgramData%\Torriro (under Mono /usr/share/Torriro) unless
-		/// TORRIRO_DATA names another; it is created when missing.
+		/// TORRIRO_DATA names another; it is created when missing. It ends in a separator, so the
+		/// callers' own GetWizPath() + "\Configs\..." names stay inside it under Mono too.
 		/// </summary>
 		public static string GetWizPath()
 		{
@@ -67,7 +68,7 @@ namespace Torriro.Common.Core
 			if (string.IsNullOrEmpty(path))
 				path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Torriro");
 			Directory.CreateDirectory(path);
-			return path;
+			return path.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 		}
 
 		public static string LocalesPackageName

@@ -474,6 +474,11 @@ namespace Torriro.Common.Core
         /// <param name="excludeFileTypes">A string array containing the file types to be excluded.</param>
         /// <param name="password">A string containing the password of the package.</param>
         /// <returns>True if the method was successfully executed, otherwise false.</returns>
+        public bool Load(string fileName, PackageLoadType loadType)
+        {
+            return this.Load(fileName, loadType, string.Empty, null, null, null);
+        }
+
         public bool Load(string fileName, PackageLoadType loadType, string folderName, string[] includeFileTypes, string[] excludeFileTypes, string password)
         {
             // A missing or zero-length file returns false before the collections are cleared, so

@@ -42,6 +42,14 @@ namespace Torriro.Common.Core
     /// <summary>
     /// Complete package with unlimited access to all files, folders, properties, and categories of the designer.
     /// </summary>
-    Full
+    Full,
+    None,
+    HeaderOnly,
+    Details,
+    Check,
+    Idx,
+    Ads,
+    Slice,
+    BoardAndStoryboards,
   }
 }

@@ -860,7 +860,6 @@ namespace Torriro.Common.Core {
       }
 
       Torriro.Common.Core.CloudLicenseService.CloudLicense svc = new Torriro.Common.Core.CloudLicenseService.CloudLicense();
-      svc.Url = "http://licenseserver.example/CloudLicense/CloudLicense.svc";
       Torriro.Common.Core.CloudLicenseService.SubscriptionData subscriptionData = null;
       try {
         subscriptionData = svc.CheckSubscription(identity.CustomerID, identity.SystemID);

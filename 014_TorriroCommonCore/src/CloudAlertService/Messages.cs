@@ -252,4 +252,10 @@ namespace Torriro.Common.Core.CloudAlertService
             }
         }
     }
+
+    [GeneratedCode("System.Web.Services", "4.8.4084.0")]
+    public delegate void GetAlertCompletedEventHandler(object sender, GetAlertCompletedEventArgs e);
+
+    [GeneratedCode("System.Web.Services", "4.8.4084.0")]
+    public delegate void confirmAlertCompletedEventHandler(object sender, confirmAlertCompletedEventArgs e);
 }

@@ -20,7 +20,7 @@ namespace Torriro.Common.Core.Properties
         [ApplicationScopedSetting]
         [DebuggerNonUserCode]
         [SpecialSetting(SpecialSetting.WebServiceUrl)]
-        [DefaultSettingValue("http://licenses.example/CloudLogger/CloudLogger.svc")]
+        [DefaultSettingValue("http://localhost/CloudLogger/CloudLogger.svc")]
         public string Torriro_Common_Core_CloudLoggerServer_CloudLogger
         {
             get
