@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Torriro.Common.Core.Types;
 
 namespace Torriro.Common.Business
 {

@@ -7,7 +7,8 @@ using System.Collections.Generic;
 using System.IO.Compression;
 using LiteDB;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
+using Image = System.Drawing.Image;
 
 namespace Torriro.Common.Business
 {

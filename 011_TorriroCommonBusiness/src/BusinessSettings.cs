@@ -1,7 +1,6 @@
 namespace Torriro.Common.Business
 {
 	using System;
-	using Torriro.Common.Collections;
 	using System.Text;
 	using System.Xml;
 	using static Torriro.Common.Core.Types;

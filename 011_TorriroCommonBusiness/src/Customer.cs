@@ -3,8 +3,6 @@ using LiteDB;
 using System.Reflection;
 
 using Torriro.Common.Core;
-using Torriro.Common.View;
-using Torriro.Common.View.CommonForms;
 
 namespace Torriro.Common.Business
 {
@@ -104,7 +102,7 @@ namespace Torriro.Common.Business
 		{
 			var coll = Customer.GetCollection();
 			if (coll == null) return null;
-			return (coll.FindOne(x => x.iD == customerID));
+			return (coll.FindOne(x => x.ID == customerID));
 		}
 
 		public bool Save()

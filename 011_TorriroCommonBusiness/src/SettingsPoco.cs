@@ -2,7 +2,6 @@
 namespace Torriro.Common.Business
 {
 	using System;
-	using Torriro.Common.Collections;
 	using Torriro.Common.Core;
 
 

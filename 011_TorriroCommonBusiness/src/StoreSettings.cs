@@ -6,7 +6,6 @@ using System.Text;
 using System.Xml;
 
 using Torriro.Common.Core;
-using Torriro.Common.Core.db;
 
 
 using Types = Torriro.Common.Core.Types;

@@ -6,9 +6,7 @@ using System.IO;
 using System.Text;
 using System.Xml;
 
-using Torriro.Common.Core.Types;
 using Torriro.Common.Core;
-using Torriro.Common.Core.db;
 
 using Types = Torriro.Common.Core.Types;
 

@@ -1,4 +1,3 @@
-using Torriro.Common.Business.Cloud;
 using Torriro.Common.Core;
 using Torriro.Common.Core.CloudAlertService;
 using System;

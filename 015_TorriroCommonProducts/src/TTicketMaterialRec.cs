@@ -5,8 +5,6 @@ using System.Drawing.Imaging;
 using System.Reflection;
 
 using Torriro.Common.Core;
-using Torriro.Common.Core.Helpers;
-using Torriro.Common.Core.Persistence;
 
 namespace Torriro.Common.Products
 {

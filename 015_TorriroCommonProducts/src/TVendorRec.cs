@@ -2,7 +2,6 @@ using System;
 
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Persistence;
 
 namespace Torriro.Common.Products
 {

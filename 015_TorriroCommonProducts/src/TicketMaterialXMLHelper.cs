@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Reflection;
 
 using Torriro.Common.Core;
-using Torriro.Common.Core.Helpers;
 
 namespace Torriro.Common.Products
 {
