@@ -82,7 +82,7 @@ namespace Torriro.Common.UI
         public static void ActivateProduct(WizProductCode productCode)
 		{
 			string exePath = Application.StartupPath;
-			string execName = exePath + "\\InstallKey.exe";
+			string execName = System.IO.Path.Combine(exePath, "InstallKey.exe");
 			// The product code is passed as its numeric value, e.g. code 3 gives "/PC=3".
 			string arguments = "/PC=" + ((int)productCode).ToString();
 			Win32Api.LaunchExternalApplication(exePath, execName, arguments, true);

@@ -35,7 +35,7 @@ namespace Torriro.Common.UI
             string path = Application.StartupPath;
             // The key installer is expected beside the running executable and starts with no
             // arguments.
-            string fileName = path + @"\" + "InstallKey.exe";
+            string fileName = System.IO.Path.Combine(path, "InstallKey.exe");
             string param = String.Empty;
 
             Win32Api.LaunchExternalApplication(path, fileName, param, true);

@@ -296,14 +296,14 @@ namespace Torriro.Common.UI
             // a label with an empty picture box.
             switch (toolCode)
 			{
-				case WizToolCode.Spur      : picBox.Image = Resources.toolSpurIcon;      break;
-				case WizToolCode.Engraving : picBox.Image = Resources.toolDeepIcon;      break;
-				case WizToolCode.Deboss    : picBox.Image = Resources.toolDebossIcon;    break;
-				case WizToolCode.Square    : picBox.Image = Resources.tool52DegIcon;     break;
-				case WizToolCode.RoundOver : picBox.Image = Resources.tool90DegIcon;      break;
-				case WizToolCode.DrawMode  : picBox.Image = Resources.toolPenIcon;       break;
-				case WizToolCode.Vinyl     : picBox.Image = Resources.toolVinylIcon;     break;
-                case WizToolCode.AddOnCdr  : picBox.Image = Resources.toolFrontIcon;     break;
+				case WizToolCode.Spur      : picBox.Image = Properties.Resources.toolSpurIcon;      break;
+				case WizToolCode.Engraving : picBox.Image = Properties.Resources.toolDeepIcon;      break;
+				case WizToolCode.Deboss    : picBox.Image = Properties.Resources.toolDebossIcon;    break;
+				case WizToolCode.Square    : picBox.Image = Properties.Resources.tool52DegIcon;     break;
+				case WizToolCode.RoundOver : picBox.Image = Properties.Resources.tool90DegIcon;      break;
+				case WizToolCode.DrawMode  : picBox.Image = Properties.Resources.toolPenIcon;       break;
+				case WizToolCode.Vinyl     : picBox.Image = Properties.Resources.toolVinylIcon;     break;
+                case WizToolCode.AddOnCdr  : picBox.Image = Properties.Resources.toolFrontIcon;     break;
             }
 
             picBox.BringToFront();
@@ -333,7 +333,7 @@ namespace Torriro.Common.UI
         private void btnProductKey_Click(object sender, EventArgs e)
         {
             string appPath = System.Windows.Forms.Application.StartupPath;
-            string fileName = appPath + @"\InstallKey.exe";
+            string fileName = Path.Combine(appPath, "InstallKey.exe");
             string args = string.Empty;
 
             // The installer is launched and this call returns a message only on failure. That

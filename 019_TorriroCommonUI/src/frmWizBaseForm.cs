@@ -4,9 +4,8 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Torriro.Common.Controls;
-using Torriro.Common.Controls.ColorPicker;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using UnitOfMeasure = Torriro.Common.Core.Types.UnitOfMeasure;
 using Torriro.Common.UI.Properties;
 
 namespace Torriro.Common.UI
@@ -169,12 +168,12 @@ namespace Torriro.Common.UI
                 // SC_MAXIMIZE
                 if ((m.WParam.ToInt32() & 0xF030) == 0xF030)
                 {
-                    btnSysMax.BtnGlyph = Resources.formrestore;
+                    btnSysMax.BtnGlyph = Properties.Resources.formrestore;
                 }
                 // SC_RESTORE
                 else if ((m.WParam.ToInt32() & 0xF120) == 0xF120)
                 {
-                    btnSysMax.BtnGlyph = Resources.formmaximize;
+                    btnSysMax.BtnGlyph = Properties.Resources.formmaximize;
                 }
             }
 
@@ -480,11 +479,11 @@ namespace Torriro.Common.UI
                 btnSysMax.Location = new Point(xOffset, 6);
                 if (WindowState == FormWindowState.Maximized)
                 {
-                    btnSysMax.BtnGlyph = Resources.formrestore;
+                    btnSysMax.BtnGlyph = Properties.Resources.formrestore;
                 }
                 else
                 {
-                    btnSysMax.BtnGlyph = Resources.formmaximize;
+                    btnSysMax.BtnGlyph = Properties.Resources.formmaximize;
                 }
             }
 
@@ -567,12 +566,12 @@ namespace Torriro.Common.UI
             if (WindowState == FormWindowState.Maximized)
             {
                 WindowState = FormWindowState.Normal;
-                btnSysMax.BtnGlyph = Resources.formmaximize;
+                btnSysMax.BtnGlyph = Properties.Resources.formmaximize;
             }
             else
             {
                 WindowState = FormWindowState.Maximized;
-                btnSysMax.BtnGlyph = Resources.formrestore;
+                btnSysMax.BtnGlyph = Properties.Resources.formrestore;
             }
         }
 
@@ -979,7 +978,7 @@ namespace Torriro.Common.UI
             // 
             this.btnSysHelp.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             this.btnSysHelp.BackColor = Color.Transparent;
-            this.btnSysHelp.BtnGlyph = Resources.formhelp;
+            this.btnSysHelp.BtnGlyph = Properties.Resources.formhelp;
             this.btnSysHelp.BtnImage = null;
             this.btnSysHelp.CaptionAlignment = ContentAlignment.MiddleCenter;
             this.btnSysHelp.Checked = false;
