@@ -17,7 +17,7 @@ namespace Torriro.Common.Core
 
         #region Private Variables
 
-        private static string rootKey = @"\" + TWizLicense.Add64BitNode() + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
+        private static string rootKey = TWizLicense.Add64BitNode() + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
 
         private static int cornersCut;
         private static int matsCut;

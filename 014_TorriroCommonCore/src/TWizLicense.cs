@@ -10,7 +10,7 @@ namespace Torriro.Common.Core {
     public static readonly int CREATOR_LICNUM = 255;
     public static readonly int MAX_TOOL_LICENSE = 63;
     private static WizProductCode designProductCode = (WizProductCode)(-1);
-    private static string rootKey = @"\" + Add64BitNode() + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
+    private static string rootKey = Add64BitNode() + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
     #region Constructor
     private string serverError = string.Empty;
 
@@ -726,7 +726,7 @@ namespace Torriro.Common.Core {
     #region Create/write License Identity (or just a value) on a table
 
     public static void BuildLicenseRoot() {
-      string rootPath = rootKey.Substring(1);
+      string rootPath = rootKey;
       AddSubKeyIfMissing(rootPath);
       AddSubKeyIfMissing(rootPath + @"\Ps");
       AddSubKeyIfMissing(rootPath + @"\Ls");

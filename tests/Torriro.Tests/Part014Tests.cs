@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using Microsoft.Win32;
 using Torriro.Common.Core;
 using Xunit;
 
@@ -121,6 +123,116 @@ namespace Torriro.Tests
 			var header = new Package();
 			Assert.True(header.Load(fileName, PackageLoadType.None, string.Empty, null, new[] { "FILE_" }, null));
 			Assert.Null(((PackageFile)header.Files["FILE_"]["FILE_readme"]).Data);
+		}
+	}
+
+	public class Part014CoreGlobalsTests
+	{
+		[Fact]
+		public void UnitFactorsConvertBetweenInchesCentimetresAndMillimetres()
+		{
+			var inches = Types.UnitOfMeasure.Inches.instance;
+			var cm = Types.UnitOfMeasure.Centimeters.instance;
+			var mm = Types.UnitOfMeasure.Millimeters.instance;
+			Assert.Equal(2.54f, CoreGlobals.GetUnitOfMeasureAdjustment(cm, inches));
+			Assert.Equal(1f / 25.4f, CoreGlobals.GetUnitOfMeasureAdjustment(inches, mm));
+			Assert.Equal(10f, CoreGlobals.GetUnitOfMeasureAdjustment(mm, cm));
+			Assert.Equal(1f, CoreGlobals.GetUnitOfMeasureAdjustment(mm, mm));
+			Assert.Equal(25.4f, CoreGlobals.GetUnitOfMeasureAdjustment(mm, Guid.NewGuid()));
+		}
+	}
+
+	/// <summary>
+	/// The licence registry is machine-wide: one test at a time across test runs (a lock file),
+	/// each on a product code and licence number of its own, and what it wrote is removed after,
+	/// the licence root too when the test made it.
+	/// </summary>
+	public sealed class Part014LicenceRegistry : IDisposable
+	{
+		private static readonly string Root = (Environment.Is64BitOperatingSystem ? @"Wow6432Node\" : string.Empty) + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
+		private readonly FileStream lockFile;
+		private readonly bool rootExisted;
+		public readonly uint LicenseNum = (uint)new Random().Next(250000, 259999);
+
+		public Part014LicenceRegistry()
+		{
+			string lockPath = Path.Combine(Path.GetTempPath(), "torriro-licence-registry.lock");
+			for (int i = 0; lockFile == null && i < 300; i++)
+			{
+				try { lockFile = new FileStream(lockPath, FileMode.CreateNew, FileAccess.Write, FileShare.None, 1, FileOptions.DeleteOnClose); }
+				catch (IOException) { Thread.Sleep(100); }
+			}
+			rootExisted = TWizLicense.HasIdentity;
+			TWizLicense.BuildLicenseRoot();
+		}
+
+		public void Dispose()
+		{
+			if (rootExisted)
+			{
+				foreach (string code in new[] { "K3", "L3" })
+					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ps\" + code, false);
+				Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ls\" + LicenseNum, false);
+			}
+			else
+				Registry.ClassesRoot.DeleteSubKeyTree(Root, false);
+			lockFile?.Dispose();
+		}
+
+		/// <summary>
+		/// A licence entry left in demo mode, as the key tool writes one, for the given products.
+		/// </summary>
+		public void WriteDemoEntry(string pid, params WizProductCode[] products)
+		{
+			foreach (var product in products)
+				Assert.True(TWizLicense.WriteProductLicenseID(TWizLicense.ConvertProductCode(product), (int)LicenseNum));
+			Assert.True(TWizLicense.WriteProductLicenseValue(LicenseNum, "PID", pid));
+		}
+	}
+
+	public class Part014LicenceTests
+	{
+		// Codes 62 and 63 ("K3", "L3") name no product of the program.
+		private const WizProductCode K3 = (WizProductCode)62;
+		private const WizProductCode L3 = (WizProductCode)63;
+
+		[Fact]
+		public void AnAbsentOrDemoLicenceIsNotLicensed()
+		{
+			using (var registry = new Part014LicenceRegistry())
+			{
+				Assert.Null(TWizLicense.ReadProductLicenseDetails(L3));
+				Assert.False(TWizLicense.IsProductLicensed(L3));
+				Assert.True(TWizLicense.IsDemo(L3));
+
+				registry.WriteDemoEntry("L3", L3);
+				LicenseDetails details = TWizLicense.ReadProductLicenseDetails(L3);
+				Assert.Equal(L3, details.ProductCode);
+				Assert.Equal(WizLicenseMode.Demo, details.LicenseMode);
+				Assert.False(details.Activated);
+				Assert.False(TWizLicense.IsProductLicensed(L3));
+				Assert.True(TWizLicense.IsDemo(L3));
+			}
+		}
+
+		[Fact]
+		public void RemovingALicenceDropsItsBundleWithTheLastProductInIt()
+		{
+			using (var registry = new Part014LicenceRegistry())
+			{
+				registry.WriteDemoEntry(new string('0', 62) + "11", K3, L3);
+				Assert.NotNull(TWizLicense.ReadProductLicenseDetails(K3));
+
+				Assert.True(TWizLicense.RemoveLicense("L3", LicenseType.ProductLicense));
+				Assert.Null(TWizLicense.ReadProductLicenseDetails(L3));
+				Assert.NotNull(TWizLicense.ReadProductLicenseDetails(K3));
+				Assert.True(TWizLicense.ProductLicenseBundleExists(registry.LicenseNum));
+
+				Assert.True(TWizLicense.RemoveLicense("K3", LicenseType.ProductLicense));
+				Assert.Null(TWizLicense.ReadProductLicenseDetails(K3));
+				Assert.False(TWizLicense.ProductLicenseBundleExists(registry.LicenseNum));
+				Assert.False(TWizLicense.RemoveLicense("K3", LicenseType.ProductLicense));
+			}
 		}
 	}
 }
