@@ -7,44 +7,40 @@ namespace Torriro.Common
 {
 	public static class ExtensionMethods
 	{
-		public static int ToInt(this string text)
-		{
-			return Framework.ToInt(text);
-		}
-
 		public static int ToInt(this string text, int defaultValue)
 		{
 			return Framework.ToInt(text, defaultValue);
 		}
 
-		public static int ToInt(this object value)
+		// A value held as text is parsed as text, whatever its static type.
+		public static int ToInt<T>(this T value)
 		{
-			return (value is string) ? Framework.ToInt((string)value) : Framework.ToInt<object>(value);
+			return (value is string) ? Framework.ToInt(value as string) : Framework.ToInt<T>(value);
 		}
 
-		public static float ToFloat(this object value)
+		public static float ToFloat<T>(this T value)
 		{
-			return (value is string) ? Framework.ToFloat((string)value) : Framework.ToFloat<object>(value);
+			return (value is string) ? Framework.ToFloat(value as string) : Framework.ToFloat<T>(value);
 		}
 
-		public static double ToDouble(this object value)
+		public static double ToDouble<T>(this T value)
 		{
-			return (value is string) ? Framework.ToDouble((string)value) : Framework.ToDouble<object>(value);
+			return (value is string) ? Framework.ToDouble(value as string) : Framework.ToDouble<T>(value);
 		}
 
-		public static decimal ToDecimal(this object value)
+		public static decimal ToDecimal<T>(this T value)
 		{
-			return (value is string) ? Framework.ToDecimal((string)value) : Framework.ToDecimal<object>(value);
+			return (value is string) ? Framework.ToDecimal(value as string) : Framework.ToDecimal<T>(value);
 		}
 
-		public static bool ToBoolean(this object value)
+		public static bool ToBoolean<T>(this T value)
 		{
-			return (value is string) ? Framework.ToBoolean((string)value) : Framework.ToBoolean(value);
+			return (value is string) ? Framework.ToBoolean(value as string) : Framework.ToBoolean((object)value);
 		}
 
-		public static Guid ToGuid(this object value)
+		public static Guid ToGuid<T>(this T value)
 		{
-			return (value is string) ? Framework.ToGuid((string)value) : Framework.ToGuid(value);
+			return (value is string) ? Framework.ToGuid(value as string) : Framework.ToGuid((object)value);
 		}
 
 		/// <summary>

@@ -16,6 +16,15 @@ namespace Torriro.Common
 		public IniFile(string fileName)
 		{
 			this.fileName = fileName;
+			Refresh();
+		}
+
+		/// <summary>
+		/// Reads the file again; changes not saved are dropped.
+		/// </summary>
+		public void Refresh()
+		{
+			sections.Clear();
 			if (!File.Exists(fileName))
 				return;
 
@@ -68,7 +77,7 @@ namespace Torriro.Common
 			return Framework.ToFloat(GetString(section, key, null), defaultValue);
 		}
 
-		public double GetDouble(string section, string key, double defaultValue)
+		public double GetDouble(string section, string key, double defaultValue = 0)
 		{
 			return Framework.ToDouble(GetString(section, key, null), defaultValue);
 		}

@@ -17,9 +17,9 @@ namespace Torriro.Common
 			return Hypot(p2.X - p1.X, p2.Y - p1.Y);
 		}
 
-		public static double Distance(PointF p1, PointF p2)
+		public static float Distance(PointF p1, PointF p2)
 		{
-			return Hypot(p2.X - p1.X, p2.Y - p1.Y);
+			return (float)Hypot(p2.X - p1.X, p2.Y - p1.Y);
 		}
 
 		public static PointF MidPoint(PointF p1, PointF p2)
@@ -96,7 +96,7 @@ namespace Torriro.Common
 
 		public static float ComputeRadius(PointF point, PointF center)
 		{
-			return (float)Distance(point, center);
+			return Distance(point, center);
 		}
 
 		/// <summary>

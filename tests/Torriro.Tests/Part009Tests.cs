@@ -79,6 +79,24 @@ namespace Torriro.Tests
 			Assert.Equal(5.5f, MathUtil.NearestMultiple(5.3f, 0.5f, true), 4);
 			Assert.Equal(5.0f, MathUtil.NearestMultiple(5.3f, 0.5f, false), 4);
 		}
+
+		[Fact]
+		public void ScreenPointsAreHitTestedSnappedAndRotated()
+		{
+			var triangle = new[] { new System.Drawing.PointF(0, 0), new System.Drawing.PointF(10, 0), new System.Drawing.PointF(0, 10) };
+			Assert.True(Geometry.PointInPolygon(triangle, new System.Drawing.PointF(2, 2)));
+			Assert.False(Geometry.PointInPolygon(triangle, new System.Drawing.PointF(8, 8)));
+
+			System.Drawing.PointF a, b;
+			Geometry.FindClosestPoints(triangle, new[] { new System.Drawing.PointF(20, 1), new System.Drawing.PointF(11, 1) }, out a, out b);
+			Assert.Equal(new System.Drawing.PointF(10, 0), a);
+			Assert.Equal(new System.Drawing.PointF(11, 1), b);
+
+			var p = new System.Drawing.PointF(2, 1);
+			Geometry.Rotate(ref p, Math.PI / 2, new System.Drawing.PointF(1, 1));
+			Assert.Equal(1, p.X, 4);
+			Assert.Equal(2, p.Y, 4);
+		}
 	}
 
 	public class Part009XmlTests
