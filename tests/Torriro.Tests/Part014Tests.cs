@@ -152,6 +152,7 @@ namespace Torriro.Tests
 		private static readonly string Root = (Environment.Is64BitOperatingSystem ? @"Wow6432Node\" : string.Empty) + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
 		private readonly FileStream lockFile;
 		private readonly bool rootExisted;
+		private readonly List<string> codes = new List<string>();
 		public readonly uint LicenseNum = (uint)new Random().Next(250000, 259999);
 
 		public Part014LicenceRegistry()
@@ -170,7 +171,7 @@ namespace Torriro.Tests
 		{
 			if (rootExisted)
 			{
-				foreach (string code in new[] { "K3", "L3" })
+				foreach (string code in codes)
 					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ps\" + code, false);
 				Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ls\" + LicenseNum, false);
 			}
@@ -185,7 +186,10 @@ namespace Torriro.Tests
 		public void WriteDemoEntry(string pid, params WizProductCode[] products)
 		{
 			foreach (var product in products)
-				Assert.True(TWizLicense.WriteProductLicenseID(TWizLicense.ConvertProductCode(product), (int)LicenseNum));
+			{
+				codes.Add(TWizLicense.ConvertProductCode(product));
+				Assert.True(TWizLicense.WriteProductLicenseID(codes[codes.Count - 1], (int)LicenseNum));
+			}
 			Assert.True(TWizLicense.WriteProductLicenseValue(LicenseNum, "PID", pid));
 		}
 	}
