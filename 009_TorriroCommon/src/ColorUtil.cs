@@ -10,7 +10,7 @@ namespace Torriro.Common
 		/// The colour with amount added to each of red, green and blue, kept within 0..255; a
 		/// negative amount darkens. Alpha is kept.
 		/// </summary>
-		public static Color Lighten(Color color, int amount)
+		public static Color Lighten(this Color color, int amount)
 		{
 			return Color.FromArgb(color.A, Clamp(color.R + amount), Clamp(color.G + amount), Clamp(color.B + amount));
 		}
