@@ -14,7 +14,7 @@ namespace Torriro.Common.Controls
 	public class KineticListControl: UserControl
 	{
 		/// <summary>Orientation of layout</summary>
-		public enum KineticListLayout { Vertical, Horizontal }
+		public enum KineticListLayout { Vertical, Horizontal, VerticalScroll = Vertical }
 
 		protected int maxVelocity = 15;
 		protected List<IKineticListItem> items;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Framework = Torriro.Common.WizCommon.Framework;
 
 namespace Torriro.Common.Controls
 {

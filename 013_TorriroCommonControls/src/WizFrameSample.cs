@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using GDIDrawer;
 using System.Drawing;
-using Torriro.Common.WizCommon;
 
 namespace Torriro.Common.Controls
 {

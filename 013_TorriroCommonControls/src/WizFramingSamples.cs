@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GDIDrawer;
 using System.Drawing;
 using Torriro.Common;
 using System.Drawing.Drawing2D;
@@ -18,7 +17,8 @@ namespace Torriro.Common.Controls
         {
             Frame,
             Mat,
-            MatFillet
+            MatFillet,
+            Fillet = MatFillet
         }
 
         public struct FramingSample
@@ -58,7 +58,7 @@ namespace Torriro.Common.Controls
         /// A frame width drawn on the 45-degree corner spans FrameWidth times root 2 vertically,
         /// e.g. 12 becomes about 17.
         /// </summary>
-        private float sqrt2 = WizCommon.Framework.ToFloat(Math.Sqrt(2));
+        private float sqrt2 = Framework.ToFloat(Math.Sqrt(2));
 
         public WizFramingSamples()
 		{
@@ -119,7 +119,7 @@ namespace Torriro.Common.Controls
 
 					    // Bitmap height is half its width plus the diagonal width plus one, e.g.
 					    // fw 180 and FrameWidth 12 gives 90 + 17 + 1 = 108.
-					    Bitmap smpBmp = new Bitmap(fw, WizCommon.Framework.ToInt(fw/2f + tw + 1));
+					    Bitmap smpBmp = new Bitmap(fw, Framework.ToInt(fw/2f + tw + 1));
 					    PictureFrameRender.DrawFrameSample(Graphics.FromImage(smpBmp), fw, smp.FrameWidth, this.Font, smp.SKU, smp.SwatchTexture, smp.SwatchColor);
 					
 					    // Ungrouped, the bitmap is centred vertically in the sample row; a bitmap
@@ -136,7 +136,7 @@ namespace Torriro.Common.Controls
 
                         // Mats span the full width and are 4 pixels taller than a row; ungrouped
                         // they start 2 pixels higher to stay centred.
-                        PictureFrameRender.DrawMatSample(e.Graphics, new Rectangle(0, WizCommon.Framework.ToInt(groupedPresentation ? paintY : paintY - 2), Width, sampleHeight + 4), smp.SwatchColor, smp.SwatchTexture);
+                        PictureFrameRender.DrawMatSample(e.Graphics, new Rectangle(0, Framework.ToInt(groupedPresentation ? paintY : paintY - 2), Width, sampleHeight + 4), smp.SwatchColor, smp.SwatchTexture);
                         break;
                 }
 

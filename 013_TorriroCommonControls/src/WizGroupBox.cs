@@ -16,7 +16,10 @@ namespace Torriro.Common.Controls
         {
             Normal,
             Bold,
-            Touch
+            Touch,
+            BoldUnderscore, Borland2007, ControlHost, Default, Flat, Group, Header, Label,
+            NoneToLines, OutlineWithCaption, Rounded, RoyalSapphire, Shadow, Simple, Standard,
+            System, ThickLine, TORRIRO
         }
 
         private WizGroupBoxStyle style;
@@ -115,7 +118,7 @@ namespace Torriro.Common.Controls
             {
                 Font stringFont = this.Font;
                 SizeF stringSize = e.Graphics.MeasureString(this.Text, stringFont);
-                int stringWidth = WizCommon.Framework.ToInt(stringSize.Width);
+                int stringWidth = Framework.ToInt(stringSize.Width);
 
                 // The line is broken from x 5 to 5 + text width + 2, leaving a gap for the caption
                 // drawn at x 5.
@@ -134,7 +137,7 @@ namespace Torriro.Common.Controls
             // the top-left corner.
             string upperText = this.Text.ToUpper();
             SizeF stringSize = e.Graphics.MeasureString(upperText, stringFont);
-            int stringWidth = WizCommon.Framework.ToInt(stringSize.Width);
+            int stringWidth = Framework.ToInt(stringSize.Width);
 
             TextRenderer.DrawText(e.Graphics, Text.ToUpper(), stringFont, new Point(-4, -7), this.ForeColor);
 
@@ -159,7 +162,7 @@ namespace Torriro.Common.Controls
             {
                 Font stringFont = new Font(this.Font, FontStyle.Bold);
                 SizeF stringSize = e.Graphics.MeasureString(this.Text, stringFont);
-                int stringWidth = WizCommon.Framework.ToInt(stringSize.Width);
+                int stringWidth = Framework.ToInt(stringSize.Width);
 
                 // Bold style draws its caption at x 0, so the line starts just after the text
                 // instead of around it.

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Torriro.Common.Controls;
-using Torriro.Common.Controls.Properties;
 
 namespace Torriro.Common.Controls
 {
@@ -26,6 +25,9 @@ namespace Torriro.Common.Controls
         {
             Detail,
             Thumbnail,
+            Details = Detail,
+            Thumbnails = Thumbnail,
+            Default = Detail,
         }
 
         #region Fields (31) 

@@ -17,6 +17,13 @@ namespace Torriro.Common.Controls
     /// </summary>
     public class WizRotatedLabel : System.Windows.Forms.Label
     {
+        public enum Orientation
+        {
+            Rotate,
+            Arc,
+            Circle
+        }
+
         private double rotationAngle;
         private String text;
         private Orientation textOrientation;

@@ -15,7 +15,8 @@ namespace Torriro.Common.Controls
 		public enum WizTextButtonBoxStyle
 		{
 			Normal,
-			Touch
+			Touch,
+			DropDown
 		};
 
 		#region Private Member Vars

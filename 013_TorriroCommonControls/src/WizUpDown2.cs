@@ -3,14 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Globalization;
-using Torriro.Common.Support;
 
 namespace Torriro.Common.Controls
 {
 	/// <summary>
 	/// WizUpDown2 emulates a standard NumericUpDown, supporting three predefined increments and fractional values.
 	/// </summary>
-	[Designer(typeof(WizUpDown2Designer))]
+	[Designer(typeof(WizTextButtonBoxDesigner))]
 	public class WizUpDown2 : UserControl
 	{
 
@@ -987,7 +986,9 @@ namespace Torriro.Common.Controls
         public enum WizUpDown2Style
 		{
 			Normal,
-			Touch
+			Touch,
+			Basic, Default, Flat, Fraction, Horizontal, Inch, Input, Metric, OutlineWithCaption,
+			Standard, Tile, TORRIRO, UpDown, X06, _4Buttons
 		}
         #endregion
     }
