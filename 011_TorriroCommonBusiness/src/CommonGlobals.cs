@@ -32,6 +32,11 @@ namespace Torriro.Common.Business
 			get { return CurrentUser?.ID; }
 		}
 
+		public static TStoreRec Store
+		{
+			get { return TLocalStoreRec.GetStoreRec(); }
+		}
+
 		private static Guid currentBusinessSpaceID = Guid.Empty;
 
 		/// <summary>
@@ -58,10 +63,35 @@ namespace Torriro.Common.Business
 			}
 		}
 
+		private static string wizCloudBaseUrl = WebServicesSettings.DefaultWizCloudURL;
+
+		/// <summary>
+		/// The web services address: the stored WebServicesSettings.BaseURL once the database is
+		/// open.
+		/// </summary>
+		public static string WizCloudBaseUrl
+		{
+			get { return wizCloudBaseUrl; }
+			set { wizCloudBaseUrl = value; }
+		}
+
+		/// <summary>
+		/// The product server is reached at the web services address.
+		/// </summary>
+		public static string ProductServerURL
+		{
+			get { return wizCloudBaseUrl; }
+		}
+
+		public static string ContentServerURLDefault
+		{
+			get { return WebServicesSettings.DefaultWizCloudURL; }
+		}
+
 		/// <summary>
 		/// Opens the local database in the Data folder of the data folder, keeping text as it is
 		/// given (empty and padded strings too), then reads the business
-		/// settings stored in it; a database without business settings is given
+		/// and web services settings stored in it; a database without business settings is given
 		/// a new business ID, as a store record is on its first save.
 		/// </summary>
 		public static void InitializeLocalDb()
@@ -79,6 +109,10 @@ namespace Torriro.Common.Business
 				business.Save();
 			}
 			currentBusinessSpaceID = business.BusinessID;
+
+			WebServicesSettings webServices = new WebServicesSettings();
+			if (webServices.Load())
+				wizCloudBaseUrl = webServices.BaseURL;
 		}
 	}
 }

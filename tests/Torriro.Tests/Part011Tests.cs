@@ -1,5 +1,5 @@
-// Tests of the Torriro.Common.Business rules the jobs rest on: settings and customers kept in the
-// local database.
+// Tests of the Torriro.Common.Business rules the jobs rest on: settings, the store, customers and
+// assets in repositories, all kept in the local database.
 using System;
 using System.IO;
 using System.Linq;
@@ -26,6 +26,7 @@ namespace Torriro.Tests
 		{
 			Environment.SetEnvironmentVariable(Localization.WizPathVariable, folder);
 			CommonGlobals.InitializeLocalDb();
+			CommonGlobals.WizCloudBaseUrl = string.Empty;
 		}
 
 		public void Dispose()
@@ -65,11 +66,33 @@ namespace Torriro.Tests
 			Assert.Equal(new[] { "8x10" }, userRead.OuterSizesRecent.Cast<string>());
 			Assert.Equal(3, CommonGlobals.DB.GetCollection<SettingsPoco>("Settings").Count());
 
-			// The business ID is read back when the database is opened again.
+			// The business ID and web services address are read back when the database is opened.
+			new WebServicesSettings { BaseURL = "http://127.0.0.1:1" }.Save();
 			Guid businessID = CommonGlobals.CurrentBusinessSpaceID;
 			Assert.NotEqual(Guid.Empty, businessID);
 			CommonGlobals.InitializeLocalDb();
 			Assert.Equal(businessID, CommonGlobals.CurrentBusinessSpaceID);
+			Assert.Equal("http://127.0.0.1:1", CommonGlobals.ProductServerURL);
+		}
+
+		[Fact]
+		public void AStoreIsSavedWithItsSettingsAndMissingGroupsAreStoredAtOnce()
+		{
+			var store = new TStoreRec { StoreName = "Main Street", StoreCity = "Akron", StoreState = "OH", StoreZip = "44101" };
+			store.Settings.LocaleSetup.StateList.Add("OH");
+			store.SaveStore(true);
+
+			var read = new TStoreRec();
+			read.LoadStore(store.ID.Value);
+			Assert.Equal("Main Street", read.StoreName);
+			Assert.Equal("Akron, OH 44101", read.StoreCityStateZip);
+			Assert.Equal(new[] { "OH" }, read.Settings.LocaleSetup.StateList.Cast<string>());
+
+			Guid newStoreID = Guid.NewGuid();
+			new TStoreRec().LoadStore(newStoreID);
+			var sizes = new StoreSettings.StandardSizesSettings();
+			Assert.True(sizes.Load(newStoreID));
+			Assert.Equal(new[] { "40x32", "60x40" }, sizes.SheetSizes.Cast<string>());
 		}
 	}
 
@@ -90,6 +113,51 @@ namespace Torriro.Tests
 			Assert.Single(CommonGlobals.Customers);
 			Assert.True(read.Delete());
 			Assert.Null(Customer.Load(customer.ID.Value));
+		}
+	}
+
+	[Collection("Part011LocalDatabase")]
+	public class Part011AssetTests : Part011LocalDatabase
+	{
+		[Fact]
+		public void AnAssetIsStoredInItsRepositoryAndFoundAgain()
+		{
+			string repoFolder = Path.Combine(folder, "Designs") + Path.DirectorySeparatorChar;
+			Directory.CreateDirectory(repoFolder);
+			var repo = new RepositoryRec { Type = Types.RepositoryType.FileSystem.instance, DirectoryPath = repoFolder };
+			Assert.True(repo.Save());
+			Assert.True(RepositoryList.IsDuplicate(repoFolder.TrimEnd(Path.DirectorySeparatorChar)));
+
+			var asset = new AssetRec { FilePath = "Rose.WCX", RepositoryID = repo.Id };
+			Assert.True(asset.SaveAsset());
+			AssetRec read = AssetRec.LoadAsset(asset.ID.Value);
+			Assert.Equal(Types.CutContent.CutArt.guid, read.AssetTypeID);
+			Assert.Equal(repoFolder + "Rose.WCX", read.GetFullFilePath());
+			Assert.Equal(repo.Id, RepositoryRec.FindRepositoryByPath(read.GetFullFilePath()).Id);
+			var list = new AssetList();
+			list.LoadAssetsByRepositoryID(repo.Id);
+			Assert.Single(list);
+			Assert.Single(AssetList.LoadAssetsByKeyWord("rose"));
+
+			// An asset whose repository folder is gone is not saved, and pruning drops the
+			// repository with its assets.
+			Directory.Delete(repoFolder);
+			Assert.False(new AssetRec { FilePath = "Tulip.wcx", RepositoryID = repo.Id }.SaveAsset());
+			RepositoryRec.PruneRepositories();
+			Assert.Null(RepositoryRec.Load(repo.Id));
+			Assert.Null(AssetRec.LoadAsset(asset.ID.Value));
+		}
+
+		[Fact]
+		public void FileExtensionsGiveTheAssetType()
+		{
+			Assert.Equal(Types.CutContent.LetterMat.guid, AssetUtil.AssetFileExtensions[".lmx"]);
+			Assert.Equal(Types.Project.Design.guid, AssetUtil.AssetFileExtensions[".wz2"]);
+			Assert.Equal(Types.Project.Path.guid, AssetUtil.AssetFileExtensions[".dxf"]);
+			Assert.False(AssetUtil.AssetFileExtensions.ContainsKey("wcx"));
+			Assert.True(AssetUtil.IsElement(new AssetRec { AssetTypeID = AssetUtil.AssetFileExtensions[".wpt"] }));
+			Assert.True(AssetUtil.IsDesign(new AssetRec { AssetTypeID = AssetUtil.AssetFileExtensions[".wlf"] }));
+			Assert.False(AssetUtil.IsDesign(new AssetRec { AssetTypeID = AssetUtil.AssetFileExtensions[".svg"] }));
 		}
 	}
 }
