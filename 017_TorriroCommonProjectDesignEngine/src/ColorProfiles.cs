@@ -6,7 +6,7 @@ using System.Text;
 using System.Xml;
 using Torriro.Common;
 using Torriro.Common.Business;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {

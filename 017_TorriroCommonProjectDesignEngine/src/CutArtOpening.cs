@@ -8,17 +8,11 @@ using System.Drawing.Drawing2D;
 
 using Torriro.Common;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
-using Torriro.Common.Dxf;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Business;
 
-using RhinoLibrary;
 
-using IxMilia.Dxf;
-using IxMilia.Dxf.Entities;
 using System.Linq;
-using PluginSupport;
-using PluginSupport.FileSupport.WCA_1._43;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {

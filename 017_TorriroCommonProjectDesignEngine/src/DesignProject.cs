@@ -10,7 +10,7 @@ using Torriro;
 using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Products;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming {

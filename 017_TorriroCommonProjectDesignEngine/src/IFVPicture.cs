@@ -6,7 +6,7 @@ using System.IO;
 
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Products;
 
  

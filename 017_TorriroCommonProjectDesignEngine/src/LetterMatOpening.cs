@@ -8,9 +8,7 @@ using System.Xml;
 using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
-using Torriro.Common.Project.DesignEngine.Constraints;
-using Torriro.Common.Project.DesignEngine.Functions.Framing;
+using static Torriro.Common.Core.Types;
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {
 	public class LetterMatOpening : OpeningElement, IContentSource

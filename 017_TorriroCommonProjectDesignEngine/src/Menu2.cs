@@ -1,6 +1,5 @@
 using System;
 
-using IxMilia.Dxf;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {

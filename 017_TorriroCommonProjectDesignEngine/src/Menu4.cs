@@ -1,6 +1,3 @@
-using Torriro.Core;
-using Torriro.Core.Geometry;
-using static Torriro.Core.Geometry.Maths;
 using System;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming

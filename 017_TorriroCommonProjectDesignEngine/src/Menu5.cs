@@ -1,9 +1,6 @@
 using System;
-using Plugins;
 using Torriro.Common.Core;
-using Torriro.Common.Project.DesignEngine.BasicShape;
 using static System.Math;
-using Torriro.Common.Project.DesignEngine.Templates;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming;
 

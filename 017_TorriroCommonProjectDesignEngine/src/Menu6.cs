@@ -1,9 +1,5 @@
 using System;
 using System.Drawing.Imaging;
-using Torriro.Common.Business.Product;
-using Torriro.Common.Business.TemplateMenu;
-using Torriro.Common.Business.Tool;
-using Torriro.Common.Tool;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {

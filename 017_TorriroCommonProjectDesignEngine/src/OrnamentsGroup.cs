@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using Torriro.Common;
-using Config;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {

@@ -76,14 +76,14 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// Width location comes before height here, which is the reverse of the field order, so
         /// callers must pass them in this order.
         /// </summary>
-        public WizTemplateData(int id, int resourceId, bool skipNormal, bool skipMixed, bool skipQuad, bool skipVG, PointF widthLocation, PointF heightLocation)
+        public WizTemplateData(int id, int resourceId, bool verticalSwatchColor, bool verticalInboardModifiers, bool verticalOutboardModifiers, bool verticalMatSizes, PointF widthLocation, PointF heightLocation)
         {
             this.id = id;
             this.resourceId = resourceId;
-            this.skipNormal = skipNormal;
-            this.skipMixed = skipMixed;
-            this.skipQuad = skipQuad;
-            this.skipVG = skipVG;
+            this.skipNormal = verticalSwatchColor;
+            this.skipMixed = verticalInboardModifiers;
+            this.skipQuad = verticalOutboardModifiers;
+            this.skipVG = verticalMatSizes;
             this.widthLocation = widthLocation;
             this.heightLocation = heightLocation;
             // Starts empty; callers add parameters through the Parameters list.

@@ -7,7 +7,7 @@ using Torriro.Plugins.Templates;
 using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using Torriro.Common.Project.DesignEngine;
-using CMCNET;
 using Torriro.Common;
 using Torriro.Common.Core;
-using Config;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {

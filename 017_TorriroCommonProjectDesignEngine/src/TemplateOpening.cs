@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using Torriro.Common;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
-using Torriro.Common.Core.Types.CMCSchema;
-using Torriro.Common.Core.Types.Product;
-using Torriro.Common.Core.Types.Product.MatDesign;
-using Torriro.Common.Plugin;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Project;
-using Torriro.Common.Project.DesignEngine.Types;
-using Torriro.Common.Project.DesignEngine.Util;
-using Torriro.Common.Project.Models;
 using Torriro.Plugins;
 using Torriro.Plugins.Templates;
 

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Torriro.Common;
 using Torriro.Common.Core;
 using Torriro.Common.Products;
-using IxMilia.Dxf.Entities;
 
 namespace Torriro.Common.Project.DesignEngine.PictureFraming
 {
