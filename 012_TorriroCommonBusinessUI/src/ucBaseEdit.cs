@@ -5,7 +5,6 @@ using Torriro.Common.Core;
 using Torriro.Common.UI;
 using Torriro.Common.Controls;
 
-using BmpButton = Torriro.Common.Controls.BitmapButton;
 
 namespace Torriro.Common.BusinessUI
 {

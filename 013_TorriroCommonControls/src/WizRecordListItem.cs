@@ -29,6 +29,8 @@ namespace Torriro.Common.Controls {
 
 		public WizRecordListItem(WizRecordListDataItem[] dataItem, object record, Image thumbnail) : this(dataItem, record, null, thumbnail) { }
 
+		public WizRecordListItem(WizRecordListDataItem[] dataItem, object record) : this(dataItem, record, null, null) { }
+
 		/// <summary>
 		/// Only drops the parent link; the thumbnail is left for the owner of the image to dispose.
 		/// </summary>

@@ -1,6 +1,8 @@
 using System;
 
 namespace Torriro.Common.Controls {
+	public delegate void WizRecordListItemEventHandler(object sender, WizRecordListItemEventArgs e);
+
 	/// <summary>
 	/// Event data naming one list item; the parameterless form leaves Item null.
 	/// </summary>
