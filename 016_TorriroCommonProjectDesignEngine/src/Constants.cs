@@ -88,7 +88,7 @@ namespace Torriro.Common.Project.DesignEngine
         Deboss_Med, Deboss_NR, Deboss_Thin, Deboss_Wide, Default, Double, DoubleTwoLayer, DropLeft,
         DropRight, FirstBevel, FractionAsLine, GROOVE, INTRICATEDROP, ImageCut, ImageCutRecut,
         IntricateDrop, IntricateInvert, IntricateNormal, IntricateOpenMat, IntricateOutside,
-        IntricateRound, KeilCutLeft, Letter, Mixed, Multi, NORMAL = Normal, NinetyBevel, NinetyDrop,
+        IntricateRound, KeilCutLeft, Letter, Mixed, Multi, NinetyBevel, NinetyDrop,
         NinetyInvert, NinetyNormal, NinetyNormalInvert, NinetyOutside, NormalDrop, NormalIntricate,
         NormalInvert, OpenInside, OpenMat, OpenOutside, PenColor, Recut, ReverseBevel, ReverseDrop,
         ReverseIntricate, ReverseIntricateInvert, ReverseIntricateNormal, ReverseNinety,
@@ -101,14 +101,14 @@ namespace Torriro.Common.Project.DesignEngine
         UpperLeftCutAsVGrooveTwoLayerConversion, UseNative, UsePenColor, VD, VD_FC, VG35,
         VGFreehand, VG_FC, VGroove, VGroove45, VGrooveIntricate, VGrooveTriple, Vinyl, VinylColor,
         Wide, Zero, ZeroFlatAsFractionBevel, ZeroFlatBevel, ZeroSteepAsFractionBevel,
-        ZeroSteepAsThinFractionBevel, ZeroSteepBevel
+        ZeroSteepAsThinFractionBevel, ZeroSteepBevel, NORMAL = Normal
     };
     public enum CircuitEntityDirection { Clockwise, CounterClockwise,
         COUNTER_CLOCKWISE = CounterClockwise, Counterclockwise = CounterClockwise, Reverse
     }
     public enum CircuitEntityType { Start, Line, Arc, EllipticalArc, Ellipse, Spline,
-        ARC = Arc, Backup, Bezier, Curve, Cutter, EllipArc = EllipticalArc, LINE = Line, POINT,
-        Path, Point, Probe, RefPoint, Tool
+        Backup, Bezier, Curve, Cutter, POINT, Path, Point, Probe, RefPoint, Tool,
+        ARC = Arc, EllipArc = EllipticalArc, LINE = Line
     }
     public enum BimType { ISA, USB, DEV, USB3, USB4, NONE, ZUND, EclipseXL, EclipsePro, EclipseCL, WizUSB, Flex,
         AtlusHPGL, BIM1, BIM2, BIM3, BIM4, BIM9000, DesignPlug, FourPointFiveAxisRouter, IOIF,
