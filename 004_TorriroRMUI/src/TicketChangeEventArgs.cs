@@ -4,16 +4,29 @@ using System.Collections.Generic;
 namespace Torriro.RM.UI
 {
     /// <summary>
-    /// Options carried when a ticket changes; all flags default to false.
+    /// Options carried when a ticket changes; all flags default to false. A change of the ticket's
+    /// materials names the layers it touched instead.
     /// </summary>
     public class TicketChangeEventArgs : EventArgs
     {
+        public TicketChangeEventArgs()
+        {
+        }
+
+        public TicketChangeEventArgs(int layerIndex1, int layerIndex2)
+        {
+            LayerIndex1 = layerIndex1;
+            LayerIndex2 = layerIndex2;
+        }
+
         #region Public properties
 
         public bool CreateNewProjectSur { get; set; }
 		public bool AdvancedMode { get; set; }
         public bool ViewOnly { get; set; }
         public object TargetControl { get; set; }
+        public int LayerIndex1 { get; }
+        public int LayerIndex2 { get; }
 
         /// <summary>
         /// Leaves AdvancedMode and ViewOnly false.

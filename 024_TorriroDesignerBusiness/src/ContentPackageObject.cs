@@ -27,7 +27,7 @@ namespace Torriro.Designer.Business
             /// The id and parentID can be null, unlike the category constructor, which requires an
             /// id.
             /// </summary>
-            public ContentPackageObject(Guid? id, string name, object data, string sourcePath,Guid? parentID)
+            public ContentPackageObject(Guid? id, string name, object data, string sourcePath,Guid? parentID = null)
             {
                 this.id = id;
                 this.name = name;

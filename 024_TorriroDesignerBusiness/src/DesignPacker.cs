@@ -106,8 +106,8 @@ namespace Torriro.Designer.Business
             catch(NoUsableLayoutException e)
             {
                 string message = e.ToString();
-                // Null is the no-layout result, for example when every variant had its first
-                // design larger than the sheet.
+                // Null is the no-layout result, for example when every variant had a design
+                // larger than the sheet.
                 return null;
             }
         }
@@ -257,12 +257,11 @@ namespace Torriro.Designer.Business
             float spriteArea = int.MaxValue;
             for (int k = 0; k < imageLists.Count; ++k)
             {
-                // Sorting changes the caller's inner lists, and the size check looks at the first
-                // design after sorting. An empty list throws here.
+                // Sorting changes the caller's inner lists. An empty list throws in the mapper.
                 imageLists[k].Sort(ImageInfo.CompareHeight);
 
                 //Skip the list if an image is too big
-                if (imageLists[k][0].Height > sheetHeight || imageLists[k][0].Width > sheetWidth)
+                if (imageLists[k].Exists(image => image.Height > sheetHeight || image.Width > sheetWidth))
                 {
                     continue;
                 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using System.Reflection;
 using System.Text;
@@ -21,6 +21,16 @@ namespace Torriro.Designer.Business
 	public class DesignerSettings : Settings
 	{
 		public const int TemplateSlotCount = 6;
+
+		/// <summary>
+		/// The slots of the per-unit arrays: the units' ordinals.
+		/// </summary>
+		private enum MasterType
+		{
+			MU_Inches = (int)UnitOfMeasure.Inches.ordinal,
+			MU_Centimeters = (int)UnitOfMeasure.Centimeters.ordinal,
+			MU_Millimeters = (int)UnitOfMeasure.Millimeters.ordinal
+		}
 
 		/// <summary>
 		/// Allocates every per-unit array with three slots and reveals as 3 x 5. Values are filled
@@ -2981,7 +2991,7 @@ namespace Torriro.Designer.Business
 		/// Rescales the values that are kept in one unit only when the unit of measure changes.
 		/// Per-unit arrays need no conversion because each unit has its own slot.
 		/// </summary>
-		public void ConvertMeasurements(MasterType oldUOM, MasterType newUOM)
+		public void ConvertMeasurements(Torriro.Common.Core.MasterType oldUOM, Torriro.Common.Core.MasterType newUOM)
 		{
 			// The factor converts from oldUOM to newUOM. For example, with a factor of 2.54, a
 			// recent opening of 4 x 5 becomes 10.16 x 12.7.

@@ -7,7 +7,7 @@ using System.Drawing;
 
 using Torriro.Common;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types.Ticket;
+using static Torriro.Common.Core.Types.Ticket;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Products;

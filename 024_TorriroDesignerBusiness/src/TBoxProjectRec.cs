@@ -180,18 +180,7 @@ namespace Torriro.Designer.Business
         public void Save(string fileName)
         {
 
-            string line = GetXML();
-
-            FileEncryption crypto = new FileEncryption();
-
-            // The "WBX" prefix is what LoadWBX strips before decrypting.
-            line = "WBX" + crypto.Encrypt(new EncryptionKey(EncryptionKey.KeyType.Box), line);
-
-            using (StreamWriter stream = new StreamWriter(fileName))
-            {
-                stream.Write(line);
-                stream.Flush();
-            }
+            ProjectExport.SaveWBX(this, fileName);
 
             #region thumbnailProcessing
             var repos = new RepositoryList();
@@ -200,7 +189,7 @@ namespace Torriro.Designer.Business
             var plugin = PluginManager.GetPluginsHelper().BoxByID(this.setupInfo.BoxID);
 
             //Save the new thumbnail first, then update asset information
-            this.Image = Torriro.Common.Project.RenderEngine.ProjectRender.RenderBox(this.SetupInfo, plugin, Path.GetFileNameWithoutExtension(this.FilePath), this.ID.Value);
+            this.Image = Torriro.Common.Project.RenderEngine.ProjectRender.RenderBox(this.SetupInfo, plugin, Path.GetFileNameWithoutExtension(this.FilePath), this.ID.Value, true);
 
             this.RepositoryID = currRepos != null ? currRepos.Id : Guid.Empty;
             this.FilePath = currRepos != null ? fileName.Substring(currRepos.DirectoryPath.Length) : fileName;
