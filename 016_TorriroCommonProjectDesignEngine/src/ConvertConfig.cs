@@ -442,7 +442,7 @@ namespace Torriro.Common.Project.DesignEngine
                     baselineCfg = "baselinexl.dat";
                     break;               
             }
-            string filePath = Localization.GetWizPath() + "\\Configs\\" + baselineCfg;
+            string filePath = Path.Combine(Localization.GetWizPath(), "Configs", baselineCfg);
 
             if (!File.Exists(filePath))
             {
