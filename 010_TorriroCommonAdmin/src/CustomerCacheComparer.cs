@@ -126,13 +126,13 @@ namespace Torriro.Common.Admin
             //
             switch (sortBy)
             {
-                case CustomerSortBy.LastName:
+                case CustomerSortBy.Last:
                 {
                     xText = xItem.LastName;
                     yText = yItem.LastName;
                     break;
                 }
-                case CustomerSortBy.PhoneNumber:
+                case CustomerSortBy.Phone:
                 {
                     xText = xItem.PhoneNumber;
                     yText = yItem.PhoneNumber;

@@ -5,11 +5,10 @@ using System.Drawing;
 using Torriro.Common;
 using Torriro.Common.Core;
 using Torriro.Common.Business;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.UI;
 using Torriro.Common.Controls;
 using System.Threading;
-using Torriro.Common.Core.Types.Base;
 #endregion
 
 namespace Torriro.Common.Admin

@@ -1,6 +1,7 @@
 // LoginUser: the signed-in user and the settings kept under the user's ID; LoginValidation: the
-// check of a name and password. The local database keeps no employee records, so no name and
-// password is verified; the program signs its user in by ID (DesignerSettings.AutoLoginUser).
+// check of a name and password. The users are the entries of the Types.Employee catalogue (the
+// Administrator, whose ID DesignerSettings.AutoLoginUserID and the records' InsertByID fall back
+// to); the code keeps no password for them, so only an empty password matches.
 namespace Torriro.Common.Business
 {
 	using System;
@@ -40,6 +41,11 @@ namespace Torriro.Common.Business
 		/// </summary>
 		public static Guid VerifyLogin(string userName, string password)
 		{
+			foreach (MasterType employee in Types.Employee.GetLeafSubtypes())
+			{
+				if (employee.Name == userName && string.IsNullOrEmpty(password))
+					return employee.Guid;
+			}
 			return Guid.Empty;
 		}
 	}
