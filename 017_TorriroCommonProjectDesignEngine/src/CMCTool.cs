@@ -379,7 +379,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// default tool. For example, ReverseIntricate always gives Drop and VinylDrop always gives
         /// VinylOpening.
         /// </summary>
-        public static BevelType BevelFromCutAs(CutAsBevel cutAs, BevelType original)
+        public static BevelType BevelFromCutAs(CutAsBevel cutAs, BevelType original = BevelType.Normal)
         {
             switch (cutAs)
             {

@@ -50,6 +50,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       /// Middle.
       /// </summary>
       Middle,
+      Center = Middle
    }
 
    /// <summary>
@@ -75,7 +76,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       Right,
       Top,
       Left,
-      Bottom
+      Bottom,
+      South,
+      End,
+      High,
+      Both,
+      Rear
    }
 
    public enum OrnamentAnchor
@@ -125,12 +131,39 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       Ornaments = 112,
       VGroove = 802,
       Plugin = 1000,
+      Ornamental = Ornaments,
+      OrnamentsTemplate = Ornaments,
+      PluginTemplate = Plugin,
+      MatFillet = Fillet,
+      vGrooveMat = VGroove,
+      DoubleMatFillet = 1001,
+      monoMatShallowFillet,
+      monoMatVGCombo,
+      AttachedVGroove,
+      MultiSpacerStyle,
+      QuadLusterStyle,
+      MixedLusterStyle,
+      Design,
+      TempmateName,
+      TemplateDescription,
+      RibbonOpening,
+      CutArtTemplateOverlay
    }
 
    public enum ButtonType
    {
       Left = 0,
       Right = 1,
+      Start,
+      Raise,
+      Head,
+      Blade,
+      Clamp,
+      CCW,
+      CW,
+      Up,
+      Down,
+      Cut
    }
 
    /// <summary>
@@ -168,6 +201,24 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       Hinge = 26,
       HingeRev = 27,
       ReverseNinety = 28,
+      Standard = Normal,
+      Opening = Normal,
+      VGroove = VG,
+      VGroovePositive = 29, VGrooveDownCavityLeft, VGrooveOffsetLeft, VGrooveOffsetRight,
+      VGrooveNegative, VGrooveUpCavityLeft, VGrooveDownPositive, VGrooveUpPositive, PositiveHinge,
+      NegativeHinge, ClassicLeft, TriDensityLeft, TrianglesLeft, MetricTrianglesLeft, Inside,
+      TrianglesRight, VGrooveDownNegative, ReverseHinge, Rebate, VCutTorriro, VCutTorriroTri,
+      VRouteTorriroTri, Bevel45OutsideBoxCutMDF, Bevel45OutsideBox, Bevel45MDFMaterialT,
+      Bevel45BoardMaterialT, WBCCW, WBCW, VEE45CW, VEE45CCW, WBCCWLegacy, BevelBlade, BevelKnife,
+      FrontTangentialPlunge, FrontPlunge, Outside45, FrontDropPlunge, V, VDrop, Reverse,
+      DropReverseSlice, Outside, DropReverseCut, FrontDropReverseSlice, FrontOutsidePlunge, Forward,
+      Plunge, DropPlunge, GrooveUSA, VUSA, V135, V90Pad, Groove, GrooveRUSA, V90, GrooveR, BI30,
+      BI37, BI45, BI60, SlopeVerticalFromBottom, UndercutVerticalFromBottom,
+      ChamferVerticalFromBottom, SlopeVerticalFromTop, ChamferVerticalFromTop, Hinge_Left,
+      Hinge_Right, BevelChamfer22, BevelChamfer45, BevelCut22, BevelCut45, Unbeveled,
+      Positive_Flush_Cut_mm, Positive_Flush_Cut_Inch, Positive_Flush_Came_Profile,
+      Positive_Flush_Cut_Disk, Hing_cw22, Hing_ccw22, Bevel_cw00, Bevel_ccw00, BevelNine_cw00,
+      BevelNine_ccw00, Guide, Straight, LetterMatOpeningWithBevel2, None, Line
    }
 
    /// <summary>
@@ -182,6 +233,14 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       VinylDrop = 24,
       VinylOpening = 25,
       Crease = 28,
+      PenCut = Pen,
+      CreaseCut = Crease,
+      DebossOut = DebossWide,
+      DebossCut = DebossMed,
+      DebossIn = DebossThin,
+      Vinyl = VinylOpening,
+      Vinyl2 = VinylDrop,
+      VinylCut = VinylOpening
    }
 
    public enum CutFromFrontUsage
@@ -189,6 +248,13 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       Switch = 0,
       AlwaysFrontBlade = 1,
       AlwaysNormalBlade = 2,
+      Never = AlwaysNormalBlade,
+      Always = AlwaysFrontBlade,
+      SwitchBetween = Switch,
+      SwitchOnHold = Switch,
+      DisableCutFromFront = AlwaysNormalBlade,
+      AllowAlways = AlwaysFrontBlade,
+      AllowQuickSwitch = Switch
    }
 
    /// <summary>
@@ -205,7 +271,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
    public enum FontDirection
    {
       Horizontal,
-      Vertical
+      Vertical,
+      Below = Horizontal
    }
 
    public enum FontAlignment
@@ -220,13 +287,15 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       Start,
       End,
       Either,
+      Both = Either
    }
 
    public enum ChangeDirection
    {
       None,
       Horizontal,
-      Vertical
+      Vertical,
+      Unspecified = None
    }
 
    public enum Edge
@@ -251,6 +320,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       StartEnd,
       EndStart,
       EndEnd,
+      TangentJoin = EndStart,
+      MitreJoin = EndEnd,
+      None = StartStart
    }
 
    /// <summary>
@@ -285,6 +357,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
    public enum PositioningLayer
    {
       Top,
-      Bottom
+      Bottom,
+      TopLayer = Top,
+      BottomLayer = Bottom,
+      Front = Top,
+      PreverseRoot = Top,
+      Mat1 = Top,
+      Outside = 2
    }
 }

@@ -1164,7 +1164,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming {
 
             foreach (MatElement element in this.elements) {
                 if (element is TemplateOpening && ((element as TemplateOpening).AttachedTo != null)) {
-                    ((element as TemplateOpening).ExtendedParams[0][0] = (Framework.ToInt((element as TemplateOpening).AttachedTo.Tag) + 1));
+                    (element as TemplateOpening).ExtendedParams[0][0] = (Framework.ToInt((element as TemplateOpening).AttachedTo.Tag) + 1);
                 }
             }
         }

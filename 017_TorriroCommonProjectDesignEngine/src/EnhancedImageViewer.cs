@@ -19,7 +19,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       Design = 1,
       Box = 2,
       Path = 3,
-      InlineRect = 4
+      InlineRect = 4,
+      BoxMat = Box,
+      TestBox = 5
    }
 
    /// <summary>
@@ -57,7 +59,16 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       RegionDelete,
       SnapshotNew,
       SnapshotDelete,
-      ProjectChange
+      ProjectChange,
+      AddElement = ElementNew,
+      Add = ElementNew,
+      ElementsChanged = ElementChange,
+      ModifyElement = ElementChange,
+      Move = ElementChange,
+      MoveElement = ElementChange,
+      GroupAction = ElementChange,
+      DeleteElement = ElementDelete,
+      Remove = ElementDelete
    }
 
    /// <summary>
@@ -72,6 +83,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       FloatLayer = 4,
       CutOutside = 5,
       Notes = 6,
-      Customer = 7
+      Customer = 7,
+      OutsideSize = Size,
+      InsideTemplate = OutsideID,
+      FrameLayers = Frame,
+      MatLayers = Mat,
+      HasFloatLayer = FloatLayer,
+      ChangeNotes = Notes
    }
 }

@@ -163,7 +163,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 
 			//Convert the unit of measure			
-			float unitOfMeasureRate = CoreGlobals.GetUnitOfMeasureAdjustment(CoreGlobals.CurrentUnitOfMeasure, unitOfMeasureID.TypeFromID());
+			float unitOfMeasureRate = CoreGlobals.GetUnitOfMeasureAdjustment(CoreGlobals.CurrentUnitOfMeasure, Types.TypeFromID(unitOfMeasureID));
 
 			//Get the temp path for pictures.
 			string tempPath = Localization.GetWizPath() + "\\Temp\\";

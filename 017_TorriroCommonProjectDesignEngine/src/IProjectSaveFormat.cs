@@ -79,6 +79,10 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       /// The Art + Outside Camera (for clippers).
       /// </summary>
       ArtFull = 12,
+      Texture = MatTexture,
+      Color = MatColor,
+      Mat = 13, Text, Rectangle, FrameFillPhoto, MattingBorder, MattingBorderPhoto, Backing,
+      BackingFillPhoto, Raster, Vector, Cropped, SolidColor, ColorSurface
    }
 
    /// <summary>

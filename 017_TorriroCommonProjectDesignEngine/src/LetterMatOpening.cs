@@ -1364,7 +1364,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			int seekNum = GetSeekNum(letter);
 			// The header gives each letter's byte offset, and this read skips forward to it.
 			binaryReader.ReadBytes(header.LetterPlaces[seekNum]);
-			Circuit circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), CircuitManualCategory.None);
+			Circuit circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), 0);
 			bool flag = false;
 			bool flag2 = false;
 			int num = 0;
@@ -1386,7 +1386,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						case 0:
 							pointF.X = x;
 							pointF.Y = y;
-							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), CircuitManualCategory.None);
+							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), 0);
 							// New circuits are inserted at the front, so a letter's circuits end
 							// up in reverse file order.
 							circuits.Insert(0, circuit);
@@ -1415,14 +1415,14 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						case 10:
 							pointF.X = x;
 							pointF.Y = y;
-							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), CircuitManualCategory.None);
+							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), 0);
 							circuits.Insert(0, circuit);
 							circuit.PathStart(x, y);
 							break;
 						case 100:
 							pointF.X = x;
 							pointF.Y = y;
-							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Drop), penNumber), CircuitManualCategory.None);
+							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Drop), penNumber), 0);
 							circuits.Insert(0, circuit);
 							circuit.PathStart(x, y);
 							break;
@@ -1467,7 +1467,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					circuit.Tool = CMCTool.GetNormalTool(circuit.Tool as CMCTool);
 				}
 			}
-			Tool[] tools = ToolUtil.GetTools(circuits, onlyCutting: true);
+			Tool[] tools = ToolUtil.GetTools(circuits, true);
 			// Anything other than exactly one cutting tool is reported as Mixed.
 			if (tools.Length != 1)
 			{

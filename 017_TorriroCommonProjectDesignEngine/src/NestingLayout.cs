@@ -526,7 +526,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             int numParams = plugin.TotalParameters;
             for (int i = 0; i < numParams; ++i)
             {
-                if (plugin.ParameterTypes[i] == BoxPluginBase.ParameterType.Length)
+                if (plugin.ParameterTypes[i] == BoxParameterType.Length)
                 {
                     // A missing length parameter is filled with the plugin default for the current
                     // unit. It is not scaled, because that default is already in the target unit.

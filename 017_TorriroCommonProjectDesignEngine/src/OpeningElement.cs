@@ -208,12 +208,25 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		public override BaseElement Clone()
 		{
-			return base.Clone();
+			return new OpeningElement(this);
 		}
 
 		public override void Update(BaseElement element)
 		{
-			base.Update(element);
+			OpeningElement opening = element as OpeningElement;
+			if (opening == null)
+				return;
+			index = opening.index;
+			position = opening.position;
+			Rotation = opening.Rotation;
+			Label = opening.Label;
+			LockSize = opening.LockSize;
+			Region = opening.Region;
+			circuits = new Circuits(opening.Circuits);
+			bevels = opening.bevels.Clone() as BevelType[];
+			reveals = opening.reveals.Clone() as float[];
+			totalLayers = opening.totalLayers;
+			BuildElement();
 		}
 
 		/// <summary>

@@ -254,7 +254,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         {
             get
             {
-                return GroupType == OrnamentGroupType.LeftRights || GroupType == OrnamentGroupType.LeftRightCenters || GroupType == OrnamentGroupType.LeftRightBottoms;
+                return GroupType == OrnamentGroupType.LeftRightTops || GroupType == OrnamentGroupType.LeftRightCenters || GroupType == OrnamentGroupType.LeftRightBottoms;
             }
         }
 

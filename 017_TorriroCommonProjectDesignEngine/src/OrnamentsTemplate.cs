@@ -230,7 +230,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         {
             // Returns false only for missing or empty data. Malformed XML still makes the DataXML
             // setter throw.
-            string data = AssetUtil.GetDecryptedAssetData(templateID);
+            string data = AssetUtil.GetDecryptedAssetData(templateID, string.Empty);
             if (string.IsNullOrEmpty(data))
                 return false;
 
@@ -295,7 +295,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             foreach (Ornament ornament in this)
             {
                 // only when this template doesn't come from wposet
-                string dataXML = AssetUtil.GetDecryptedAssetData(ornament.OrnamentId);
+                string dataXML = AssetUtil.GetDecryptedAssetData(ornament.OrnamentId, string.Empty);
                 if (!string.IsNullOrEmpty(dataXML))
                 {
                     data.DataXML = dataXML;
@@ -428,7 +428,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                         TemplateParam? param = layer.Parameters.Details(i);
                         // Only numeric layer parameters are lengths to scale; other parameter
                         // types keep their values.
-                        if (param.Value.Type == Type.Number)
+                        if (param.Value.Type == Torriro.Plugins.Templates.TemplateParameterType.Distance)
                         {
                             layer.Parameters[i] = layer.Parameters[i] * scale;
                         }

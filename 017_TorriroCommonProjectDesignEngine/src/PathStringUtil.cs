@@ -91,7 +91,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         }
 
         // Parse a path string and add circuit objects to a Circuits object
-        public static void Parse(string pathStr, Circuits circuits, int layer, bool SimpleGrooves)
+        public static void Parse(string pathStr, Circuits circuits, int layer = 0, bool SimpleGrooves = true)
         {
             // A null or empty string is rejected, because the loop would read nothing.
             if (string.IsNullOrEmpty(pathStr))

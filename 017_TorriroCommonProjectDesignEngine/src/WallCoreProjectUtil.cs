@@ -208,9 +208,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
          for (int i = 0; i < maxDepth; i++)
          {
             circuits.Clear();
-            // Paths are parsed reversed and then each circuit is reversed again before being
-            // regenerated.
-            PathStringUtil.Parse(sb[i].ToString(), circuits, 0, reverseDirection: true);
+            // Each circuit is reversed before being regenerated.
+            PathStringUtil.Parse(sb[i].ToString(), circuits, 0, true);
             foreach (var item in circuits)
             {
                item.Reverse();
@@ -293,9 +292,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                var template = opening as TemplateOpening;
                WriteTemplateJson(sb, template, ref counterElements, ref counterShapes);
             }
-            else
+            else if (opening is OpeningElement)
             {
-               WriteNewShapeJson(sb, opening, ref counterElements, ref counterShapes);
+               WriteNewShapeJson(sb, opening as OpeningElement, ref counterElements, ref counterShapes);
             }
          }
 

@@ -19,6 +19,7 @@ namespace Torriro.Plugins.Boxes
     {
         Float,
         Int,
+        Length,
         Integer = Int,
     }
 }
