@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torriro.Common;
 using Torriro.Common.Core;
 using Torriro.Common.Project.Drawing;
-using Torriro.Common.Project.Geometry.Plotters;
 using Torriro.Common.Project.RenderEngine;
 
 namespace Torriro.CutEngine.UI

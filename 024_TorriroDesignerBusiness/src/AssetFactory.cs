@@ -525,12 +525,12 @@ namespace Torriro.Designer.Business
             for (int i = 0; i < pathCircuits.Length; i++)
             {
                 //Read the scale of the path, and use that to construct the path string with Max16 resolution
-                float scale = PathStringUtil.ReadPathSPI(pathCircuits[i]);
+                float scale = PathStringUtil.ReadPathSPI(pathCircuits[i], 1f);
                 pathCircuits[i] = PathStringUtil.ScalePathString(pathCircuits[i], scale, CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
 
                 //Now that we've generated a scale-resolution path string
                 //Replace the scale with scale 1, for pathstring compatibility
-                nullPath += PathStringUtil.ReplacePathScales(pathCircuits[i]) + "*";
+                nullPath += PathStringUtil.ReplacePathScales(pathCircuits[i], 1f) + "*";
             }
 
             layout.AddProject(asset, nullPath, location, startingSheetIndex);

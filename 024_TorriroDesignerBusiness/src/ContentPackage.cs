@@ -970,7 +970,7 @@ namespace Torriro.Designer.Business
                 doc.LoadXml(encryptedData);
                 XmlElement elem = doc.DocumentElement;
                 decryptedData = "<MatDesigner><Project>" + elem.InnerXml + "</Project></MatDesigner>";
-                project.Design.Load(decryptedData);
+                project.Design.Load(decryptedData, project.PictureList);
 
                 TicketDesign.UpdateProjectDetailsFromDesign(project, project.Design);
                 TicketDesign.UpdateProjectLayersFromDesign(project, project.Design);

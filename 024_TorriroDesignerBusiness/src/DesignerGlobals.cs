@@ -8,7 +8,6 @@ using System.Reflection;
 using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using static Torriro.Common.Core.Types;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Plugins.Boxes;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
-using static Torriro.Common.Core.Types;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using System.Reflection;
 using System.Text;
@@ -27,9 +26,9 @@ namespace Torriro.Designer.Business
 		/// </summary>
 		private enum MasterType
 		{
-			MU_Inches = (int)UnitOfMeasure.Inches.ordinal,
-			MU_Centimeters = (int)UnitOfMeasure.Centimeters.ordinal,
-			MU_Millimeters = (int)UnitOfMeasure.Millimeters.ordinal
+			MU_Inches = (int)Types.UnitOfMeasure.Inches.ordinal,
+			MU_Centimeters = (int)Types.UnitOfMeasure.Centimeters.ordinal,
+			MU_Millimeters = (int)Types.UnitOfMeasure.Millimeters.ordinal
 		}
 
 		/// <summary>
@@ -38,7 +37,7 @@ namespace Torriro.Designer.Business
 		/// </summary>
 		public DesignerSettings()
 		{
-			masterType = SettingDefault.Store.Designer.instance;
+			masterType = Types.SettingDefault.Store.Designer.instance;
 			// Create arrays
 			reveals = new float[3][];
 			customPenColors = new int[16];
@@ -219,7 +218,7 @@ namespace Torriro.Designer.Business
 		private Guid boxDefaultTemplateID;
 		private bool boxShowRulers;
 		private bool autoLoginUser = true;
-		private Guid autoLoginUserID = Employee.Administrator.guid;
+		private Guid autoLoginUserID = Types.Employee.Administrator.guid;
 		private Guid[] templateSlotIds;
 
 		private List<SizeF> recentOpeningSizes;
@@ -3136,7 +3135,7 @@ namespace Torriro.Designer.Business
 			sphericalCorrectionFactor2 = 10;
 			whiteFieldStrength = 50;
 			autoLoginUser = true;
-			autoLoginUserID = Employee.Administrator.guid;
+			autoLoginUserID = Types.Employee.Administrator.guid;
 			templateSlotIds = new Guid[TemplateSlotCount] 
 			{
 				WizTemplates.IDToGuid(101),  // Portrait 8 x 10, Matted to 11 x 14
