@@ -46,6 +46,18 @@ namespace Torriro.Common
 		}
 
 		/// <summary>
+		/// Draws the text with its top-left corner at location on a half-transparent white box,
+		/// so it reads over any picture.
+		/// </summary>
+		public static void DrawTextWithBackground(Graphics g, string text, Font font, PointF location)
+		{
+			SizeF size = g.MeasureString(text, font);
+			using (Brush back = new SolidBrush(Color.FromArgb(160, Color.White)))
+				g.FillRectangle(back, location.X, location.Y, size.Width, size.Height);
+			g.DrawString(text, font, Brushes.Black, location);
+		}
+
+		/// <summary>
 		/// The same rectangle with a positive width and height, as one dragged up or left gives.
 		/// </summary>
 		public static RectangleF GetAdjustedRegionLocation(RectangleF location)

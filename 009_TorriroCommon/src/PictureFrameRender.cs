@@ -26,6 +26,17 @@ namespace Torriro.Common
 			return path;
 		}
 
+		/// <summary>
+		/// A mat sample outlined in the given colour.
+		/// </summary>
+		public static GraphicsPath DrawMatSample(Graphics g, Rectangle bounds, Color color, Image texture, Color outlineColor)
+		{
+			GraphicsPath path = DrawMatSample(g, bounds, color, texture);
+			using (Pen pen = new Pen(outlineColor))
+				g.DrawPath(pen, path);
+			return path;
+		}
+
 		public static GraphicsPath DrawMatSample(Graphics g, Rectangle bounds, Font font, string sku, Image texture, Color color)
 		{
 			GraphicsPath path = DrawMatSample(g, bounds, color, texture);
@@ -55,6 +66,26 @@ namespace Torriro.Common
 			}
 			if (font != null)
 				DrawSkuText(g, new Rectangle(0, 0, width, font.Height), sku, font, Color.Black);
+			return path;
+		}
+
+		/// <summary>
+		/// A frame sample placed at location and outlined in the given colour; the outline
+		/// returned is at that place.
+		/// </summary>
+		public static GraphicsPath DrawFrameSample(Graphics g, Point location, int width, float frameWidth, Font font, string sku, Image texture, Color color, Color outlineColor)
+		{
+			GraphicsState state = g.Save();
+			g.TranslateTransform(location.X, location.Y);
+			GraphicsPath path = DrawFrameSample(g, width, frameWidth, font, sku, texture, color);
+			using (Pen pen = new Pen(outlineColor))
+				g.DrawPath(pen, path);
+			g.Restore(state);
+			using (Matrix m = new Matrix())
+			{
+				m.Translate(location.X, location.Y);
+				path.Transform(m);
+			}
 			return path;
 		}
 

@@ -20,7 +20,9 @@ namespace Torriro.Common.Project.RenderEngine
     {
         Horizontal,
         Vertical,
-        Both
+        Both,
+        Width = Horizontal,
+        Height = Vertical
     }
 
     public enum ExtendLineMode
@@ -122,7 +124,8 @@ namespace Torriro.Common.Project.RenderEngine
         Outside,
         Layer,
         Circuit,
-        Point
+        Point,
+        ExactMatch
     }
 
     public enum TraceElementType
@@ -143,7 +146,9 @@ namespace Torriro.Common.Project.RenderEngine
         LetterMat,
         Vectorize,
         Ornament,
-        SplitLine
+        SplitLine,
+        Default = Draw,
+        Select = Draw
     }
 
     public enum TraceMouseState
@@ -195,6 +200,8 @@ namespace Torriro.Common.Project.RenderEngine
         Right,
         Top,
         Bottom,
+        // The handles of reference points count from here.
+        MovePt1,
         /// <summary>
         /// None is last here as well, so a default EntityHandle is Start, not None.
         /// </summary>
@@ -215,12 +222,35 @@ namespace Torriro.Common.Project.RenderEngine
     /// These values are fixed numbers rather than 0 and 1, so they must not be renumbered; they
     /// differ from TraceTapeMeasureHandle's default order.
     /// </summary>
-    public enum TapeMeasureHandles { Location1 = 6, Location2 = 2 } 
+    public enum TapeMeasureHandles { Location1 = 6, Location2 = 2, ObjectMove = 9, None = 10 }
 
     public enum WizViewerStyle
     {
         Normal,
-        Touch
+        Touch,
+        Target = Normal,
+        Default = Normal
+    }
+
+    /// <summary>
+    /// The handle points of an opening from its top-left corner clockwise, in the order of
+    /// HandleLocation.
+    /// </summary>
+    public enum ElementHandles { TopLeft, Top, TopRight, Right, BottomRight, Bottom, BottomLeft, Left }
+
+    /// <summary>
+    /// The locale string numbers of the size, position and angle labels.
+    /// </summary>
+    public enum LocID { X = 1155, Y = 1156, Width = 1174, Height = 1175, AngleDiplay = 18838 }
+
+    /// <summary>
+    /// The numbers of the templates the viewer converts between mat, V-groove and fillet.
+    /// </summary>
+    public static class TemplateId
+    {
+        public const int MonoMat = 101;
+        public const int MonoMatVGroove = 106;
+        public const int MonoMatShallowFillet = 107;
     }
 
 }

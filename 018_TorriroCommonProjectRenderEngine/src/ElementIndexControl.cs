@@ -62,7 +62,7 @@ namespace Torriro.Common.Project.RenderEngine
                 templateOpening = os.Element as TemplateOpening;
                 // Inset openings put the label's vertical middle on the bottom edge of their
                 // screen bounds; all others centre it in the bounds.
-                if ( templateOpening != null && templateOpening.Style == OpeningStyle.Inset )
+                if ( templateOpening != null && templateOpening.Style == TemplateStyle.VGroove )
                 {
                     g.DrawString( s, labelFont, Brushes.Yellow,
                         os.ScreenBounds.X + ( os.ScreenBounds.Width - size.Width ) / 2f,

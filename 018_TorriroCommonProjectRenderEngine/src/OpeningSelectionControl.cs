@@ -188,7 +188,7 @@ namespace Torriro.Common.Project.RenderEngine
 			// The extent offset applies only when the top layer is being positioned, the selection
 			// is unrotated, and there are boundary sprites. Otherwise the point is returned
 			// unchanged.
-			if (   PositionLayer == PositioningLayer.BottomLayer
+			if (   PositionLayer == PositioningLayer.Bottom
 				|| rotation != 0
 				|| leftSprite == null )
 				return point;
@@ -238,8 +238,8 @@ namespace Torriro.Common.Project.RenderEngine
 			// The difference between the top and bottom extents only matters when the layer in use
 			// is the top one. In borders mode that layer is ApplyBordersTo, otherwise it is
 			// PositionLayer.
-			if (   (bordersMode && ApplyBordersTo == PositioningLayer.BottomLayer)
-				|| (!bordersMode && PositionLayer == PositioningLayer.BottomLayer))
+			if (   (bordersMode && ApplyBordersTo == PositioningLayer.Bottom)
+				|| (!bordersMode && PositionLayer == PositioningLayer.Bottom))
 				return 0;
 
 			switch (snapLocation)
@@ -315,7 +315,7 @@ namespace Torriro.Common.Project.RenderEngine
 					continue;
 				// SetBoundarySprites always uses PositionLayer, even in borders mode. Call it
 				// again whenever the selection, its positions or the layer change.
-				EdgeRect extent = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.Edge : element.BottomExtents.Edge;
+				EdgeRect extent = PositionLayer == PositioningLayer.Top ? element.TopExtents.Edge : element.BottomExtents.Edge;
 
 				if (leftSprite == null || element.X - extent.Left < leftMost)
 				{
@@ -351,10 +351,10 @@ namespace Torriro.Common.Project.RenderEngine
 			get
 			{
 				if (Parent == null)
-					return PositioningLayer.BottomLayer;
+					return PositioningLayer.Bottom;
 				ProjectViewer viewer = Parent.Parent as ProjectViewer;
 				if (viewer == null)
-					return PositioningLayer.BottomLayer;
+					return PositioningLayer.Bottom;
 				return viewer.PositionLayer;
 			}
 		}
@@ -367,10 +367,10 @@ namespace Torriro.Common.Project.RenderEngine
 			get
 			{
 				if (Parent == null)
-					return PositioningLayer.BottomLayer;
+					return PositioningLayer.Bottom;
 				ProjectViewer viewer = Parent.Parent as ProjectViewer;
 				if (viewer == null)
-					return PositioningLayer.BottomLayer;
+					return PositioningLayer.Bottom;
 				return viewer.ApplyBordersTo;
 			}
 		}
@@ -418,11 +418,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
 				}
 
 				return new PointF(f.X + element.X, f.Y + element.Y);
@@ -436,11 +436,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.LeftMost : element.BottomExtents.LeftMost;				
 				}
 
 				// A setter moves the whole selection by the same delta so that its outer edge
@@ -464,11 +464,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
 				}
 
 				return new PointF(f.X + element.X, f.Y + element.Y);
@@ -482,11 +482,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.RightMost : element.BottomExtents.RightMost;				
 				}
 
 				float deltaX = value.X - (f.X + element.X);
@@ -508,11 +508,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
 				}
 
 				return new PointF(f.X + element.X, f.Y + element.Y);
@@ -526,11 +526,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.BottomMost : element.BottomExtents.BottomMost;				
 				}
 
 				float deltaY = value.Y - (f.Y + element.Y);
@@ -552,11 +552,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
 				}
 
 				return new PointF(f.X + element.X, f.Y + element.Y);
@@ -570,11 +570,11 @@ namespace Torriro.Common.Project.RenderEngine
 
 				if (bordersMode)
 				{
-					f = ApplyBordersTo == PositioningLayer.TopLayer ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
+					f = ApplyBordersTo == PositioningLayer.Top ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
 				}
 				else
 				{
-					f = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
+					f = PositionLayer == PositioningLayer.Top ? element.TopExtents.TopMost : element.BottomExtents.TopMost;				
 				}
 
 				float deltaY = value.Y - (f.Y + element.Y);
@@ -593,7 +593,7 @@ namespace Torriro.Common.Project.RenderEngine
 				OpeningElement bottom = bottomSprite.Opening as OpeningElement;
 				OpeningElement top = topSprite.Opening as OpeningElement;
 				float x1 = 0, y1 = 0, x2 = 0, y2 = 0;
-				if (PositionLayer == PositioningLayer.TopLayer)
+				if (PositionLayer == PositioningLayer.Top)
 				{
 					x1 = left.X - left.TotalReveal;
 					y1 = top.Y + top.Height + top.TotalReveal;
@@ -666,9 +666,9 @@ namespace Torriro.Common.Project.RenderEngine
 				if (leftSprite == null || rightSprite == null)
 					return 0;
 				OpeningElement left = leftSprite.Opening as OpeningElement;
-				PointF l = PositionLayer == PositioningLayer.TopLayer ? left.TopExtents.LeftMost : left.BottomExtents.LeftMost;
+				PointF l = PositionLayer == PositioningLayer.Top ? left.TopExtents.LeftMost : left.BottomExtents.LeftMost;
 				OpeningElement right = rightSprite.Opening as OpeningElement;
-				PointF r = PositionLayer == PositioningLayer.TopLayer ? right.TopExtents.RightMost : right.BottomExtents.RightMost;
+				PointF r = PositionLayer == PositioningLayer.Top ? right.TopExtents.RightMost : right.BottomExtents.RightMost;
 				// This is the midpoint of the outer extent. For example, with a left edge at 2 and
 				// a right edge at 10, the center is 2 + (10 - 2) / 2 = 6.
 				return (l.X + left.X) + (r.X + right.X - (l.X + left.X)) / 2;
@@ -678,9 +678,9 @@ namespace Torriro.Common.Project.RenderEngine
 				if (leftSprite == null || rightSprite == null)
 					return;
 				OpeningElement left = leftSprite.Opening as OpeningElement;
-				PointF l = PositionLayer == PositioningLayer.TopLayer ? left.TopExtents.LeftMost : left.BottomExtents.LeftMost;
+				PointF l = PositionLayer == PositioningLayer.Top ? left.TopExtents.LeftMost : left.BottomExtents.LeftMost;
 				OpeningElement right = rightSprite.Opening as OpeningElement;
-				PointF r = PositionLayer == PositioningLayer.TopLayer ? right.TopExtents.RightMost : right.BottomExtents.RightMost;
+				PointF r = PositionLayer == PositioningLayer.Top ? right.TopExtents.RightMost : right.BottomExtents.RightMost;
 				float xPos = (l.X + left.X) + (r.X + right.X - (l.X + left.X)) / 2;
 				float deltaX = value - xPos;
 				UpdateSpritePositions(deltaX, 0);
@@ -698,9 +698,9 @@ namespace Torriro.Common.Project.RenderEngine
 				if (bottomSprite == null || topSprite == null)
 					return 0;
 				OpeningElement bottom = bottomSprite.Opening as OpeningElement;
-				PointF b = PositionLayer == PositioningLayer.TopLayer ? bottom.TopExtents.BottomMost : bottom.BottomExtents.BottomMost;
+				PointF b = PositionLayer == PositioningLayer.Top ? bottom.TopExtents.BottomMost : bottom.BottomExtents.BottomMost;
 				OpeningElement top = topSprite.Opening as OpeningElement;
-				PointF t = PositionLayer == PositioningLayer.TopLayer ? top.TopExtents.TopMost : top.BottomExtents.TopMost;
+				PointF t = PositionLayer == PositioningLayer.Top ? top.TopExtents.TopMost : top.BottomExtents.TopMost;
 				return (b.Y + bottom.Y) + (t.Y + top.Y - (b.Y + bottom.Y)) / 2;
 			}
 			set
@@ -708,9 +708,9 @@ namespace Torriro.Common.Project.RenderEngine
 				if (bottomSprite == null || topSprite == null)
 					return;
 				OpeningElement bottom = bottomSprite.Opening as OpeningElement;
-				PointF b = PositionLayer == PositioningLayer.TopLayer ? bottom.TopExtents.BottomMost : bottom.BottomExtents.BottomMost;
+				PointF b = PositionLayer == PositioningLayer.Top ? bottom.TopExtents.BottomMost : bottom.BottomExtents.BottomMost;
 				OpeningElement top = topSprite.Opening as OpeningElement;
-				PointF t = PositionLayer == PositioningLayer.TopLayer ? top.TopExtents.TopMost : top.BottomExtents.TopMost;
+				PointF t = PositionLayer == PositioningLayer.Top ? top.TopExtents.TopMost : top.BottomExtents.TopMost;
 				float yPos = (b.Y + bottom.Y) + (t.Y + top.Y - (b.Y + bottom.Y)) / 2;
 				float deltaY = value - yPos;
 				UpdateSpritePositions(0, deltaY);
@@ -732,17 +732,17 @@ namespace Torriro.Common.Project.RenderEngine
 
 				// Get horizontal deltas:
 				OpeningElement left = leftSprite.Opening as OpeningElement;
-				PointF l = PositionLayer == PositioningLayer.TopLayer ? left.TopExtents.LeftMost : left.BottomExtents.LeftMost;
+				PointF l = PositionLayer == PositioningLayer.Top ? left.TopExtents.LeftMost : left.BottomExtents.LeftMost;
 				OpeningElement right = rightSprite.Opening as OpeningElement;
-				PointF r = PositionLayer == PositioningLayer.TopLayer ? right.TopExtents.RightMost : right.BottomExtents.RightMost;
+				PointF r = PositionLayer == PositioningLayer.Top ? right.TopExtents.RightMost : right.BottomExtents.RightMost;
 				float xPos = (l.X + left.X) + (r.X + right.X - (l.X + left.X)) / 2;
 				float deltaX = value.X - xPos;
 
 				// Get vertical deltas:
 				OpeningElement bottom = bottomSprite.Opening as OpeningElement;
-				PointF b = PositionLayer == PositioningLayer.TopLayer ? bottom.TopExtents.BottomMost : bottom.BottomExtents.BottomMost;
+				PointF b = PositionLayer == PositioningLayer.Top ? bottom.TopExtents.BottomMost : bottom.BottomExtents.BottomMost;
 				OpeningElement top = topSprite.Opening as OpeningElement;
-				PointF t = PositionLayer == PositioningLayer.TopLayer ? top.TopExtents.TopMost : top.BottomExtents.TopMost;
+				PointF t = PositionLayer == PositioningLayer.Top ? top.TopExtents.TopMost : top.BottomExtents.TopMost;
 				float yPos = (b.Y + bottom.Y) + (t.Y + top.Y - (b.Y + bottom.Y)) / 2;
 				float deltaY = value.Y - yPos;
 				UpdateSpritePositions(deltaX, deltaY);;
@@ -850,7 +850,7 @@ namespace Torriro.Common.Project.RenderEngine
 			
 			SmoothingMode saveMode = g.SmoothingMode;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
-			RectangleF screenUnrotatedPosition = RotatedBounds;
+			PointF[] screenUnrotatedPosition = RotatedBounds;
 			//roughly 50% transparency
 			if( IsRotatable )
 			{
@@ -937,7 +937,7 @@ namespace Torriro.Common.Project.RenderEngine
 			// Set up the pen and brush used for drawing
 			float scale = viewer.DesignScale;
 			RectangleF stageRect = viewer.DesignStage;
-			bool useTop = viewer.PositionLayer == PositioningLayer.TopLayer;
+			bool useTop = viewer.PositionLayer == PositioningLayer.Top;
 			Pen p = new Pen(Color.Black, 1);
 			Brush b = new SolidBrush(Color.FromArgb(20, 0, 20, 20));
 			int sideFrameSpacing = Framework.ToInt(viewer.Design.CalcTotalFrameWidth() * scale);
@@ -1079,7 +1079,7 @@ namespace Torriro.Common.Project.RenderEngine
 		{
 			// Only an AttachedVGroove whose AttachedTo opening is in the selection counts as
 			// attached.
-			if ( !(sprite.Opening is TemplateOpening) || (sprite.Opening as TemplateOpening).Style != TemplateStyle.AttachedVGroove )
+			if ( !(sprite.Opening is TemplateOpening) || (sprite.Opening as TemplateOpening).Style != TemplateStyle.VGroove )
 				return false;
 
 			foreach (BaseSprite item in items)
@@ -1106,10 +1106,10 @@ namespace Torriro.Common.Project.RenderEngine
 			// be switched off again before the center snaps and before any other code reads those
 			// properties.
 			bordersMode = true;
-			AddSnap(snaps, LeftMost.X - bElem.Left, SnapLocation.Left, SnapTargetType.Borders, bElem.Left, bElem.Bottom, bElem.Left, top, leftAnchor );
-			AddSnap(snaps, RightMost.X - right, SnapLocation.Right, SnapTargetType.Borders, right, bElem.Bottom, right, top, rightAnchor );
-			AddSnap(snaps, BottomMost.Y - bElem.Bottom, SnapLocation.Bottom, SnapTargetType.Borders, bElem.Left, bElem.Bottom, right, bElem.Bottom, bottomAnchor );
-			AddSnap(snaps, TopMost.Y - top, SnapLocation.Top, SnapTargetType.Borders, bElem.Left, top, right, top, topAnchor );
+			AddSnap(snaps, LeftMost.X - bElem.Left, SnapLocation.Left, SnapTargetType.Borders, bElem.Left, bElem.Bottom, bElem.Left, top, LeftAnchor );
+			AddSnap(snaps, RightMost.X - right, SnapLocation.Right, SnapTargetType.Borders, right, bElem.Bottom, right, top, RightAnchor );
+			AddSnap(snaps, BottomMost.Y - bElem.Bottom, SnapLocation.Bottom, SnapTargetType.Borders, bElem.Left, bElem.Bottom, right, bElem.Bottom, BottomAnchor );
+			AddSnap(snaps, TopMost.Y - top, SnapLocation.Top, SnapTargetType.Borders, bElem.Left, top, right, top, TopAnchor );
 			bordersMode = false;
 
 			// Centering on the borders is offered only while the whole selection is being moved.
@@ -1125,14 +1125,14 @@ namespace Torriro.Common.Project.RenderEngine
 		{
 			if (guide.Direction == GuideDirection.Horizontal)
 			{
-				AddSnap(snaps, BottomMost.Y - guide.Location.Y, SnapLocation.Bottom, SnapTargetType.Guide, guidesRect.Left, guide.Location.Y, guidesRect.Right, guide.Location.Y, bottomAnchor );
-				AddSnap(snaps, TopMost.Y - guide.Location.Y, SnapLocation.Top, SnapTargetType.Guide, guidesRect.Left, guide.Location.Y, guidesRect.Right, guide.Location.Y, topAnchor );
+				AddSnap(snaps, BottomMost.Y - guide.Location.Y, SnapLocation.Bottom, SnapTargetType.Guide, guidesRect.Left, guide.Location.Y, guidesRect.Right, guide.Location.Y, BottomAnchor );
+				AddSnap(snaps, TopMost.Y - guide.Location.Y, SnapLocation.Top, SnapTargetType.Guide, guidesRect.Left, guide.Location.Y, guidesRect.Right, guide.Location.Y, TopAnchor );
 				AddSnap(snaps, CenterY - guide.Location.Y, SnapLocation.CenterY, SnapTargetType.Guide, guidesRect.Left, guide.Location.Y, guidesRect.Right, guide.Location.Y, HandleLocation.Center );
 			}
 			else
 			{
-				AddSnap(snaps, LeftMost.X - guide.Location.X, SnapLocation.Left, SnapTargetType.Guide, guide.Location.X, guidesRect.Top, guide.Location.X, guidesRect.Bottom, leftAnchor );
-				AddSnap(snaps, RightMost.X - guide.Location.X, SnapLocation.Right, SnapTargetType.Guide, guide.Location.X, guidesRect.Top, guide.Location.X, guidesRect.Bottom, rightAnchor );
+				AddSnap(snaps, LeftMost.X - guide.Location.X, SnapLocation.Left, SnapTargetType.Guide, guide.Location.X, guidesRect.Top, guide.Location.X, guidesRect.Bottom, LeftAnchor );
+				AddSnap(snaps, RightMost.X - guide.Location.X, SnapLocation.Right, SnapTargetType.Guide, guide.Location.X, guidesRect.Top, guide.Location.X, guidesRect.Bottom, RightAnchor );
 				AddSnap(snaps, CenterX - guide.Location.X, SnapLocation.CenterX, SnapTargetType.Guide, guide.Location.X, guidesRect.Top, guide.Location.X, guidesRect.Bottom, HandleLocation.Center );
 			}
 		}
@@ -1140,13 +1140,13 @@ namespace Torriro.Common.Project.RenderEngine
 		private void AddElementSnap(Snaps snaps, OpeningSprite elementSprite)
 		{
 			MatElement element = elementSprite.Opening;
-			LayerExtents extents = PositionLayer == PositioningLayer.TopLayer ? element.TopExtents : element.BottomExtents;
+			LayerExtents extents = PositionLayer == PositioningLayer.Top ? element.TopExtents : element.BottomExtents;
 			PointF referencePt = new PointF(element.X, element.Y);
 
-			AddSnap(snaps, LeftMost.X - (element.X + extents.LeftMost.X), SnapLocation.Left, LeftMostPoints, extents.LeftMostPoints(referencePt), leftAnchor );
-			AddSnap(snaps, RightMost.X - (element.X + extents.RightMost.X), SnapLocation.Right, RightMostPoints, extents.RightMostPoints(referencePt), rightAnchor );
-			AddSnap(snaps, BottomMost.Y - (element.Y + extents.BottomMost.Y), SnapLocation.Bottom, BottomMostPoints, extents.BottomMostPoints(referencePt), bottomAnchor );
-			AddSnap(snaps, TopMost.Y - (element.Y + extents.TopMost.Y), SnapLocation.Top, TopMostPoints, extents.TopMostPoints(referencePt), topAnchor );
+			AddSnap(snaps, LeftMost.X - (element.X + extents.LeftMost.X), SnapLocation.Left, LeftMostPoints, extents.LeftMostPoints(referencePt), LeftAnchor );
+			AddSnap(snaps, RightMost.X - (element.X + extents.RightMost.X), SnapLocation.Right, RightMostPoints, extents.RightMostPoints(referencePt), RightAnchor );
+			AddSnap(snaps, BottomMost.Y - (element.Y + extents.BottomMost.Y), SnapLocation.Bottom, BottomMostPoints, extents.BottomMostPoints(referencePt), BottomAnchor );
+			AddSnap(snaps, TopMost.Y - (element.Y + extents.TopMost.Y), SnapLocation.Top, TopMostPoints, extents.TopMostPoints(referencePt), TopAnchor );
 			AddSnap(snaps, CenterX - (element.X + extents.CenterX), SnapLocation.CenterX, new PointF[]{ Center }, new PointF[]{ new PointF(extents.CenterX + element.X, extents.CenterY + element.Y) }, HandleLocation.Center );
 			AddSnap(snaps, CenterY - (element.Y + extents.CenterY), SnapLocation.CenterY, new PointF[]{ Center }, new PointF[]{ new PointF(extents.CenterX + element.X, extents.CenterY + element.Y) }, HandleLocation.Center );
 		}

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Torriro.Common.Core;
-using Torriro.Common.Drawing;
 using Torriro.Common.Products;
 using Torriro.Common.Project.Drawing;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
@@ -141,7 +140,7 @@ namespace Torriro.Common.Project.RenderEngine
 
         private void DrawRotationBounds(Graphics g)
         {
-            if (this.editMode != ViewerEditMode.Normal)
+            if (this.editMode != ViewerEditMode.Full)
                 return;
 
             using (Pen p = new Pen(Color.White))
@@ -549,7 +548,7 @@ namespace Torriro.Common.Project.RenderEngine
                         
             this.UpdateSpritePositions(true);
                         
-            if (this.showRuler && this.editMode == ViewerEditMode.Normal)
+            if (this.showRuler && this.editMode == ViewerEditMode.Full)
                 this.DrawRuler(g, designScale, this.designStage);
 
             if (this.IsCancelled())
@@ -568,7 +567,7 @@ namespace Torriro.Common.Project.RenderEngine
             // Shadows are skipped while the ruler is drawn in normal mode, and also in wireframe
             // and darken-frame-only modes. The four passes step outward with fading alpha values
             // of 128, 96, 64 and 32.
-            if (!(this.showRuler && this.editMode == ViewerEditMode.Normal))
+            if (!(this.showRuler && this.editMode == ViewerEditMode.Full))
             {
                 if (this.renderMode != ViewerRenderMode.Wireframe  && 
                     this.renderMode != ViewerRenderMode.DarkenFrameOnly)
@@ -757,7 +756,7 @@ namespace Torriro.Common.Project.RenderEngine
             }
 
             design.SelectionState = new SelectionState((int)FocusedControlStyle, SaveSelectionState());
-            if (editMode == ViewerEditMode.Normal && e.Button == MouseButtons.Right)
+            if (editMode == ViewerEditMode.Full && e.Button == MouseButtons.Right)
             {
                 this.DisplayContextMenu(e.Location);
             }
@@ -828,7 +827,7 @@ namespace Torriro.Common.Project.RenderEngine
                         if (controlLayers.FocusedControl.IsResizing || controlLayers.FocusedControl.IsMoving || controlLayers.FocusedControl.IsRotating)
                         {
                             // Undo is recorded before the bounds are clamped.
-                            this.AddElementsToUndo(design.SelectionState.Selection, UndoType.ModifyElement);
+                            this.AddElementsToUndo(design.SelectionState.Selection, UndoType.ElementChange);
                             this.DynamicOutsidesCheck();
                             this.UpdateAttachedVGrooves();
                             this.EnforceDesignBounds();
@@ -866,8 +865,8 @@ namespace Torriro.Common.Project.RenderEngine
                 if (design.SelectionState.Selection.Count == 1 && IsModifierKeyDown(Keys.Alt))
                 {
                     // adds a double crosshair through the selected element
-                    this.AddGuide(GuideDirection.Horizontal, GuidePosition.Center);
-                    this.AddGuide(GuideDirection.Vertical, GuidePosition.Center);
+                    this.AddGuide(GuideDirection.Horizontal, GuidePosition.Middle);
+                    this.AddGuide(GuideDirection.Vertical, GuidePosition.Middle);
                 }
 
             }
@@ -1082,7 +1081,7 @@ namespace Torriro.Common.Project.RenderEngine
         /// </summary>
         private bool PointInRuler(Point point)
         {
-            if (this.editMode != ViewerEditMode.Normal)
+            if (this.editMode != ViewerEditMode.Full)
                 return false;
             
             RectangleF lr = GetScrolledDesignRect();

@@ -45,7 +45,7 @@ namespace Torriro.Common.Project.RenderEngine
             ttf.Tracking = tracking;
 
             OpeningSprite sprite = AddOpeningSprite(ttf);
-            AddElementsToUndo(ttf, UndoType.AddElement);
+            AddElementsToUndo(ttf, UndoType.ElementNew);
             OnDesignElementAdded(ttf);
 
             return sprite;
@@ -67,10 +67,10 @@ namespace Torriro.Common.Project.RenderEngine
             // On a CMC8000 every cut except 45-degree V-groove is replaced: blade cuts become Auto
             // and all others become Zero.
             if (isCMC8000 && cutArt.CutAs != CutAsBevel.VGroove45)
-                cutArt.CutAs = cutArt.CutAs.IsBlade() ? CutAsBevel.Auto : CutAsBevel.Zero;
+                cutArt.CutAs = ToolUtil.IsBlade(cutArt.CutAs) ? CutAsBevel.Auto : CutAsBevel.Zero;
 
             OpeningSprite sprite = AddOpeningSprite(cutArt);
-            AddElementsToUndo(cutArt, UndoType.AddElement);
+            AddElementsToUndo(cutArt, UndoType.ElementNew);
             OnDesignElementAdded(cutArt);
 
             return sprite;
@@ -89,10 +89,10 @@ namespace Torriro.Common.Project.RenderEngine
             design.AddCutArtOpening(cutArt, width, height);
 
             if (isCMC8000 && cutArt.CutAs != CutAsBevel.VGroove45)
-                cutArt.CutAs = cutArt.CutAs.IsBlade() ? CutAsBevel.Auto : CutAsBevel.Zero;
+                cutArt.CutAs = ToolUtil.IsBlade(cutArt.CutAs) ? CutAsBevel.Auto : CutAsBevel.Zero;
 
             OpeningSprite sprite = AddOpeningSprite(cutArt);
-            AddElementsToUndo(cutArt, UndoType.AddElement);
+            AddElementsToUndo(cutArt, UndoType.ElementNew);
             OnDesignElementAdded(cutArt);
 
             return sprite;
@@ -139,17 +139,17 @@ namespace Torriro.Common.Project.RenderEngine
                 switch (flag)
                 {
                     case SelectionFlag.NoTemplates:
-                        if (template != null && template.Style != TemplateStyle.MultiSpacerStyle)
+                        if (template != null && template.Style != TemplateStyle.Reserved)
                             selectionFlagged = false;
                         break;
                     case SelectionFlag.AllTemplates:
-                        if (template == null || template.Style == TemplateStyle.MultiSpacerStyle)
+                        if (template == null || template.Style == TemplateStyle.Reserved)
                             selectionFlagged = false;
                         break;
                     // All selected templates must share one ID. The first template seen sets the
                     // reference ID. Spacer-style templates and non-templates fail the test.
                     case SelectionFlag.AllSameTemplate:
-                        if (template != null && template.Style != TemplateStyle.MultiSpacerStyle)
+                        if (template != null && template.Style != TemplateStyle.Reserved)
                         {
                             if (topID != Guid.Empty && topID != template.ID)
                                 selectionFlagged = false;
@@ -160,11 +160,11 @@ namespace Torriro.Common.Project.RenderEngine
                             selectionFlagged = false;
                         break;
                     case SelectionFlag.AllQuad:
-                        if (template == null || template.Style != TemplateStyle.QuadLusterStyle)
+                        if (template == null || template.Style != TemplateStyle.Quad)
                             selectionFlagged = false;
                         break;
                     case SelectionFlag.AllSameQuad:
-                        if (template != null && template.Style == TemplateStyle.QuadLusterStyle)
+                        if (template != null && template.Style == TemplateStyle.Quad)
                         {
                             // The first quad template sets the reference array. Later ones must
                             // match it element by element, and a shared array reference passes at
@@ -188,11 +188,11 @@ namespace Torriro.Common.Project.RenderEngine
                             selectionFlagged = false;
                         break;
                     case SelectionFlag.AllMixed:
-                        if (template == null || template.Style != TemplateStyle.MixedLusterStyle)
+                        if (template == null || template.Style != TemplateStyle.Mixed)
                             selectionFlagged = false;
                         break;
                     case SelectionFlag.AllSameMixed:
-                        if (template != null && template.Style == TemplateStyle.MixedLusterStyle)
+                        if (template != null && template.Style == TemplateStyle.Mixed)
                         {
                             if (extendedIDs != null && extendedIDs != template.ExtendedIDs)
                             {
@@ -221,7 +221,7 @@ namespace Torriro.Common.Project.RenderEngine
                         break;
                     // True if at least one selected opening is a multi-spacer template.
                     case SelectionFlag.AnyVGrooves:
-                        if (template != null && template.Style == TemplateStyle.MultiSpacerStyle)
+                        if (template != null && template.Style == TemplateStyle.Reserved)
                             selectionFlagged = true;
                         break;
                 }
@@ -292,7 +292,7 @@ namespace Torriro.Common.Project.RenderEngine
         {
             // The pre-move positions are recorded and the group closed before anything moves, so a
             // single undo restores all of them.
-            AddElementsToUndo(UndoType.MoveElement);
+            AddElementsToUndo(UndoType.ElementChange);
             design.UndoStack.CloseGroup();
 
             // With row and column alignment each row or column is spaced separately. Otherwise the
@@ -330,7 +330,7 @@ namespace Torriro.Common.Project.RenderEngine
         /// <param name="spacing">Distance to space the elements.</param>
         public void SpaceSelectedElements(SpacingDirection direction, float spacing, bool alignRowsCols)
         {
-            AddElementsToUndo(UndoType.MoveElement);
+            AddElementsToUndo(UndoType.ElementChange);
             design.UndoStack.CloseGroup();
 
             List<List<int>> spacingGroups = null;
@@ -390,7 +390,7 @@ namespace Torriro.Common.Project.RenderEngine
                 foreach (OpeningSprite sprite in selectionControl.Items)
                     selectedElements.Add(sprite.Opening.Clone());
 
-                AddElementsToUndo(selectedElements, UndoType.MoveElement);
+                AddElementsToUndo(selectedElements, UndoType.ElementChange);
                 design.UndoStack.CloseGroup();
 
                 fanControl.Items.Clear();
@@ -404,7 +404,7 @@ namespace Torriro.Common.Project.RenderEngine
                 foreach (OpeningSprite sprite in fanControl.Items)
                     selectedElements.Add(sprite.Opening.Clone());
 
-                AddElementsToUndo(selectedElements, UndoType.MoveElement);
+                AddElementsToUndo(selectedElements, UndoType.ElementChange);
                 design.UndoStack.CloseGroup();
             }
 
@@ -455,7 +455,7 @@ namespace Torriro.Common.Project.RenderEngine
             }
 
             AddSelectionToUndo(elements, 1);
-            AddElementsToUndo(elements, UndoType.GroupAction);
+            AddElementsToUndo(elements, UndoType.ElementDelete);
 
             OpeningSprite group = AddGroupedOpening(bounds.X, bounds.Y, bounds.Width, bounds.Height, openings, true);
             // The undo group is closed only after the grouped opening is added, so one undo
@@ -491,7 +491,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             BaseElement groupElements = openingGroup.Clone();
             AddSelectionToUndo(groupElements, 1);
-            AddElementsToUndo(groupElements, UndoType.GroupAction);
+            AddElementsToUndo(groupElements, UndoType.ElementDelete);
 
             OpeningSprite group;
             foreach (OpeningElement openingElem in openingGroup.Openings)
@@ -570,7 +570,7 @@ namespace Torriro.Common.Project.RenderEngine
             // Clones of the cut-art openings are saved before they are split, so undo can restore
             // the unsplit openings.
             AddSelectionToUndo(elements, 1);
-            AddElementsToUndo(elements, UndoType.GroupAction);
+            AddElementsToUndo(elements, UndoType.ElementDelete);
 
             // Create a list of new OpeningSprites
             List<OpeningSprite> newSprites = new List<OpeningSprite>();
@@ -599,7 +599,7 @@ namespace Torriro.Common.Project.RenderEngine
                 if (designSprites[designIndex].Element is CutArtOpening)
                 {
                     cutArt = designSprites[designIndex].Element as CutArtOpening;
-                    if (cutArt.CutAs.IsDropCutAs())
+                    if (ToolUtil.IsDropCutAs(cutArt.CutAs))
                     {
                         // Drop-cut pieces are moved to the front and their combined cut setting is
                         // reduced to a single-side value.
@@ -629,7 +629,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             // The split pieces are recorded as added elements in the same undo group as the
             // removed originals.
-            AddElementsToUndo(elements, UndoType.AddElement);
+            AddElementsToUndo(elements, UndoType.ElementNew);
 
             design.UndoStack.CloseGroup();
 

@@ -121,7 +121,7 @@ namespace Torriro.Common.Project.RenderEngine {
             // The selection and the removed originals go on the undo stack before anything
             // changes, and the added pieces follow below, so a single undo group swaps them back.
             AddSelectionToUndo(originalElements, (int)ControlLayerStyle.Selection);
-            AddElementsToUndo(originalElements, UndoType.Remove);
+            AddElementsToUndo(originalElements, UndoType.ElementDelete);
 
             List<OpeningSprite> sprites = new List<OpeningSprite>();
             foreach (OpeningSprite item in originalSprites) {
@@ -150,7 +150,7 @@ namespace Torriro.Common.Project.RenderEngine {
 
             design.SelectionState.Selection.Clear();
             design.SelectionState.Selection.AddRange(originalElements);
-            AddElementsToUndo(originalElements, UndoType.Add);
+            AddElementsToUndo(originalElements, UndoType.ElementNew);
             design.UndoStack.CloseGroup();
             Invalidate();
             OnDesignElementAdded(originalElements);
@@ -311,7 +311,7 @@ namespace Torriro.Common.Project.RenderEngine {
             for (int i = 0; i < l.Length; i++) {
                 // Records each element's position in the design list, so undo can put it back at
                 // the same place. An element that is not found gets -1.
-                indexes[i] = design.Elements.FindIndex((BaseElement e) => e.Index == l[i].Index);
+                indexes[i] = design.Elements.FindIndex((MatElement e) => e.Index == l[i].Index);
             }
             // Sorts the elements together with their indexes, so undo re-inserts them in ascending
             // order and earlier inserts don't shift later ones.
@@ -323,7 +323,7 @@ namespace Torriro.Common.Project.RenderEngine {
             SortedDictionary<int, Guid> vGrooveAttachments = GetVGrooveAttachments(elements);
 
             AddSelectionToUndo(elements, (int)FocusedControlStyle);
-            AddElementsToUndo(elements, indexValues, vGrooveAttachments, UndoType.Remove);
+            AddElementsToUndo(elements, indexValues, vGrooveAttachments, UndoType.ElementDelete);
             // The undo group is closed before removal, so it holds the state from before the
             // delete.
             design.UndoStack.CloseGroup();
@@ -528,7 +528,7 @@ namespace Torriro.Common.Project.RenderEngine {
                     OpeningSprite sprite = AddOpening(opening, location.X + opening.X - bounds.X, location.Y + opening.Y - bounds.Y, opening.Rotation);
 
                     TemplateOpening template = sprite.Element as TemplateOpening;
-                    if (template != null && template.Style == ElementStyle.LetterZMemory) {
+                    if (template != null && template.Style == TemplateStyle.VGroove) {
                         // -1 asks for a new LetterZ id, so the copy does not share the original's
                         // id.
                         template.ExtendedParams[0][0] = -1; // Add new LetterZ id

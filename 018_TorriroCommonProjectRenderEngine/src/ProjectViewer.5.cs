@@ -11,17 +11,10 @@ using System.Runtime.InteropServices;
 using System.Xml.XPath;
 
 using Torriro.Common.Core;
-using Torriro.Common.Drawing;
-using Torriro.Common.Imaging;
-using Torriro.Common.Model;
 using Torriro.Common.Project.Drawing;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
-using Torriro.Common.Project.Models;
-using Torriro.Common.Project.RenderEngine.Editing;
-using Torriro.Common.Utility;
 using Torriro.Common.Products;
 
-using Plugins;
 
 namespace Torriro.Common.Project.RenderEngine
 {
@@ -52,7 +45,7 @@ namespace Torriro.Common.Project.RenderEngine
                     // A V-groove stores its target as the target's position in design.Elements
                     // plus 2, held in ExtendedParams[0][0]. The +2 offset must match the value
                     // written in CopyVGrooveAttachments, or attachments will not be found.
-                    if (vgroove != null && vgroove.Style == SpecialOpenings.VGROOVE &&
+                    if (vgroove != null && vgroove.Style == TemplateStyle.VGroove &&
                         vgroove.ExtendedParams[0][0] == targetIndex + 2)
                     {
                         // Add throws if two selected elements match the same V-groove position. A
@@ -116,7 +109,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             // All moves made by one key press go into a single undo group. The group is closed
             // after the switch.
-            AddElementsToUndo(UndoType.Move);
+            AddElementsToUndo(UndoType.ElementChange);
 
             switch (FocusedControlStyle)
             {
@@ -341,7 +334,7 @@ namespace Torriro.Common.Project.RenderEngine
         /// </summary>
         public void RotateSelectedObjects()
         {
-            AddElementsToUndo(UndoType.Move);
+            AddElementsToUndo(UndoType.ElementChange);
 
             // The group is closed before the rotation is applied, so the entry holds only the
             // state before the rotation.
@@ -374,7 +367,7 @@ namespace Torriro.Common.Project.RenderEngine
         /// </summary>
         public void RotateSelectedObjects(int degrees, bool multiplesOnly)
         {
-            AddElementsToUndo(UndoType.Move);
+            AddElementsToUndo(UndoType.ElementChange);
 
             Design.UndoStack.CloseGroup();
             foreach (OpeningSprite sprite in Selection.Items)

@@ -6,7 +6,6 @@ using Torriro.Common.Project.Drawing;
 using System.Drawing;
 using System.Windows.Forms;
 using Torriro.Common.Products;
-using Torriro.Common.Imaging;
 
 namespace Torriro.Common.Project.RenderEngine
 {
@@ -24,7 +23,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             // The pre-move state of the selection is saved as its own closed undo group before
             // anything moves, so one undo puts the elements back.
-            AddElementsToUndo(UndoType.ElementsChanged);
+            AddElementsToUndo(UndoType.ElementChange);
             design.UndoStack.CloseGroup();
 
             RectangleF controlBounds = RectangleF.Empty;
@@ -58,7 +57,7 @@ namespace Torriro.Common.Project.RenderEngine
                 if (!((item as OpeningSprite).Opening is TemplateOpening)) continue;
 
                 TemplateOpening tempOp = (item as OpeningSprite).Opening as TemplateOpening;
-                if (tempOp.Style != TemplateStyle.vGrooveMat) continue;
+                if (tempOp.Style != TemplateStyle.VGroove) continue;
                 if (!tempOp.IsAttachedVGroove) continue;
                 if (tempOp.AttachedTo != opSprite.Opening) continue;
 
@@ -75,7 +74,7 @@ namespace Torriro.Common.Project.RenderEngine
         {
             if (FocusedControlStyle != ProjectViewer.ControlLayerStyle.Selection) return;
 
-            AddElementsToUndo(UndoType.ElementsChanged);
+            AddElementsToUndo(UndoType.ElementChange);
             design.UndoStack.CloseGroup();
             SelectionUtil.AlignElements(selectionControl.Items, mode,
                 selectionControl.TopLayerBounds, selectionControl.BottomLayerBounds, positionLayer);
@@ -135,7 +134,7 @@ namespace Torriro.Common.Project.RenderEngine
             }
             // This records a delete undo even when no guides were removed, in which case the list
             // is empty.
-            AddElementsToUndo(deletedGuides, UndoType.DeleteElement);
+            AddElementsToUndo(deletedGuides, UndoType.ElementDelete);
 
         }
 
@@ -307,7 +306,7 @@ namespace Torriro.Common.Project.RenderEngine
                 // restores their earlier template, reveals and bevels.
                 changedElements.Add(opening.Clone());
             }
-            AddElementsToUndo(changedElements, UndoType.ElementsChanged);
+            AddElementsToUndo(changedElements, UndoType.ElementChange);
             // The group is closed right away, so this conversion is undone as one step, separate
             // from whatever comes next.
             design.UndoStack.CloseGroup();
@@ -409,7 +408,7 @@ namespace Torriro.Common.Project.RenderEngine
             {
                 opening = element as TemplateOpening;
                 if (opening == null) continue;
-                if (opening.Style != TemplateStyle.monoMatShallowFillet && opening.Style != TemplateStyle.monoMatVGCombo)
+                if (opening.Style != TemplateStyle.Fillet && opening.Style != TemplateStyle.Mixed)
                     continue;
                 foreach (Guid layerID in opening.ExtendedIDs)
                     if (layerID == id) return true;
@@ -427,7 +426,7 @@ namespace Torriro.Common.Project.RenderEngine
                     continue;
                 o = element as TemplateOpening;
                 if (o == null) continue;
-                if (o.Style != TemplateStyle.monoMatShallowFillet && o.Style != TemplateStyle.monoMatVGCombo)
+                if (o.Style != TemplateStyle.Fillet && o.Style != TemplateStyle.Mixed)
                     continue;
                 
                 // Only the first matching template opening other than the given one is checked,
@@ -707,13 +706,13 @@ namespace Torriro.Common.Project.RenderEngine
                     case UndoType.Selection:
                         UndoSelection(itemGroup[index] as UndoSelection);
                         break;
-                    case UndoType.AddElement:
+                    case UndoType.ElementNew:
                         UndoAddElement(itemGroup[index] as UndoElements);
                         break;
-                    case UndoType.ElementsChanged:
+                    case UndoType.ElementChange:
                         UndoChangeElement(itemGroup[index] as UndoElements);
                         break;
-                    case UndoType.DeleteElement:
+                    case UndoType.ElementDelete:
                         UndoDeleteElement(itemGroup[index] as UndoElements);
                         break;
                     case UndoType.DesignChange:

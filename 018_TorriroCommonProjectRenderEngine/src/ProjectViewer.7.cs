@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torriro.Common.Core;
-using Torriro.Common.Core.UI;
 using Torriro.Common.Business;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.Drawing;
@@ -11,7 +10,6 @@ using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 using System.Drawing.Drawing2D;
-using Torriro.Common.Core.Logging;
 
 namespace Torriro.Common.Project.RenderEngine
 {
@@ -23,13 +21,13 @@ namespace Torriro.Common.Project.RenderEngine
 		{
 			switch (undoDesignChange.DesignChangeType)
 			{
-				case UndoDesignChangeType.OutsideSize :
+				case UndoDesignChangeType.Size :
 					OutsideSize = new SizeF(undoDesignChange.Value1, undoDesignChange.Value2);
 					break;
-				case UndoDesignChangeType.InsideTemplate :
+				case UndoDesignChangeType.OutsideID :
 					design.OutsideTemplateID = Framework.ToInt(undoDesignChange.Value1);
 					break;
-				case UndoDesignChangeType.FrameLayers :
+				case UndoDesignChangeType.Frame :
 					// A Value2 of -1 marks a change in layer count, with Value1 as the target
 					// count. Any other Value2 restores the product of the single layer at index
 					// Value1 from the SKU in Value3.
@@ -86,7 +84,7 @@ namespace Torriro.Common.Project.RenderEngine
                         }
 					}
 					break;
-				case UndoDesignChangeType.MatLayers :
+				case UndoDesignChangeType.Mat :
 					if (undoDesignChange.Value2 != -1.0F)
 					{
 						int idx = Framework.ToInt(undoDesignChange.Value1);
@@ -154,7 +152,7 @@ namespace Torriro.Common.Project.RenderEngine
 				// Toggling the float layer or the outside cut changes how the mat layers are
 				// built, so they are rebuilt right away rather than waiting for the common refresh
 				// below.
-				case UndoDesignChangeType.HasFloatLayer :
+				case UndoDesignChangeType.FloatLayer :
 					design.HasFloatLayer = Framework.ToBoolean(undoDesignChange.Value1);
 					// Repaint mat
 					design.DoUpdateMatLayers();
@@ -164,7 +162,7 @@ namespace Torriro.Common.Project.RenderEngine
 					// Repaint mat
 					design.DoUpdateMatLayers();
 					break;
-				case UndoDesignChangeType.ChangeNotes :
+				case UndoDesignChangeType.Notes :
 					design.Notes = undoDesignChange.Value3;
 					break;
 			}
@@ -248,7 +246,7 @@ namespace Torriro.Common.Project.RenderEngine
 				if (idx >= 0 && idx <= design.Elements.Count - 1)
 				{
 					t = design.Elements[idx] as TemplateOpening;
-					if (t != null && t.Style == CutStyle.CS_VGroove)
+					if (t != null && t.Style == TemplateStyle.VGroove)
 					{
 						temp = design.Elements.FindIndex(delegate(MatElement e) { return e.Index == attachments[idx]; });
 						// The stored link is one-based and offset by one more, so the position
@@ -327,7 +325,7 @@ namespace Torriro.Common.Project.RenderEngine
 						{
 							description = Torriro.Common.Core.Localization.GetLocaleString(1104);
 						}
-						else if (opening.Style == CutStyle.CS_VGroove)
+						else if (opening.Style == TemplateStyle.VGroove)
 						{
 							description = Torriro.Common.Core.Localization.GetLocaleString(1150);
 							// The bevel kind is held in the fifth extended parameter of the first
@@ -398,7 +396,7 @@ namespace Torriro.Common.Project.RenderEngine
 							Torriro.Common.Core.Localization.GetLocaleString(1115) + ": " + CoreGlobals.SizeValueToString(Framework.ToFloat(180.0 * -angle / Math.PI));
 					}
 				}
-				else if (hitObject is GuideSprite && this.editMode == ViewerEditMode.Edit)
+				else if (hitObject is GuideSprite && this.editMode == ViewerEditMode.Full)
 				{
 					description = Torriro.Common.Core.Localization.GetLocaleString(1049) + "  ";
 					GuideSprite guideSprite = hitObject as GuideSprite;
@@ -407,7 +405,7 @@ namespace Torriro.Common.Project.RenderEngine
 					else
 						description = description + Torriro.Common.Core.Localization.GetLocaleString(1155) + ": " + CoreGlobals.SizeValueToString(guideSprite.Location.X);
 				}
-				else if (hitObject is TapeMeasureSprite && this.editMode == ViewerEditMode.Edit)
+				else if (hitObject is TapeMeasureSprite && this.editMode == ViewerEditMode.Full)
 				{
 					description = Torriro.Common.Core.Localization.GetLocaleString(1072) + "  ";
 					TapeMeasureSprite tapeSprite = hitObject as TapeMeasureSprite;
@@ -421,7 +419,7 @@ namespace Torriro.Common.Project.RenderEngine
 					description = description + Torriro.Common.Core.Localization.GetLocaleString(1155) + ": " + CoreGlobals.SizeValueToString(x) + "  " + Torriro.Common.Core.Localization.GetLocaleString(1156) + ": " + CoreGlobals.SizeValueToString(y) + "  " +
 						Torriro.Common.Core.Localization.GetLocaleString(1154) + ": " + CoreGlobals.SizeValueToString(width) + "  " + Torriro.Common.Core.Localization.GetLocaleString(1051) + ": " + CoreGlobals.SizeValueToString(height);
 				}
-				else if (hitObject is BordersSprite && this.editMode == ViewerEditMode.Edit)
+				else if (hitObject is BordersSprite && this.editMode == ViewerEditMode.Full)
 				{
 					description = Torriro.Common.Core.Localization.GetLocaleString(1012) + "  ";
 					BordersSprite borderSprite = hitObject as BordersSprite;

@@ -16,7 +16,9 @@ namespace Torriro.Common.Project.RenderEngine
         public enum DragSelectionMode
         {
             Objects,
-            Zoom
+            Zoom,
+            // No drag mode of its own: a drag acts on the objects.
+            None = Objects
         }
         #endregion
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Torriro.Common.Product;
 using Torriro.Common.Core;
 using Torriro.Common.Project.Drawing;
 using Torriro.Common.Project.DesignEngine;

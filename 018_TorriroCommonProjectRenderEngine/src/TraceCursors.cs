@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using Torriro.Common.UI;
 using Torriro.Common.Project.RenderEngine.Properties;
+using Resources = Torriro.Common.Project.RenderEngine.Properties.Resources;
 
 
 namespace Torriro.Common.Project.RenderEngine

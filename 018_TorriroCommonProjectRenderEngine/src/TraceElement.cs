@@ -74,6 +74,15 @@ namespace Torriro.Common.Project.RenderEngine
             set { selectionOrder = value; }
         }
 
+        /// <summary>
+        /// Temporary elements (helper lines such as a letter baseline) are not part of the design.
+        /// </summary>
+        public virtual bool Temporary
+        {
+            get { return false; }
+            set { }
+        }
+
         public PointF[] LeftMostPoints
         {
             get

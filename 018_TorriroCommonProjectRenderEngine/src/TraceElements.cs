@@ -100,7 +100,7 @@ namespace Torriro.Common.Project.RenderEngine
         /// Indexes follow list position, so run it after any sort or insert that leaves gaps or
         /// duplicates.
         /// </summary>
-        public void ReIndex(int startIndex)
+        public void ReIndex(int startIndex = 0)
         {
             for (int i = 0; i < Count; i++)
                 this[i].Index = startIndex + i;

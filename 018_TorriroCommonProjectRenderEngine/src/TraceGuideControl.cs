@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.Drawing;
-using Torriro.Common.Product.View.CircuitsView.RenderEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.UI;
 

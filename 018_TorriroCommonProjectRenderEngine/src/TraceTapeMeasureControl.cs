@@ -246,7 +246,7 @@ namespace Torriro.Common.Project.RenderEngine
             var location1 = container.WorldToScreen(spaceRange.Location1);
             var location2 = container.WorldToScreen(spaceRange.Location2);
 
-            foreach (var guide in container.Guides)
+            foreach (TraceGuide guide in container.Guides)
             {
                 switch (guide.Direction)
                 {
@@ -282,7 +282,7 @@ namespace Torriro.Common.Project.RenderEngine
             TraceViewer container = this.Container as TraceViewer;
             RectangleF guidesRect = container.GuideWorldBoundary;
 
-            foreach (var guide in container.Guides)
+            foreach (TraceGuide guide in container.Guides)
                 AddGuideSnaps(snaps, guide, guidesRect);
 
             snaps.ProcessSnaps(this);

@@ -14,7 +14,6 @@ using Torriro.Common.Products;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.Drawing;
-using Plugins;
 using System.Linq;
 
 namespace Torriro.Common.Project.RenderEngine
@@ -60,7 +59,7 @@ namespace Torriro.Common.Project.RenderEngine
             closestObject = new TraceObject();
 
             cutOrderCircuits = new List<TraceCircuit>();
-            cutOrderTool = new CMCBevelTool(BevelToolType.Straight);
+            cutOrderTool = CMCTool.ToolFromBevelType(BevelType.Straight);
             currentLetterMat = new LetterMatOpening();
             currentOrnament = new Ornament();
 

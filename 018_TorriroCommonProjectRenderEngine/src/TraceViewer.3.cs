@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using Plugins;
 
 using Torriro.Common;
 using Torriro.Common.Business;

@@ -4,13 +4,10 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using Torriro.Common.Drawing;
-using Plugins;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.Drawing;
 using Torriro.Common.Project.RenderEngine;
-using Segment = Torriro.Common.Project.DesignEngine.Segment;
 
 namespace Torriro.Common.Project.RenderEngine
 {

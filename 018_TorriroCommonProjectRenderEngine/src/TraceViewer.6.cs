@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Torriro.Common.Core;
 using Torriro.Common.Business;
-using Torriro.Common.Utilities;
 using Torriro.Common.Products;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;

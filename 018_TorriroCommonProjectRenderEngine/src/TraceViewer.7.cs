@@ -540,7 +540,7 @@ namespace Torriro.Common.Project.RenderEngine
                     continue;
                 // Every non-temporary circuit is split into its single entities with a None bevel
                 // tool.
-                circuits.AddRange(((TraceCircuit)element).Circuit.Explode(new CMCBevelTool(BevelToolType.None)));
+                circuits.AddRange(((TraceCircuit)element).Circuit.Explode(CMCTool.ToolFromBevelType(BevelType.None)));
             }
             // The control is cleared completely, so temporary circuits saved earlier are added
             // back at the end.

@@ -235,7 +235,7 @@ namespace Torriro.Common.Project.RenderEngine
 			TraceElements clones = circuitControl.OverlappingEntities(splitLine);
 			// The split line is wrapped in a temporary guide circuit so BreakCircuits can treat it
 			// like any other circuit.
-			Circuit splitCircuit = new Circuit(new CMCBevelTool(BevelToolType.Guide), 0);
+			Circuit splitCircuit = new Circuit(CMCTool.ToolFromBevelType(BevelType.Guide), 0);
 			splitCircuit.Entities.Add(splitLine);
 			TraceCircuit tempCircuit = new TraceCircuit(this, splitCircuit);
 			tempCircuit.Temporary = true;
@@ -765,7 +765,7 @@ namespace Torriro.Common.Project.RenderEngine
 			}
 			else //if there is only one entity in the circuit, there is only one viable join point
 			{
-				return JoinPointType.Both;
+				return JoinPointType.Either;
 			}
 		}
 		

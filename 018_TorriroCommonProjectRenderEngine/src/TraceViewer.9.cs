@@ -52,7 +52,7 @@ namespace Torriro.Common.Project.RenderEngine
             // Sorted by ascending index before the delete undo is recorded, presumably so undo can
             // reinsert each element at its original position.
             TraceElements deletedElements = new TraceElements(circuitControl.Selected);
-            deletedElements.SortByIndex(Util.SortDirection.Ascending);
+            deletedElements.SortByIndex(SortDirection.Ascending);
             // The selection, delete and add undo entries share groupID so one undo reverts the
             // whole explode.
             AddUndoForElements(deletedElements, TraceUndoType.ElementDelete, groupID);
@@ -65,7 +65,7 @@ namespace Torriro.Common.Project.RenderEngine
                 if (!circuit.Temporary)
                 {
                     List<Circuit> circuits = circuit.Circuit.Explode(
-                        new CMCBevelTool(BevelToolType.LetterMatOpeningWithBevel2)) as List<Circuit>;
+                        CMCTool.ToolFromBevelType(BevelType.LetterMatOpeningWithBevel2)) as List<Circuit>;
                     foreach (Circuit circuitEx in circuits)
                     {
                         TraceCircuit newCircuit = new TraceCircuit(this, circuitEx);

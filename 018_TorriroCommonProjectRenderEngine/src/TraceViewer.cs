@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Hp.Foundation.Imaging;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
 using Torriro.Common.Project.DesignEngine;
@@ -16,11 +15,6 @@ using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.Drawing;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Common.Products;
-using Torriro.Common.UI.Forms;
-using Torriro.Common.UI.SmoothControl;
-using MiscHelpers;
-using Plugins;
-using CutOrderPlacer = Torriro.Common.Project.DesignEngine.CutOrderPlacer;
 
 namespace Torriro.Common.Project.RenderEngine
 {

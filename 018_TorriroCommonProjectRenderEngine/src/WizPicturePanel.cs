@@ -676,7 +676,7 @@ namespace Torriro.Common.Project.RenderEngine
             nonZoomedScreenPosition = new RectangleF(nonZoomedScreenPosition.X / zoomAdjustment, nonZoomedScreenPosition.Y / zoomAdjustment,
                 nonZoomedScreenPosition.Width / zoomAdjustment, nonZoomedScreenPosition.Height / zoomAdjustment);
 
-            return Imaging.BitmapFromRotatedRectangle(image.Bitmap, nonZoomedScreenPosition, layer.Rotation);
+            return Imaging.BitmapFromRotatedRectangle(image.Bitmap, nonZoomedScreenPosition, (float)layer.Rotation);
         }
 
         public Bitmap GetImageFromLayer()

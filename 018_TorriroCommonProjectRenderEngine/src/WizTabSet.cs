@@ -691,7 +691,7 @@ namespace Torriro.Common.Project.RenderEngine
 
                     if (style == WizViewerStyle.Default)
                     {
-                        itemPath = RenderEngine.RoundedRectangle.Create(bounds, 3, RoundedRectangle.RectangleCorners.TopLeft | RoundedRectangle.RectangleCorners.TopRight);
+                        itemPath = RoundedRectangle.Create(bounds, 3, RoundedRectangle.RectangleCorners.TopLeft | RoundedRectangle.RectangleCorners.TopRight);
                     }
                     else
                     {
