@@ -1,6 +1,6 @@
-// Stand-in SOAP services (.svc): the cloud logger and alerts accept and record each call in
-// records/SERVICE.log; alerts come from data/alerts.json until the customer confirms them. Every
-// call to the cloud licence service is refused with a SOAP fault.
+// Stand-in SOAP services (.svc): the cloud logger, config tracking and alerts accept and record
+// each call in records/SERVICE.log; alerts come from data/alerts.json until the customer confirms
+// them. Every call to the cloud licence service is refused with a SOAP fault.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,6 +42,9 @@ namespace Torriro.Stubs.WebServices
                     break;
                 case "GetAlert":
                     Respond(context, operation, GetAlert(values.ContainsKey("customerID") ? values["customerID"] : string.Empty));
+                    break;
+                case "SaveConfig":
+                    Respond(context, operation, "<SaveConfigResult>true</SaveConfigResult>");
                     break;
                 case "confirmAlert":
                     var confirmed = Program.ReadList(Program.RecordsFolder, ConfirmedAlertsFile);
