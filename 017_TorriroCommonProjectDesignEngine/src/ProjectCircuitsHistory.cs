@@ -190,7 +190,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
     /// <summary>
     /// Summary description for ToolUtil.
     /// </summary>
-    public class ToolUtil
+    public static class ToolUtil
     {
         /// <summary>
         /// Returns true if the circuits list contains the bevel.
@@ -217,7 +217,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return cutAs == CutAsBevel.Bevel || cutAs == CutAsBevel.Intricate || cutAs == CutAsBevel.BevelBlade;
         }
 
-        public static bool IsBevel(Tool tool, BevelToolType bevel)
+        public static bool IsBevel(this Tool tool, BevelToolType bevel)
         {
             return tool is CMCBevelTool && ((CMCBevelTool)tool).Bevel == bevel;
         }
@@ -243,7 +243,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool IsNinety(Tool tool)
+        public static bool IsNinety(this Tool tool)
         {
             if (tool is CMCBevelTool)
             {
@@ -263,7 +263,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool IsOutside(Tool tool)
+        public static bool IsOutside(this Tool tool)
         {
             if (tool is CMCBevelTool)
             {
@@ -273,7 +273,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool IsHinge(Tool tool)
+        public static bool IsHinge(this Tool tool)
         {
             if (tool is CMCBevelTool)
             {
@@ -284,7 +284,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         }
 
 
-        public static bool IsVGroove(Tool tool)
+        public static bool IsVGroove(this Tool tool)
         {
             if (tool is CMCBevelTool)
             {
@@ -305,7 +305,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool IsVinyl(Tool tool)
+        public static bool IsVinyl(this Tool tool)
         {
             if (tool is CMCPenTool)
             {
@@ -318,7 +318,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// Gives a zero-based index taken from PenNumber, or -1 when the tool is not a vinyl pen.
         /// PenIndex and CreaseIndex follow the same rule.
         /// </summary>
-        public static int VinylIndex(Tool tool)
+        public static int VinylIndex(this Tool tool)
         {
             if (tool is CMCPenTool && CMCPenTool.IsVinyl(((CMCPenTool)tool).Pen))
             {
@@ -328,7 +328,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return -1;
         }
 
-        public static bool IsDeboss(Tool tool)
+        public static bool IsDeboss(this Tool tool)
         {
             if (tool is CMCPenTool)
             {
@@ -341,7 +341,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// Gives a fixed slot for each deboss width: wide is 0, medium 1 and thin 2. Any other
         /// deboss pen falls back to 0. A tool that is not a deboss pen gives -1.
         /// </summary>
-        public static int DebossIndex(Tool tool)
+        public static int DebossIndex(this Tool tool)
         {
             if (tool is CMCPenTool && CMCPenTool.IsDeboss(((CMCPenTool)tool).Pen))
             {
@@ -365,7 +365,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// A pen tool counts as a pen only when it is not a deboss, vinyl or crease pen. The same
         /// test is used in PenIndex.
         /// </summary>
-        public static bool IsPen(Tool tool)
+        public static bool IsPen(this Tool tool)
         {
             if (tool is CMCPenTool)
             {
@@ -374,7 +374,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static int PenIndex(Tool tool)
+        public static int PenIndex(this Tool tool)
         {
             if (tool is CMCPenTool && !(CMCPenTool.IsDeboss(((CMCPenTool)tool).Pen) || CMCPenTool.IsVinyl(((CMCPenTool)tool).Pen) || CMCPenTool.IsCrease(((CMCPenTool)tool).Pen)))
             {
@@ -384,7 +384,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return -1;
         }
 
-        public static bool IsCrease(Tool tool)
+        public static bool IsCrease(this Tool tool)
         {
             if (tool is CMCPenTool)
             {
@@ -393,7 +393,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static int CreaseIndex(Tool tool)
+        public static int CreaseIndex(this Tool tool)
         {
             if (tool is CMCPenTool && CMCPenTool.IsCrease(((CMCPenTool)tool).Pen))
             {
@@ -403,7 +403,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return -1;
         }
 
-        public static bool FrontCutsRequired(Tool tool)
+        public static bool FrontCutsRequired(this Tool tool)
         {
             return IsVGroove(tool) || IsDeboss(tool) || IsPen(tool);
         }
@@ -428,7 +428,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool ContainsNinety(Circuits circuits)
+        public static bool ContainsNinety(this Circuits circuits)
         {
             foreach (Circuit circuit in circuits)
             {
@@ -440,7 +440,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool ContainsVGroove(Circuits circuits)
+        public static bool ContainsVGroove(this Circuits circuits)
         {
             foreach (Circuit circuit in circuits)
             {
@@ -452,7 +452,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool ContainsHinge(Circuits circuits)
+        public static bool ContainsHinge(this Circuits circuits)
         {
             foreach (Circuit circuit in circuits)
             {
@@ -464,7 +464,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             return false;
         }
 
-        public static bool ContainsCrease(Circuits circuits)
+        public static bool ContainsCrease(this Circuits circuits)
         {
             foreach (Circuit circuit in circuits)
             {
