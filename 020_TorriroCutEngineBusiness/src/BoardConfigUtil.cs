@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Torriro.Common.Core;
 
@@ -12,8 +13,8 @@ namespace Torriro.CutEngine.Business
         /// Path is fixed at type initialization; later changes to the torriro path are not picked
         /// up.
         /// </summary>
-        internal static string fileNameZ = Localization.GetWizPath() + "\\Configs\\9000ZClamps.dat";
-        internal static string fileNameZ2 = Localization.GetWizPath() + "\\Configs\\Z2Clamps.dat";
-        internal static string fileNameZPlus = Localization.GetWizPath() + "\\Configs\\ZPlusClamps.dat";
+        internal static string fileNameZ = Path.Combine(Localization.GetWizPath(), "Configs", "9000ZClamps.dat");
+        internal static string fileNameZ2 = Path.Combine(Localization.GetWizPath(), "Configs", "Z2Clamps.dat");
+        internal static string fileNameZPlus = Path.Combine(Localization.GetWizPath(), "Configs", "ZPlusClamps.dat");
     }
 }

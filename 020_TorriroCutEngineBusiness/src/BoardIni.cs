@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 using Torriro.Common;
 using Torriro.Common.Core;
@@ -1430,7 +1431,7 @@ namespace Torriro.CutEngine.Business
 		/// </summary>
 		private IniFile GetNewBoardIni()
 		{
-			return new IniFile(Localization.GetWizPath() + @"\Configs\Board.dat");
+			return new IniFile(Path.Combine(Localization.GetWizPath(), "Configs", "Board.dat"));
 		}
 
 		/// <summary>

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.IO;
 using Torriro.Common;
 using Torriro.Common.Core;
-using Torriro.Common.Project.DesignEngine.ConvertConfig;
+using static Torriro.Common.Project.DesignEngine.ConvertConfig;
 
 namespace Torriro.CutEngine.Business
 {
@@ -42,7 +42,7 @@ namespace Torriro.CutEngine.Business
             // Divides by spi to get back to inches, then converts to the current unit and rounds
             // up to its control increment. With the INI defaults the raw sum is 0.863 - 0.6 + 0.85
             // + 0.1 = 1.213 inches.
-            get { return MathUtil.RoundUp(((clampHeight - clampWidth + headExclusion + padding) / spi) * CoreGlobals.GetUnitOfMeasureAdjustment(CoreGlobals.CurrentUnitOfMeasure, Torriro.Common.Core.Types.UnitOfMeasure.Inches), CoreGlobals.CurrentUnitOfMeasureCtrlIncrement); }
+            get { return MathUtil.RoundUp(((clampHeight - clampWidth + headExclusion + padding) / spi) * CoreGlobals.GetUnitOfMeasureAdjustment(CoreGlobals.CurrentUnitOfMeasure, Torriro.Common.Core.Types.UnitOfMeasure.Inches.instance), CoreGlobals.CurrentUnitOfMeasureCtrlIncrement); }
         }
 
         public int TotalClamps

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using Torriro.Common;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
-using Torriro.Common.Core.Types.CMC;
+using static Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types.CMC;
 using Torriro.Common.Products;
 
 namespace Torriro.CutEngine.Business
@@ -56,9 +56,9 @@ namespace Torriro.CutEngine.Business
         {
             // While the machine is busy on a zone, only a pause request is handled; no new zone
             // starts.
-            if (cmc.Status != CMCStatus.Idle && cmc.Status != CMCStatus.Offline && zone != null)
+            if (cmc.Status != Types.CMC.CMCStatus.Idle.instance && cmc.Status != Types.CMC.CMCStatus.Offline.instance && zone != null)
             {
-                if(zone.State.IsPaused && cmc.Status == CMCStatus.Cutting)
+                if(zone.State.IsPaused && cmc.Status == Types.CMC.CMCStatus.Cutting.instance)
                 {
                     // Stopped while pausing so the next Tick cannot run in the middle of
                     // PauseCutting.
@@ -110,14 +110,14 @@ namespace Torriro.CutEngine.Business
             if (zone.Layout.HasOverlappingLayers
                 && spooler.OnShowMessage(Localization.GetLocaleString(18092), Localization.GetLocaleString(1993), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
-                zone.State.Status = ZoneStatus.Converted;
-                cmc.UpdateStatus(CMCStatus.Idle);
+                zone.State.Status = ZoneStatus.Converted.instance;
+                cmc.UpdateStatus(Types.CMC.CMCStatus.Idle.instance);
                 return;
             }
 
             if (zone.Configs.isDirty)
             {
-                ConfigTracking.SaveConfigAsync(CutConfig.PropertyNames.CONFIG_TYPE, spooler.HardwareFlavor, spooler.BimTarget.ToString(), spooler.FirmwareRev, spooler.BoardIni.StepsPerInch);
+                ConfigTracking.SaveConfigAsync(Torriro.Common.Core.ConfigTrackingService.ConfigTypes.DesignerSaveBoardConfigs, spooler.HardwareFlavor, spooler.BimTarget.ToString(), spooler.FirmwareRev, spooler.BoardIni.StepsPerInch);
                 zone.Configs.isDirty = false;
                 zone.Configs.Save();
             }
@@ -142,8 +142,8 @@ namespace Torriro.CutEngine.Business
                 CutLogger.WriteError(Localization.GetLocaleString(18481));
                 ControllerGlobals.ConnectToHardware();
                 spooler.Reset();
-                zone.State.Status = ZoneStatus.Converted;
-                cmc.UpdateStatus(CMCStatus.Idle);
+                zone.State.Status = ZoneStatus.Converted.instance;
+                cmc.UpdateStatus(Types.CMC.CMCStatus.Idle.instance);
                 return;
             }
 
@@ -151,8 +151,8 @@ namespace Torriro.CutEngine.Business
             {
                 spooler.OnShowMessage(Localization.GetLocaleString(1992), Localization.GetLocaleString(1993), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 CutLogger.WriteError(Localization.GetLocaleString(1992));
-                zone.State.Status = ZoneStatus.Converted;
-                cmc.UpdateStatus(CMCStatus.Idle);
+                zone.State.Status = ZoneStatus.Converted.instance;
+                cmc.UpdateStatus(Types.CMC.CMCStatus.Idle.instance);
                 return;
             }
 
@@ -161,8 +161,8 @@ namespace Torriro.CutEngine.Business
                 spooler.Reset();
                 spooler.OnShowMessage(Localization.GetLocaleString(24), Localization.GetLocaleString(1993), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 CutLogger.WriteError(Localization.GetLocaleString(24));
-                zone.State.Status = ZoneStatus.Converted;
-                cmc.UpdateStatus(CMCStatus.Idle);
+                zone.State.Status = ZoneStatus.Converted.instance;
+                cmc.UpdateStatus(Types.CMC.CMCStatus.Idle.instance);
                 return;
             }
 
@@ -170,25 +170,25 @@ namespace Torriro.CutEngine.Business
             {
                 spooler.OnShowMessage(Localization.GetLocaleString(60000));
                 CutLogger.WriteError(Localization.GetLocaleString(60000));
-                zone.State.Status = ZoneStatus.Converted;
-                cmc.UpdateStatus(CMCStatus.Idle);
+                zone.State.Status = ZoneStatus.Converted.instance;
+                cmc.UpdateStatus(Types.CMC.CMCStatus.Idle.instance);
                 return;
             }
 
             // Marked as cutting before the Flex power-up and the bounds check, and put back to
             // Converted if the bounds check fails.
-            zone.State.Status = ZoneStatus.Cutting;
-            cmc.UpdateStatus(CMCStatus.Cutting);
+            zone.State.Status = ZoneStatus.Cutting.instance;
+            cmc.UpdateStatus(Types.CMC.CMCStatus.Cutting.instance);
 
             if(spooler.HardwareFlavor == WizHardwareFlavor.T50Flex && !spooler.HasPower() && !spooler.IsFlexHomed())
             {
-                spooler.PowerUpFlex(zone.Configs, moveGantry: true);
+                spooler.PowerUpFlex(zone.Configs, true);
             }
 
             if (!cmc.OnZoneBoundsCheck(zone))
             {
-                zone.State.Status = ZoneStatus.Converted;
-                cmc.UpdateStatus(CMCStatus.Idle);
+                zone.State.Status = ZoneStatus.Converted.instance;
+                cmc.UpdateStatus(Types.CMC.CMCStatus.Idle.instance);
                 return;
             }
 
@@ -217,13 +217,13 @@ namespace Torriro.CutEngine.Business
             switch (zone.CurrentLayerIndex)
             {
                 case -1:
-                    zone.State.Status = ZoneStatus.Empty;
+                    zone.State.Status = ZoneStatus.Empty.instance;
                     break;
                 default:
-                    zone.State.Status = ZoneStatus.Complete;
+                    zone.State.Status = ZoneStatus.Complete.instance;
                     break;
             }
-            cmc.UpdateStatus(CMCStatus.Idle);
+            cmc.UpdateStatus(Types.CMC.CMCStatus.Idle.instance);
         }
 
         /// <summary>
@@ -277,17 +277,17 @@ namespace Torriro.CutEngine.Business
                 return ControllerGlobals.Spooler.DefaultParkLocation;
             }
 
-            if (zone.Side == Torriro.Common.Core.Types.CMC.Zone.Left)
+            if (zone.Side == Torriro.Common.Core.Types.CMC.Zone.Left.instance)
             {
-                return cmc.RightZone.State.IsEmpty ? ParkLocation.CenterRight : ParkLocation.CenterLeft;
+                return cmc.RightZone.State.IsEmpty ? ParkLocation.CenterRight.instance : ParkLocation.CenterLeft.instance;
             }
 
-            return cmc.LeftZone.State.IsEmpty ? ParkLocation.CenterLeft : ParkLocation.CenterRight;
+            return cmc.LeftZone.State.IsEmpty ? ParkLocation.CenterLeft.instance : ParkLocation.CenterRight.instance;
         }
 
         public void PauseCutting()
         {
-            cmc.UpdateStatus(CMCStatus.Paused);
+            cmc.UpdateStatus(Types.CMC.CMCStatus.Paused.instance);
             ControllerGlobals.Spooler.PauseCMC();
         }
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Torriro.Common;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types.CMC;
+using static Torriro.Common.Core.Types.CMC;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 

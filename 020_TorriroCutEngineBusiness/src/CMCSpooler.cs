@@ -2801,7 +2801,7 @@ namespace Torriro.CutEngine.Business
             WinUsbDevice.WinUsb_Initialize(device.myDevInfo.deviceHandle, ref winURBHandle);
             #endregion
 
-            var programPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Torriro\WizUSB.hex";
+            var programPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Torriro", "WizUSB.hex");
             #region Program Transfer
             if (!File.Exists(programPath))
             {

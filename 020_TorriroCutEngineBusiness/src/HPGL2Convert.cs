@@ -589,9 +589,9 @@ namespace Torriro.CutEngine.Business
 						{
 							currentTool = this.GetToolTypeFromTool(circuit.Tool, layer);
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 						}
 
 						this.HPGLUnparkTool(layer, offsetX, offsetY, headState);
@@ -606,12 +606,12 @@ namespace Torriro.CutEngine.Business
 							currentTool = this.GetToolTypeFromTool(circuit.Tool, layer);
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headState);
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
 							this.writer.WriteCommand("VG");
 
 							this.HPGLParkTool(layer, offsetX, offsetY, headState);
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headState);
 						}
 					}
@@ -699,9 +699,9 @@ namespace Torriro.CutEngine.Business
 						{
 							currentTool = this.GetToolTypeFromTool(circuit.Tool, layer);
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 						}
 
 						this.HPGLUnparkTool(layer, offsetX, offsetY, headPos);
@@ -715,10 +715,10 @@ namespace Torriro.CutEngine.Business
 							currentTool = this.GetToolTypeFromTool(circuit.Tool, layer);
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headPos);
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
 							this.HPGLParkTool(layer, offsetX, offsetY, headPos);
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headPos);
 						}
 					}
@@ -853,9 +853,9 @@ namespace Torriro.CutEngine.Business
 						{
 							currentTool = this.GetToolTypeFromTool(circuit.Tool, layer);
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 						}
 						this.HPGLUnparkTool(layer, offsetX, offsetY, headPos);
 						first = false;
@@ -868,10 +868,10 @@ namespace Torriro.CutEngine.Business
 							currentTool = this.GetToolTypeFromTool(circuit.Tool, layer);
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headPos);
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
 							this.HPGLParkTool(layer, offsetX, offsetY, headPos);
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headPos);
 						}
 					}
@@ -889,7 +889,7 @@ namespace Torriro.CutEngine.Business
 						nudge = -nudge;
 					}
 
-					if(currentTool == ToolType.Bevel && configs.extraDense[layer])
+					if(currentTool == ToolType.Ninety && configs.extraDense[layer])
 					{
 						ApplyExtraDenseSpeed();
 					}
@@ -955,7 +955,7 @@ namespace Torriro.CutEngine.Business
 				}
 			}
 			this.HPGLParkTool(layer, offsetX, offsetY, headPos, true);
-			if (currentTool == ToolType.Bevel && configs.extraDense[layer])
+			if (currentTool == ToolType.Ninety && configs.extraDense[layer])
 			{
 				UnapplyExtraDenseSpeed();
 			}
@@ -1016,9 +1016,9 @@ namespace Torriro.CutEngine.Business
 						{
 							currentTool = circuitTool;
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 						}
 
 						this.HPGLUnparkTool(layer, offsetX, offsetY, headState);
@@ -1032,10 +1032,10 @@ namespace Torriro.CutEngine.Business
 							currentTool = circuitTool;
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headState);
 						}
-						else if (currentTool != ToolType.Empty)
+						else if (currentTool != ToolType.Normal)
 						{
 							this.HPGLParkTool(layer, offsetX, offsetY, headState);
-							currentTool = ToolType.Empty;
+							currentTool = ToolType.Normal;
 
 							this.HPGLUnparkTool(layer, offsetX, offsetY, headState);
 
@@ -1047,7 +1047,7 @@ namespace Torriro.CutEngine.Business
 					writer.PO(currentTool, r);
 
 
-					if(currentTool == ToolType.Bevel && configs.extraDense[layer])
+					if(currentTool == ToolType.Ninety && configs.extraDense[layer])
 					{
 						ApplyExtraDenseSpeed();
 					}
@@ -1106,7 +1106,7 @@ namespace Torriro.CutEngine.Business
 				}
 			}
 			this.HPGLParkTool(layer, offsetX, offsetY, headState, true);
-			if (currentTool == ToolType.Bevel && configs.extraDense[layer])
+			if (currentTool == ToolType.Ninety && configs.extraDense[layer])
 			{
 				UnapplyExtraDenseSpeed();
 			}
@@ -1162,7 +1162,7 @@ namespace Torriro.CutEngine.Business
 					}
 					writer.TangentValve = 5;
 					break;
-				case ToolType.Empty:
+				case ToolType.Normal:
 					writer.WriteCommand("BT");
 					writer.WriteCommand("#CF2," + boardIni.FootDownDelay + "," + boardIni.FootUpDelay);
 					writer.WriteCommand("#CP4," + boardIni.PlungeDelay + "," + boardIni.UnplungeDelay);
@@ -1178,7 +1178,7 @@ namespace Torriro.CutEngine.Business
 					depth = headState.NewBladeDepth * 25.4 + configs.intricate.depthOffset;
 					writer.TangentValve = 5;
 					break;
-				case ToolType.Bevel:
+				case ToolType.Ninety:
 					writer.WriteCommand("NT");
 
 					writer.WriteCommand("#CF1," + boardIni.NinetyFootDownDelay.ToString() + "," + boardIni.NinetyFootUpDelay.ToString());
@@ -1187,7 +1187,7 @@ namespace Torriro.CutEngine.Business
 					depth = headState.NewBladeDepth * 25.4 + configs.ninety.depthOffset;
 					writer.TangentValve = 3;
 					break;
-				case ToolType.VGroove:
+				case ToolType.Deep:
 					writer.WriteCommand("DT");
 					writer.WriteCommand("#CF2," + boardIni.FootDownDelay.ToString() + "," + boardIni.FootUpDelay.ToString());
 					writer.WriteCommand("#CP4," + boardIni.PlungeDelay.ToString() + "," + boardIni.UnplungeDelay.ToString());

@@ -4,7 +4,6 @@ namespace Torriro.CutEngine.Business
   using Torriro.CutEngine.Business;
   using Torriro.Common.Core;
   using Torriro.Common.Business;
-  using Torriro.Common.Products.Configs;
   using Torriro.Common.Project.DesignEngine;
 
   public class HPGL2Writer : CMCWriter

@@ -617,7 +617,7 @@ namespace Torriro.CutEngine.Business
                 // record head type
                 currentTool = ToolType.Pen;
 
-                PenDebossSet toolCrease = configs.crease[creaseIndex - 1];
+                CreaseSet toolCrease = configs.crease[creaseIndex - 1];
                 lineSpeed = boardIni.CreaseSpeed;
                 arcSpeed = boardIni.CreaseSpeed;
 
@@ -984,8 +984,8 @@ namespace Torriro.CutEngine.Business
                         if (IsToolLicensed(circuit.Tool, layer))
                             currentTool = GetToolTypeFromTool(circuit.Tool, layer);
                         else
-                            if (currentTool != ToolType.Inside)  // set currentTool to default tool
-                            currentTool = ToolType.Inside;
+                            if (currentTool != ToolType.Normal)  // set currentTool to default tool
+                            currentTool = ToolType.Normal;
 
                         HPGLUnparkTool(layer, offsetX, offsetY, headPos);
                         needVGroove = false;
@@ -1002,11 +1002,11 @@ namespace Torriro.CutEngine.Business
                         }
                         else
                         {
-                            if (currentTool != ToolType.Inside)
+                            if (currentTool != ToolType.Normal)
                             {
                                 writer.WriteCommand("VG;");
                                 HPGLParkTool(layer, offsetX, offsetY, headPos);
-                                currentTool = ToolType.Inside; // default tool
+                                currentTool = ToolType.Normal; // default tool
                                 HPGLUnparkTool(layer, offsetX, offsetY, headPos);
                             }
                         }
@@ -1135,8 +1135,8 @@ namespace Torriro.CutEngine.Business
                         if (IsToolLicensed(circuit.Tool, layer))
                             currentTool = GetToolTypeFromTool(circuit.Tool, layer);
                         else
-                            if (currentTool != ToolType.Inside)  // set currentTool to default tool
-                            currentTool = ToolType.Inside;
+                            if (currentTool != ToolType.Normal)  // set currentTool to default tool
+                            currentTool = ToolType.Normal;
 
                         HPGLUnparkTool(layer, offsetX, offsetY, headPos);
                         needHinge = false;
@@ -1152,10 +1152,10 @@ namespace Torriro.CutEngine.Business
                         }
                         else
                         {
-                            if( currentTool != ToolType.Inside )
+                            if( currentTool != ToolType.Normal )
                             {
                                 HPGLParkTool(layer, offsetX, offsetY, headPos);
-                                currentTool = ToolType.Inside; // default tool
+                                currentTool = ToolType.Normal; // default tool
                                 HPGLUnparkTool(layer, offsetX, offsetY, headPos);
                             }
                         }
@@ -1294,8 +1294,8 @@ namespace Torriro.CutEngine.Business
                         if (IsToolLicensed(circuit.Tool, layer))
                             currentTool = GetToolTypeFromTool(circuit.Tool, layer);
                         else
-                            if (currentTool != ToolType.Inside)  // force default inside tool
-                            currentTool = ToolType.Inside;
+                            if (currentTool != ToolType.Normal)  // force default inside tool
+                            currentTool = ToolType.Normal;
 
                         // The first unpark of the layer goes through UnparkStacked, then
                         // HPGLUnparkTool with newLayer true, so stacked layers after the first
@@ -1316,10 +1316,10 @@ namespace Torriro.CutEngine.Business
                         }
                         else
                         {
-                            if (currentTool != ToolType.Inside)
+                            if (currentTool != ToolType.Normal)
                             {
                                 HPGLParkTool(layer, offsetX, offsetY, headPos);
-                                currentTool = ToolType.Inside; // set default inside cut tool
+                                currentTool = ToolType.Normal; // set default inside cut tool
                                 HPGLUnparkTool(layer, offsetX, offsetY, headPos);
                             }
                         }
@@ -1472,8 +1472,8 @@ namespace Torriro.CutEngine.Business
                         if (IsToolLicensed(circuit.Tool, layer))
                             currentTool = GetToolTypeFromTool(circuit.Tool, layer);
                         else
-                            if (currentTool != ToolType.Inside)  // set default tool 
-                            currentTool = ToolType.Inside;
+                            if (currentTool != ToolType.Normal)  // set default tool 
+                            currentTool = ToolType.Normal;
 
                         UnparkStacked(layer, offsetX, headPos);
                         HPGLUnparkTool(layer, offsetX, offsetY, headPos, true);
@@ -1491,10 +1491,10 @@ namespace Torriro.CutEngine.Business
                         }
                         else
                         {
-                            if (currentTool != ToolType.Inside)
+                            if (currentTool != ToolType.Normal)
                             {
                                 HPGLParkTool(layer, offsetX, offsetY, headPos);
-                                currentTool = ToolType.Inside; // default tool
+                                currentTool = ToolType.Normal; // default tool
                                 HPGLUnparkTool(layer, offsetX, offsetY, headPos);
                             }
                         }
@@ -1646,8 +1646,8 @@ namespace Torriro.CutEngine.Business
                     headPos.r = 0;
                     break;
 
-                case ToolType.Inside:
-                    // The Inside tool first renumbers r to within half a revolution of
+                case ToolType.Normal:
+                    // The plain blade first renumbers r to within half a revolution of
                     // RotateStart, so the unwind is the short way. Example: StepsPerRev 4000 and
                     // RotateStart 0 give a window of -2000 to 2000, and r 2600 becomes -1400.
                     if (headPos.r < boardIni.RotateStart - Math.Abs(boardIni.StepsPerRev) / 2.0)
@@ -1671,8 +1671,8 @@ namespace Torriro.CutEngine.Business
                     writer.UPOS(headPos.x, headPos.y, headPos.r);
                     break;
 
-                case ToolType.Outside:
-                    // The outside tool parks at 39.6 degrees of rotation less its master rotation.
+                case ToolType.Intricate:
+                    // The intricate tool parks at 39.6 degrees of rotation less its master rotation.
                     // Example: StepsPerRev 4000 gives 440 steps before the master rotation is
                     // subtracted. headPos.r is then renamed to RotateStart for the next unpark.
                     headPos.r = (int)(((39.6 * boardIni.StepsPerRev) / 360) - configs.intricate.master.rotation);
@@ -1725,7 +1725,7 @@ namespace Torriro.CutEngine.Business
 
                     break;
 
-                case ToolType.DT:
+                case ToolType.Deep:
                     headPos.r = (int)(boardIni.RotateStart - configs.deep.master.rotation);
 
                     if (headPos.r < boardIni.RotateStart - Math.Abs(boardIni.StepsPerRev) / 2.0)
@@ -1857,7 +1857,7 @@ namespace Torriro.CutEngine.Business
                     headPos.r = 0;
                     break;
 
-                case ToolType.Inside:
+                case ToolType.Normal:
                     // Each cutting tool is loaded with its own command (BT, IT, NT, DT, CR). The
                     // registers are then set from the current head state, so the first move is
                     // relative to where the head physically is.
@@ -1875,7 +1875,7 @@ namespace Torriro.CutEngine.Business
 
                     break;
 
-                case ToolType.Outside:
+                case ToolType.Intricate:
                     writer.WriteCommand("IT");
                     writer.PSX(nextPartMinX);
                     writer.PSY(headPos.y);
@@ -1918,7 +1918,7 @@ namespace Torriro.CutEngine.Business
 
                     break;
 
-                case ToolType.DT:
+                case ToolType.Deep:
                     writer.WriteCommand("DT");
                     writer.PSX(nextPartMinX);
                     writer.PSY(headPos.y);
@@ -2517,7 +2517,7 @@ namespace Torriro.CutEngine.Business
             double startX, startY;
             PointF start = new PointF(0.0f, 0.0f);
             PointF end = new PointF(0.0f, 0.0f);
-            float startSpeed = spline.StartSpeed;  
+            float startSpeed = spline.StartSpeed.ToFloat();  
             int stepsPerRev = Math.Abs(boardIni.StepsPerRev);
 
             if (headPos.pen == CMCPenPosition.Up && !movingPlunge)

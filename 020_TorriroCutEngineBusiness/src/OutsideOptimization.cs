@@ -76,7 +76,7 @@ namespace Torriro.CutEngine.Business {
 			Circuits ninetyCircuits = this.FilterNinetyOutsideCircuits(allCircuits, layer);
 			// When the mode is None, the return comes after FilterNinetyOutsideCircuits has
 			// already removed these circuits from allCircuits and before they are appended back.
-			if (ninetyCircuits.Count == 0 || zoneState.OutsideMode == OutsideCutMode.None) {
+			if (ninetyCircuits.Count == 0 || zoneState.OutsideMode == OutsideCutMode.Off) {
 				return;
 			}
 
@@ -98,7 +98,7 @@ namespace Torriro.CutEngine.Business {
 				}
 
 				switch (pattern) {
-					case OutsideCutPattern.Linear:
+					case OutsideCutPattern.Unidirectional:
 					case OutsideCutPattern.Optimized:
 						ninetyCircuits = this.ProcessLinearOutsideCircuits(ninetyCircuits, zoneState);
 						break;
@@ -571,7 +571,7 @@ namespace Torriro.CutEngine.Business {
 		}
 
 		private void UpdateOutsideEdges(Circuits ninetyCircuits, ZoneState zoneState) {
-			if (zoneState.OutsideTrim == OutsideRemanentTrim.None) {
+			if (zoneState.OutsideTrim == OutsideRemanentTrim.Off) {
 				return;
 			}
 

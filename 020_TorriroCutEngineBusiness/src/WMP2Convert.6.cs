@@ -4,7 +4,6 @@ using Torriro.Common.Project;
 using System.IO;
 using Torriro.Common.Products;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
-using Torriro.Common.Project.DbBuilder;
 
 namespace Torriro.CutEngine.Business
 {

@@ -15,7 +15,7 @@ namespace Torriro.CutEngine.Business {
 			int num2 = boardIni.RailMin.ToInt();
 			double num3;
 			switch (this.currentTool) {
-				case ToolType.Bevel:
+				case ToolType.Normal:
 					this.writer.WriteCommand("BT");
 					this.writer.PSX(num);
 					this.writer.PSY(headPos.y);
@@ -32,7 +32,7 @@ namespace Torriro.CutEngine.Business {
 					double zOffset = boardIni.ZOffset;
 					double moveHeight = boardIni.MoveHeight;
 					// Travel height is ZOffset minus MoveHeight.
-					headPos.z = zOffset - moveHeight;
+					headPos.z = (zOffset - moveHeight).ToInt();
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 					return;
 				case ToolType.Ninety:
@@ -67,7 +67,7 @@ namespace Torriro.CutEngine.Business {
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					double zOffset2 = boardIni.ZOffset;
 					double moveHeight2 = boardIni.MoveHeight;
-					headPos.z = zOffset2 - moveHeight2;
+					headPos.z = (zOffset2 - moveHeight2).ToInt();
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 					return;
 				case ToolType.Intricate:
@@ -146,7 +146,7 @@ namespace Torriro.CutEngine.Business {
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					double zOffset3 = boardIni.ZOffset;
 					double moveHeight3 = boardIni.MoveHeight;
-					headPos.z = zOffset3 - moveHeight3;
+					headPos.z = (zOffset3 - moveHeight3).ToInt();
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 					return;
 				case ToolType.Crease:
@@ -169,7 +169,7 @@ namespace Torriro.CutEngine.Business {
 					headPos.r = boardIni.RotateStart + 90 * boardIni.StepsPerRev / 360;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					return;
-				case ToolType.Foam:
+				case ToolType.Front45:
 					this.writer.WriteCommand("FT");
 					this.writer.PSX(num);
 					this.writer.PSY(headPos.y);

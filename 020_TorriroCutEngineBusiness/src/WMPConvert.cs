@@ -682,10 +682,10 @@ namespace Torriro.CutEngine.Business
                     // 1st Circuit? then UNPARK
                     if (isFirstCircuit)
                     {
-                        // An unlicensed tool is run as ToolType.None, which parks and unparks with
-                        // no tool-specific rotation.
+                        // An unlicensed tool is run as the plain blade, ToolType.Normal, which
+                        // parks and unparks with no tool-specific rotation.
                         if (IsToolLicensed(circuit.Tool, layer)) currentTool = GetToolTypeFromTool(circuit.Tool, layer);
-                        else if (currentTool != ToolType.None) currentTool = ToolType.None;
+                        else if (currentTool != ToolType.Normal) currentTool = ToolType.Normal;
                         UnparkTool(layer, offsetX, offsetY, headPos);
                         isFirstCircuit = false;
                     }
@@ -699,11 +699,11 @@ namespace Torriro.CutEngine.Business
                             currentTool = GetToolTypeFromTool(circuit.Tool, layer);
                             UnparkTool(layer, offsetX, offsetY, headPos);
                         }
-                        else if (currentTool != ToolType.None)
+                        else if (currentTool != ToolType.Normal)
                         {
                             writer.WriteCommand("VG;");
                             ParkTool(layer, offsetX, offsetY, headPos);
-                            currentTool = ToolType.None;
+                            currentTool = ToolType.Normal;
                             UnparkTool(layer, offsetX, offsetY, headPos);
                         }
                     }
@@ -835,7 +835,7 @@ namespace Torriro.CutEngine.Business
                 if (isFirstCircuit)
                 {
                     if (IsToolLicensed(circuit.Tool, layer))    currentTool = GetToolTypeFromTool(circuit.Tool, layer);
-                    else if (currentTool != ToolType.None)  currentTool = ToolType.None;
+                    else if (currentTool != ToolType.Normal)  currentTool = ToolType.Normal;
                     UnparkTool(layer, offsetX, offsetY, headPos);
                     isFirstCircuit = false;
                 }
@@ -848,10 +848,10 @@ namespace Torriro.CutEngine.Business
                         currentTool = GetToolTypeFromTool(circuit.Tool, layer);
                         UnparkTool(layer, offsetX, offsetY, headPos);
                     }
-                    else if (currentTool != ToolType.None)
+                    else if (currentTool != ToolType.Normal)
                     {
                         ParkTool(layer, offsetX, offsetY, headPos);
-                        currentTool = ToolType.None;
+                        currentTool = ToolType.Normal;
                         UnparkTool(layer, offsetX, offsetY, headPos);
                     }
                 }
@@ -1138,8 +1138,8 @@ namespace Torriro.CutEngine.Business
                     OnConvertProgress();
                     var circuitEntity = circuit.Entities[0];
                     var circToolType = GetToolTypeFromTool(circuit.Tool, layer);
-                    // An unlicensed tool type is run as ToolType.None.
-                    if ((circToolType != ToolType.None) && (!IsToolLicensed(circToolType))) circToolType = ToolType.None;
+                    // An unlicensed tool type is run as the plain blade, ToolType.Normal.
+                    if ((circToolType != ToolType.Normal) && (!IsToolLicensed(circToolType))) circToolType = ToolType.Normal;
 
                     // 1st Circuit? then UNPARK
                     if (isFirstCircuit)
@@ -1174,7 +1174,7 @@ namespace Torriro.CutEngine.Business
 
                     // The nudge size depends on the cut direction. Inside tools and left-hand
                     // bevels flip its sign, and two flips cancel.
-                    if (GetCutDirection(circuit.Tool, layer) == CutDirection.CC) nudge = boardIni.CwFNudge;
+                    if (GetCutDirection(circuit.Tool, layer) == CMCCutDirection.Clockwise) nudge = boardIni.CwFNudge;
                     else nudge = boardIni.CcwFNudge;
 
                     if (IsTool(circuit.Tool, ToolType.Inside, layer)) nudge *= -1;
@@ -1299,7 +1299,7 @@ namespace Torriro.CutEngine.Business
                     if (isFirstCircuit)
                     {
                         if (IsToolLicensed(circuit.Tool, layer)) currentTool = GetToolTypeFromTool(circuit.Tool, layer);
-                        else if (currentTool != ToolType.None) currentTool = ToolType.None;
+                        else if (currentTool != ToolType.Normal) currentTool = ToolType.Normal;
                         UnparkStacked(layer, offsetX, headPos);
                         UnparkTool(layer, offsetX, offsetY, headPos, true);
                         isFirstCircuit = false;
@@ -1313,10 +1313,10 @@ namespace Torriro.CutEngine.Business
                             currentTool = GetToolTypeFromTool(circuit.Tool, layer);
                             UnparkTool(layer, offsetX, offsetY, headPos);
                         }
-                        else if (currentTool != ToolType.None)
+                        else if (currentTool != ToolType.Normal)
                         {
                             ParkTool(layer, offsetX, offsetY, headPos);
-                            currentTool = ToolType.None;
+                            currentTool = ToolType.Normal;
                             UnparkTool(layer, offsetX, offsetY, headPos);
                         }
                     }
@@ -1333,7 +1333,7 @@ namespace Torriro.CutEngine.Business
                         mpUPOS(headPos.x, headPos.y, headPos.r, 0);
                     }
 
-                    if (GetCutDirection(circuit.Tool, layer) == CutDirection.CC) nudge = boardIni.CwBNudge;
+                    if (GetCutDirection(circuit.Tool, layer) == CMCCutDirection.Clockwise) nudge = boardIni.CwBNudge;
                     else nudge = boardIni.CcwBNudge;
 
                     if (IsTool(circuit.Tool, ToolType.Inside, layer)) nudge *= -1;
@@ -1471,7 +1471,7 @@ namespace Torriro.CutEngine.Business
                         // VGrooveLeft parks and unparks like the ninety tool but writes no NT
                         // select command.
                         if (IsToolLicensed(circuit.Tool, layer)) currentTool = ToolType.VGrooveLeft;
-                        else if (currentTool != ToolType.None) currentTool = ToolType.None;
+                        else if (currentTool != ToolType.Normal) currentTool = ToolType.Normal;
                         UnparkStacked(layer, offsetX, headPos);
                         UnparkTool(layer, offsetX, offsetY, headPos, true);
                         isFirstCircuit = false;
@@ -1491,7 +1491,7 @@ namespace Torriro.CutEngine.Business
                         mpUPOS(headPos.x, headPos.y, headPos.r, 0);
                     }
 
-                    if (GetCutDirection(circuit.Tool, layer) == CutDirection.CC) nudge = boardIni.CwBNudge;
+                    if (GetCutDirection(circuit.Tool, layer) == CMCCutDirection.Clockwise) nudge = boardIni.CwBNudge;
                     else nudge = boardIni.CcwBNudge;
 
                     if (IsTool(circuit.Tool, ToolType.Inside, layer))
@@ -1689,7 +1689,7 @@ namespace Torriro.CutEngine.Business
 
                     headPos.r = 0;
                     break;
-                case ToolType.None:
+                case ToolType.Normal:
                     // The rotary count is brought back to within half a turn of RotateStart by
                     // re-declaring it before the park turn. The head then never turns more than
                     // half a turn to park.
@@ -1739,7 +1739,7 @@ namespace Torriro.CutEngine.Business
                     headPos.x = newX;
                     mpUPOS(headPos.x, headPos.y, headPos.r, 0);
                     break;
-                case ToolType.E45:
+                case ToolType.Deep:
                     // Park in Ninety deep tool Park location
                     headPos.r = (boardIni.RotateStart - configs.deep.master.rotation).ToInt();
                     if (headPos.r < boardIni.RotateStart - Math.Abs(boardIni.StepsPerRev) / 2.0)
@@ -1754,7 +1754,7 @@ namespace Torriro.CutEngine.Business
                     headPos.x = newX;
                     mpUPOS(headPos.x, headPos.y, headPos.r, 0);
                     break;
-                case ToolType.F45:
+                case ToolType.Front45:
                     // Park in Ninety light tool Park location
                     headPos.r = (boardIni.RotateStart - configs.front45.master.rotation).ToInt();
                     if (headPos.r < boardIni.RotateStart - Math.Abs(boardIni.StepsPerRev) / 2.0)
@@ -1853,7 +1853,7 @@ namespace Torriro.CutEngine.Business
                     headPos.y = RailMin + offsetY;
                     headPos.r = 0;
                     break;
-                case ToolType.None:
+                case ToolType.Normal:
                     // BT, FT, IT, NT and DT select the blade tool before the head is declared.
                     // VGrooveLeft shares the ninety sequence but writes no NT.
                     writer.WriteCommand("BT");
@@ -1869,7 +1869,7 @@ namespace Torriro.CutEngine.Business
                     headPos.r = boardIni.RotateStart;
                     mpUPOS(headPos.x, headPos.y, headPos.r, 0);
                     break;
-                case ToolType.F45:
+                case ToolType.Front45:
                     writer.WriteCommand("FT");
                     writer.PSX(newX);
                     writer.PSY(headPos.y);
@@ -1915,7 +1915,7 @@ namespace Torriro.CutEngine.Business
                     headPos.r = boardIni.RotateStart;
                     mpUPOS(headPos.x, headPos.y, headPos.r, 0);
                     break;
-                case ToolType.E45:
+                case ToolType.Deep:
                     writer.WriteCommand("DT");
                     writer.PSX(newX);
                     writer.PSY(headPos.y);

@@ -12,7 +12,7 @@ using Torriro.Common.Core;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 
-using Torriro.Common.Core.Types.CMC;
+using static Torriro.Common.Core.Types.CMC;
 
 namespace Torriro.CutEngine.Business
 {
