@@ -362,13 +362,17 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             string spath = string.Empty;
 
             PointF[] points;
+            // Svg 3.4 keeps relative segments relative and no longer records a segment's start,
+            // so the absolute start and end of each segment come from adding it to one path.
+            PointF start = PointF.Empty, current = PointF.Empty;
+            GraphicsPath path = new GraphicsPath();
 
             TypeSwitch ts = new TypeSwitch()
                 .Case<SvgMoveToSegment>(x =>
                 {
                     // start a new shape
                     points = new PointF[1];
-                    points[0] = x.Start;
+                    points[0] = current;
                     // transform
                     TransformPoints(points, transforms);
                     // translate
@@ -379,7 +383,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 .Case<SvgLineSegment>(x =>
                 {
                     points = new PointF[1];
-                    points[0] = x.End;
+                    points[0] = current;
                     TransformPoints(points, transforms);
                     TranslatePoints(points);
                     sb.Append("L:" + FTS(points[0].X) + "," + FTS(points[0].Y) + ";");
@@ -389,26 +393,31 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                     // A cubic segment writes two control points and the end point, six numbers in
                     // all. A quadratic segment below writes four numbers, and readers tell the two
                     // apart by that count.
-                    points = new PointF[3] { x.FirstControlPoint, x.SecondControlPoint, x.End };
+                    points = path.PathPoints.Skip(path.PointCount - 3).ToArray();
                     TransformPoints(points, transforms);
                     TranslatePoints(points);
                     sb.Append("Z:" + FTS(points[0].X) + "," + FTS(points[0].Y) + "," + FTS(points[1].X) + "," + FTS(points[1].Y) + "," + FTS(points[2].X) + "," + FTS(points[2].Y) + ";");
                 })
                 .Case<SvgQuadraticCurveSegment>(x =>
                 {
-                    points = new PointF[2] { x.ControlPoint, x.End };
+                    // The path holds the curve as a cubic whose first control point lies two thirds
+                    // of the way from the start to the quadratic control point.
+                    PointF c1 = path.PathPoints[path.PointCount - 3];
+                    points = new PointF[2] { new PointF((3 * c1.X - start.X) / 2, (3 * c1.Y - start.Y) / 2), current };
                     TransformPoints(points, transforms);
                     TranslatePoints(points);
                     sb.Append("Z:" + FTS(points[0].X) + "," + FTS(points[0].Y) + "," + FTS(points[1].X) + "," + FTS(points[1].Y) + ";");
                 })
                 .Case<SvgArcSegment>(x =>
                 {
-                    sb.Append(GetArcPath(x, transforms));
+                    sb.Append(GetArcPath(x, start, children, transforms));
                 })
                 .Case<SvgClosePathSegment>(x => { }); // do nothing, pathing starts and ends at the same part
 
             foreach (var segment in children)
             {
+                start = current;
+                current = segment.AddToPath(path, start, children);
                 try
                 {
                     ts.Switch(segment);
@@ -424,17 +433,17 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// <summary>
         /// Transforms an SVGArc into a path description that can be added to a circuit path string
         /// </summary>
-        private string GetArcPath(SvgArcSegment svgArc, SvgTransformCollection transforms)
+        private string GetArcPath(SvgArcSegment svgArc, PointF start, SvgPathSegmentList parent, SvgTransformCollection transforms)
         {
             string data;
-
-            // An arc whose start and end coincide produces no output.
-            if (svgArc.Start == svgArc.End) return string.Empty;
 
             GraphicsPath path = new GraphicsPath();
             // GDI+ flattens the arc into a start point followed by cubic Bezier triples, so the
             // points after the first come in groups of three.
-            svgArc.AddToPath(path);
+            PointF end = svgArc.AddToPath(path, start, parent);
+
+            // An arc whose start and end coincide produces no output.
+            if (start == end) return string.Empty;
 
             PointF[] points = path.PathPoints;
 
@@ -532,7 +541,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             SvgTransformCollection appendedTransforms = new SvgTransformCollection();
             // A new collection is built on each call, so neither the element's nor the ancestors'
             // collections are changed.
-            appendedTransforms.AddRange(elementTransforms);
+            // Svg 3.4 leaves Transforms null on an element without a transform attribute.
+            if (elementTransforms != null) appendedTransforms.AddRange(elementTransforms);
             appendedTransforms.Reverse();
             appendedTransforms.AddRange(groupTransforms);
             return appendedTransforms;
@@ -647,26 +657,26 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                             {
                                 if (sweep < 180.0f)
                                 {
-                                    arcSeg = new SvgArcSegment(subArc.Start.ToPointF(), (float)subArc.Radius, (float)subArc.Radius,
-                                    (float)subArc.Sweep, SvgArcSize.Small, SvgArcSweep.Positive, subArc.End.ToPointF());
+                                    arcSeg = new SvgArcSegment((float)subArc.Radius, (float)subArc.Radius,
+                                    (float)subArc.Sweep, SvgArcSize.Small, SvgArcSweep.Positive, false, subArc.End.ToPointF());
                                 }
                                 else
                                 {
-                                    arcSeg = new SvgArcSegment(subArc.Start.ToPointF(), (float)subArc.Radius, (float)subArc.Radius,
-                                    (float)subArc.Sweep, SvgArcSize.Large, SvgArcSweep.Positive, subArc.End.ToPointF());
+                                    arcSeg = new SvgArcSegment((float)subArc.Radius, (float)subArc.Radius,
+                                    (float)subArc.Sweep, SvgArcSize.Large, SvgArcSweep.Positive, false, subArc.End.ToPointF());
                                 }
                             }
                             else
                             {
                                 if (sweep > -180.0f)
                                 {
-                                    arcSeg = new SvgArcSegment(subArc.Start.ToPointF(), (float)subArc.Radius, (float)subArc.Radius,
-                                    (float)subArc.Sweep, SvgArcSize.Small, SvgArcSweep.Negative, subArc.End.ToPointF());
+                                    arcSeg = new SvgArcSegment((float)subArc.Radius, (float)subArc.Radius,
+                                    (float)subArc.Sweep, SvgArcSize.Small, SvgArcSweep.Negative, false, subArc.End.ToPointF());
                                 }
                                 else
                                 {
-                                    arcSeg = new SvgArcSegment(subArc.Start.ToPointF(), (float)subArc.Radius, (float)subArc.Radius,
-                                    (float)subArc.Sweep, SvgArcSize.Large, SvgArcSweep.Negative, subArc.End.ToPointF());
+                                    arcSeg = new SvgArcSegment((float)subArc.Radius, (float)subArc.Radius,
+                                    (float)subArc.Sweep, SvgArcSize.Large, SvgArcSweep.Negative, false, subArc.End.ToPointF());
                                 }
                             }
                             // The arc is written as its own path element, starting at the arc's
