@@ -6,17 +6,13 @@ using System.IO;
 using Torriro.Common;
 using Torriro.Common.Core;
 using Torriro.Common.Project.DesignEngine;
+using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Xunit;
 
 namespace Torriro.Tests
 {
 	public class Part016CircuitsTests
 	{
-		private class OutsideTool : Tool
-		{
-			public override string PathStartToken { get { return "S0"; } }
-		}
-
 		private static Circuit Rect(Tool tool, float x1, float y1, float x2, float y2)
 		{
 			Circuit c = new Circuit(tool, 0);
@@ -43,8 +39,8 @@ namespace Torriro.Tests
 		public void OutsidePathsStartNearestTheOriginAndOnlyTheLastOutsideIsRemoved()
 		{
 			Circuits circuits = new Circuits();
-			circuits.AddOutsidePath(new OutsideTool(), 0, 10, 5);
-			Circuit moved = new Circuit(new OutsideTool(), 1);
+			circuits.AddOutsidePath(new CMCBevelTool(BevelToolType.NormalOutside), 0, 10, 5);
+			Circuit moved = new Circuit(new CMCBevelTool(BevelToolType.NormalOutside), 1);
 			moved.PathStart(10, 5);
 			moved.PathLine(10, 0);
 			moved.PathLine(0, 0);
