@@ -220,7 +220,9 @@ namespace Torriro.Common.Project.RenderEngine
 
             if (!flattened && shown && !Temporary)
             {
-                PointF start = traceViewer.WorldToScreen(circuit.Entities[0].Start);
+                // A path read from a path string begins with a Start entity that holds its point.
+                CircuitEntity first = circuit.Entities[0];
+                PointF start = traceViewer.WorldToScreen(first.EntityType == CircuitEntityType.Start ? first.Points[0] : first.Start);
                 if (traceViewer.ShowStartPoints)
                     g.FillEllipse(Brushes.Green, start.X - 3, start.Y - 3, 6, 6);
                 if (traceViewer.ShowCutOrder && cutOrder > 0)

@@ -27,6 +27,9 @@ namespace Torriro.Common.Project.Drawing
         private Color backColor;
         private ViewerRenderMode renderMode;
         private int vinylColor;
+        // The size and turn the opening's cuts were last built for.
+        private SizeF builtSize;
+        private float builtRotation;
 
         public OpeningSprite(MatElement opening, DesignProject design, RectangleF designStage,
             Func<PointF, PointF> worldToScreen, Func<RectangleF, RectangleF> worldToScreenRect, Func<PointF, PointF> screenToWorld,
@@ -44,6 +47,8 @@ namespace Torriro.Common.Project.Drawing
             this.backColor = backColor;
             this.renderMode = renderMode;
             this.vinylColor = vinylColor;
+            builtSize = this.opening.Position.Size;
+            builtRotation = this.opening.Rotation;
             UpdatePosition();
         }
 
@@ -68,8 +73,14 @@ namespace Torriro.Common.Project.Drawing
             get { return RotatedScreenBounds; }
         }
 
+        /// <summary>
+        /// Takes the screen rectangle from the opening, and builds its cuts again when its size
+        /// or turn has changed since they were built.
+        /// </summary>
         public override void UpdatePosition()
         {
+            if (opening.Position.Size != builtSize || opening.Rotation != builtRotation)
+                DoSizeUpdate();
             screenPosition = worldToScreenRect(opening.Position);
         }
 
@@ -80,6 +91,8 @@ namespace Torriro.Common.Project.Drawing
         public override void DoSizeUpdate()
         {
             opening.BuildElement();
+            builtSize = opening.Position.Size;
+            builtRotation = opening.Rotation;
             ClearSurface();
         }
 
@@ -144,21 +157,18 @@ namespace Torriro.Common.Project.Drawing
             PointF topRight = screenToWorld(new PointF(screenRect.Right, screenRect.Top));
             float width = Math.Max(0, topRight.X - bottomLeft.X);
             float height = Math.Max(0, topRight.Y - bottomLeft.Y);
-            bool rebuild = (float)rotation != opening.Rotation;
-
             if (opening.LockSize)
             {
                 opening.Center = new PointF(bottomLeft.X + width / 2, bottomLeft.Y + height / 2);
             }
             else
             {
-                rebuild |= width != opening.Width || height != opening.Height;
                 opening.Width = width;
                 opening.Height = height;
                 opening.Location = bottomLeft;
             }
             opening.Rotation = (float)rotation;
-            UpdatePosition(rebuild);
+            UpdatePosition();
         }
 
         private Matrix ScreenMatrix()
