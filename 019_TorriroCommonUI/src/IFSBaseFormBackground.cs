@@ -12,5 +12,7 @@ namespace Torriro.Common.UI
         Standard,
         SmallBuildingFsMdiChild,
         BackgroundCenterSquare,
+        Greyed,
+        Stretch,
     }
 }

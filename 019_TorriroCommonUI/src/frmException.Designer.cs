@@ -192,7 +192,7 @@ namespace Torriro.Common.UI
             // 
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(210)))), ((int)(((byte)(206)))));
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
-            this.BackgroundType = Torriro.Common.UI.WELTADORBaseFormBackground.None;
+            this.BackgroundType = Torriro.Common.UI.IFSBaseFormBackground.None;
             this.ClientSize = new System.Drawing.Size(757, 356);
             this.Controls.Add(this.lblAnErrorOccurred);
             this.Controls.Add(this.txtWhatShouldIDo);
