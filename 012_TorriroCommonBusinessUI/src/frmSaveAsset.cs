@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 
@@ -38,7 +38,7 @@ namespace Torriro.Common.BusinessUI
             // Built from the label text rather than the tree, so whatever last set lblSavePath
             // decides the target folder. Unsafe characters in the typed name are passed through
             // AssetUtil.SafeFileName.
-            get { return lblSavePath.Text + @"\" + AssetUtil.SafeFileName(edName.Text) + @"." + extension; }
+            get { return Path.Combine(lblSavePath.Text, AssetUtil.SafeFileName(edName.Text) + @"." + extension); }
         }
 
         public Guid AssetTypeID
@@ -97,32 +97,32 @@ namespace Torriro.Common.BusinessUI
                 {
                     case @"2b306c15-3061-42ed-8d2c-65a6a04a2448": //Torriro Path
                     case @"c5476796-a496-4db6-b5d5-e3726b4b9218": //CutArt
-                        suggested += @"CutArt\";
+                        suggested = Path.Combine(suggested, @"CutArt");
                         break;
                     case @"415e3bd4-e547-41c2-9d84-073852742357": //LetterMat
-                        suggested += @"LetterMat\";
+                        suggested = Path.Combine(suggested, @"LetterMat");
                         break;
                     case @"86f0037c-5f6c-4865-b7b7-4df362419e2b": //Ornament
-                        suggested += @"Ornaments\";
+                        suggested = Path.Combine(suggested, @"Ornaments");
                         break;
                     case @"ecb7f12e-0f08-4a11-8a92-aaf2d3121336": //Ornament Outline
-                        suggested += @"Templates\";
+                        suggested = Path.Combine(suggested, @"Templates");
                         break;
                     case @"209b3ec7-809d-4cce-a9b9-ddb2ba0dee05": //Scaleable Vector Graphic
                     case @"69eda3d7-1aa2-4bbf-8fbf-140d77a5a512": //Design
-                        suggested += @"Mats\";
+                        suggested = Path.Combine(suggested, @"Mats");
                         break;
                     case @"73b57357-3053-4a9d-92e4-b796572a86c4": //Box Design
-                        suggested += @"Boxes\";
+                        suggested = Path.Combine(suggested, @"Boxes");
                         break;
                     case @"b2acf559-513f-45f2-af7d-b0269d882e77": //Layout
-                        suggested += @"Layouts\";
+                        suggested = Path.Combine(suggested, @"Layouts");
                         break;
                 }
                 if (string.IsNullOrEmpty(fileName))
-                    fileName = suggested + newFileTag + DateTime.Now.ToString(@"yyyyMMdd-HHmmss") + @"." + extension;
+                    fileName = Path.Combine(suggested, newFileTag + DateTime.Now.ToString(@"yyyyMMdd-HHmmss") + @"." + extension);
                 else
-                    fileName = suggested + fileName;
+                    fileName = Path.Combine(suggested, fileName);
             }
             string directory = Path.GetDirectoryName(fileName);
             // May return null when the folder is outside every repository; LoadRepoFolders then
@@ -941,7 +941,7 @@ namespace Torriro.Common.BusinessUI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(210)))), ((int)(((byte)(206)))));
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
-            this.BackgroundType = Torriro.Common.UI.WELTADORBaseFormBackground.Greyed;
+            this.BackgroundType = Torriro.Common.UI.IFSBaseFormBackground.Greyed;
             this.ClientSize = new System.Drawing.Size(454, 440);
             this.Controls.Add(this.btnRepo);
             this.Controls.Add(this.lblAvailableLocations);

@@ -472,10 +472,10 @@ namespace Torriro.Common.BusinessUI
             Torriro.Common.Products.ProductSortBy index;
             switch (strTag) {
 				case "Sku":
-                    index = Torriro.Common.Products.ProductSortBy.Sku;
+                    index = Torriro.Common.Products.ProductSortBy.SKU;
 					break;
 				case "Vendor":
-                    index = Torriro.Common.Products.ProductSortBy.VendorName;
+                    index = Torriro.Common.Products.ProductSortBy.Vendor;
 					break;
 				case "Category":
                     index = Torriro.Common.Products.ProductSortBy.Category;
@@ -490,7 +490,7 @@ namespace Torriro.Common.BusinessUI
                     index = Torriro.Common.Products.ProductSortBy.Width;
 					break;
 				default:
-                    index = Torriro.Common.Products.ProductSortBy.Sku;
+                    index = Torriro.Common.Products.ProductSortBy.SKU;
 					break;
 			}
 
@@ -538,7 +538,7 @@ namespace Torriro.Common.BusinessUI
 
             
             switch (curSort) {
-                case Torriro.Common.Products.ProductSortBy.Sku:
+                case Torriro.Common.Products.ProductSortBy.SKU:
                     searchCollection.Add(cacheItem.Sku);
                     break;
                 case Torriro.Common.Products.ProductSortBy.Description:
@@ -550,7 +550,7 @@ namespace Torriro.Common.BusinessUI
                 case Torriro.Common.Products.ProductSortBy.Category:
                     searchCollection.Add(vendorName);
                     break;
-                case Torriro.Common.Products.ProductSortBy.VendorName:
+                case Torriro.Common.Products.ProductSortBy.Vendor:
                     searchCollection.Add(vendorName);
                     break;
             }
@@ -584,11 +584,11 @@ namespace Torriro.Common.BusinessUI
 				parentForm.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 if (curSort == Torriro.Common.Products.ProductSortBy.None)
                 {
-                    curSort = Torriro.Common.Products.ProductSortBy.Sku;
+                    curSort = Torriro.Common.Products.ProductSortBy.SKU;
 					parentForm.GetSortByLabel().Text = Common.Core.Localization.GetLocaleString(17738);
                     DoSort((int)curSort);
                 }
-                else if (curSort == Torriro.Common.Products.ProductSortBy.Sku)
+                else if (curSort == Torriro.Common.Products.ProductSortBy.SKU)
                 {
 					parentForm.GetSortByLabel().Text = Common.Core.Localization.GetLocaleString(17739);
 				}
@@ -711,6 +711,26 @@ namespace Torriro.Common.BusinessUI
   
         }
 
+        /// <summary>
+        /// Writes the edited fields back into the product and stores it in the local database.
+        /// </summary>
+        public override SaveResult SaveRecord()
+        {
+            var product = CurRec as Torriro.Common.Products.TProductRec;
+            if (product == null)
+                return SaveResult.Success;
+
+            product.PrimarySKU = txtSKU.Text;
+            product.Description = txtDesc.Text;
+            product.Location = txtLocation.Text;
+            product.Width = Framework.ToFloat(txtWidth.Text);
+            product.Height = Framework.ToFloat(txtHeight.Text);
+            if (!Torriro.Common.Products.ProductGlobals.SaveLocalProduct(product))
+                return SaveResult.DBError;
+            ReloadCurrentProduct();
+            return SaveResult.Success;
+        }
+
         public override void DoSort(int nBy)
         {
             curSort = (Torriro.Common.Products.ProductSortBy)nBy;
@@ -775,10 +795,10 @@ namespace Torriro.Common.BusinessUI
             {
                 cacheItem = Cache[i] as Torriro.Common.Products.ProductCacheItem;
                 switch (curSort) {
-                    case Torriro.Common.Products.ProductSortBy.Sku:
+                    case Torriro.Common.Products.ProductSortBy.SKU:
                         searchText = cacheItem.Sku.ToUpper();
                         break;
-                    case Torriro.Common.Products.ProductSortBy.VendorName:
+                    case Torriro.Common.Products.ProductSortBy.Vendor:
                         searchText = cacheItem.VendorName.ToUpper();
                         break;
                     case Torriro.Common.Products.ProductSortBy.Description:

@@ -1,9 +1,13 @@
 // Tests of the record editing, asset saving and login screens of Torriro.Common.BusinessUI.
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Torriro.Common.Business;
 using Torriro.Common.BusinessUI;
+using Torriro.Common.Controls;
 using Torriro.Common.Core;
+using Torriro.Common.Products;
 using Xunit;
 
 namespace Torriro.Tests
@@ -26,6 +30,72 @@ namespace Torriro.Tests
 			Assert.True(panel.LoginUser(Types.Employee.Administrator.name, string.Empty));
 			Assert.Equal(Types.Employee.Administrator.guid, CommonGlobals.CurrentUserID);
 			CommonGlobals.CurrentUser = null;
+		}
+	}
+
+	[Collection("Part011LocalDatabase")]
+	public class Part012EditAndSaveTests : Part011LocalDatabase
+	{
+		static void Click(WizButton button)
+		{
+			button.NotifyDefault(true);
+			button.PerformClick();
+		}
+
+		[Fact]
+		public void TheSaveDialogReturnsTheFolderChosenInTheRepositoryTree()
+		{
+			string repoFolder = Path.Combine(folder, "Designs") + Path.DirectorySeparatorChar;
+			Directory.CreateDirectory(Path.Combine(repoFolder, "CutArt", "Old"));
+			Directory.CreateDirectory(Path.Combine(repoFolder, "Mats"));
+			new RepositoryRec { DirectoryPath = repoFolder }.Save();
+			string start = Path.Combine(repoFolder, "CutArt", "Old", "heart.WCX");
+
+			using (var dialog = new frmSaveAsset(start, Types.CutContent.CutArt.guid, new[] { Types.CutContent.LetterMat.guid }))
+			{
+				dialog.Show();
+				var tree = (TreeView)dialog.Controls.Find("tvDirectory", true)[0];
+				Assert.Equal("Old", tree.SelectedNode.Text);
+				Assert.Equal(start, dialog.AssetFileName);
+
+				tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Mats");
+				Click((WizButton)dialog.Controls.Find("btnSave", true)[0]);
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				Assert.Equal(Path.Combine(repoFolder, "Mats", "heart.WCX"), dialog.AssetFileName);
+				Assert.Equal(Types.CutContent.CutArt.guid, dialog.AssetTypeID);
+			}
+		}
+
+		[Fact]
+		public void AProductEditedInTheProductListIsSavedToTheLocalDatabase()
+		{
+			var vendors = new TVendorList();
+			vendors.SaveVendor(new VendorPoco { Name = "Crescent" });
+			vendors.LoadAll();
+			var mat = new TMatRec { vendorID = vendors[0].ID.Value, vendorRec = vendors[0], Description = "Bright white", Width = 32, Height = 40 };
+			mat.VendorSKU = "C-1";
+			ProductGlobals.SaveLocalProduct(mat);
+			var mats = new TMatList { Cache = new DBCache { new ProductCacheItem(mat) } };
+
+			var edit = new ucEditProducts("Mats", mats);
+			using (var form = new frmEditBase(edit))
+			{
+				form.Show();
+				form.lvRecords.Items[0].Selected = true;
+				var edSave = (WizButton)form.Controls.Find("btnEdit", true).First(c => !edit.Contains(c));
+				Click(edSave);
+				edit.Controls.Find("txtDesc", true)[0].Text = "Antique white";
+				edit.Controls.Find("txtWidth", true)[0].Text = "30";
+				Click(edSave);
+				Assert.False(form.IsEditing);
+				form.Close();
+			}
+
+			TProductRec read = ProductGlobals.GetLocalProduct(mat.ID.Value);
+			Assert.Equal("Antique white", read.Description);
+			Assert.Equal(30f, read.Width);
+			Assert.Equal("C-1", read.PrimarySKU);
+			Assert.Equal("Antique white", ((ProductCacheItem)edit.Cache[0]).Description);
 		}
 	}
 }
