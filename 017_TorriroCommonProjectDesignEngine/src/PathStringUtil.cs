@@ -835,7 +835,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 {
                     switch (e.EntityType)
                     {
-                        case CircuitEntityType.Line:
+                        case CircuitEntityType.Start:
                             // H0 and H2 start tokens are written as F0 and F2 in opening output.
                             if (circuit.Tool.PathStartToken == "H0")
                                 sb.Append("F0:");
@@ -844,7 +844,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                             else
                                 sb.Append(circuit.Tool.PathStartToken + ":");
                             break;
-                        case CircuitEntityType.Path:
+                        case CircuitEntityType.Line:
                             sb.Append("L:");
                             break;
                         case CircuitEntityType.Arc:
@@ -905,18 +905,18 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 // process circuit entities for text
                 foreach (CircuitEntity e in c.Entities)
                 {
-                    // A circuit that does not begin with a Line entity still gets a start token at
+                    // A circuit that does not begin with a Start entity still gets a start token at
                     // its first point, so the parser has a circuit to add the entity to.
                     if (e == c.Entities[0])
-                        if (e.EntityType != CircuitEntityType.Line)
+                        if (e.EntityType != CircuitEntityType.Start)
                             sb.Append(circuit.Tool.PathStartToken + ":" + e.Start.X.ToSafeString("0.####") + "," + e.Start.Y.ToSafeString("0.####") + ";");
 
                     switch (e.EntityType)
                     {
-                        case CircuitEntityType.Line:
+                        case CircuitEntityType.Start:
                             sb.Append(circuit.Tool.PathStartToken + ":");
                             break;
-                        case CircuitEntityType.Path:
+                        case CircuitEntityType.Line:
                             sb.Append("L:");
                             break;
                         case CircuitEntityType.Arc:
@@ -1069,10 +1069,10 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 {
                     switch (e.EntityType)
                     {
-                        case CircuitEntityType.Line:
+                        case CircuitEntityType.Start:
                             sb.Append(circuit.Tool.PathStartToken + ":");
                             break;
-                        case CircuitEntityType.Path:
+                        case CircuitEntityType.Line:
                             sb.Append("L:");
                             break;
                         case CircuitEntityType.Arc:
