@@ -89,7 +89,8 @@ namespace Torriro.Common.Project.RenderEngine
         ConvertToCutArt,
         SendToBack,
         AddGuideOther,
-        ExplodeCutArt
+        ExplodeCutArt,
+        Rotate90 = Rotate
     }
 
     public enum SelectedObject
@@ -125,7 +126,9 @@ namespace Torriro.Common.Project.RenderEngine
         Layer,
         Circuit,
         Point,
-        ExactMatch
+        ExactMatch,
+        OtherSprite = Element,
+        WorkspaceEdge = Outside
     }
 
     public enum TraceElementType

@@ -18,7 +18,10 @@ namespace Torriro.Common.Project.RenderEngine
             Objects,
             Zoom,
             // No drag mode of its own: a drag acts on the objects.
-            None = Objects
+            None = Objects,
+            // The nesting view's names: a drag selects the layers it touches, or zooms in.
+            Standard = Objects,
+            DragRectZoom = Zoom
         }
         #endregion
 

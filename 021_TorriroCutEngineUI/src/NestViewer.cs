@@ -830,12 +830,12 @@ namespace Torriro.CutEngine.UI
 
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			RectangleF stage = WorldToScreen(new RectangleF(0, 0, sheet.SheetSize.Width, sheet.SheetSize.Height));
-			g.FillRectangle(Brushes.White, stage);
+			g.FillRectangle(Brushes.LightSlateGray, stage);
 			g.DrawRectangle(Pens.DimGray, stage.X, stage.Y, stage.Width, stage.Height);
 
 			if (showUncuttableRegion && railMin > 0)
 			{
-				using (Brush rail = new HatchBrush(HatchStyle.BackwardDiagonal, Color.LightGray, Color.White))
+				using (Brush rail = new HatchBrush(HatchStyle.BackwardDiagonal, Color.DimGray, Color.LightSlateGray))
 				{
 					g.FillRectangle(rail, stage.X, stage.Y, railMin * designScale, stage.Height);
 					g.FillRectangle(rail, stage.X, stage.Bottom - railMin * designScale, stage.Width, railMin * designScale);

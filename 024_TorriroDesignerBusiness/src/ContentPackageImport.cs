@@ -25,8 +25,7 @@ namespace Torriro.Designer.Business
                 return PackageImportError.PackageEmpty;
 
             var userPackageFolderPath =
-                Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + Path.DirectorySeparatorChar + "Torriro" +
-                Path.DirectorySeparatorChar + "Packages" + Path.DirectorySeparatorChar +
+                Localization.GetWizPath() + "Packages" + Path.DirectorySeparatorChar +
                 Path.GetFileName(packageName);
 
             Package package = new Package();

@@ -271,10 +271,10 @@ namespace Torriro.Designer.Business
 		public static int[] BrowseColumnsDefaults = new int[4] { 300, 175, 130, 200 };
 
 		/// <summary>
-		/// A folder under the machine-wide application data path, so all users of the machine share
-		/// one recent-cuts cache.
+		/// A folder in the data folder, machine-wide application data, so all users of the machine
+		/// share one recent-cuts cache.
 		/// </summary>
-		private string RecentFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Torriro\\RecentCuts\\";
+		private string RecentFolderPath = Localization.GetWizPath() + "RecentCuts" + Path.DirectorySeparatorChar;
 
 		#endregion Private vars
 		/// <summary>

@@ -50,8 +50,7 @@ namespace Torriro.Designer.Business
                 client.DownloadProgressChanged += DownloadFileProgress;
 
                 var userPackageFolderPath =
-                    Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + Path.DirectorySeparatorChar + "Torriro" +
-                    Path.DirectorySeparatorChar + "Packages" + Path.DirectorySeparatorChar +
+                    Directory.CreateDirectory(Localization.GetWizPath() + "Packages").FullName + Path.DirectorySeparatorChar +
                     Path.GetFileName(package.FileUrl);
 
                 try
