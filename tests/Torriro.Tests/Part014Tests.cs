@@ -143,26 +143,20 @@ namespace Torriro.Tests
 	}
 
 	/// <summary>
-	/// The licence registry is machine-wide: one test at a time across test runs (a lock file),
+	/// The licence registry is machine-wide: one test at a time across test runs (a file lock the system frees if a run dies),
 	/// each on a product code and licence number of its own, and what it wrote is removed after,
 	/// the licence root too when the test made it.
 	/// </summary>
 	public sealed class Part014LicenceRegistry : IDisposable
 	{
 		private static readonly string Root = (Environment.Is64BitOperatingSystem ? @"Wow6432Node\" : string.Empty) + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
-		private readonly FileStream lockFile;
+		private readonly MachineStateLock machineLock = new MachineStateLock("licence-registry");
 		private readonly bool rootExisted;
 		private readonly List<string> codes = new List<string>();
 		public readonly uint LicenseNum = (uint)new Random().Next(250000, 259999);
 
 		public Part014LicenceRegistry()
 		{
-			string lockPath = Path.Combine(Path.GetTempPath(), "torriro-licence-registry.lock");
-			for (int i = 0; lockFile == null && i < 300; i++)
-			{
-				try { lockFile = new FileStream(lockPath, FileMode.CreateNew, FileAccess.Write, FileShare.None, 1, FileOptions.DeleteOnClose); }
-				catch (IOException) { Thread.Sleep(100); }
-			}
 			rootExisted = TWizLicense.HasIdentity;
 			TWizLicense.BuildLicenseRoot();
 		}
@@ -177,7 +171,7 @@ namespace Torriro.Tests
 			}
 			else
 				Registry.ClassesRoot.DeleteSubKeyTree(Root, false);
-			lockFile?.Dispose();
+			machineLock.Dispose();
 		}
 
 		/// <summary>
