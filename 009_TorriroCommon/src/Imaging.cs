@@ -1,4 +1,5 @@
-// Imaging: colour samples and rotated crops taken from a picture, and region rectangles made upright.
+// Imaging: colour swatches, colour samples and rotated crops taken from a picture, and region
+// rectangles made upright.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -7,6 +8,18 @@ namespace Torriro.Common
 {
 	public static class Imaging
 	{
+		/// <summary>
+		/// A square swatch of size by size pixels filled with the colour.
+		/// </summary>
+		public static Bitmap BitmapFromColor(this Color color, int size)
+		{
+			Bitmap bitmap = new Bitmap(size, size);
+			using (Graphics g = Graphics.FromImage(bitmap))
+			using (SolidBrush brush = new SolidBrush(color))
+				g.FillRectangle(brush, 0, 0, size, size);
+			return bitmap;
+		}
+
 		/// <summary>
 		/// The average colour of the 5 by 5 pixels around target, clipped to the picture.
 		/// </summary>

@@ -417,7 +417,9 @@ namespace Torriro.Common.Controls
             {
                 return (buttonType == WizButtonType.Toggle ||
                     buttonType == WizButtonType.TouchCheckbox ||
-                    buttonType == WizButtonType.TouchSpeedButton);
+                    buttonType == WizButtonType.TouchSpeedButton ||
+                    buttonType == WizButtonType.PushRight ||
+                    buttonType == WizButtonType.CheckRight);
             }
         }
         private void UpdateGroup()

@@ -32,5 +32,38 @@ namespace Torriro.Common.Core
                 }
             });
         }
+
+        /// <summary>
+        /// Asks the service for the factory configs of this kind of machine and writes them beside
+        /// the user configs; the file's path, or empty when the service holds none. A failed call
+        /// throws to the caller.
+        /// </summary>
+        public static string LoadFactoryConfig(WizHardwareFlavor hardwareFlavor)
+        {
+            string configData;
+            using (var ws = new ConfigTrackingService.ConfigTracking())
+            {
+                ws.Timeout = CoreGlobals.TimeoutInMilliseconds;
+                configData = ws.LoadFactoryConfig(hardwareFlavor.ToString());
+            }
+            if (string.IsNullOrEmpty(configData))
+                return string.Empty;
+
+            string fileName = Localization.GetWizPath() + "\\Configs\\factory.dat";
+            File.WriteAllText(fileName, configData);
+            return fileName;
+        }
+
+        /// <summary>
+        /// What the service has tracked for this machine.
+        /// </summary>
+        public static string GetTrackingInfo()
+        {
+            using (var ws = new ConfigTrackingService.ConfigTracking())
+            {
+                ws.Timeout = CoreGlobals.TimeoutInMilliseconds;
+                return ws.GetTrackingInfo();
+            }
+        }
     }
 }

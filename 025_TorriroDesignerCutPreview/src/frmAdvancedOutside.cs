@@ -147,7 +147,7 @@ namespace Torriro.Designer.CutPreview
                     this.toggleOutside90.TabDown = true;
                     break;
 
-                case (int)OutsideCutMode.FullCut:
+                case (int)OutsideCutMode.Full:
                 case (int)OutsideCutMode.AsDesigned:
                     break;
             }
@@ -225,7 +225,7 @@ namespace Torriro.Designer.CutPreview
             {
                 if (cbMode.SelectedIndex == (int)OutsideCutMode.SharedEdge || cbMode.SelectedIndex == (int)OutsideCutMode.AsDesigned)
                 {
-                    cbMode.SelectedIndex = (int)OutsideCutMode.FullCut;
+                    cbMode.SelectedIndex = (int)OutsideCutMode.Full;
                 }
             }
         }

@@ -24,7 +24,7 @@ namespace Torriro.Designer.CutPreview
             ((Control)this.btnContinue).Text = Localization.GetLocaleString(3026);
             this.Text = Localization.GetLocaleString(1374);
             this.lblMessage.Text = Localization.GetLocaleString(1341);
-            UIUtil.MakeLabelTransparent(this.lblMessage, (Control) this.pbBoard);
+            UIUtil.MakeLabelTransparent(this.lblMessage, this.pbBoard);
         }
 
         private void btnContinue_Click(object sender, EventArgs e)
@@ -195,7 +195,7 @@ namespace Torriro.Designer.CutPreview
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(213, 210, 206);
             this.BackgroundImage = (Image)resources.GetObject("$this.BackgroundImage");
-            this.BackgroundType = Torriro.Common.UI.WELTADORBaseFormBackground.Stretch;
+            this.BackgroundType = Torriro.Common.UI.IFSBaseFormBackground.Image;
             this.ClientSize = new Size(512, 392);
             this.Controls.Add(this.btnAbort);
             this.Controls.Add(this.btnContinue);

@@ -13,7 +13,7 @@ using Torriro.Common.Project;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Designer.Business;
-using Torriro.Designer.CutPreview.Properties;
+using Resources = Torriro.Designer.CutPreview.Properties.Resources;
 using Torriro.Designer.UI;
 
 namespace Torriro.Designer.CutPreview
@@ -858,7 +858,7 @@ namespace Torriro.Designer.CutPreview
             pbCutProgress.Maximum = 2 * circuits.Count;
 
             conv.ConvertProgress += UpdateCutProgress;
-            ControllerGlobals.CMC.LeftZone.State.OutsideMode =  OutsideCutMode.NONE;
+            ControllerGlobals.CMC.LeftZone.State.OutsideMode =  OutsideCutMode.Off;
             conv.Convert(circuits, configs, 0, layer.Commands, ControllerGlobals.CMC.LeftZone.State);
 
             conv.ConvertProgress -= UpdateCutProgress;

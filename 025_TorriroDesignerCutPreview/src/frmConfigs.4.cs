@@ -19,7 +19,6 @@ using Torriro.CutEngine.UI;
 using Torriro.CutEngine.Business;
 using Torriro.Designer.UI;
 using Torriro.Designer.Business;
-using Plugins;
 
 namespace Torriro.Designer.CutPreview
 {

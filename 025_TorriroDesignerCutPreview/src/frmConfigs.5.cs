@@ -20,7 +20,6 @@ using Torriro.CutEngine.Business;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
 using Torriro.Designer.UI;
-using Torriro.Common.Products.Design;
 
 using WinUSB;
 
@@ -338,7 +337,7 @@ namespace Torriro.Designer.CutPreview
                 default: break;
             }
 
-            userConfigs.Load(Torriro.Common.Core.Localization.GetWizPath() + "\\Configs\\Configs.dat", "Default");
+            userConfigs.Load(Torriro.Common.Core.Localization.GetWizPath() + "\\Configs\\configs.dat", "Default");
             TabSelect(cfgType);
 
             lblConfigFileName.Text = Localization.GetLocaleString(1132);
@@ -350,7 +349,7 @@ namespace Torriro.Designer.CutPreview
                 return;
 
             DirectoryInfo dir = new DirectoryInfo(Torriro.Common.Core.Localization.GetWizPath() + "\\Configs\\CloudBackup\\");
-            FileInfo file = new FileInfo(Torriro.Common.Core.Localization.GetWizPath() + "\\Configs\\Configs.dat");
+            FileInfo file = new FileInfo(Torriro.Common.Core.Localization.GetWizPath() + "\\Configs\\configs.dat");
 
             if (!dir.Exists)
                 dir.Create();
@@ -537,7 +536,7 @@ namespace Torriro.Designer.CutPreview
             changeLog.Save();
 
             //save to cloud
-            ConfigTracking.SaveConfigAsync(ConfigTrackingService.ConfigTypes.UserConfigsManual,
+            ConfigTracking.SaveConfigAsync(Torriro.Common.Core.ConfigTrackingService.ConfigTypes.UserConfigsManual,
                 ControllerGlobals.Spooler.HardwareFlavor,
                 ControllerGlobals.Spooler.BimTarget.ToString(),
                 ControllerGlobals.Spooler.FirmwareRev,

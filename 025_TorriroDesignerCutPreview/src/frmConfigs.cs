@@ -132,7 +132,7 @@ namespace Torriro.Designer.CutPreview
             userConfigs = new ConvertConfig();
             // The user configs are loaded before SetToolAndBevel, which needs them to fill the
             // fields for the selected tool, bevel and field.
-            userConfigs.Load(Localization.GetWizPath() + @"\Configs\Configs.dat", "Default");
+            userConfigs.Load(Localization.GetWizPath() + @"\Configs\configs.dat", "Default");
 
             SetToolAndBevel(DesignerGlobals.CurrentConfigTool, DesignerGlobals.CurrentConfigBevel,
                             DesignerGlobals.CurrentConfigField);
@@ -392,7 +392,7 @@ namespace Torriro.Designer.CutPreview
             // design is dereferenced without a null check, so this method must only run when
             // SetupTroubleshooting received a non-null design. That is the only case in which the
             // troubleshooting button is shown.
-            opHasLines = design.ContainsEntities(currentLayerIdx, CircuitEntityType.Line);
+            opHasLines = design.ContainsEntities(currentLayerIdx, new[] { CircuitEntityType.Line });
             // The rotation pictures and captions depend on whether the current layer contains
             // straight lines. The same buttons are relabelled with different localized strings for
             // openings that have only curves.

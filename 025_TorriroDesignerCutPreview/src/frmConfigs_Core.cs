@@ -13,14 +13,10 @@ using Torriro.CutEngine.UI;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
-using CameraCapture.Business;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Designer.UI;
 using Torriro.Common.BusinessUI;
-using static Torriro.Designer.CutPreview.FileMonitor;
 using Torriro.Common;
-using WinUsbNet;
-using Plugins;
 using Torriro.Common.Project.Drawing;
 
 namespace Torriro.Designer.CutPreview

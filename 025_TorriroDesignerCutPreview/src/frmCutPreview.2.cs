@@ -222,7 +222,7 @@ namespace Torriro.Designer.CutPreview
                 }
                 if ((spooler.HardwareFlavor == WizHardwareFlavor.WizFlashback) ||
                     (spooler.HardwareFlavor == WizHardwareFlavor.WizTrimmer))
-                    spooler.SetZ1Z2ClampLEDs(LEDColor.Green, LEDPattern.BlinkFast);
+                    spooler.SetZ1Z2ClampLEDs(LEDColor.Green, LEDPattern.Blink);
                 // Setting e.Value to false tells the sender that the bounds check was cancelled.
                 if (isCutPrepCanceled)
                 {
@@ -291,7 +291,7 @@ namespace Torriro.Designer.CutPreview
             if (zone.CurrentLayerIndex == -1) //Not started yet, shouldn't need this but sometimes the event is getting sent twice.
                 return DialogResult.OK;
 
-            Configs projectConfigs = zone.Configs; //Just to have handy
+            ConvertConfig projectConfigs = zone.Configs; //Just to have handy
             int depth = 0;
             DialogResult dr = DialogResult.Cancel;
             if (spooler.HardwareFlavor == WizHardwareFlavor.WizFlex45)

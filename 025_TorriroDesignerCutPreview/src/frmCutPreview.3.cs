@@ -9,8 +9,7 @@ using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types.CMC;
-using Torriro.Common.DesktopCapture;
+using static Torriro.Common.Core.Types.CMC;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
@@ -19,7 +18,6 @@ using Torriro.CutEngine.Business;
 using Torriro.CutEngine.UI;
 using Torriro.Designer.Business;
 using Torriro.Designer.UI;
-using Torriro.Designer.UI.TrueCamera;
 
 namespace Torriro.Designer.CutPreview
 {
@@ -28,13 +26,13 @@ namespace Torriro.Designer.CutPreview
 		private void LoadCaptions()
 		{
 			Text = Localization.GetLocaleString(17442);
-			base.btnCut.Text = Localization.GetLocaleString(504);
-			toolTip.SetToolTip(base.btnPower, Localization.GetLocaleString(1332));
-			toolTip.SetToolTip(base.btnReset, Localization.GetLocaleString(1333));
-			toolTip.SetToolTip(base.btnLicense, Localization.GetLocaleString(1334));
-			toolTip.SetToolTip(base.btnConfigs, Localization.GetLocaleString(1335));
-			toolTip.SetToolTip(base.btnCutSpeed, Localization.GetLocaleString(1961));
-			toolTip.SetToolTip(base.btnBladeDepth, Localization.GetLocaleString(1336));
+			btnCut.Text = Localization.GetLocaleString(504);
+			toolTip.SetToolTip(btnPower, Localization.GetLocaleString(1332));
+			toolTip.SetToolTip(btnReset, Localization.GetLocaleString(1333));
+			toolTip.SetToolTip(btnLicense, Localization.GetLocaleString(1334));
+			toolTip.SetToolTip(btnConfigs, Localization.GetLocaleString(1335));
+			toolTip.SetToolTip(btnCutSpeed, Localization.GetLocaleString(1961));
+			toolTip.SetToolTip(btnBladeDepth, Localization.GetLocaleString(1336));
 			pnlMain.Caption = Localization.GetLocaleString(16678);
 			lblCurrentLayer.Text = Localization.GetLocaleString(1234) + ":";
 			lblMat.Text = Localization.GetLocaleString(542);
@@ -46,9 +44,9 @@ namespace Torriro.Designer.CutPreview
 			lblSizeNeededShortLabel.Text = Localization.GetLocaleString(17497) + ":";
 			lblWarning.Text = string.Empty;
 			lblStatus.Text = Localization.GetLocaleString(15550);
-			base.btnNesting.Text = Localization.GetLocaleString(15023);
-			base.btnTrace.Text = Localization.GetLocaleString(22003);
-			base.btnAdvanced.Text = Localization.GetLocaleString(22169);
+			btnNesting.Text = Localization.GetLocaleString(15023);
+			btnTrace.Text = Localization.GetLocaleString(22003);
+			btnAdvanced.Text = Localization.GetLocaleString(22169);
 			toggleShowMoves.ToggleOffText = Localization.GetLocaleString(5054);
 			toggleShowMoves.ToggleOnText = Localization.GetLocaleString(5053);
 			toggleShowPlungeOrder.ToggleOffText = Localization.GetLocaleString(5054);
@@ -76,7 +74,7 @@ namespace Torriro.Designer.CutPreview
 			lblSKU1.Text = Localization.GetLocaleString(17431);
 			lblSheetCount.Text = Localization.GetLocaleString(17432) + ":";
 			lblSpacing.Text = Localization.GetLocaleString(1130) + ":";
-			base.btnSwap.Text = Localization.GetLocaleString(520);
+			btnSwap.Text = Localization.GetLocaleString(520);
 			lblOutsideHeight.Text = Localization.GetLocaleString(17433) + ":";
 			lblOutsideWidth.Text = Localization.GetLocaleString(17434) + ":";
 			lblNumberOfMats.Text = Localization.GetLocaleString(16774) + ":";
@@ -161,18 +159,18 @@ namespace Torriro.Designer.CutPreview
 		{
 			if (ControllerGlobals.Spooler.HardwareFlavor != 0)
 			{
-				base.btnCut.FillColor = ThemeSupport.ButtonOKColor;
+				btnCut.FillColor = ThemeSupport.ButtonOKColor;
 			}
 			else
 			{
-				base.btnCut.FillColor = Color.LimeGreen;
+				btnCut.FillColor = Color.LimeGreen;
 			}
 			if (ControllerGlobals.Spooler.HardwareFlavor == WizHardwareFlavor.ZephyrII)
 			{
 				// On the ZephyrII the power button is widened to cover the space of the hidden
 				// reset button.
-				base.btnPower.Width = base.btnReset.Right - base.btnPower.Left;
-				base.btnReset.Visible = false;
+				btnPower.Width = btnReset.Right - btnPower.Left;
+				btnReset.Visible = false;
 				// Layer controls are numbered 1 to 6 by name; each SKU label and thickness box is
 				// moved up 4 pixels and given ZephyrII thickness increments.
 				for (int i = 1; i <= 6; i++)
@@ -192,7 +190,7 @@ namespace Torriro.Designer.CutPreview
 				ControllerGlobals.Spooler.Settings.CutFrontUsage = CutFromFrontUsage.Never;
 			}
 			cbOutsideCut.Visible = ControllerGlobals.CMC.Is9kFootblock;
-			base.btnAdvanced.Visible = ControllerGlobals.CMC.IsZeroWaste;
+			btnAdvanced.Visible = ControllerGlobals.CMC.IsZeroWaste;
 			toggleOutside90.Visible = ControllerGlobals.Spooler.HardwareFlavor == WizHardwareFlavor.Bison9k || ControllerGlobals.Spooler.HardwareFlavor == WizHardwareFlavor.TorriroMat || ControllerGlobals.Spooler.HardwareFlavor == WizHardwareFlavor.Buffalo;
 			// Bison2 and WisentComet never use the 90 degree outside cut; DoRefreshPreview repeats
 			// this check for the zone in use.
@@ -203,7 +201,7 @@ namespace Torriro.Designer.CutPreview
 			if (ControllerGlobals.CMC.IsZeroWaste)
 			{
 				cbOutsideCut.BringToFront();
-				base.btnAdvanced.BringToFront();
+				btnAdvanced.BringToFront();
 			}
 		}
 
@@ -262,11 +260,11 @@ namespace Torriro.Designer.CutPreview
 			zone.AdjustConfigMatSize();
 			if (sheetViewer.SelectionCount == 0)
 			{
-				EnableOriginControls(enable: false);
+				EnableOriginControls(false);
 			}
 			else if (!edXOrigin.Enabled)
 			{
-				EnableOriginControls(enable: true);
+				EnableOriginControls(true);
 			}
 			string[] sheetPaths = sheetViewer.GetSheetPaths(zone.CutFromFront[zone.CurrentLayerIndex], true, zone.TileSpacing, false);
 			Tuple<string[], string[], SizeF> tuple = DesignUtil.ParsePathStringForConvert(sheetPaths, false);

@@ -299,7 +299,7 @@ namespace Torriro.Designer.CutPreview
       vGrooveDepth = DesignerGlobals.Defaults.StartVGBladeDepth;
       vGrooveThickness = DesignerGlobals.Defaults.StartVGThickness;
 
-      if (File.Exists(Localization.GetWizPath() + @"\Configs\Configs.dat"))
+      if (File.Exists(Localization.GetWizPath() + @"\Configs\configs.dat"))
       {
         // The per-layer thickness and cut-from-front arrays are held here because assigning the
         // loaded config below replaces the whole Configs object.
@@ -307,7 +307,7 @@ namespace Torriro.Designer.CutPreview
         bool[] cutFromFront = leftZone.Configs.cutFromFront;
 
         ConvertConfig cc = new ConvertConfig();
-        cc.Load(Localization.GetWizPath() + @"\Configs\Configs.dat", "Default");
+        cc.Load(Localization.GetWizPath() + @"\Configs\configs.dat", "Default");
         // The origin fields are entered in display units and multiplied by the zone's SPU to give
         // cutter units.
         cc.originX = edXOrigin.Value * leftZone.SPU;
@@ -498,7 +498,7 @@ namespace Torriro.Designer.CutPreview
 
     private void btnZoomRect_Click(object sender, EventArgs e)
     {
-      sheetViewer.DragMode = DesignEditor.DragSelectionMode.DragRectZoom;
+      sheetViewer.DragMode = DesignEditor.DragSelectionMode.Zoom;
     }
 
     private void SetWarningLabel()

@@ -8,19 +8,14 @@ using System.Runtime.Versioning;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using Torriro.CameraCapture.Business;
-using Torriro.CameraCapture.UI;
 using Torriro.Common;
 using Torriro.Common.BusinessUI;
 using Torriro.Common.Business;
-using Torriro.Common.Business.Reports;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Project.Camera;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
-using Torriro.Common.Prompt;
-using Torriro.Common.Services;
 using Torriro.Common.UI;
 using Torriro.CutEngine.Business;
 using Torriro.CutEngine.UI;
@@ -64,7 +59,7 @@ public partial class frmCutPreview : frmWizBaseForm
         // with the values on disk.
         if (zone.Configs.isDirty)
         {
-            ConfigTracking.SaveConfigAsync(ConfigTrackingService.ConfigTypes.DesignerSaveBoardConfigs, spooler.HardwareFlavor, spooler.BimTarget.ToString(), spooler.FirmwareRev, spooler.BoardIni.StepsPerInch);
+            ConfigTracking.SaveConfigAsync(Torriro.Common.Core.ConfigTrackingService.ConfigTypes.DesignerSaveBoardConfigs, spooler.HardwareFlavor, spooler.BimTarget.ToString(), spooler.FirmwareRev, spooler.BoardIni.StepsPerInch);
             // The dirty flag is cleared before Save.
             zone.Configs.isDirty = false;
             zone.Configs.Save();
@@ -205,7 +200,7 @@ public partial class frmCutPreview : frmWizBaseForm
                 }
                 if (spooler.HardwareFlavor is WizHardwareFlavor.Z1 or WizHardwareFlavor.Z2)
                 {
-                    spooler.SetZ1Z2ClampLEDs(LEDColor.Yellow, LEDPattern.SolidOn); //Yellow
+                    spooler.SetZ1Z2ClampLEDs(LEDColor.Yellow, LEDPattern.Solid); //Yellow
                 }
                 // A cancel here turns the controls back on. Returning without doing so would leave
                 // the form disabled.
@@ -407,7 +402,7 @@ public partial class frmCutPreview : frmWizBaseForm
     private void AddSheetSizeToRecent()
     {
         // Add size to the recent sizes list
-        EditorUtil.AddSizeToRecent(edBoardWidth.Value, edBoardHeight.Value, SizeType.Cut);
+        EditorUtil.AddSizeToRecent(edBoardWidth.Value, edBoardHeight.Value, Torriro.Designer.Editor.SizeType.Sheet);
         // The old popup menu is disposed before it is rebuilt, so its handles are freed rather
         // than left behind.
         if (btnSheetSizes.PopupMenu != null)
@@ -416,7 +411,7 @@ public partial class frmCutPreview : frmWizBaseForm
             btnSheetSizes.PopupMenu = null;
         }
         // The amount of items might have changed, so refresh the menu list
-        btnSheetSizes.PopupMenu = EditorUtil.BuildSizesMenu(SheetSize_Changed, SizeType.Cut);
+        btnSheetSizes.PopupMenu = EditorUtil.BuildSizesMenu(SheetSize_Changed, Torriro.Designer.Editor.SizeType.Sheet);
     }
 
     private void EnableControls(bool enableOptionButtons, bool enableSettings, bool enableQueue)

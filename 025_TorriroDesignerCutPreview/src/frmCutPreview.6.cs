@@ -69,7 +69,7 @@ namespace Torriro.Designer.CutPreview
 
                 var pp = new PathProjectRec { PathData = pathData };
                 // The record is handed to the nesting tool with a count of 1.
-                LaunchForm(this, new LaunchFormEventArgs(LaunchType.LaunchNesting, pp, 1));
+                LaunchForm(this, new LaunchFormEventArgs(LaunchType.Nesting, pp, 1));
 
             }
             finally
@@ -125,7 +125,7 @@ namespace Torriro.Designer.CutPreview
 
                 var pp = new PathProjectRec { PathData = pathData };
 
-                LaunchForm(this, new LaunchFormEventArgs(LaunchType.LaunchPathTrace, pp, 1));
+                LaunchForm(this, new LaunchFormEventArgs(LaunchType.PathTrace, pp, 1));
             }
             finally
             {
@@ -343,7 +343,7 @@ namespace Torriro.Designer.CutPreview
             // taken from the zone state when it is set and from the spooler settings when it is
             // Unset.
             cbOutsideCut.SelectedIndex = zone.State.CutOutside
-                                             ? zone.State.OutsideMode != OutsideCutMode.Unset
+                                             ? zone.State.OutsideMode != OutsideCutMode.Off
                                                    ? (int)zone.State.OutsideMode
                                                    : (int)lastOutsideMode
                                              : 0;

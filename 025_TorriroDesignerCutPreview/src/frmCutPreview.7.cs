@@ -3,29 +3,21 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Torriro.CameraCapture.Business;
-using Torriro.CameraCapture.UI;
 using Torriro.CutEngine.Business;
-using Torriro.CutEngine.Controller;
-using Torriro.CutEngine.LabelPrint.UI;
 using Torriro.CutEngine.UI;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
-using Torriro.Common.CustomAttribute;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Common.Project.DesignEngine;
-using Torriro.Common.Business.Accounts;
 using Torriro.Designer.Browse;
 using Torriro.Designer.Business;
 using Torriro.Designer.Editor;
 using Torriro.Designer.UI;
-using Torriro.Common.BusinessUI.Navigation;
-using Torriro.Common.ExtensionMethods;
+using static Torriro.Common.ExtensionMethods;
 using Torriro.Common.Project.Drawing;
 using Torriro.Common.UI;
 using WinUSB;
-using Torriro.Common.UI.Theme;
-using Torriro.Common.Settings;
 using Torriro.Common.Core;
 
 namespace Torriro.Designer.CutPreview
@@ -36,23 +28,23 @@ namespace Torriro.Designer.CutPreview
         {
             switch (e.Function)
             {
-                case MenuFunction.CUT:
+                case MenuFunction.Cut:
                     // Copy comes before remove so that Cut can still be pasted.
                     sheetViewer.CopySelectedLayers();
                     sheetViewer.RemoveSelectedLayers();
                     break;
-                case MenuFunction.COPY:
+                case MenuFunction.Copy:
                     sheetViewer.CopySelectedLayers();
                     break;
-                case MenuFunction.PASTE:
+                case MenuFunction.Paste:
                     // The click point is converted to world coordinates so pasted layers land
                     // where the menu was opened.
                     sheetViewer.PasteLayers(sheetViewer.ScreenToWorld(e.Location));
                     break;
-                case MenuFunction.DELETE:
+                case MenuFunction.Delete:
                     sheetViewer.RemoveSelectedLayers();
                     break;
-                case MenuFunction.ROTATE90:
+                case MenuFunction.Rotate90:
                     toggleRotate90_Click(sender, EventArgs.Empty);
                     break;
             }

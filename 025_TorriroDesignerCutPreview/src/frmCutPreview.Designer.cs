@@ -750,7 +750,7 @@ namespace Torriro.Designer.CutPreview
             this.sheetViewer.AutoScrollMinSize = new System.Drawing.Size(610, 547);
             this.sheetViewer.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(189)))), ((int)(((byte)(184)))), ((int)(((byte)(181)))));
             this.sheetViewer.DisplayMargin = 20;
-            this.sheetViewer.DragMode = Torriro.Common.Project.RenderEngine.DesignEditor.DragSelectionMode.FocusOnly;
+            this.sheetViewer.DragMode = Torriro.Common.Project.RenderEngine.DesignEditor.DragSelectionMode.Objects;
             this.sheetViewer.EnableGrid = false;
             this.sheetViewer.Location = new System.Drawing.Point(1, 1);
             this.sheetViewer.Name = "sheetViewer";
@@ -760,7 +760,7 @@ namespace Torriro.Designer.CutPreview
             this.sheetViewer.ShowRuler = true;
             this.sheetViewer.ShowUncuttableRegion = true;
             this.sheetViewer.Size = new System.Drawing.Size(610, 635);
-            this.sheetViewer.Style = Torriro.Common.Project.RenderEngine.WizViewerStyle.FrameXRuler;
+            this.sheetViewer.Style = Torriro.Common.Project.RenderEngine.WizViewerStyle.Normal;
             this.sheetViewer.TabIndex = 32;
             this.sheetViewer.UseScrollPosition = true;
             this.sheetViewer.WaypointIndex = -1;

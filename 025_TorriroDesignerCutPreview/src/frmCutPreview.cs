@@ -13,7 +13,6 @@ using Torriro.Common.Products;
 using Torriro.Designer.Business;
 using Torriro.CutEngine.Business;
 using Torriro.Designer.UI;
-using Torriro.Components;
 using Torriro.CameraCapture.Business;
 using Torriro.Common.Business;
 using Torriro.Common.BusinessUI;
@@ -126,7 +125,6 @@ namespace Torriro.Designer.CutPreview
         private bool isOriginChanging;
         private bool ReRun;
 
-        private System.ComponentModel.IContainer components;
         private Torriro.Common.Controls.WizPanel pnlMain;
         private System.Windows.Forms.Label lblCurrentMat;
         private System.Windows.Forms.Label lblPlaceThe;
@@ -387,14 +385,14 @@ namespace Torriro.Designer.CutPreview
         private void frmCutPreview_Load(object sender, EventArgs e)
         {
             projectZoomView.Editor = sheetViewer;
-            this.isTopDown = (DesignerGlobals.Defaults.LayerDir == LayerDirection.Standard);
+            this.isTopDown = (DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown);
 
             SetupSpooler();
 
             InitConfigs();
             InitZoneState();
 
-            btnSheetSizes.PopupMenu = EditorUtil.BuildSizesMenu(new System.EventHandler(this.SheetSize_Changed), SizeType.PictureFraming);
+            btnSheetSizes.PopupMenu = EditorUtil.BuildSizesMenu(new System.EventHandler(this.SheetSize_Changed), Torriro.Designer.Editor.SizeType.Sheet);
 
             // The depth limit depends on the hardware flavour. ZCut caps the depth at the Z1 dial
             // maximum. Production1Z500 takes fractional depths in unit-of-measure steps, and the

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Torriro.CutEngine.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Project.DesignEngine.ConvertConfig;
+using static Torriro.Common.Project.DesignEngine.ConvertConfig;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Designer.UI;
 #endregion
@@ -66,7 +66,7 @@ namespace Torriro.Designer.CutPreview {
 			this.lblMsg1.Text = sb1.ToString();
 			this.lblMsg2.Text = sb2.ToString();
 			if ( CMCRec.UsesClampLEDs(ControllerGlobals.Spooler.HardwareFlavor) ) {
-				ControllerGlobals.Spooler.SetZ1Z2ClampLEDs(boundaryErrors, LEDPattern.Y);
+				ControllerGlobals.Spooler.SetZ1Z2ClampLEDs(boundaryErrors, LEDPattern.Blink);
 			}
 		}
 		#endregion

@@ -8,7 +8,6 @@ using WinUSB.Net;
 using Torriro.CutEngine.Business;
 using System.Collections.Generic;
 
-using Plugins;
 
 
 namespace Torriro.Designer.CutPreview

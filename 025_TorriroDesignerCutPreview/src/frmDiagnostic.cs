@@ -47,11 +47,11 @@ namespace Torriro.Designer.CutPreview
 			this.headPos = spooler.HeadPos;
 
 			this.userConfigs = new ConvertConfig();
-			this.userConfigs.Load( Localization.GetWizPath() + @"\Configs\Configs.dat", "Default" );
+			this.userConfigs.Load( Localization.GetWizPath() + @"\Configs\configs.dat", "Default" );
 
 			// The Reset button is hidden for the Real target, and the Power button is stretched
 			// over the space it leaves.
-			if (spooler != null && spooler.BimTarget == CutEngineUI.BimTypeReal)
+			if (spooler != null && spooler.BimTarget == BimType.Wallaby)
 			{
 				this.btnReset.Visible = false;
 				this.btnPower.Width = this.btnReset.Right - this.btnPower.Left;
@@ -95,9 +95,9 @@ namespace Torriro.Designer.CutPreview
 			if (exerciseList.Contains(ExerciseType.MotorR))
 				rSteps = Math.Abs(spooler.BoardIni.StepsPerRev);
 		
-			if (spooler.BimTarget == CutEngineUI.BimTypeAlegro || spooler.BimTarget == CutEngineUI.BimTypePlotter)
+			if (spooler.BimTarget == BimType.BIM3 || spooler.BimTarget == BimType.BIM4)
 				HPGLExercise(xSteps, ySteps, rSteps);
-			else if (spooler.BimTarget == CutEngineUI.BimTypeReal)
+			else if (spooler.BimTarget == BimType.Wallaby)
 				HPGL2Exercise(xSteps, ySteps, rSteps);
 			else
 				WMPExercise(xSteps, ySteps, rSteps);			
@@ -135,7 +135,7 @@ namespace Torriro.Designer.CutPreview
 			// A rotation-only cycle uses a single-axis move on R. Any X or Y travel goes through
 			// one combined profile move.
 			if (xSteps + ySteps == 0 && rSteps > 0)
-				cmcWriter.IsoMove( HeadAxis.R, rSteps, 6000, 600, 600, 20000 );
+				cmcWriter.IsoMove( HeadAxis.Rotation, rSteps, 6000, 600, 600, 20000 );
 			else if (xSteps + ySteps + rSteps > 0)
 				cmcWriter.ProfileMove( xSteps, ySteps, rSteps, 6000, 600, 600, true );
 			else
@@ -149,7 +149,7 @@ namespace Torriro.Designer.CutPreview
 				cmcWriter.FU();
 
 			if (xSteps + ySteps == 0 && rSteps > 0)
-				cmcWriter.IsoMove( HeadAxis.R, -rSteps, 6000, 600, 600, 20000 );
+				cmcWriter.IsoMove( HeadAxis.Rotation, -rSteps, 6000, 600, 600, 20000 );
 			else if (xSteps + ySteps + rSteps > 0)
 				cmcWriter.ProfileMove(-xSteps, -ySteps, -rSteps, 6000, 600, 600, true);
 			else
@@ -284,7 +284,7 @@ namespace Torriro.Designer.CutPreview
 			}
 
 			// The Real target powers up directly, with no head alignment dialog.
-			if (spooler.BimTarget == CutEngineUI.BimTypeReal)
+			if (spooler.BimTarget == BimType.Wallaby)
 			{
 				spooler.PowerUpFlex(userConfigs, true);
 				SetMovementEnabled(true);
@@ -342,9 +342,9 @@ namespace Torriro.Designer.CutPreview
 
 				busy = true;
 
-				if (spooler.BimTarget == CutEngineUI.BimTypeAlegro || spooler.BimTarget == CutEngineUI.BimTypePlotter)
+				if (spooler.BimTarget == BimType.BIM3 || spooler.BimTarget == BimType.BIM4)
 					HPGLValve(buttonType);
-				else if (spooler.BimTarget != CutEngineUI.BimTypeReal)
+				else if (spooler.BimTarget != BimType.Wallaby)
 					WMPValve(buttonType);
 
 				busy = false;
@@ -373,15 +373,15 @@ namespace Torriro.Designer.CutPreview
 			switch (buttonType)
 			{
 				case ButtonType.Head:
-					valveCommand = headDown ? IOCommand.HEAD_UP : IOCommand.HEAD_DN;
+					valveCommand = headDown ? IOCommand.FootUp : IOCommand.FootDown;
 					headDown = !headDown;
 					break;
                 case ButtonType.Blade:
-					valveCommand = bladeDown ? IOCommand.BLADE_UP : IOCommand.BLADE_DN;
+					valveCommand = bladeDown ? IOCommand.UnPlunge : IOCommand.Plunge;
 					bladeDown = !bladeDown;
 					break;
 				case ButtonType.Clamp:
-					valveCommand = clampDown ? IOCommand.VV3_OFF : IOCommand.VV3_ON;
+					valveCommand = clampDown ? IOCommand.UnClamp2 : IOCommand.Clamp2;
 					clampDown = !clampDown;
 					break;
 			}
@@ -435,9 +435,9 @@ namespace Torriro.Designer.CutPreview
 
 				busy = true;
 
-				if (spooler.BimTarget == CutEngineUI.BimTypeAlegro || spooler.BimTarget == CutEngineUI.BimTypePlotter)
+				if (spooler.BimTarget == BimType.BIM3 || spooler.BimTarget == BimType.BIM4)
 					HPGLMove(buttonType);
-				else if (spooler.BimTarget == CutEngineUI.BimTypeReal)
+				else if (spooler.BimTarget == BimType.Wallaby)
 					HPGL2Move(buttonType);
 				else
 					WMPMove(buttonType);
@@ -474,27 +474,27 @@ namespace Torriro.Designer.CutPreview
 			{
 				case ButtonType.CCW:
 					moveAmount = stepsRev / 4;
-					cmcWriter.IsoMove( HeadAxis.R, -moveAmount, 6000, 600, 600, 20000 );
+					cmcWriter.IsoMove( HeadAxis.Rotation, -moveAmount, 6000, 600, 600, 20000 );
 					break;
 				case ButtonType.CW:
 					moveAmount = stepsRev / 4;
-					cmcWriter.IsoMove( HeadAxis.R, moveAmount, 6000, 600, 600, 20000 );
+					cmcWriter.IsoMove( HeadAxis.Rotation, moveAmount, 6000, 600, 600, 20000 );
 					break;
 				case ButtonType.Up:
 					moveAmount = (stepsInch * 6);
-					cmcWriter.IsoMove( HeadAxis.Y, moveAmount, 6000, 600, 600, 20000 );
+					cmcWriter.IsoMove( HeadAxis.Vertical, moveAmount, 6000, 600, 600, 20000 );
 					break;
 				case ButtonType.Down:
 					moveAmount = (stepsInch * 6);
-					cmcWriter.IsoMove( HeadAxis.Y, -moveAmount, 6000, 600, 600, 20000 );
+					cmcWriter.IsoMove( HeadAxis.Vertical, -moveAmount, 6000, 600, 600, 20000 );
 					break;
 				case ButtonType.Left:
 					moveAmount = (stepsInch * 6);
-					cmcWriter.IsoMove( HeadAxis.X, -moveAmount, 6000, 600, 600, 20000 );
+					cmcWriter.IsoMove( HeadAxis.Horizontal, -moveAmount, 6000, 600, 600, 20000 );
 					break;
 				case ButtonType.Right:
 					moveAmount = (stepsInch * 6);
-					cmcWriter.IsoMove( HeadAxis.X, moveAmount, 6000, 600, 600, 20000 );
+					cmcWriter.IsoMove( HeadAxis.Horizontal, moveAmount, 6000, 600, 600, 20000 );
 					break;
 			}
 
@@ -592,7 +592,7 @@ namespace Torriro.Designer.CutPreview
 			// target is left as it is on close.
 			tmrExercise.Enabled = false;
 
-			if (spooler.BimTarget != CutEngineUI.BimTypeReal)
+			if (spooler.BimTarget != BimType.Wallaby)
 				spooler.Reset();
 		}
 

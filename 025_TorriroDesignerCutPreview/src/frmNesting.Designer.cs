@@ -252,7 +252,7 @@ namespace Torriro.Designer.CutPreview
             this.sheetViewer.AutoScroll = true;
             this.sheetViewer.AutoScrollMinSize = new System.Drawing.Size(627, 644);
             this.sheetViewer.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(189)))), ((int)(((byte)(184)))), ((int)(((byte)(181)))));
-            this.sheetViewer.DragMode = Torriro.Common.Project.RenderEngine.DesignEditor.DragSelectionMode.Disable;
+            this.sheetViewer.DragMode = Torriro.Common.Project.RenderEngine.DesignEditor.DragSelectionMode.Objects;
             this.sheetViewer.EnableGrid = false;
             this.sheetViewer.Location = new System.Drawing.Point(0, 18);
             this.sheetViewer.Name = "sheetViewer";

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Torriro.Common;
-using Torriro.Common.Framework;
 using Torriro.Common.Core;
 using Torriro.Common.UI;
 using Torriro.Common.Business;
@@ -34,7 +33,6 @@ namespace Torriro.Designer.CutPreview
 		#endregion Private variables
 
 		#region Designer Variables
-		private System.ComponentModel.IContainer components;
 		private Torriro.Common.Controls.WizPanel pnlMain;
 		private NestViewer sheetViewer;
 		private Torriro.Common.Controls.WizPanel pnlSheets;

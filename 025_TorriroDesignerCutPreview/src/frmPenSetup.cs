@@ -233,14 +233,14 @@ namespace Torriro.Designer.CutPreview
                 {
                     // The head LED is green once the machine has homed, and amber before that.
                     spooler.SetZ1Z2HeadLed(
-                        LEDPattern.SolidGlow,
+                        LEDPattern.Breathe,
                         spooler.HasHomed
                             ? LEDColor.Green
-                            : LEDColor.Amber);
+                            : LEDColor.Yellow);
 
                     spooler.SetZ1Z2ClampLEDs(
                         LEDColor.Green,
-                        LEDPattern.SolidGlow);
+                        LEDPattern.Breathe);
                 }
                 TopMost = true;// Bring this form on top of cut prep after its done
             }

@@ -432,7 +432,7 @@ namespace Torriro.Designer.CutPreview {
 
         private void vspPreview_Paint(object sender, PaintEventArgs e) {
 
-            var centerX = vspPreview.Width / 2, centerY = vspPreview.Height / 2;
+            int centerX = vspPreview.Width / 2, centerY = vspPreview.Height / 2;
             e.Graphics.DrawLine(Pens.Red, 0, centerY, vspPreview.Width, centerY);
             e.Graphics.DrawLine(Pens.Red, centerX, 0, centerX, vspPreview.Height);
         }

@@ -63,7 +63,7 @@ namespace Torriro.Designer.CutPreview
 
             // The presets menu is rebuilt on every load, so each update replaces the previous
             // menu.
-            btnSheetSizes.PopupMenu = EditorUtil.BuildSizesMenu(new EventHandler(SheetSize_Changed), SizeType.eSheetSizes);
+            btnSheetSizes.PopupMenu = EditorUtil.BuildSizesMenu(new EventHandler(SheetSize_Changed), Torriro.Designer.Editor.SizeType.Sheet);
         }
 
         private Image GetLayerSwatch(TProductRec layerProduct)

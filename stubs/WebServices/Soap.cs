@@ -1,8 +1,10 @@
 // Stand-in SOAP services (.svc): the cloud logger, config tracking and alerts accept and record
 // each call in records/SERVICE.log; alerts come from data/alerts.json until the customer confirms
-// them. Every call to the cloud licence service is refused with a SOAP fault.
+// them, factory configs from data/factoryconfigs/. Every call to the cloud licence service is
+// refused with a SOAP fault.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security;
@@ -45,6 +47,18 @@ namespace Torriro.Stubs.WebServices
                     break;
                 case "SaveConfig":
                     Respond(context, operation, "<SaveConfigResult>true</SaveConfigResult>");
+                    break;
+                case "LoadFactoryConfig":
+                    // A kind of machine's factory configs stand in data/factoryconfigs/FLAVOR.dat;
+                    // with no such file the answer is empty (none held).
+                    string factory = Path.Combine(Program.DataFolder, "factoryconfigs", (values.ContainsKey("hardwareFlavor") ? values["hardwareFlavor"] : string.Empty) + ".dat");
+                    Respond(context, operation, "<LoadFactoryConfigResult>" + (File.Exists(factory) ? SecurityElement.Escape(File.ReadAllText(factory)) : string.Empty) + "</LoadFactoryConfigResult>");
+                    break;
+                case "GetTrackingInfo":
+                    // The configs tracked so far: the SaveConfig calls recorded in the log.
+                    string log = Path.Combine(Program.RecordsFolder, service + ".log");
+                    var tracked = File.Exists(log) ? File.ReadAllLines(log).Where(l => l.Contains(" SaveConfig ")).Select(l => l.Substring(0, l.IndexOf(" configData=") < 0 ? l.Length : l.IndexOf(" configData="))) : Enumerable.Empty<string>();
+                    Respond(context, operation, "<GetTrackingInfoResult>" + SecurityElement.Escape(string.Join("\n", tracked)) + "</GetTrackingInfoResult>");
                     break;
                 case "confirmAlert":
                     var confirmed = Program.ReadList(Program.RecordsFolder, ConfirmedAlertsFile);

@@ -1,6 +1,7 @@
-// SOAP client of the config tracking service (ConfigTracking.svc), the one operation the program
-// calls: a copy of the cutter's board configs with the machine they belong to. Its URL is the
-// setting Torriro_Common_Core_ConfigTrackingService_ConfigTracking.
+// SOAP client of the config tracking service (ConfigTracking.svc), the operations the program
+// calls: a copy of the cutter's board configs with the machine they belong to, the factory configs
+// of a kind of machine, and what the service has tracked. Its URL is the setting
+// Torriro_Common_Core_ConfigTrackingService_ConfigTracking.
 namespace Torriro.Common.Core.ConfigTrackingService
 {
     using System.ComponentModel;
@@ -33,6 +34,20 @@ namespace Torriro.Common.Core.ConfigTrackingService
         {
             object[] results = this.Invoke("SaveConfig", new object[] { configType, hardwareFlavor, bimTarget, firmwareRev, stepsPerInch, configData });
             return (bool) results[0];
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/IConfigTracking/LoadFactoryConfig", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string LoadFactoryConfig(string hardwareFlavor)
+        {
+            object[] results = this.Invoke("LoadFactoryConfig", new object[] { hardwareFlavor });
+            return (string) results[0];
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/IConfigTracking/GetTrackingInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string GetTrackingInfo()
+        {
+            object[] results = this.Invoke("GetTrackingInfo", new object[0]);
+            return (string) results[0];
         }
     }
 }
