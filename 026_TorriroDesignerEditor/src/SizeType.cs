@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using Torriro.Common.Project.RenderEngine.Nesting.Layout;
 using Torriro.Common.UI;
 
 namespace Torriro.Designer.Editor

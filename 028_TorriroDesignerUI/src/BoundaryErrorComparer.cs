@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Torriro.Common.Project.DesignEngine.ConvertConfig;
+using static Torriro.Common.Project.DesignEngine.ConvertConfig;
 
 namespace Torriro.Designer.UI
 {

@@ -12,15 +12,15 @@ using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types.Ticket;
+using static Torriro.Common.Core.Types.Ticket;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Common.Products;
-using Torriro.Common.Controls.WizFramingSamples;
+using static Torriro.Common.Controls.WizFramingSamples;
 
 using Torriro.Designer.Business;
-using Torriro.Designer.UI.Properties;
+using SizeType = Torriro.Designer.Editor.SizeType;
 
 namespace Torriro.Designer.UI
 {

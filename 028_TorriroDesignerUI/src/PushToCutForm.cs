@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Torriro.Common.UI;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.DataAccess;
 using Torriro.Common.Business;
 using Torriro.Common.Project.DesignEngine;
 

@@ -10,27 +10,11 @@ using Torriro.Common.Core;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
+using Torriro.RM.UI;
 using Core = Torriro.Common.Core;
 
 namespace Torriro.Designer.UI
 {
-  public class TicketChangeEventArgs
-  {
-    private int layerIndex1;
-    private int layerIndex2;
-
-
-    public int LayerIndex1 { get { return layerIndex1; } }
-    public int LayerIndex2 { get { return layerIndex2; } }
-
-    public TicketChangeEventArgs(int layerIndex1, int layerIndex2)
-    {
-      this.layerIndex1 = layerIndex1;
-      this.layerIndex2 = layerIndex2;
-    }
-
-  }
-
   public class TicketProductUIHelper
   {
     private MasterType productType;
@@ -186,11 +170,11 @@ namespace Torriro.Designer.UI
         TProjectRec proj = this.project as TProjectRec;
         ProductCacheItem item = (ProductCacheItem)productList.Cache[tb.SelectedIndex];
 
-        if (item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Matboard.Mat.Guid)
+        if (item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Matboard.Mat.guidstring)
         {
           SetMatHint(toolTip, tb, item);
         }
-        else if (item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Matboard.Fillet.Guid)
+        else if (item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Matboard.Fillet.guidstring)
         {
           // Clearing DataStorage drops data tied to the previous product once a frame or fillet is
           // picked.
@@ -198,9 +182,9 @@ namespace Torriro.Designer.UI
           this.OnOutsideSizeChanged(new SizeF(item.Width, item.Height));
           SetFrameHint(toolTip, tb, proj.OutsideWidth, proj.OutsideHeight, item);
         }
-        else if (item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Moulding.Ornate.Guid ||
-                 item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Moulding.ReadyMade.Guid ||
-                 item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Moulding.Fillet.Guid)
+        else if (item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Moulding.Frame.guidstring ||
+                 item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Moulding.ReadyMade.guidstring ||
+                 item.MaterialCategory.GuidString == Core.Types.Ticket.MaterialCategory.Moulding.Fillet.guidstring)
         {
           tb.DataStorage = null;
           SetFrameHint(toolTip, tb, proj.OutsideWidth, proj.OutsideHeight, item);

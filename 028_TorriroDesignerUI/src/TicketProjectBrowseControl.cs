@@ -131,7 +131,7 @@ public class TicketProjectBrowseControl : WizRecordList
         var prevInLinkAreaItem = inLinkAreaItem;
         TestLinkHitState(e.Location);
         int itemIndex = -1;
-        WizRecordListHitState state = TestHitState(e.Location, ref itemIndex);
+        WizRecordListHitState state = TestHitState(e.Location, out itemIndex);
         // The cursor is managed only in Details mode. It goes back to Default only over an item,
         // so other areas keep whatever cursor they set.
         if (Mode == WizRecordListViewMode.Details)
@@ -190,7 +190,7 @@ public class TicketProjectBrowseControl : WizRecordList
             return;
         }
         int index = -1;
-        if (TestHitState(p, ref index) != WizRecordListHitState.Item || index == -1)
+        if (TestHitState(p, out index) != WizRecordListHitState.Item || index == -1)
         {
             return;
         }
@@ -225,7 +225,7 @@ public class TicketProjectBrowseControl : WizRecordList
     private void TestThumbnailLinkHitState(Point p)
     {
         int index = -1;
-        if (TestHitState(p, ref index) != WizRecordListHitState.Item || index <= -1)
+        if (TestHitState(p, out index) != WizRecordListHitState.Item || index <= -1)
         {
             return;
         }

@@ -1,4 +1,5 @@
 using Torriro.Common.Controls;
+using Torriro.RM.UI;
 namespace Torriro.Designer.UI;
 /// <summary>
 /// Keeps a mat's opening size, four border widths and outside size consistent. Outside = opening +
