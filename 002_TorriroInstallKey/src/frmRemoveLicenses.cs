@@ -27,9 +27,7 @@ namespace Torriro.InstallKey
 			foreach (WizProductCode productCode in Enum.GetValues(typeof(WizProductCode))) 
 			{
 				string productName = Enum.GetName(typeof(WizProductCode), productCode);
-				// Short name is a letter from code % 26 plus ceiling(code / 26), using float
-				// division; code 27 gives "B2", code 5 gives "F1", code 0 gives "A0".
-				string shortName = ((char)('A' + (int)productCode % 26)).ToString()+(int)Math.Ceiling((double)((int)productCode / 26f));
+				string shortName = TWizLicense.ConvertProductCode(productCode);
 				if (TWizLicense.ReadProductLicenseDetails(productCode) != null)
 				{
 					AddLicense(productName, shortName, LicenseType.ProductLicense);
@@ -108,7 +106,7 @@ namespace Torriro.InstallKey
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Torriro.InstallKey.frmMain));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Torriro.InstallKey.frmRemoveLicenses));
 			this.btnRemoveSelected = new Torriro.Common.Controls.WizButton();
 			this.btnRemoveAll = new Torriro.Common.Controls.WizButton();
 			this.btnClose = new Torriro.Common.Controls.WizButton();
@@ -254,7 +252,7 @@ namespace Torriro.InstallKey
 			this.Controls.Add(this.btnClose);
 			this.Controls.Add(this.btnRemoveAll);
 			this.Controls.Add(this.btnRemoveSelected);
-			this.Name = "frmMain";
+			this.Name = "frmRemoveLicenses";
 			this.Padding = new System.Windows.Forms.Padding(2, 33, 2, 2);
 			this.Text = "Remove Licenses";
 			this.Controls.SetChildIndex(this.btnRemoveSelected, 0);

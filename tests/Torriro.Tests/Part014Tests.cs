@@ -153,6 +153,8 @@ namespace Torriro.Tests
 		private readonly MachineStateLock machineLock = new MachineStateLock("licence-registry");
 		private readonly bool rootExisted;
 		private readonly List<string> codes = new List<string>();
+		private readonly List<string> contents = new List<string>();
+		private bool identityWritten;
 		public readonly uint LicenseNum = (uint)new Random().Next(250000, 259999);
 
 		public Part014LicenceRegistry()
@@ -168,6 +170,11 @@ namespace Torriro.Tests
 				foreach (string code in codes)
 					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ps\" + code, false);
 				Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ls\" + LicenseNum, false);
+				foreach (string code in contents)
+					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\CPs\" + code, false);
+				Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\CLs\" + LicenseNum, false);
+				if (identityWritten)
+					Registry.ClassesRoot.OpenSubKey(Root, true).DeleteValue("PCID", false);
 			}
 			else
 				Registry.ClassesRoot.DeleteSubKeyTree(Root, false);
@@ -185,6 +192,25 @@ namespace Torriro.Tests
 				Assert.True(TWizLicense.WriteProductLicenseID(codes[codes.Count - 1], (int)LicenseNum));
 			}
 			Assert.True(TWizLicense.WriteProductLicenseValue(LicenseNum, "PID", pid));
+		}
+
+		/// <summary>
+		/// A content licence entry for one content number, as the key tool writes one.
+		/// </summary>
+		public void WriteContentEntry(int contentNum)
+		{
+			contents.Add(contentNum.ToString());
+			Assert.True(TWizLicense.WriteContentLicenseID(contentNum.ToString(), (int)LicenseNum));
+			Assert.True(TWizLicense.WriteContentLicenseValue(LicenseNum, "PID", contentNum.ToString()));
+		}
+
+		/// <summary>
+		/// The PC's number in the licence identity.
+		/// </summary>
+		public void WriteIdentity(int pcid)
+		{
+			identityWritten = true;
+			Assert.True(TWizLicense.WriteLicenseIdentityValue("PCID", pcid));
 		}
 	}
 
