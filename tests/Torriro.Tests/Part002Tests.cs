@@ -10,6 +10,14 @@ using Xunit;
 
 namespace Torriro.Tests
 {
+	/// <summary>
+	/// The window's tests run alone: the confirmation box is answered from a timer that looks
+	/// through the process's open forms, which tests on other threads would change meanwhile.
+	/// </summary>
+	[CollectionDefinition("Part002Window", DisableParallelization = true)]
+	public class Part002WindowCollection { }
+
+	[Collection("Part002Window")]
 	public class Part002RemoveLicensesTests : IDisposable
 	{
 		private readonly Part014LicenceRegistry registry = new Part014LicenceRegistry();
@@ -36,7 +44,7 @@ namespace Torriro.Tests
 
 		/// <summary>
 		/// Clicks a button and gives the confirmation box it opens the answer, from a timer that
-		/// ticks inside the box's modal loop.
+		/// ticks inside the box's modal loop until the click returns.
 		/// </summary>
 		private void ClickAndAnswer(string button, DialogResult answer)
 		{
@@ -45,9 +53,7 @@ namespace Torriro.Tests
 				timer.Tick += (sender, e) =>
 				{
 					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-					if (box == null) return;
-					timer.Stop();
-					box.DialogResult = answer;
+					if (box != null) box.DialogResult = answer;
 				};
 				timer.Start();
 				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
