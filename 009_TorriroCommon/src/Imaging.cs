@@ -78,17 +78,5 @@ namespace Torriro.Common
 			return RectangleF.FromLTRB(Math.Min(location.Left, location.Right), Math.Min(location.Top, location.Bottom),
 				Math.Max(location.Left, location.Right), Math.Max(location.Top, location.Bottom));
 		}
-
-		/// <summary>
-		/// A square swatch of size pixels filled with the colour.
-		/// </summary>
-		public static Bitmap BitmapFromColor(this Color color, int size)
-		{
-			Bitmap bitmap = new Bitmap(size, size);
-			using (Graphics g = Graphics.FromImage(bitmap))
-			using (Brush brush = new SolidBrush(color))
-				g.FillRectangle(brush, 0, 0, size, size);
-			return bitmap;
-		}
 	}
 }
