@@ -6,11 +6,11 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml;
-using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
+using Torriro.Designer.Business;
 using Torriro.Plugins.Boxes;
 using Xunit;
 
@@ -41,7 +41,7 @@ namespace Torriro.Tests
 			Guid id = Guid.NewGuid();
 			string xml = new WZXSaveFormat().ProjectToXML(design, null, null, null, id);
 			string file = Path.Combine(Path.GetTempPath(), "part017-" + Guid.NewGuid() + ".wzx");
-			File.WriteAllText(file, "WZX" + new FileEncryption().Encrypt(new EncryptionKey(EncryptionKey.KeyType.WZX), xml) + "\r\n");
+			ProjectExport.SaveWZX(design, file, id);
 			try
 			{
 				var read = new DesignProject();
