@@ -119,7 +119,7 @@ namespace Torriro.Tests
 			Assert.Null(ProjectImport.ImportDesign(Path.Combine(folder, "none.wzx"), false));
 		}
 
-		private static readonly string ExamplePlugins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "Plugins", "ExamplePlugins.dll");
+		private static readonly string ExamplePlugins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "Plugins", "ExampleBox.wpb");
 
 		[Fact]
 		public void ABoxProjectIsSavedAsAnAssetLoadedBackAndPutOnALayout()
