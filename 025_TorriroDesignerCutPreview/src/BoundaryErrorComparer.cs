@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static Torriro.Common.Project.DesignEngine.ConvertConfig;
+using Torriro.Common.Project.DesignEngine.ConvertConfig;
 
 namespace Torriro.Designer.CutPreview
 {
