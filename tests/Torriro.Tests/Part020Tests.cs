@@ -254,6 +254,11 @@ namespace Torriro.Tests
 		}
 	}
 
+	/// <summary>
+	/// The cut log's file is fixed when it is first written, under the data folder of that moment;
+	/// this test runs with the cutter tests so no other test has moved the folder then.
+	/// </summary>
+	[Collection("Part020Cutter")]
 	public class Part020CutLoggerTests
 	{
 		private static string ReadShared(string path)
