@@ -73,15 +73,13 @@ namespace Torriro.Migrate
                     // the NestingLayer rows for that sheet.
                     layout.Sheets.AddRange(GetLayoutSheets(connectionString, layout.ID.Value));
                     GetLayoutProjects(connectionString, layout.ID.Value, layout.FileName, layout.Projects, layout.Sheets);
-                    // The directory already ends in a backslash, so the joined path contains a
-                    // doubled separator, which Windows accepts.
-                    layout.Save(directory + @"\" + layout.FileName + ".wlf");
+                    layout.Save(directory + layout.FileName + ".wlf");
                     new AssetRec()
                     {
                         // The asset reuses the layout's database ID, so the local record keeps the
                         // same identity as the source row.
                         ID = layout.ID,
-                        FilePath = @"Layouts\" + Path.GetFileNameWithoutExtension(layout.FileName) + ".wlf",
+                        FilePath = layout.FileName.Substring(repository.DirectoryPath.Length),
                         AssetTypeID = AssetUtil.AssetFileExtensions[".wlf"],
                         RepositoryID = repository.Id,
                         InsertDT = layout.InsertDT

@@ -32,7 +32,7 @@ namespace Torriro.Migrate
             // This must run before frmMigrate is created. Each migration returns false without
             // writing anything when CommonGlobals.DB is null.
             CommonGlobals.InitializeLocalDb();
-            CommonGlobals.WizCloudBaseUrl = "https://cloud.vendor.example";
+            CommonGlobals.WizCloudBaseUrl = Environment.GetEnvironmentVariable("TORRIRO_CLOUD_URL") ?? "https://cloud.vendor.example";
 
             var form = new frmMigrate(parser.DatabaseServer, parser.DatabaseName);
             Application.Run(form);
@@ -757,7 +757,7 @@ namespace Torriro.Migrate
             int count = 0;
             // Files are written under this fixed folder, with one subfolder per category. The
             // assets recorded below use the matching path relative to the root.
-            var cutArtFolder = @"C:\Torriro\CutArt\";
+            var cutArtFolder = @"C:\Torriro\CutArt";
             if (!Directory.Exists(cutArtFolder))
                 Directory.CreateDirectory(cutArtFolder);
 
@@ -813,7 +813,7 @@ namespace Torriro.Migrate
                     asset.ID = cutArtID;
                     // Relative form of the path written above. For example, category "Floral" and
                     // name "Rose" give "CutArt\Floral\Rose.wcx".
-                    asset.FilePath = "CutArt" + Path.DirectorySeparatorChar + categoryName + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(cutArt.FileName) + ".wcx";
+                    asset.FilePath = "CutArt" + Path.DirectorySeparatorChar + categoryName + Path.DirectorySeparatorChar + Path.GetFileName(cutArt.FileName);
                     asset.AssetTypeID = AssetUtil.AssetFileExtensions[".wcx"];
                     asset.RepositoryID = rootFolder.Id;
                     if (!string.IsNullOrEmpty(line[3].ToString()))

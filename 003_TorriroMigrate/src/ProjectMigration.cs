@@ -102,7 +102,7 @@ namespace Torriro.Migrate
                         TicketDesign.RefreshDesignLayersFromProject(project, project.Design);
 
                         //create project file
-                        ProjectExport.SaveWZX(project.Design, project.PictureList, project.Frames, project.Mats, directory + Path.GetFileName(project.FilePath), (Guid)project.ID);
+                        ProjectExport.SaveWZX(project.Design, project.PictureList, project.Frames, project.Mats, project.GetFullFilePath(), (Guid)project.ID);
                         // The asset record is saved only after the file has been written. If the
                         // write throws, no record is left pointing at a missing file.
                         project.SaveAsset();
@@ -127,7 +127,7 @@ namespace Torriro.Migrate
                         project.RepositoryID = repository.Id;
 
                         //create project file
-                        ProjectExport.SaveWBX(project, directory + @"\" + Path.GetFileName(project.FilePath));
+                        ProjectExport.SaveWBX(project, project.GetFullFilePath());
                         project.SaveAsset();
                     }
                     // The counter only goes up on success. A row that throws is logged and

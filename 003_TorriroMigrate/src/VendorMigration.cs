@@ -41,8 +41,6 @@ namespace Torriro.Migrate
             }
 
             int count = 0;
-            // If no license is read, license is null and a cloud-subscribed row will throw at the
-            // CustomerID assignment; the catch logs it and that row is skipped.
             LicenseIdentity license = TWizLicense.ReadLicenseIndentity(true);
             ProductGlobals.GetCloudSubscribedVendors(license?.CustomerID ?? string.Empty);
 
@@ -71,7 +69,7 @@ namespace Torriro.Migrate
                     // they stay tied to that customer locally.
                     if (string.Compare(row[5].ToString(), "9838ea8a-5135-4573-9cb0-b22520bf7e4d", true) == 0) // Vendor Cloud-sub
                     {
-                        vendor.CustomerID = license.CustomerID;
+                        vendor.CustomerID = license?.CustomerID ?? string.Empty;
                     }
                   
                     if (!string.IsNullOrEmpty(row[6].ToString()))

@@ -1,6 +1,6 @@
 // CommandLineParser: the switches a program is started with, written /Name=value or /Name (case
-// is ignored): /Server and /Database name an old store for Migrate, /AbortProductCache[=false]
-// starts without loading the product cache.
+// is ignored): /DatabaseServer and /DatabaseName name an old store for Migrate,
+// /AbortProductCache[=false] starts without loading the product cache.
 namespace Torriro.Common.Business
 {
 	using System;
@@ -32,12 +32,12 @@ namespace Torriro.Common.Business
 
 		public string DatabaseServer
 		{
-			get { return GetValue("Server"); }
+			get { return GetValue("DatabaseServer"); }
 		}
 
 		public string DatabaseName
 		{
-			get { return GetValue("Database"); }
+			get { return GetValue("DatabaseName"); }
 		}
 
 		/// <summary>
