@@ -22,7 +22,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					//Create our root element.
 					xmlWriter.WriteStartElement("Frameshop");
 					// The WZX output is inserted unescaped as a child of Frameshop; the loader
-					// finds it again under IFDesigner_Ticket.
+					// finds it again under MatDesigner.
 					xmlWriter.WriteRaw(saveFormat.ProjectToXML(project, pictureList, frames, mats, projectID));
 					//Write width
 					xmlWriter.WriteElementString("OutsideWidth", project.OutsideWidth.ToString());
@@ -77,12 +77,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				switch (node.Name)
 				{
 					case "IFDesigner_Ticket":
+					case "MatDesigner":
 
-						// Wraps the ticket fragment as MatDesigner/Project so the shared WZX
-						// loader can read it as a full project document; it assumes the tag has no
-						// attributes, or the replace does not match.
-						string projectXml = node.OuterXml.Replace("<IFDesigner_Ticket>", "<MatDesigner><Project>");
-						projectXml = projectXml.Replace("</IFDesigner_Ticket>", "</Project></MatDesigner>");
+						// Wraps the design (a ticket fragment, or the WZX design ProjectToXML
+						// writes) as MatDesigner/Project so the shared WZX loader can read it as a
+						// full project document.
+						string projectXml = "<MatDesigner><Project>" + node.InnerXml + "</Project></MatDesigner>";
 						//This is a fake document but we need the Document for the project to initialization.
 						XmlDocument doc = new XmlDocument();
 						doc.LoadXml(projectXml);
@@ -141,7 +141,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 			// Pictures are read after the loop, so they are restored whatever order the child
 			// elements appear in.
-			XmlNode pictures = xmlRoot.SelectSingleNode("IFDesigner_Ticket/Pictures");
+			XmlNode pictures = xmlRoot.SelectSingleNode("IFDesigner_Ticket/Pictures|MatDesigner/Pictures");
 			if (pictures != null)
 			{
 				//Get our pictures set up correctly

@@ -189,8 +189,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             // The first layer is the reference, so its own x and y are not applied.
             var newOffset = new PointF(index > 0 ? item.x : 0, index > 0 ? item.y : 0);
 
-            // The path data is wrapped in a minimal SVG document so the SVG converter can read it.
-            doc.LoadXml("<svg> " + "<path d=\"" + wcShape.d + "\"/>" + "</svg>");
+            // The path data is wrapped in a minimal SVG document of the shape's size so the SVG
+            // converter can read it (without a size Svg 3.4 measures a widened outline).
+            doc.LoadXml("<svg width=\"" + wcShape.width.ToSafeString() + "\" height=\"" + wcShape.height.ToSafeString() + "\"> " + "<path d=\"" + wcShape.d + "\"/>" + "</svg>");
             var pathStr = svgconverter.ConvertSVGToPath(doc);
             sb[index].Append(PathStringUtil.OffsetPathString(pathStr, offset.X + newOffset.X, offset.Y + newOffset.Y));
 
@@ -299,7 +300,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
          }
 
          //Remove last comma
-         sb.Remove(sb.Length - 3, 3);
+         sb.Remove(sb.Length - Environment.NewLine.Length - 1, Environment.NewLine.Length + 1);
          sb.AppendLine("]");
          sb.AppendLine("}");
 

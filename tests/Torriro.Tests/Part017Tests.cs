@@ -1,13 +1,16 @@
 // Tests of part 017, the design model: a design saved as WZX and read back, built-in and plug-in
 // templates building their openings, path strings per tool, undo and redo, tool licences.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
+using Torriro.Common.Products;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Designer.Business;
@@ -56,6 +59,83 @@ namespace Torriro.Tests
 				File.Delete(file);
 			}
 			Assert.Throws<ReadFileException>(() => new DesignProject().LoadWZX(new[] { "WZ" }, null, null));
+		}
+
+		private static DesignProject OctagonDesign()
+		{
+			var design = new DesignProject(16, 20, Types.UnitOfMeasure.Inches.instance.Guid);
+			design.AddMat(Color.White, null);
+			design.AddMat(Color.Navy, null);
+			TemplateOpening octagon = design.AddTemplateOpening(WizTemplates.IDToGuid(103), 6, 8);
+			octagon.X = 2;
+			octagon.Y = 3;
+			design.BuildElements();
+			return design;
+		}
+
+		private static string[] Rounded(List<string> paths)
+		{
+			return paths.Select(p => Regex.Replace(p, @"\d+\.\d+", m => Math.Round(double.Parse(m.Value, CultureInfo.InvariantCulture), 2).ToString(CultureInfo.InvariantCulture))).ToArray();
+		}
+
+		[Fact]
+		public void EachFileFormatReadsBackWhatItWrites()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "part017-" + Guid.NewGuid());
+			Directory.CreateDirectory(folder);
+			try
+			{
+				DesignProject design = OctagonDesign();
+				Guid id = Guid.NewGuid();
+				var read = new DesignProject();
+				Assert.Equal(id, read.Load(new FrameshopSaveFormat().ProjectToXML(design, null, new TicketMaterialList(), new TicketMaterialList(), id), null, new List<IFVRegion>()));
+				Assert.Equal(design.Elements[0].Position, read.Elements.Single().Position);
+
+				string wz2 = Path.Combine(folder, "d.wz2");
+				File.WriteAllText(wz2, new WZ2SaveFormat().ProjectToWZ2(design, "notes", "1", id));
+				read = new DesignProject();
+				Assert.Equal(id, read.LoadWZ2(wz2));
+				Assert.Equal(design.LayerPathStrings(), read.LayerPathStrings());
+
+				// The Horizon JSON brings a custom shape back as cut art of the same outline.
+				read = WallCoreProjectUtil.ImportJson(WallCoreUtil.LoadJson(WallCoreProjectUtil.ExportJson(design, "d.json")));
+				read.BuildElements();
+				Assert.Equal(Rounded(design.LayerPathStrings()), Rounded(read.LayerPathStrings()));
+
+				var cutArt = new CutArtOpening { PathStr = "U:1;F0:0,0;L:0,2;L:3,2;L:3,0;L:0,0;*F0:0.5,0.5;L:0.5,1.5;L:2.5,1.5;L:2.5,0.5;L:0.5,0.5;*" };
+				cutArt.SaveCutArt(Path.Combine(folder, "a.wcx"));
+				var cutArtRead = new CutArtOpening();
+				cutArtRead.ImportCutArtFile(Path.Combine(folder, "a.wcx"));
+				Assert.Equal(cutArt.PathStr, cutArtRead.PathStr);
+				Assert.Equal(2, cutArtRead.TotalLayers);
+
+				var letters = new LetterMatOpening { DataXML = "<LetterMat><DRM><Title><ENU>T</ENU></Title><GUID>" + id + "</GUID><ContentID>0</ContentID></DRM><Limits><MinHeight>0.5</MinHeight><ForceKAR>1</ForceKAR></Limits><Data><Letter><Character>A</Character><LetterWidth>0.8</LetterWidth><LetterStr>U:1;F0:0,0;L:0.4,1;L:0.8,0;L:0,0;</LetterStr></Letter></Data></LetterMat>" };
+				letters.SaveLetterMat(Path.Combine(folder, "f.lmx"));
+				Assert.Equal(letters.DataXML, new LetterMatOpening { FileName = Path.Combine(folder, "f.lmx") }.DataXML);
+
+				var path = new PathFile { PathStr = "U:1;F0:0,0;L:0,2;L:3,2;" };
+				path.Save(Path.Combine(folder, "p.wpx"));
+				var pathRead = new PathFile();
+				pathRead.LoadWPX(Path.Combine(folder, "p.WPX"));
+				Assert.Equal(path.PathStr, pathRead.PathStr);
+
+				var box = new BoxSetupInfo { BoxID = Guid.NewGuid(), Width = 4, Height = 3, Depth = 1, Thickness = 0.06f };
+				var boxRead = new BoxSaveFormat().BoxFromXML(new BoxSaveFormat().BoxToXML(box, id));
+				Assert.Equal(box, boxRead.info);
+				Assert.Equal(id, boxRead.ProjectID);
+
+				var layout = new NestingLayout { ID = id };
+				layout.Add(new Sheet(layout, Guid.NewGuid(), new SizeF(32, 40), Guid.Empty, 0.06f, true));
+				Assert.True(layout.Save(Path.Combine(folder, "l.wlf")));
+				var layoutRead = new NestingLayout();
+				Assert.True(layoutRead.Load(Path.Combine(folder, "l.wlf")));
+				Assert.Equal(id, layoutRead.ID);
+				Assert.Equal(new SizeF(32, 40), layoutRead.Sheets.Single().SheetSize);
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
 		}
 
 		[Fact]
