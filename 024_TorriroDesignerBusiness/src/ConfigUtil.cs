@@ -18,7 +18,7 @@ namespace Torriro.Designer.Business
             logMessage = string.Empty;
 
             // if target exists, don't bother.
-            if (File.Exists(Localization.GetWizPath() + @"\Configs\Configs.dat"))
+            if (File.Exists(Localization.GetWizPath() + @"\Configs\configs.dat"))
             {
                 return;
             }
