@@ -12,9 +12,12 @@ namespace Torriro.Common.Project.DesignEngine
         public const string label = "Default";
     }
 	public enum ConfigType { Normal, Deep, Front, Intricate, Ninety, Deboss, Pen, Vinyl, Crease,
-        Bevel, Engrave, Front45, GlassEngrave, PlungeEngrave, Relief, Standard, Standard45Plus,
+        Engrave, GlassEngrave, PlungeEngrave, Relief, Standard, Standard45Plus,
         ctBevel, ctDeboss, ctDebossDelay, ctDeep, ctHardware, ctIntricate, ctNinety, ctPen,
-        ctTroubleshooting
+        ctTroubleshooting,
+        // The configs window and the converters name the standard bevel tool and the front tool
+        // so too.
+        Bevel = Normal, Front45 = Front
     };
     public enum ConfigLoadType { Factory, User, All };
     public enum ToolType

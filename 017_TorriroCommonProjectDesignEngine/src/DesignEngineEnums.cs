@@ -163,7 +163,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       CW,
       Up,
       Down,
-      Cut
+      // The cut screen's Cut button stands for the button of the left zone, the zone it shows.
+      Cut = Left
    }
 
    /// <summary>
