@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using Torriro.Common;
@@ -104,6 +105,10 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			{
 				return null;
 			}
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+			{
+				return GetGlyphCircuitsFromPath(font, c);
+			}
 			MAT2 lpmat = default(MAT2);
 			lpmat.eM11.value = 1;
 			lpmat.eM12.value = 0;
@@ -194,19 +199,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 									circuit.PathSpline(splinePoints);
 								}
 							}
-							circuit.PathClose();
-							circuit.SetDirection();
-							// Counter-clockwise contours get a normal bevel, the others an inside
-							// vee, keyed off the first entity.
-							if (circuit.Entities[0].Direction == CircuitEntityDirection.COUNTER_CLOCKWISE)
-							{
-								circuit.Tool = CMCTool.ToolFromBevelType(BevelType.Normal);
-							}
-							else
-							{
-								circuit.Tool = CMCTool.ToolFromBevelType(BevelType.InsideVee);
-							}
-							circuits.Add(circuit);
+							AddContour(circuits, circuit);
 						}
 						// The font handle and DC are released only on success; the finally block
 						// frees just the buffer.
@@ -216,6 +209,66 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					finally
 					{
 						Marshal.FreeHGlobal(buffer);
+					}
+				}
+			}
+			return circuits;
+		}
+
+		private static void AddContour(Circuits circuits, Circuit circuit)
+		{
+			circuit.PathClose();
+			circuit.SetDirection();
+			// Counter-clockwise contours get a normal bevel, the others an inside
+			// vee, keyed off the first entity.
+			if (circuit.Entities[0].Direction == CircuitEntityDirection.COUNTER_CLOCKWISE)
+			{
+				circuit.Tool = CMCTool.ToolFromBevelType(BevelType.Normal);
+			}
+			else
+			{
+				circuit.Tool = CMCTool.ToolFromBevelType(BevelType.InsideVee);
+			}
+			circuits.Add(circuit);
+		}
+
+		/// <summary>
+		/// Without gdi32 (Mono) the outline comes from System.Drawing's own text path, turned so y
+		/// runs up from the baseline as GetGlyphOutline gives it.
+		/// </summary>
+		private static Circuits GetGlyphCircuitsFromPath(Font font, char c)
+		{
+			Circuits circuits = new Circuits();
+			using (GraphicsPath path = new GraphicsPath())
+			{
+				path.AddString(c.ToString(), font.FontFamily, (int)font.Style, font.Size, PointF.Empty, StringFormat.GenericTypographic);
+				if (path.PointCount == 0)
+				{
+					return circuits;
+				}
+				float ascent = font.Size * font.FontFamily.GetCellAscent(font.Style) / font.FontFamily.GetEmHeight(font.Style);
+				PointD[] points = Array.ConvertAll(path.PathPoints, p => new PointD(p.X, ascent - p.Y));
+				byte[] types = path.PathTypes;
+				Circuit circuit = null;
+				for (int i = 0; i < points.Length; i++)
+				{
+					switch (types[i] & (byte)PathPointType.PathTypeMask)
+					{
+						case (byte)PathPointType.Start:
+							circuit = new Circuit(new CMCBevelTool(BevelToolType.Normal), 0);
+							circuit.PathStart(points[i]);
+							break;
+						case (byte)PathPointType.Line:
+							circuit.PathLine(points[i]);
+							break;
+						default:
+							circuit.PathSpline(new[] { points[i], points[i + 1], points[i + 2] });
+							i += 2;
+							break;
+					}
+					if ((types[i] & (byte)PathPointType.CloseSubpath) != 0)
+					{
+						AddContour(circuits, circuit);
 					}
 				}
 			}

@@ -189,6 +189,17 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void TrueTypeTextIsCutAlongEachContourOfItsGlyphs()
+		{
+			var design = new DesignProject(16, 20, Types.UnitOfMeasure.Inches.instance.Guid);
+			TTFOpening text = design.AddTTF("O", "DejaVu Sans", 2, 2, true);
+			text.BuildElement();
+			Assert.Equal(2, text.Circuits.Count);
+			RectangleF outer = text.Circuits.Select(c => c.GetBoundsRec()).OrderByDescending(r => r.Width).First();
+			Assert.True(outer.Contains(text.Circuits.Select(c => c.GetBoundsRec()).OrderBy(r => r.Width).First()));
+		}
+
+		[Fact]
 		public void RefittingTheOutsideIsUndoneFromItsRecordsAndRedoneTheSame()
 		{
 			var design = new DesignProject(10, 10, Types.UnitOfMeasure.Inches.instance.Guid);
