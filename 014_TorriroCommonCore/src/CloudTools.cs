@@ -10,7 +10,7 @@ namespace Torriro.Common.Core
     {
         #region Variables & Enums
 
-        public enum EventTypes { Error, General, AutoUpdate, Developer };
+        public enum EventTypes { Error, General, AutoUpdate, Developer, UserFlow, Usage_Tool_Path_Trace = UserFlow };
         public enum AutoUpdateSubTypes { Check = 10, Download, Installdb, Installclient };
         public enum GeneralSubTypes { StartUp, Exit, Message };
         public enum LogSetting { Minimum, Support, Developer };

@@ -13,7 +13,8 @@ namespace Torriro.Common.Project.RenderEngine
         None,
         Camera,
         File,
-        Server
+        Server,
+        ScanPage = Camera
     }
 
     public enum LayerDimension
@@ -22,7 +23,8 @@ namespace Torriro.Common.Project.RenderEngine
         Vertical,
         Both,
         Width = Horizontal,
-        Height = Vertical
+        Height = Vertical,
+        UseDesignHeight = Both
     }
 
     public enum ExtendLineMode
@@ -46,7 +48,14 @@ namespace Torriro.Common.Project.RenderEngine
         DrawCurve,
         DrawPolygon,
         DrawEllipse,
-        DrawStar
+        DrawStar,
+        // The trace panel's names.
+        Line = DrawLine,
+        Arc = DrawArc,
+        Curve = DrawCurve,
+        Polygon = DrawPolygon,
+        Oval = DrawEllipse,
+        Star = DrawStar
     }
 
     /// <summary>
@@ -151,7 +160,22 @@ namespace Torriro.Common.Project.RenderEngine
         Ornament,
         SplitLine,
         Default = Draw,
-        Select = Draw
+        Select = Draw,
+        // The trace screen's names: a new or drawn design is drawn, a loaded one edited; the
+        // start points are snapped in the cut order screen; letters are placed as a letter mat.
+        NewDesign = Draw,
+        FromImageAndCanvas = Draw,
+        Temporary = Draw,
+        DrawTemporary = Draw,
+        Design = Edit,
+        Letter = Edit,
+        Mirror = MirrorLine,
+        Split = SplitLine,
+        SetBevel = SetBevels,
+        SnapOrder = ChangeStart,
+        FragOrnament = Ornament,
+        BarcodeLetterMat = LetterMat,
+        SelectLetterMat = LetterMat
     }
 
     public enum TraceMouseState
@@ -179,6 +203,8 @@ namespace Torriro.Common.Project.RenderEngine
         ImageChange,
         SelectionChange,
         LayerChange,
+        Modify = ElementChange,
+        Selected = ElementChange
     }
     
     /// <summary>
@@ -232,7 +258,9 @@ namespace Torriro.Common.Project.RenderEngine
         Normal,
         Touch,
         Target = Normal,
-        Default = Normal
+        Default = Normal,
+        Blank = Normal,
+        ThemeColor1 = Normal
     }
 
     /// <summary>

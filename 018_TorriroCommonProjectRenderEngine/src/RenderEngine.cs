@@ -21,7 +21,12 @@ namespace Torriro.Common.Project.RenderEngine
             None = Objects,
             // The nesting view's names: a drag selects the layers it touches, or zooms in.
             Standard = Objects,
-            DragRectZoom = Zoom
+            DragRectZoom = Zoom,
+            // The trace screen's names.
+            DragSelectionBox = Objects,
+            Rectangular = Objects,
+            Rectangle = Objects,
+            DragZoom = Zoom
         }
         #endregion
 

@@ -861,53 +861,6 @@ namespace Torriro.Designer.CutPreview
             SetNeedsSave();
 
         }
-
-        private void traceViewer_ObjectChanged(object sender, EventArgs e)
-        {
-            if (btnNav1.TabDown)
-            {
-                ChangeProperty(GetProperitesPanel());
-            }
-            // This requires a panel to be loaded already.
-            loadedPanel.UpdatePanel();
-            SetLayerInfo();
-            UpdateObjectCount();
-            UpdateDesignSizeFields();
-            UpdateBaseline();
-            HighlightCurrentLayer();
-            SetLayersVisible();
-            traceZoomView.UpdateView();
-            SetNeedsSave();
-        }
-
-        private void traceViewer_ObjectDeleted(object sender, EventArgs e)
-        {
-            UpdateObjectCount();
-            SetLayerInfo();
-            traceZoomView.UpdateView();
-            SetNeedsSave();
-        }
-
-        private void traceViewer_ZoomChanged(object sender, EventArgs e)
-        {
-            traceZoomView.UpdateView();
-        }
-
-        private void traceViewer_ObjectHover(object sender, ObjectHoverEventArgs e)
-        {
-            lblStatus.Text = e.Description;
-        }
-
-        private void traceViewer_SelectionChanged(object sender, EventArgs e)
-        {
-
-            if (btnNav1.TabDown)
-            {
-                ChangeProperty(GetProperitesPanel());
-            }
-
-            loadedPanel.UpdatePanel();
-        }
         #endregion
 
         #endregion

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Torriro.Common;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
@@ -18,6 +18,7 @@ using Torriro.Common.UI;
 using Torriro.CutEngine.Business;
 using Torriro.Designer.Business;
 using Torriro.Designer.CutPreview;
+using Torriro.Designer.Trace.Panels;
 
 namespace Torriro.Designer.Trace
 {
@@ -756,6 +757,53 @@ namespace Torriro.Designer.Trace
 			this.UpdateObjectCount();
 			this.traceZoomView.UpdateView();
 			this.SetNeedsSave();
+		}
+
+		private void traceViewer_ObjectChanged(object sender, EventArgs e)
+		{
+			if (btnNav1.TabDown)
+			{
+				ChangeProperty(GetProperitesPanel());
+			}
+			// This requires a panel to be loaded already.
+			loadedPanel.UpdatePanel();
+			SetLayerInfo();
+			UpdateObjectCount();
+			UpdateDesignSizeFields();
+			UpdateBaseline();
+			HighlightCurrentLayer();
+			SetLayersVisible();
+			traceZoomView.UpdateView();
+			SetNeedsSave();
+		}
+
+		private void traceViewer_ObjectDeleted(object sender, EventArgs e)
+		{
+			UpdateObjectCount();
+			SetLayerInfo();
+			traceZoomView.UpdateView();
+			SetNeedsSave();
+		}
+
+		private void traceViewer_ZoomChanged(object sender, EventArgs e)
+		{
+			traceZoomView.UpdateView();
+		}
+
+		private void traceViewer_ObjectHover(object sender, ObjectHoverEventArgs e)
+		{
+			lblStatus.Text = e.Description;
+		}
+
+		private void traceViewer_SelectionChanged(object sender, EventArgs e)
+		{
+
+			if (btnNav1.TabDown)
+			{
+				ChangeProperty(GetProperitesPanel());
+			}
+
+			loadedPanel.UpdatePanel();
 		}
 	}
 }

@@ -18,6 +18,7 @@ using Torriro.Common.Business;
 using Torriro.Common.Core;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Designer.Business;
+using Torriro.Designer.Trace.Panels;
 using Torriro.Plugins.Boxes;
 
 namespace Torriro.Designer.Trace
@@ -33,7 +34,7 @@ namespace Torriro.Designer.Trace
 
             switch (asset.AssetTypeID.ToString())
             {
-                case Types.Project.TBox.guid:
+                case Types.Project.Box.guidstring:
                     TBoxProjectRec boxProject = asset as TBoxProjectRec;
                     if (boxProject == null)
                         boxProject = AssetFactory.ResolveProjectFromAsset(asset) as TBoxProjectRec;
@@ -45,7 +46,7 @@ namespace Torriro.Designer.Trace
 
                     break;
 
-                case Types.Project.TProject.guid:
+                case Types.Project.Design.guidstring:
                     TProjectRec project = asset as TProjectRec;
                     if (project == null)
                         project = AssetFactory.ResolveProjectFromAsset(asset) as TProjectRec;
@@ -58,7 +59,7 @@ namespace Torriro.Designer.Trace
                     pathFile.AddLicenseRange(GetProjectLicenses(project));
                     break;
 
-                case Types.Project.Path.guid:
+                case Types.Project.Path.guidstring:
                     // Path projects may already carry their data in memory. Otherwise the data is
                     // decrypted from the asset, and a .wpx file replaces it, along with its unit
                     // of measure and guides.
@@ -81,7 +82,7 @@ namespace Torriro.Designer.Trace
 
                     break;
 
-                case Types.CutContent.CutArt.guid:
+                case Types.CutContent.CutArt.guidstring:
                     CutArtOpening co = new CutArtOpening();
                     string xml;
                     // Files that are not .wca hold encrypted XML. A .wca file is imported
@@ -106,7 +107,7 @@ namespace Torriro.Designer.Trace
                             pathData = string.Empty;
                         }
                     }
-                    traceViewer.SetPath(pathData, Types.UnitOfMeasure.Inches.guid, false, false, true);
+                    traceViewer.SetPath(pathData, Types.UnitOfMeasure.Inches.guid, false, false, true, false);
                     traceViewer.MirrorAll(false);
                     pathFile.PathStr = pathData;
                     // co is only populated for non-.wca files, so for .wca content this adds the
@@ -114,10 +115,10 @@ namespace Torriro.Designer.Trace
                     pathFile.AddLicense(co.PackageNum);
                     break;
 
-                case Types.CutContent.Ornament.guid:
+                case Types.CutContent.Ornament.guidstring:
                     xml = AssetUtil.GetDecryptedAssetData(asset);
                     pathData = GetOrnamentPath(xml);
-                    traceViewer.SetPath(pathData, Types.UnitOfMeasure.Inches.guid, false, false, true);
+                    traceViewer.SetPath(pathData, Types.UnitOfMeasure.Inches.guid, false, false, true, false);
                     traceViewer.MirrorAll(false);
                     pathFile.PathStr = pathData;
                     break;
@@ -362,23 +363,23 @@ namespace Torriro.Designer.Trace
 
             switch (saveAssetType.ToString())
             {
-                case Types.Project.Path.guid:
+                case Types.Project.Path.guidstring:
                     SavePathFile(currentFileName);
                     break;
 
-                case Types.CutContent.CutArt.guid:
+                case Types.CutContent.CutArt.guidstring:
                     SaveCutArt(currentFileName);
                     break;
 
-                case Types.CutContent.LetterMat.guid:
+                case Types.CutContent.LetterMat.guidstring:
                     SaveLetterMat(currentFileName);
                     break;
 
-                case Types.CutContent.Ornament.guid:
+                case Types.CutContent.Ornament.guidstring:
                     SaveOrnament(currentFileName);
                     break;
 
-                case Types.Project.SVG.guid:
+                case Types.Project.SVG.guidstring:
                     SaveSVG(currentFileName);
                     break;
             }
@@ -445,19 +446,19 @@ namespace Torriro.Designer.Trace
             {
                 switch(startingDir.ToString())
                 {
-                    case Types.CutContent.CutArt.guid:
+                    case Types.CutContent.CutArt.guidstring:
                         currentFileName = @"C:\Torriro\CutArt\" + Path.GetFileName(currentFileName);
                         break;
-                    case Types.CutContent.LetterMat.guid:
+                    case Types.CutContent.LetterMat.guidstring:
                         currentFileName = @"C:\Torriro\Fonts\" + Path.GetFileName(currentFileName);
                         break;
-                    case Types.CutContent.Ornament.guid:
+                    case Types.CutContent.Ornament.guidstring:
                         currentFileName = @"C:\Torriro\Ornaments\" + Path.GetFileName(currentFileName);
                         break;
-                    case Types.Project.Path.guid:
+                    case Types.Project.Path.guidstring:
                         currentFileName = @"C:\Torriro\CutArt\" + Path.GetFileName(currentFileName);
                         break;
-                    case Types.Project.SVG.guid:
+                    case Types.Project.SVG.guidstring:
                         currentFileName = @"C:\Torriro\Images\" + Path.GetFileName(currentFileName);
                         break;
                 }
@@ -468,23 +469,23 @@ namespace Torriro.Designer.Trace
 
             switch (frm.AssetTypeID.ToString())
             {
-                case Types.Project.Path.guid:
+                case Types.Project.Path.guidstring:
                     SavePathFile(frm.AssetFileName);
                     break;
 
-                case Types.CutContent.CutArt.guid:
+                case Types.CutContent.CutArt.guidstring:
                     SaveCutArt(frm.AssetFileName);
                     break;
 
-                case Types.CutContent.LetterMat.guid:
+                case Types.CutContent.LetterMat.guidstring:
                     SaveLetterMat(frm.AssetFileName);
                     break;
 
-                case Types.CutContent.Ornament.guid:
+                case Types.CutContent.Ornament.guidstring:
                     SaveOrnament(frm.AssetFileName);
                     break;
 
-                case Types.Project.SVG.guid:
+                case Types.Project.SVG.guidstring:
                     SaveSVG(frm.AssetFileName);
                     break;
             }

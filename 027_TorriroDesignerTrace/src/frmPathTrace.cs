@@ -15,7 +15,6 @@ using Torriro.Common.Project.DesignEngine.PictureFraming;
 using System.Diagnostics;
 using Torriro.Designer.Trace.Panels;
 using Torriro.Common.Project.DesignEngine;
-using Torriro.Common.Controls.Dialogs;
 
 namespace Torriro.Designer.Trace
 {
@@ -283,7 +282,7 @@ namespace Torriro.Designer.Trace
             currentPackageID = 0;
 
             // isTopDown must be set before SetLayersVisible, because the layer numbering reads it.
-            isTopDown = DesignerGlobals.Defaults.LayerDir == LayerDirection.LargestOnTop;
+            isTopDown = DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown;
             SetLayersVisible();
             UpdateObjectCount();
 

@@ -361,7 +361,7 @@ namespace Torriro.Designer.Trace
 			bool bevelSet = true;
 			// Stops at the first circuit with no bevel type. The whole selection is then rejected;
 			// a partial glyph is never stored.
-			foreach (var traceCircuit in traceViewer.SelectedCircuits)
+			foreach (TraceCircuit traceCircuit in traceViewer.SelectedCircuits)
 			{
 				if (CMCTool.BevelTypeFromTool(traceCircuit.Circuit.Tool) != BevelType.None)
 				{

@@ -115,7 +115,7 @@ namespace Torriro.Designer.Trace
             txtBevelType.Text = traceViewer.GetBevelName(bevelType, penIndex);
             // With the normal direction layers display one-based (Layer 0 shows 1); otherwise they
             // count down from VisibleLayers (Layer 0 of 5 shows 5).
-            txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.Normal 
+            txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown 
                                 ? (circuit.Layer + 1).ToString() 
                                 : (traceViewer.VisibleLayers - circuit.Layer).ToString();
 

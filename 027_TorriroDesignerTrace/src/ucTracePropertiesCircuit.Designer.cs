@@ -96,7 +96,7 @@ namespace Torriro.Designer.Trace
 			cbStartPosition.Enabled = bevel != BevelType.VCarve;
 			txtSegmentsCount.Text = circuit.Entities.Count.ToString();
 			txtBevelType.Text = traceViewer.GetBevelName(bevel, pen);
-			txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.Forwards ? (circuit.Layer + 1).ToString() : (traceViewer.VisibleLayers - circuit.Layer).ToString();
+			txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown ? (circuit.Layer + 1).ToString() : (traceViewer.VisibleLayers - circuit.Layer).ToString();
 
 			// Done Loading
 			isLoading = false;

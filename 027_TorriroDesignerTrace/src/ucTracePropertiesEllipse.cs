@@ -88,7 +88,7 @@ namespace Torriro.Designer.Trace
             this.txtBevelType.Text = this.traceViewer.GetBevelName(bevel, penNumber);
             // With back-to-front layers the zero-based layer is shown plus one; otherwise it is
             // counted down from VisibleLayers, so layer 0 of 3 visible shows as 3.
-            this.txtLayer.Text = (DesignerGlobals.Defaults.LayerDir == LayerDirection.Back) ? (this.circuit.Layer + 1).ToString() : (traceViewer.VisibleLayers - this.circuit.Layer).ToString();
+            this.txtLayer.Text = (DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown) ? (this.circuit.Layer + 1).ToString() : (traceViewer.VisibleLayers - this.circuit.Layer).ToString();
 
             this.isLoading = false;
         }

@@ -126,7 +126,7 @@ namespace Torriro.Designer.Trace
             txtBevelType.Text = traceViewer.GetBevelName(type, pen);
             // Inside-to-outside numbering shows the zero-based layer as one-based. Otherwise
             // layers count from the outside: with 5 visible layers, layer 0 shows as 5.
-            txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.InsideToOutside ? (circuit.Layer + 1).ToString() : (traceViewer.VisibleLayers - circuit.Layer).ToString();
+            txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown ? (circuit.Layer + 1).ToString() : (traceViewer.VisibleLayers - circuit.Layer).ToString();
 
             RectangleF bounds = GetBounds();
             edXPos.Value = bounds.X;

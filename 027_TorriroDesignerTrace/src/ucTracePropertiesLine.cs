@@ -117,7 +117,7 @@ namespace Torriro.Designer.Trace
             txtBevelType.Text = traceViewer.GetBevelName(bevelType, penIndex + 1);
             // Forward order shows the zero-based layer as 1-based; otherwise it counts down from
             // the top, e.g. with 5 visible layers, layer 0 shows as "5".
-            txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.Forward ?
+            txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown ?
                 (circuit.Layer + 1).ToString() : (traceViewer.VisibleLayers - circuit.Layer).ToString();
             isLoading = false;
 		}

@@ -124,7 +124,7 @@ namespace Torriro.Designer.Trace
 			this.txtBevelType.Text = traceViewer.GetBevelName(bevelType, penIndex);
 			// With HeadToFoot the zero-based layer is shown counting from 1. Otherwise it counts
 			// down from VisibleLayers; with 4 visible layers, layer 0 is shown as 4.
-			this.txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.HeadToFoot ?
+			this.txtLayer.Text = DesignerGlobals.Defaults.LayerDir == LayerDirection.TopDown ?
 				(circuit.Layer + 1).ToString() :
 				(traceViewer.VisibleLayers - circuit.Layer).ToString();
 

@@ -1,4 +1,4 @@
-namespace Torriro.Designer.CutPreview
+namespace Torriro.Designer.Trace.Panels
 {
     /// <summary>
     /// Members take implicit values from zero in order, so inserting or reordering changes any
