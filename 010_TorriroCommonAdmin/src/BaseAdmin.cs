@@ -190,6 +190,11 @@ namespace Torriro.Common.Admin
             get { return true; }
         }
 
+        public MasterType ScreenPermission
+        {
+            get { return screenPermission; }
+        }
+
         public RequiredFieldHandler RequiredFieldHandler 
         {
             get { return requiredFieldHandler; }

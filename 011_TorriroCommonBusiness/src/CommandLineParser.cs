@@ -1,6 +1,7 @@
 // CommandLineParser: the switches a program is started with, written /Name=value or /Name (case
 // is ignored): /DatabaseServer and /DatabaseName name an old store for Migrate,
-// /AbortProductCache[=false] starts without loading the product cache.
+// /AbortProductCache[=false] starts without loading the product cache, /Admin opens the admin
+// window.
 namespace Torriro.Common.Business
 {
 	using System;
@@ -38,6 +39,11 @@ namespace Torriro.Common.Business
 		public string DatabaseName
 		{
 			get { return GetValue("DatabaseName"); }
+		}
+
+		public bool Admin
+		{
+			get { return GetValue("Admin") != null; }
 		}
 
 		/// <summary>

@@ -8,9 +8,9 @@ using Torriro.Common.Admin;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
-using Torriro.Common.Core.Types.Product.Moulding;
-using Torriro.Common.Core.Types.SKU;
+using static Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types.Product.Moulding;
+using static Torriro.Common.Core.Types.SKU;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 
@@ -319,7 +319,10 @@ namespace Torriro.CM
 				ProductGlobals.FramesFull.Cache.Add(cacheItem);
 
 			item.DataItem = GetRecordListDataItemArray(cacheItem, true);
-			return ProductGlobals.SaveLocalProduct(frame);
+			bool saved = ProductGlobals.SaveLocalProduct(frame);
+			// The cache item was made before the record had an ID; it takes the ID the save gave.
+			cacheItem.ID = Framework.ToGuid(frame.ID);
+			return saved;
 		}
 		#endregion
 		#region DataBinding/Controls

@@ -8,7 +8,7 @@ using Torriro.Common.Controls;
 using static Torriro.Common.Imaging;
 using Torriro.Common.Admin;
 using static Torriro.Common.Framework;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.UI;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
@@ -45,6 +45,7 @@ namespace Torriro.CM
         private Panel panel4;
         private Label lblRGBColor;
         private WizPictureBox pbColor;
+        private bool isSubscribed;
 
         #region Constructor
         /// <exclude />
@@ -298,7 +299,10 @@ namespace Torriro.CM
             }
 
             item.DataItem = GetRecordListDataItemArray(cacheItem, true);
-            return ProductGlobals.SaveLocalProduct(record);
+            bool saved = ProductGlobals.SaveLocalProduct(record);
+            // The cache item was made before the record had an ID; it takes the ID the save gave.
+            cacheItem.ID = ToGuid(record.ID);
+            return saved;
         }
 
         /// <exclude />
@@ -437,7 +441,7 @@ namespace Torriro.CM
                 edGreen.ReadOnly = matRec.imageID.HasValue;
                 edBlue.ReadOnly = matRec.imageID.HasValue;
 
-                pbColor.Image = BitmapFromColor(matRec.Rgb, pbColor.Width);
+                pbColor.Image = Common.Imaging.BitmapFromColor(matRec.Rgb, pbColor.Width);
             }
             finally
             {
@@ -538,7 +542,7 @@ namespace Torriro.CM
         /// </summary>
         private void ValueChanged(object sender, EventArgs e)
         {
-            pbColor.Image = BitmapFromColor(Color.FromArgb((int)edRed.Value, (int)edGreen.Value, (int)edBlue.Value), pbColor.Width);
+            pbColor.Image = Common.Imaging.BitmapFromColor(Color.FromArgb((int)edRed.Value, (int)edGreen.Value, (int)edBlue.Value), pbColor.Width);
             OnRecordChanged();
         }
 

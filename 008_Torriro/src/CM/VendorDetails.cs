@@ -10,12 +10,9 @@ using Torriro.Common.Admin;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Session;
-using Torriro.Common.Core.Types.Permission;
+using static Torriro.Common.Core.Types.Permission;
 using Torriro.Common.Products;
-using Torriro.Common.Files;
 using Torriro.Common.UI;
-using Torriro.Common.Users;
 
 namespace Torriro.CM
 {

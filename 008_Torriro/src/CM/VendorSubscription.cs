@@ -10,7 +10,7 @@ using Torriro.Common.Admin;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Products;
 
 namespace Torriro.CM

@@ -4,7 +4,7 @@ using System.Drawing;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
 using Torriro.Common.Products;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 
 namespace Torriro.CM
 {

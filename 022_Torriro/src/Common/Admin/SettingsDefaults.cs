@@ -172,7 +172,7 @@ namespace Torriro.Common.Admin
 			// SaveSettings.
 			foreach (BordersOrder bo in Enum.GetValues(typeof(BordersOrder)))
 			{
-				if (bo == BordersOrder.InnerToOuter)
+				if (bo == BordersOrder.BottomTopSides)
 				{
 					so.Add(Localization.GetLocaleString(18684));
 				}
@@ -186,7 +186,7 @@ namespace Torriro.Common.Admin
 
 			foreach (LayerDirection ldirection in Enum.GetValues(typeof(LayerDirection)))
 			{
-				if (ldirection == LayerDirection.TopToBottom)
+				if (ldirection == LayerDirection.TopDown)
 				{
 					ld.Add(Localization.GetLocaleString(18557));
 				}

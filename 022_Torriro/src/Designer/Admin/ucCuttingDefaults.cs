@@ -341,7 +341,7 @@ namespace Torriro.Designer.Admin
             // rather than cached values.
             sp.BoardIni.Load(ControllerGlobals.HardwareFlavor, sp.BimTarget);
             double stepsPerInch = sp.BoardIni.StepsPerInch;
-            if (settings.BoardSize == Torriro.Designer.Business.CMCBoardSize.Full)
+            if (settings.BoardSize == Torriro.Designer.Business.CMCBoardSize.FullSize)
             {
                 // The width is truncated to whole steps. For example, at 1000 steps per inch,
                 // 60.75 in becomes 60750 steps.

@@ -203,7 +203,7 @@ namespace Torriro.Designer.Admin
 		/// Copies every control into the shared settings, persists them, then clears the editing
 		/// state.
 		/// </summary>
-		private void btnSave_Click(object sender, EventArgs e)
+		public override void SaveChanges()
 		{
 			this.settings.DaVinciColorPalette = this.cbDaVinciColorPalette.Text;
 			this.settings.DaVinciPanelWidth = this.edDaVinciPanelWidth.Value;
@@ -232,14 +232,14 @@ namespace Torriro.Designer.Admin
 			this.IsEditing = false;
 		}
 
-		private void btnCancel_Click(object sender, EventArgs e)
+		public override void CancelChanges()
 		{
 			// Asks for confirmation first. Answering No keeps the unsaved edits on screen.
 			if (MessageBox.Show(Localization.GetLocaleString(0x7b9).Replace("%1", Localization.GetLocaleString(0x5b1)), Localization.GetLocaleString(0x7b8), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				return;
 			}
-			DoCancel(sender, e);
+			DoCancel(this, EventArgs.Empty);
 		}
 
 		/// <summary>

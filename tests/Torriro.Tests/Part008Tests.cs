@@ -1,0 +1,232 @@
+// Tests of 008, the main program: its start run as a user starts it (the demo screen closed, the
+// login dialog answered as the Administrator with no password), and the admin window's pages
+// driven through their controls: vendors added and edited, frame and mat products with a SKU added,
+// found by search and deleted, and the connection and locale pages saving a changed value.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Torriro.CM;
+using Torriro.Common.Admin;
+using Torriro.Common.Business;
+using Torriro.Common.BusinessUI;
+using Torriro.Common.Controls;
+using Torriro.Common.Core;
+using Torriro.Common.Products;
+using Torriro.Common.UI;
+using Torriro.Designer.Business;
+using Xunit;
+
+namespace Torriro.Tests
+{
+	/// <summary>
+	/// Runs Torriro.exe's own start in a new data folder and hands the first window of type T it
+	/// shows to a script, then closes that window so the start returns.
+	/// </summary>
+	public abstract class Part008ProgramTest : Part014DataFolderTest
+	{
+		public new void Dispose()
+		{
+			DesignerGlobals.Defaults = null;
+			CommonGlobals.CurrentUser = null;
+			CommonGlobals.DB?.Dispose();
+			CommonGlobals.DB = null;
+			base.Dispose();
+		}
+
+		protected void Run<T>(string[] args, Action<T> script) where T : Form
+		{
+			DesignerGlobals.Defaults = null;
+			bool done = false;
+			Exception error = null;
+			// Dialogs are answered by their own timer, which keeps ticking in the modal loops the
+			// script opens; a timer does not tick again while its own handler runs.
+			var dialogs = new System.Windows.Forms.Timer { Interval = 50 };
+			dialogs.Tick += (sender, e) =>
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is T)).ToArray())
+				{
+					if (form is frmDemo)
+						form.Close();
+					else if (form is frmLogin)
+					{
+						Find(form, "edLogin").Text = "Administrator";
+						Click(form, "btnOK");
+					}
+					else if (done)
+						form.DialogResult = DialogResult.No;
+				}
+			};
+			var start = new System.Windows.Forms.Timer { Interval = 50 };
+			start.Tick += (sender, e) =>
+			{
+				Form[] forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+				if (forms.Length != 1 || !(forms[0] is T))
+					return;
+				start.Stop();
+				try { script((T)forms[0]); }
+				catch (Exception ex) { error = ex; }
+				done = true;
+				forms[0].Close();
+			};
+			dialogs.Start();
+			start.Start();
+			try
+			{
+				typeof(frmAdmin).Assembly.EntryPoint.Invoke(null, new object[] { args });
+			}
+			finally
+			{
+				dialogs.Dispose();
+				start.Dispose();
+			}
+			if (error != null)
+				throw new TargetInvocationException(error);
+			Assert.True(done);
+		}
+
+		protected static Control Find(Control parent, string name)
+		{
+			return parent.Controls.Find(name, true)[0];
+		}
+
+		protected static void Click(Control parent, string name)
+		{
+			Raise(Find(parent, name), "OnClick", EventArgs.Empty);
+		}
+
+		protected static void Raise(Control control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+				.Invoke(control, new object[] { e });
+		}
+
+		/// <summary>
+		/// Shows the named screen and returns the page the admin window hosts for it.
+		/// </summary>
+		protected static T Open<T>(frmAdmin admin) where T : BaseAdmin
+		{
+			admin.SelectScreenNode(typeof(T).Name);
+			Application.DoEvents();
+			return Assert.IsType<T>(admin.CurrentScreen);
+		}
+
+		protected static void Save(frmAdmin admin)
+		{
+			Assert.True(admin.CurrentScreen.IsEditing);
+			Click(admin, "btnSave");
+			Assert.False(admin.CurrentScreen.IsEditing);
+		}
+	}
+
+	public class Part008AdminTests : Part008ProgramTest
+	{
+		private static readonly string[] Admin = { "/Admin" };
+
+		private static WizRecordList Records(BaseAdmin page)
+		{
+			return (WizRecordList)Find(page, "lvRecords");
+		}
+
+		private static void Search(BaseAdmin page, string text)
+		{
+			Find(page, "txtSearchBy").Text = text;
+			Raise(Find(page, "txtSearchBy"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+		}
+
+		private static TVendorRec AddVendor(frmAdmin admin, string name, string prefix)
+		{
+			VendorDetails vendors = Open<VendorDetails>(admin);
+			Click(admin, "btnAdd");
+			Find(vendors, "edName").Text = name;
+			Find(vendors, "edPrefix").Text = prefix;
+			Save(admin);
+			return ProductGlobals.Vendors.Single(v => v.CompanyName == name);
+		}
+
+		[Fact]
+		public void AVendorIsAddedAndEdited()
+		{
+			Run<frmAdmin>(Admin, admin =>
+			{
+				TVendorRec vendor = AddVendor(admin, "Acme Mouldings", "AC");
+				Assert.Equal("AC", new TVendorList().FindVendor(vendor.ID.Value).Prefix);
+
+				VendorDetails page = Open<VendorDetails>(admin);
+				WizRecordList records = Records(page);
+				records.SelectedIndex = records.Items.Cast<WizRecordListItem>().ToList().FindIndex(i => ((TVendorRec)i.Record).ID == vendor.ID);
+				Find(page, "edNotes").Text = "ships on Fridays";
+				Save(admin);
+
+				Assert.Equal("ships on Fridays", new TVendorList().FindVendor(vendor.ID.Value).Notes);
+				var stored = new TVendorList();
+				stored.LoadAll();
+				Assert.Single(stored);
+			});
+		}
+
+		[Fact]
+		public void AFrameAndAMatWithASkuAreAddedFoundBySearchAndDeleted()
+		{
+			Run<frmAdmin>(Admin, admin =>
+			{
+				TVendorRec vendor = AddVendor(admin, "Acme Mouldings", "AC");
+				AddFoundAndDeleted<ProductsFrames>(admin, vendor, "AC-OAK-1", "updwnFrameWidth");
+				AddFoundAndDeleted<ProductsMats>(admin, vendor, "AC-MAT-7", "updwnMatWidth", "updwnMatHeight");
+			});
+		}
+
+		private static void AddFoundAndDeleted<T>(frmAdmin admin, TVendorRec vendor, string sku, params string[] sizes) where T : ProductBaseAdmin
+		{
+			T page = Open<T>(admin);
+			Click(admin, "btnAdd");
+			ComboBox vendors = (ComboBox)Find(page, "cbVendor");
+			vendors.SelectedItem = vendors.Items.OfType<TVendorRec>().Single(v => v.ID == vendor.ID);
+			Find(page, "txtVendorSKU").Text = sku;
+			Find(page, "txtDescription").Text = "Oak " + sku;
+			foreach (string size in sizes)
+				((WizUpDown2)Find(page, size)).Value = 2;
+			Save(admin);
+			var skus = new SkuCache();
+			skus.LoadAll();
+			Guid id = skus.List.Single(s => s.Sku == sku).ProductID.Value;
+
+			Open<VendorDetails>(admin);
+			page = Open<T>(admin);
+			Search(page, sku.ToLower());
+			WizRecordListItem found = Assert.Single(Records(page).Items.Cast<WizRecordListItem>());
+			Assert.Equal(id, ((ProductCacheItem)found.CacheItem).ID);
+			Search(page, "no such sku");
+			Assert.Empty(Records(page).Items.Cast<WizRecordListItem>());
+
+			Search(page, sku);
+			Click(admin, "btnDelete");
+			Assert.Empty(Records(page).Items.Cast<WizRecordListItem>());
+			Assert.Null(new SkuCache().FindSku(id));
+			Assert.Null(new ProductPocoList().FindProduct(id));
+		}
+
+		[Fact]
+		public void TheConnectionAndLocalePagesSaveAChangedValue()
+		{
+			Run<frmAdmin>(Admin, admin =>
+			{
+				SettingsConnection connection = Open<SettingsConnection>(admin);
+				Find(connection, "edWebServicesURL").Text = "http://127.0.0.1:1";
+				Click(connection, "btnSaveWebServicesURL");
+				SettingsLocale locale = Open<SettingsLocale>(admin);
+				Find(locale, "edPhoneFormat").Text = "(###) ###-####";
+				Save(admin);
+
+				var webServices = new WebServicesSettings();
+				webServices.Load();
+				Assert.Equal("http://127.0.0.1:1", webServices.BaseURL);
+				CommonGlobals.Store.LoadSettings();
+				Assert.Equal("(###) ###-####", Find(Open<SettingsLocale>(admin), "edPhoneFormat").Text);
+				Assert.Equal("http://127.0.0.1:1", Find(Open<SettingsConnection>(admin), "edWebServicesURL").Text);
+			});
+		}
+	}
+}

@@ -1,0 +1,50 @@
+// Tests of 022, the designer's admin pages in Torriro.exe's admin window: each saves a changed value
+// to the stored designer settings, and the page opened again reads it back.
+using System.Windows.Forms;
+using Torriro.Common.Admin;
+using Torriro.Designer.Admin;
+using Torriro.Designer.Business;
+using Xunit;
+
+namespace Torriro.Tests
+{
+	public class Part022AdminTests : Part008ProgramTest
+	{
+		private static void Change<T>(frmAdmin admin, string name, string text) where T : BaseAdmin
+		{
+			Control control = Find(Open<T>(admin), name);
+			if (control is CheckBox)
+				((CheckBox)control).Checked = !((CheckBox)control).Checked;
+			else
+				control.Text = text;
+			Save(admin);
+		}
+
+		private static object Value<T>(frmAdmin admin, string name) where T : BaseAdmin
+		{
+			Control control = Find(Open<T>(admin), name);
+			return control is CheckBox ? (object)((CheckBox)control).Checked : control.Text;
+		}
+
+		[Fact]
+		public void EachDesignerPageSavesAChangedValueAndReadsItBack()
+		{
+			Run<frmAdmin>(new[] { "/Admin" }, admin =>
+			{
+				bool sizeFirst = DesignerGlobals.Defaults.OpeningSizeFirst;
+				bool previousCuts = DesignerGlobals.Defaults.ShowPreviousCuts;
+				bool cropMarks = DesignerGlobals.Defaults.PrintCropMarks;
+				Change<SettingsDefaults>(admin, "cbOpeningSizeFirst", null);
+				Change<ucEditorDefaults>(admin, "txtDefaultLMText", "ROSE");
+				Change<ucCuttingDefaults>(admin, "cbShowPreviousCuts", null);
+				Change<ucDaVinciDefaults>(admin, "cbPrintCropMarks", null);
+
+				DesignerGlobals.Defaults = null;
+				Assert.Equal(!sizeFirst, Value<SettingsDefaults>(admin, "cbOpeningSizeFirst"));
+				Assert.Equal("ROSE", Value<ucEditorDefaults>(admin, "txtDefaultLMText"));
+				Assert.Equal(!previousCuts, Value<ucCuttingDefaults>(admin, "cbShowPreviousCuts"));
+				Assert.Equal(!cropMarks, Value<ucDaVinciDefaults>(admin, "cbPrintCropMarks"));
+			});
+		}
+	}
+}
