@@ -25,7 +25,7 @@ namespace Torriro.Tests
 	/// Runs Torriro.exe's own start in a new data folder and hands the first window of type T it
 	/// shows to a script, then closes that window so the start returns.
 	/// </summary>
-	public abstract class Part008ProgramTest : Part014DataFolderTest
+	public abstract class Part008ProgramTest : Part014DataFolderTest, IDisposable
 	{
 		public new void Dispose()
 		{
