@@ -36,8 +36,18 @@ namespace Torriro.Tests
 			base.Dispose();
 		}
 
+		/// <summary>
+		/// The web services address the start reads; by default a local port nothing listens on.
+		/// </summary>
+		protected string webServicesUrl = "http://127.0.0.1:1";
+
 		protected void Run<T>(string[] args, Action<T> script) where T : Form
 		{
+			CommonGlobals.InitializeLocalDb();
+			var webServices = new WebServicesSettings();
+			webServices.Load();
+			webServices.BaseURL = webServicesUrl;
+			webServices.Save();
 			DesignerGlobals.Defaults = null;
 			bool done = false;
 			Exception error = null;
@@ -118,6 +128,37 @@ namespace Torriro.Tests
 			Assert.True(admin.CurrentScreen.IsEditing);
 			Click(admin, "btnSave");
 			Assert.False(admin.CurrentScreen.IsEditing);
+		}
+	}
+
+	/// <summary>
+	/// The web services stand-in (stubs/WebServices) on a free local port, with its own records.
+	/// </summary>
+	public sealed class Part008WebServices : IDisposable
+	{
+		public readonly string Records = Path.Combine(Path.GetTempPath(), "part008-records-" + Guid.NewGuid());
+		public readonly string Url;
+		private readonly System.Diagnostics.Process process;
+
+		public Part008WebServices(string data = null)
+		{
+			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			Url = "http://127.0.0.1:" + port;
+			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "stubs", "WebServices", "WebServices.exe");
+			process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+				"\"" + exe + "\" --port " + port + " --records \"" + Records + "\"" + (data == null ? "" : " --data \"" + data + "\""))
+				{ UseShellExecute = false, RedirectStandardOutput = true });
+			Assert.StartsWith("listening", process.StandardOutput.ReadLine());
+		}
+
+		public void Dispose()
+		{
+			process.Kill();
+			process.WaitForExit();
+			Directory.Delete(Records, true);
 		}
 	}
 
@@ -206,6 +247,34 @@ namespace Torriro.Tests
 			Assert.Empty(Records(page).Items.Cast<WizRecordListItem>());
 			Assert.Null(new SkuCache().FindSku(id));
 			Assert.Null(new ProductPocoList().FindProduct(id));
+		}
+
+		[Fact]
+		public void SubscribingToAVendorOnTheSubscriptionPageCachesItsSkus()
+		{
+			using (var registry = new Part014LicenceRegistry())
+			using (var server = new Part008WebServices())
+			{
+				registry.WriteIdentity(7);
+				registry.WriteCustomer("CW7D2Q");
+				Assert.Equal("CW7D2Q", TWizLicense.ReadLicenseIndentity(false).CustomerID);
+				webServicesUrl = server.Url;
+				Run<frmAdmin>(Admin, admin =>
+				{
+					VendorSubscription page = Open<VendorSubscription>(admin);
+					var all = (ListBox)Find(page, "lbVenAll");
+					all.SelectedItem = all.Items.Cast<TVendorRec>().Single(v => v.CompanyName == "Cedar Matboard");
+					Click(page, "btnAddSub");
+					Assert.Equal("Cedar Matboard", ((ListBox)Find(page, "lbVenSub")).Items.Cast<TVendorRec>().Single().CompanyName);
+				});
+
+				var skus = new SkuCache();
+				skus.LoadAll();
+				Assert.Contains(skus.List, s => s.Sku == "CM-4010" && s.VendorName == "Cedar Matboard");
+				Assert.DoesNotContain(skus.List, s => s.VendorName == "Northfield Mouldings");
+				Assert.Contains(ProductGlobals.MatsFull.Cache.Cast<ProductCacheItem>(), c => c.Sku == "CM-4010");
+				Assert.Contains("CW7D2Q", File.ReadAllText(Path.Combine(server.Records, "subscriptions.json")));
+			}
 		}
 
 		[Fact]

@@ -155,6 +155,7 @@ namespace Torriro.Tests
 		private readonly List<string> codes = new List<string>();
 		private readonly List<string> contents = new List<string>();
 		private bool identityWritten;
+		private bool customerWritten;
 		public readonly uint LicenseNum = (uint)new Random().Next(250000, 259999);
 
 		public Part014LicenceRegistry()
@@ -175,6 +176,8 @@ namespace Torriro.Tests
 				Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\CLs\" + LicenseNum, false);
 				if (identityWritten)
 					Registry.ClassesRoot.OpenSubKey(Root, true).DeleteValue("PCID", false);
+				if (customerWritten)
+					Registry.ClassesRoot.OpenSubKey(Root, true).DeleteValue("CID", false);
 			}
 			else
 				Registry.ClassesRoot.DeleteSubKeyTree(Root, false);
@@ -211,6 +214,15 @@ namespace Torriro.Tests
 		{
 			identityWritten = true;
 			Assert.True(TWizLicense.WriteLicenseIdentityValue("PCID", pcid));
+		}
+
+		/// <summary>
+		/// The customer's ID in the licence identity.
+		/// </summary>
+		public void WriteCustomer(string customerID)
+		{
+			customerWritten = true;
+			Assert.True(TWizLicense.WriteCustomerNumber(customerID));
 		}
 	}
 
