@@ -19,7 +19,7 @@ namespace Torriro.Common.Business
 		/// The picture scaled to fit within width by height, keeping its proportions, centred
 		/// on a clear bitmap of that size.
 		/// </summary>
-		public static Image Resize(Image image, int width, int height)
+		public static Bitmap Resize(Image image, int width, int height)
 		{
 			Bitmap result = new Bitmap(width, height);
 			float scale = Math.Min((float)width / image.Width, (float)height / image.Height);

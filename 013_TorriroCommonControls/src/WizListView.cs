@@ -17,6 +17,16 @@ namespace Torriro.Common.Controls
 
         public bool ReadOnly { get; set; }
 
+        /// <summary>
+        /// Selects every item, the items a virtual list holds included.
+        /// </summary>
+        public void SelectAll()
+        {
+            int count = VirtualMode ? VirtualListSize : Items.Count;
+            for (int i = 0; i < count; i++)
+                SelectedIndices.Add(i);
+        }
+
         protected override void OnColumnClick(ColumnClickEventArgs e)
         {
             if (IsColumnSort && !VirtualMode)

@@ -10,5 +10,6 @@ namespace Torriro.Designer.Editor
         Cut,
         Trace,
         Nesting,
+        DualZone,
     }
 }

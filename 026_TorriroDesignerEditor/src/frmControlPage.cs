@@ -140,7 +140,7 @@ namespace Torriro.Designer.Editor
             // The manual item does nothing unless a browse panel is hosted.
             if (ControlPanel is ucBrowse)
             {
-                HelpSystem.LaunchHelpConsole("browse_manual", UIUtil.ApplicationVersionFull);  
+                HelpSystem.LaunchHelpConsole("browse_manual");  
             }
         }
 
@@ -151,7 +151,7 @@ namespace Torriro.Designer.Editor
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void frameshopHelpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            HelpSystem.LaunchHelpConsole(string.Empty, UIUtil.ApplicationVersionFull);
+            HelpSystem.LaunchHelpConsole(string.Empty);
         }
 
         /// <summary>

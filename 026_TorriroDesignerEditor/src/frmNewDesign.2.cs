@@ -14,8 +14,9 @@ namespace Torriro.Designer.Editor
 	using Torriro.Common.Project.Drawing;
 	using Torriro.Common.Project.RenderEngine;
 	using Torriro.Common.Business;
-	using Torriro.Common.Core.Types;
+	using static Torriro.Common.Core.Types;
 	using Torriro.Designer.Business;
+	using Torriro.Designer.UI;
 	using Torriro.Common.UI;
 
 	/// <summary>
@@ -404,7 +405,7 @@ namespace Torriro.Designer.Editor
 			lblBordersRight.Visible = !lblBordersRight.Visible;
 			lblBordersLeft.Text = edBordersRight.Visible ? Localization.GetLocaleString(509) + ":" : Localization.GetLocaleString(1123) + ":";
 			
-			if (DesignerGlobals.Defaults.BordersOrdering == BordersOrder.LeftBottomRight)
+			if (DesignerGlobals.Defaults.BordersOrdering == BordersOrder.TopSidesBottom)
 			{
 				if (edBordersRight.Visible)
 				{
@@ -434,7 +435,7 @@ namespace Torriro.Designer.Editor
 
         private void frmNewOpenings_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
-            HelpSystem.LaunchHelpConsole(Localization.GetLocaleString(50023), UIUtil.ApplicationVersionFull);
+            HelpSystem.LaunchHelpConsole(Localization.GetLocaleString(50023));
         }
 		#endregion
 		

@@ -15,7 +15,8 @@ using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Common.Project.Drawing;
 using Torriro.Designer.Business;
-using Torriro.Designer.Editor.Properties;
+using Torriro.Designer.UI;
+using Resources = Torriro.Designer.Editor.Properties.Resources;
 using Torriro.Plugins.Boxes;
 using Torriro.RM.UI;
 
@@ -166,7 +167,7 @@ namespace Torriro.Designer.Editor
 			edOutsideWidth.Focus();
 
 			// In POS mode the layer edit is capped at the POS layer limit.
-			if (DesignerGlobals.PosMode != POSMode.NotPOS)
+			if (DesignerGlobals.PosMode != POSMode.None)
 				edLayers.MaximumValue = DesignerGlobals.PosMaxLayers;
 		}
 
@@ -239,7 +240,7 @@ namespace Torriro.Designer.Editor
 
 			// Bottom moves down two rows of 27 pixels, and the other three move up one row. This
 			// puts bottom last instead of first.
-			if (DesignerGlobals.Defaults.BordersOrdering == BordersOrder.TopToBottom) // Adjust border controls ordering if top-to-bottom is selected (right to left is the default)
+			if (DesignerGlobals.Defaults.BordersOrdering == BordersOrder.TopSidesBottom) // Adjust border controls ordering if top-to-bottom is selected (right to left is the default)
 			{
 				// Modify control locations
 				edBordersBottom.Location			= new Point(edBordersBottom.Location.X, edBordersBottom.Location.Y + 54);

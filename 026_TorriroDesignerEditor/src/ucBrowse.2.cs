@@ -10,7 +10,8 @@ using Torriro.Common.Admin;
 using Torriro.Common.BusinessUI;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
+using Image = System.Drawing.Image;
 using Torriro.Common.Products;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
@@ -25,7 +26,7 @@ using Torriro.CutEngine.Business;
 using Torriro.CutEngine.UI;
 using System.Linq;
 using Torriro.Common.Business;
-using Torriro.Designer.Editor.Properties;
+using Resources = Torriro.Designer.Editor.Properties.Resources;
 
 
 namespace Torriro.Designer.Editor
@@ -37,7 +38,7 @@ namespace Torriro.Designer.Editor
             private RepositoryList roots = null;
             private RepositoryRec currentRoot = null;
             private AssetList assets = null;
-            private BrowseViewMode viewMode = BrowseViewMode.IconView;
+            private BrowseViewMode viewMode = BrowseViewMode.Thumbnails;
             private bool searchMode = false;
             private int filesNodeIndex = -1;
             private int premiumNodeIndex = -1;
@@ -102,7 +103,7 @@ namespace Torriro.Designer.Editor
 
             try
             {
-                if (viewMode == BrowseViewMode.IconView)
+                if (viewMode == BrowseViewMode.Thumbnails)
                 {
                     string filename = string.Empty;
                     // Boxes have no file path, so their caption comes from the plugin's box name,

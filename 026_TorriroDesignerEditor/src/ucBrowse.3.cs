@@ -8,8 +8,9 @@ using System.Windows.Forms;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
 using Torriro.CutEngine.UI;
+using Torriro.Designer.Browse;
 using Torriro.Designer.Business;
-using Torriro.Designer.Editor.Properties;
+using Resources = Torriro.Designer.Editor.Properties.Resources;
 
 namespace Torriro.Designer.Editor
 {
@@ -28,12 +29,9 @@ namespace Torriro.Designer.Editor
             {
                 return;
             }
-            // Cancelling early stops the old run from reading assets while ClearAssets empties it;
-            // the run is awaited further down before restarting.
-            if (this.workerImageLoader.IsBusy)
-            {
-                this.workerImageLoader.CancelAsync();
-            }
+            // The old run is stopped and awaited, so it no longer reads assets while ClearAssets
+            // empties them.
+            this.CancelWorkerThreads();
             this.ClearAssets();
             if (this.tvDirectory.SelectedNode.Parent != null)
             {
@@ -62,10 +60,10 @@ namespace Torriro.Designer.Editor
                         case BrowseMode.CutArt:
                             this.assets.AddRange(AssetList.LoadAssetsByRepositoryPathAndAssetType(this.currentRoot.Id, this.currentSubFolder, Types.CutContent.CutArt.instance));
                             break;
-                        case BrowseMode.Ornament:
+                        case BrowseMode.Ornaments:
                             this.assets.AddRange(AssetList.LoadAssetsByRepositoryPathAndAssetType(this.currentRoot.Id, this.currentSubFolder, Types.CutContent.Ornament.instance));
                             break;
-                        case BrowseMode.Nesting:
+                        case BrowseMode.Layouts:
                             this.assets.AddRange(AssetList.LoadAssetsByRepositoryPathAndAssetType(this.currentRoot.Id, this.currentSubFolder, Types.Project.NestLayout.instance));
                             break;
                         default:
@@ -210,7 +208,7 @@ namespace Torriro.Designer.Editor
             }
             // The mode hint appears only for filtered modes; the empty-list hint appears for any
             // empty result.
-            this.lblBrowseMode.Visible = (this.assets.Count == 0 && this.mode != BrowseMode.All);
+            this.lblBrowseMode.Visible = (this.assets.Count == 0 && this.mode != BrowseMode.Total);
             this.lblBrowseModeInfo.Visible = (this.assets.Count == 0);
             bool flag17 = this.sortComparer != null;
             if (flag17)
@@ -320,7 +318,7 @@ namespace Torriro.Designer.Editor
             {
                 this.lvPreview.VirtualListSize = this.assets.Count;
                 this.lblAssetCount.Text = this.assets.Count.ToString();
-                bool flag2 = this.viewMode == BrowseViewMode.ImageList;
+                bool flag2 = this.viewMode == BrowseViewMode.Thumbnails;
                 if (flag2)
                 {
                     this.LoadAssetPanel_ImageList();
@@ -439,12 +437,26 @@ namespace Torriro.Designer.Editor
             }
             else
             {
-                bool flag2 = this.mode != BrowseMode.All;
+                bool flag2 = this.mode != BrowseMode.Total;
                 if (flag2)
                 {
                     // Filtered modes remember the current repository and folder as the next
                     // starting point.
                     BrowseUtil.DefaultSearchPath = this.SetDefaultBrowseLocation();
+                }
+                // A file gone from its folder is reported; with several selected the pick still
+                // goes on, a single missing file cancels it.
+                if (this.currentRoot?.Type == Types.RepositoryType.FileSystem.instance)
+                {
+                    foreach (AssetRec selectedAsset in this.SelectedAssets)
+                    {
+                        if (!File.Exists(selectedAsset.GetFullFilePath()))
+                        {
+                            MessageBox.Show(Localization.GetLocaleString(StringTable.STR_FILE_UNAVAILABLE), Localization.GetLocaleString(StringTable.STR_BROWSE));
+                            if (this.SelectedAssets.Count == 1)
+                                return false;
+                        }
+                    }
                 }
                 this.SelectedAsset = this.SelectedAssets.Last<AssetRec>();
                 // Picking for a nesting layout asks for quantities unless the last pick is already
@@ -456,11 +468,8 @@ namespace Torriro.Designer.Editor
                 }
                 else
                 {
-                    bool isBusy = this.workerImageLoader.IsBusy;
-                    if (isBusy)
-                    {
-                        this.workerImageLoader.CancelAsync();
-                    }
+                    // The worker reads assets, so it is stopped before the caller uses the pick.
+                    this.CancelWorkerThreads();
                     result = true;
                 }
             }
@@ -737,7 +746,6 @@ namespace Torriro.Designer.Editor
                     }
                     // The old view is emptied and redrawn before the slow file scan so stale
                     // thumbnails do not linger.
-                    this.lvPreview.Items.Clear();
                     this.lvPreview.VirtualListSize = 0;
                     this.imageListPreview.Images.Clear();
                     this.lvPreview.Refresh();
@@ -837,7 +845,7 @@ namespace Torriro.Designer.Editor
                 {
                 }
                 this.LoadCurrentFolderDirectoryAssets();
-                this.lblBrowseMode.Visible = (this.assets.Count == 0 && this.mode != BrowseMode.All);
+                this.lblBrowseMode.Visible = (this.assets.Count == 0 && this.mode != BrowseMode.Total);
                 this.lblBrowseModeInfo.Visible = (this.assets.Count == 0);
                 bool isBusy = this.workerImageLoader.IsBusy;
                 if (isBusy)

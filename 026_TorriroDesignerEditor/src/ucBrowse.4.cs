@@ -10,23 +10,15 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Torriro.Common.Business;
-using Torriro.Common.ContentServices;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Business;
-using Torriro.Common.Core.Types;
+using static Torriro.Common.Core.Types;
 using Torriro.Common.Project;
 using Torriro.Common.Project.Drawing;
 using Torriro.Common.Project.RenderEngine;
-using Torriro.Common.Project.RenderEngine.Barcode;
-using Torriro.Common.Project.RenderEngine.Model;
-using Torriro.Common.Project.RenderEngine.Render;
 using Torriro.Common.Products;
-using Torriro.Common.Project.RenderEngine.RS;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
-using Torriro.Designer.Uploader;
-using Torriro.Designer.Editor.Properties;
-using Torriro.Common.Utility;
+using Resources = Torriro.Designer.Editor.Properties.Resources;
 using System.Linq;
 using System.Diagnostics;
 
@@ -673,6 +665,7 @@ namespace Torriro.Designer.Editor
                     break;
             }
             lblSortType.Text = msg;
+            lblSortTypePackage.Text = msg;
         }
 
         /// <summary>
@@ -737,7 +730,7 @@ namespace Torriro.Designer.Editor
         {
             UpdateQuickFilter();
 
-            lvPreview.Items.Clear();
+            lvPreview.VirtualListSize = 0;
             imageListPreview.Images.Clear();
 
             LoadSelectedDirectoryAssets();
@@ -747,7 +740,9 @@ namespace Torriro.Designer.Editor
 
         private void viewMode_Click(object sender, System.EventArgs e)
         {
-            viewMode = btnModeDetail.TabDown ? BrowseViewMode.Detail : BrowseViewMode.Preview;
+            viewMode = btnModeDetail.TabDown ? BrowseViewMode.Details : BrowseViewMode.Thumbnails;
+            DesignerGlobals.Defaults.BrowseViewMode = viewMode;
+            DesignerGlobals.Defaults.SaveDesignerSettings();
 
             // In search mode the search results are reloaded instead of the current directory.
             if (searchMode)

@@ -5,15 +5,13 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
-using Plugins;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
-using Torriro.Common.Core.Types;
-using Torriro.Common.IO;
+using static Torriro.Common.Core.Types;
+using Image = System.Drawing.Image;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
-using Torriro.Common.Project.RenderEngine.DesignRenderers;
 using Torriro.Designer.Business;
 using Torriro.Designer.Editor;
 using TProjectRec = Torriro.Designer.Business.TProjectRec;
@@ -110,7 +108,7 @@ namespace Torriro.Designer.Editor
 
 		private void RefreshAssets()
 		{
-			if (btnNav1.TabDown && currentRoot != null && currentRoot.Type != RepositoryType.Package.instance)
+			if (btnNav1.TabDown && currentRoot != null && (currentRoot.Type != RepositoryType.Package.instance || !string.IsNullOrEmpty(currentSubFolder)))
 			{
 				// The subfolder relative to the repository root is used as the keyword, for
 				// example "C:\Repo\" and "C:\Repo\Mats" give "Mats".

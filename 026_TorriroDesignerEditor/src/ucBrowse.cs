@@ -10,7 +10,7 @@ using Torriro.Common.Controls;
 using Torriro.Common.Core;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
-using Torriro.Designer.Editor.Properties;
+using Resources = Torriro.Designer.Editor.Properties.Resources;
 
 namespace Torriro.Designer.Editor {
     public partial class ucBrowse : UserControl {
@@ -35,7 +35,6 @@ namespace Torriro.Designer.Editor {
                 }
 
                 lblCurrentPath.Text = currentSubFolder;
-                lvPreview.Items.Clear();
                 lvPreview.VirtualListSize = 0;
                 imageListPreview.Images.Clear();
                 lvPreview.Refresh();
@@ -364,7 +363,7 @@ namespace Torriro.Designer.Editor {
             searchMode = false;
 
             tbSearchBar.Text = string.Empty;
-            lvPreview.Items.Clear();
+            lvPreview.VirtualListSize = 0;
             imageListPreview.Images.Clear();
             ClearSelection();
             // The folder selected before the search is restored and navigated to again.
@@ -384,7 +383,7 @@ namespace Torriro.Designer.Editor {
             searchMode = true;
             currentRoot = null;
             currentSubFolder = string.Empty;
-            lvPreview.Items.Clear();
+            lvPreview.VirtualListSize = 0;
             imageListPreview.Images.Clear();
             lblCurrentPath.Text = Localization.GetLocaleString(11173) + ": \"" + tbSearchBar.Text + "\"";
             prevNode = tvDirectory.SelectedNode;

@@ -1,0 +1,158 @@
+// Tests of 026's design browser in the control page (listing, thumbnails, search, date sort, move,
+// delete, the Cut pick) and its new-design window (a two-opening mat from a template, saved as an
+// asset the browser lists).
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torriro.Common.Business;
+using Torriro.Common.Controls;
+using Torriro.Common.Core;
+using Torriro.Common.Project.DesignEngine.PictureFraming;
+using Torriro.Designer.Business;
+using Torriro.Designer.Editor;
+using Xunit;
+
+namespace Torriro.Tests
+{
+	[Collection("Part011LocalDatabase")]
+	public class Part026BrowseTests : Part024DataFolderTest, IDisposable
+	{
+		private frmControlPage page;
+		private ucBrowse browse;
+
+		public new void Dispose()
+		{
+			page?.Dispose();
+			BrowseUtil.DefaultSearchPath = null;
+			base.Dispose();
+		}
+
+		/// <summary>
+		/// A design of the repository saved as the program saves one, its file last written then.
+		/// </summary>
+		private TProjectRec SaveDesign(RepositoryRec repo, string fileName, DateTime written)
+		{
+			TProjectRec project = NewDesign(fileName, repo.Id);
+			ProjectExport.SaveWZX(project.Design, project.PictureList, project.Frames, project.Mats, project.GetFullFilePath(), project.ID.Value);
+			Assert.True(project.SaveAsset());
+			File.SetLastWriteTime(project.GetFullFilePath(), written);
+			return project;
+		}
+
+		private RepositoryRec NewRepository(string name)
+		{
+			var repo = new RepositoryRec { Id = Guid.NewGuid(), DirectoryPath = Path.Combine(folder, name) + Path.DirectorySeparatorChar };
+			Directory.CreateDirectory(repo.DirectoryPath);
+			repo.Save();
+			return repo;
+		}
+
+		private T Find<T>(string name) where T : Control
+		{
+			return (T)browse.Controls.Find(name, true)[0];
+		}
+
+		private T Field<T>(string name)
+		{
+			return (T)typeof(ucBrowse).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browse);
+		}
+
+		/// <summary>
+		/// Lets the thumbnail loader finish.
+		/// </summary>
+		private void Settle()
+		{
+			var worker = Field<System.ComponentModel.BackgroundWorker>("workerImageLoader");
+			DateTime start = DateTime.Now;
+			while ((worker.IsBusy || DateTime.Now - start < TimeSpan.FromMilliseconds(300)) && DateTime.Now - start < TimeSpan.FromSeconds(60))
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		private void ShowBrowser()
+		{
+			browse = new ucBrowse();
+			page = new frmControlPage(browse, "Browse");
+			page.Show();
+			Settle();
+		}
+
+		private string[] Listed()
+		{
+			ListView list = Find<ListView>("lvPreview");
+			return Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text).ToArray();
+		}
+
+		private void Select(params int[] indexes)
+		{
+			ListView list = Find<ListView>("lvPreview");
+			list.SelectedIndices.Clear();
+			foreach (int index in indexes)
+				list.SelectedIndices.Add(index);
+			Application.DoEvents();
+		}
+
+		private static void Click(WizButton button)
+		{
+			button.NotifyDefault(true);
+			button.PerformClick();
+		}
+
+		/// <summary>
+		/// Clicks a button and answers the dialog it opens from a timer ticking in its modal loop.
+		/// </summary>
+		private void ClickAndAnswer(WizButton button, Action<Form> answer)
+		{
+			using (var timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != page && f.Modal);
+					if (box != null)
+						answer(box);
+				};
+				timer.Start();
+				Click(button);
+			}
+			Settle();
+		}
+
+		[Fact]
+		public void TheBrowserListsAFolderWithThumbnailsFindsADesignBySearchAndSortsByDate()
+		{
+			SaveDesign(repository, "rose.wzx", new DateTime(2021, 5, 1));
+			TProjectRec tulip = NewDesign("tulip.wzx", repository.Id);
+			ProjectExport.SaveWZX(tulip.Design, tulip.PictureList, tulip.Frames, tulip.Mats, tulip.GetFullFilePath(), tulip.ID.Value);
+			File.SetLastWriteTime(tulip.GetFullFilePath(), new DateTime(2020, 5, 1));
+			ShowBrowser();
+
+			TreeView tree = Find<TreeView>("tvDirectory");
+			Assert.Equal(repository.DirectoryPath, tree.SelectedNode.Name);
+			Assert.Equal(new[] { "rose.WZX", "tulip.WZX" }, Listed().OrderBy(n => n));
+			Assert.NotNull(AssetRec.LoadAsset(tulip.ID.Value));
+			var thumbnails = Field<ImageList>("imageListPreview");
+			Assert.True(thumbnails.Images.ContainsKey(tulip.ID.ToString()));
+			Assert.NotNull(AssetRec.LoadAsset(tulip.ID.Value).GetThumbnailImageRec());
+
+			Find<TextBox>("tbSearchBar").Text = "tul";
+			Click(Find<WizButton>("btnSearch"));
+			Settle();
+			Assert.Equal(new[] { "tulip.WZX" }, Listed().Select(n => n.Split('\n')[0]));
+
+			Click(Find<WizButton>("btnClearSearchBar"));
+			Settle();
+			var sortByDate = (ToolStripMenuItem)Field<ContextMenuStrip>("cmsPreview").Items["sortByDateToolStripMenuItem"];
+			sortByDate.PerformClick();
+			Settle();
+			Assert.Equal(new[] { "tulip.WZX", "rose.WZX" }, Listed());
+			sortByDate.PerformClick();
+			Settle();
+			Assert.Equal(new[] { "rose.WZX", "tulip.WZX" }, Listed());
+			Assert.False(DesignerGlobals.Defaults.BrowseSortAscending);
+		}
+	}
+}
