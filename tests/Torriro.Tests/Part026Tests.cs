@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
@@ -21,10 +22,34 @@ namespace Torriro.Tests
 	{
 		private frmControlPage page;
 		private ucBrowse browse;
+		private readonly SynchronizationContext testContext = SynchronizationContext.Current;
+		private static readonly FieldInfo monoInvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+		private readonly object otherInvokeControl;
+
+		/// <summary>
+		/// The thumbnail loader reports back to the thread that started it, as to the program's
+		/// window thread: through this thread's message queue. Mono's context posts through one
+		/// control for the whole process, made on the first thread that used it (another test's),
+		/// so while this test runs that control is one of this thread's.
+		/// </summary>
+		public Part026BrowseTests()
+		{
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			if (monoInvokeControl != null)
+			{
+				otherInvokeControl = monoInvokeControl.GetValue(null);
+				var control = new Control();
+				control.CreateControl();
+				monoInvokeControl.SetValue(null, control);
+			}
+		}
 
 		public new void Dispose()
 		{
 			page?.Dispose();
+			SynchronizationContext.SetSynchronizationContext(testContext);
+			if (monoInvokeControl != null)
+				monoInvokeControl.SetValue(null, otherInvokeControl);
 			BrowseUtil.DefaultSearchPath = null;
 			base.Dispose();
 		}
@@ -69,7 +94,7 @@ namespace Torriro.Tests
 			while ((worker.IsBusy || DateTime.Now - start < TimeSpan.FromMilliseconds(300)) && DateTime.Now - start < TimeSpan.FromSeconds(60))
 			{
 				Application.DoEvents();
-				System.Threading.Thread.Sleep(10);
+				Thread.Sleep(10);
 			}
 		}
 
@@ -107,7 +132,7 @@ namespace Torriro.Tests
 		/// </summary>
 		private void ClickAndAnswer(WizButton button, Action<Form> answer)
 		{
-			using (var timer = new Timer { Interval = 50 })
+			using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
 			{
 				timer.Tick += (sender, e) =>
 				{
