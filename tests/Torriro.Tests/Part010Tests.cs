@@ -56,24 +56,33 @@ namespace Torriro.Tests
 		public void TheUnitOfMeasureChosenIsSavedToTheStoreAndReadBackAtStart()
 		{
 			new Startup().Initialize();
-			var page = new SettingsLocale();
-			page.Init();
-			Assert.False(page.IsEditing);
-			((RadioButton)page.Controls.Find("rbCenti", true)[0]).Checked = true;
-			page.Controls.Find("edStates", true)[0].Text = string.Join(System.Environment.NewLine, "ON", "", "QC");
-			Assert.True(page.IsEditing);
-			page.SaveChanges();
+			try
+			{
+				var page = new SettingsLocale();
+				page.Init();
+				Assert.False(page.IsEditing);
+				((RadioButton)page.Controls.Find("rbCenti", true)[0]).Checked = true;
+				page.Controls.Find("edStates", true)[0].Text = string.Join(System.Environment.NewLine, "ON", "", "QC");
+				Assert.True(page.IsEditing);
+				page.SaveChanges();
 
-			CoreGlobals.CurrentUnitOfMeasure = Types.UnitOfMeasure.Inches.instance;
-			CommonGlobals.Store.Settings.LocaleSetup.StateList.Clear();
-			new Startup().Initialize();
-			Assert.Same(Types.UnitOfMeasure.Centimeters.instance, CoreGlobals.CurrentUnitOfMeasure);
-			Assert.Equal(new[] { "ON", "QC" }, CommonGlobals.Store.Settings.LocaleSetup.StateList.Cast<string>());
+				CoreGlobals.CurrentUnitOfMeasure = Types.UnitOfMeasure.Inches.instance;
+				CommonGlobals.Store.Settings.LocaleSetup.StateList.Clear();
+				new Startup().Initialize();
+				Assert.Same(Types.UnitOfMeasure.Centimeters.instance, CoreGlobals.CurrentUnitOfMeasure);
+				Assert.Equal(new[] { "ON", "QC" }, CommonGlobals.Store.Settings.LocaleSetup.StateList.Cast<string>());
 
-			var again = new SettingsLocale();
-			again.Init();
-			Assert.True(((RadioButton)again.Controls.Find("rbCenti", true)[0]).Checked);
-			CoreGlobals.CurrentUnitOfMeasure = Types.UnitOfMeasure.Inches.instance;
+				var again = new SettingsLocale();
+				again.Init();
+				Assert.True(((RadioButton)again.Controls.Find("rbCenti", true)[0]).Checked);
+			}
+			finally
+			{
+				// The store object outlives this test's database: a later start on an empty
+				// database keeps its settings.
+				CommonGlobals.Store.Settings.LocaleSetup.UnitOfMeasure = Types.UnitOfMeasure.Inches.guid;
+				CoreGlobals.CurrentUnitOfMeasure = Types.UnitOfMeasure.Inches.instance;
+			}
 		}
 	}
 }
