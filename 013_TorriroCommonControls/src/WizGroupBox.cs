@@ -17,9 +17,10 @@ namespace Torriro.Common.Controls
             Normal,
             Bold,
             Touch,
-            BoldUnderscore, Borland2007, ControlHost, Default, Flat, Group, Header, Label,
-            NoneToLines, OutlineWithCaption, Rounded, RoyalSapphire, Shadow, Simple, Standard,
-            System, ThickLine, TORRIRO
+            BoldUnderscore = Bold, Borland2007 = Normal, ControlHost = Normal, Default = Normal,
+            Flat = Normal, Group = Normal, Header = Normal, Label = Normal, NoneToLines = Normal,
+            OutlineWithCaption = Normal, Rounded = Normal, RoyalSapphire = Normal, Shadow = Normal,
+            Simple = Normal, Standard = Normal, System = Normal, ThickLine = Normal, TORRIRO = Normal
         }
 
         private WizGroupBoxStyle style;

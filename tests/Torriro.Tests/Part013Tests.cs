@@ -1,6 +1,7 @@
 // Tests of the control rules the screens rest on: record list sorting and selection, up-down
 // stepping and limits. Controls need a display: run under xvfb-run.
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -153,6 +154,26 @@ namespace Torriro.Tests
 			box.MaximumValue = 2;
 			box.ValueString = "7/2";
 			Assert.Equal(2f, box.Value);
+		}
+	}
+
+	public class Part013GroupBoxTests
+	{
+		[Fact]
+		public void AHeaderStyleBoxDrawsItsCaptionAndLine()
+		{
+			var box = new WizGroupBox { Text = "Unit of Measure:", Size = new Size(200, 60), Style = WizGroupBox.WizGroupBoxStyle.Header };
+			using (var bmp = new Bitmap(200, 60))
+			{
+				using (Graphics g = Graphics.FromImage(bmp))
+				{
+					g.Clear(Color.White);
+					typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(box, new object[] { new PaintEventArgs(g, new Rectangle(0, 0, 200, 60)) });
+				}
+				Assert.NotEqual(Color.White.ToArgb(), bmp.GetPixel(190, 8).ToArgb());
+				Assert.Contains(Enumerable.Range(5, 40), x => bmp.GetPixel(x, 6).R < 128);
+			}
 		}
 	}
 }
