@@ -460,14 +460,14 @@ namespace Torriro.Designer.Editor {
 
             if (curRepo == null) {
                 curRepo = new RepositoryRec();
-                curRepo.DirectoryPath = Path.GetDirectoryName(SelectedAssets[0].FilePath) + "\\";
+                curRepo.DirectoryPath = Path.GetDirectoryName(SelectedAssets[0].FilePath) + Path.DirectorySeparatorChar;
             }
 
             // A destination outside the current repository is matched to another repository by
             // path; if none matches, destRepo stays null.
             if (!folDiag.SelectedPath.StartsWith(curRepo.DirectoryPath)) {
                 var destRepos = new RepositoryList();
-                destRepos.LoadByFileName(folDiag.SelectedPath + "\\");
+                destRepos.LoadByFileName(folDiag.SelectedPath + Path.DirectorySeparatorChar);
                 destRepo = destRepos.Count > 0 ? destRepos[0] : null;
             } else {
                 destRepo = curRepo;
@@ -520,7 +520,7 @@ namespace Torriro.Designer.Editor {
                     } else {
                         // Moving out of every repository deletes the asset record, so the file
                         // goes on untracked.
-                        newPath = folDiag.SelectedPath + "\\" + Path.GetFileName(asset.FilePath);
+                        newPath = Path.Combine(folDiag.SelectedPath, Path.GetFileName(asset.FilePath));
                         asset.Delete();
                     }
                 } else {

@@ -106,6 +106,13 @@ namespace Torriro.Tests
 			Settle();
 		}
 
+		private void Open(RepositoryRec repo)
+		{
+			TreeView tree = Find<TreeView>("tvDirectory");
+			tree.SelectedNode = tree.Nodes.Find(repo.DirectoryPath, true)[0];
+			Settle();
+		}
+
 		private string[] Listed()
 		{
 			ListView list = Find<ListView>("lvPreview");
@@ -178,6 +185,57 @@ namespace Torriro.Tests
 			Settle();
 			Assert.Equal(new[] { "rose.WZX", "tulip.WZX" }, Listed());
 			Assert.False(DesignerGlobals.Defaults.BrowseSortAscending);
+		}
+
+		[Fact]
+		public void ADesignMovedToAnotherFolderIsListedThereAndDeletedFromIt()
+		{
+			TProjectRec rose = SaveDesign(repository, "rose.wzx", DateTime.Now);
+			RepositoryRec archive = NewRepository("Archive");
+			ShowBrowser();
+			Open(repository);
+			Select(0);
+			ClickAndAnswer(Find<WizButton>("btnMoveElement"), dialog =>
+			{
+				object folderDialog = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+				typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(folderDialog, archive.DirectoryName);
+				dialog.DialogResult = DialogResult.OK;
+			});
+
+			Assert.Empty(Listed());
+			string moved = Path.Combine(archive.DirectoryPath, "rose.wzx");
+			Assert.True(File.Exists(moved));
+			Assert.Equal(archive.Id, AssetRec.LoadAsset(rose.ID.Value).RepositoryID);
+			Open(archive);
+			Assert.Equal(new[] { "rose.WZX" }, Listed());
+
+			Select(0);
+			ClickAndAnswer(Find<WizButton>("btnDeleteElement"), box => box.DialogResult = DialogResult.OK);
+			Assert.Empty(Listed());
+			Assert.False(File.Exists(moved));
+			Assert.Null(AssetRec.LoadAsset(rose.ID.Value));
+		}
+
+		[Fact]
+		public void CutTakesTheSelectedDesignsAndAFileGoneMeanwhileCancelsThePick()
+		{
+			SaveDesign(repository, "rose.wzx", DateTime.Now);
+			TProjectRec tulip = SaveDesign(repository, "tulip.wzx", DateTime.Now);
+			ShowBrowser();
+			Select(0, 1);
+			Click(Find<WizButton>("btnSendToCMC"));
+			Assert.Equal(DialogResult.OK, page.DialogResult);
+			Assert.Equal(BrowseDestination.Cut, browse.Destination);
+			Assert.Equal(new[] { "rose.wzx", "tulip.wzx" }, browse.SelectedAssets.Select(a => a.FilePath).OrderBy(n => n));
+			Assert.Same(browse.SelectedAssets.Last(), browse.SelectedAsset);
+
+			page.Dispose();
+			ShowBrowser();
+			Select(Array.IndexOf(Listed(), "tulip.WZX"));
+			File.Delete(tulip.GetFullFilePath());
+			ClickAndAnswer(Find<WizButton>("btnSendToCMC"), box => box.DialogResult = DialogResult.OK);
+			Assert.NotEqual(DialogResult.OK, page.DialogResult);
+			Assert.True(page.Visible);
 		}
 	}
 }
