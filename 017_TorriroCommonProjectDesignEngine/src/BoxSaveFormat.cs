@@ -91,10 +91,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                         info.DisplayType = (BoxDisplayType)Enum.Parse(typeof(BoxDisplayType), Xml.GetXMLValue(node));
                         break;
                     case "CreaseTool":
-                        // The name is parsed against PenToolType and then cast to
-                        // BoxCreaseToolType, so the two enums must share names and values for this
-                        // to round-trip.
-                        info.CreaseTool = (BoxCreaseToolType)Enum.Parse(typeof(PenToolType), Xml.GetXMLValue(node));
+                        info.CreaseTool = (BoxCreaseToolType)Enum.Parse(typeof(BoxCreaseToolType), Xml.GetXMLValue(node));
                         break;
                     case "ShowLabels":
                         info.ShowLabels = Framework.ToBoolean(Xml.GetXMLValue(node));

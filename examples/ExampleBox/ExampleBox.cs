@@ -17,6 +17,11 @@ namespace Torriro.Examples
             displayTypeAllowed = BoxDisplayType.BaseOnly;
         }
 
+        public override float[] ParameterDefaults(Guid unitOfMeasure)
+        {
+            return new float[0];
+        }
+
         public override float TotalWidth(BoxSetupInfo info)
         {
             return info.Width + 2 * info.Depth;

@@ -1,7 +1,8 @@
 // Tests of 026's design browser in the control page (listing, thumbnails, search, date sort, move,
 // delete, the Cut pick) and its new-design window (a two-opening mat from a template, saved as an
-// asset the browser lists).
+// asset the browser lists; a box through a box plug-in, saved and read back).
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,9 +11,11 @@ using System.Windows.Forms;
 using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
+using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Designer.Business;
 using Torriro.Designer.Editor;
+using Torriro.Plugins.Boxes;
 using Xunit;
 
 namespace Torriro.Tests
@@ -51,6 +54,8 @@ namespace Torriro.Tests
 			if (monoInvokeControl != null)
 				monoInvokeControl.SetValue(null, otherInvokeControl);
 			BrowseUtil.DefaultSearchPath = null;
+			PluginManager.GetPluginsHelper().BoxPlugins = null;
+			PluginManager.GetPluginsHelper().TemplatePlugins = null;
 			base.Dispose();
 		}
 
@@ -76,7 +81,12 @@ namespace Torriro.Tests
 
 		private T Find<T>(string name) where T : Control
 		{
-			return (T)browse.Controls.Find(name, true)[0];
+			return Find<T>(browse, name);
+		}
+
+		private static T Find<T>(Control owner, string name) where T : Control
+		{
+			return (T)owner.Controls.Find(name, true)[0];
 		}
 
 		private T Field<T>(string name)
@@ -89,9 +99,9 @@ namespace Torriro.Tests
 		/// </summary>
 		private void Settle()
 		{
-			var worker = Field<System.ComponentModel.BackgroundWorker>("workerImageLoader");
+			var worker = browse == null ? null : Field<System.ComponentModel.BackgroundWorker>("workerImageLoader");
 			DateTime start = DateTime.Now;
-			while ((worker.IsBusy || DateTime.Now - start < TimeSpan.FromMilliseconds(300)) && DateTime.Now - start < TimeSpan.FromSeconds(60))
+			while ((worker?.IsBusy == true || DateTime.Now - start < TimeSpan.FromMilliseconds(300)) && DateTime.Now - start < TimeSpan.FromSeconds(60))
 			{
 				Application.DoEvents();
 				Thread.Sleep(10);
@@ -104,6 +114,17 @@ namespace Torriro.Tests
 			page = new frmControlPage(browse, "Browse");
 			page.Show();
 			Settle();
+		}
+
+		/// <summary>
+		/// The new design window, after the template pictures the start renders.
+		/// </summary>
+		private static frmNewDesign ShowNewDesign()
+		{
+			DesignerGlobals.LoadTemplateBitmaps();
+			var newDesign = new frmNewDesign();
+			newDesign.Show();
+			return newDesign;
 		}
 
 		private void Open(RepositoryRec repo)
@@ -236,6 +257,66 @@ namespace Torriro.Tests
 			ClickAndAnswer(Find<WizButton>("btnSendToCMC"), box => box.DialogResult = DialogResult.OK);
 			Assert.NotEqual(DialogResult.OK, page.DialogResult);
 			Assert.True(page.Visible);
+		}
+		[Fact]
+		public void ANewMatFromATwoOpeningTemplateIsSavedAsADesignTheBrowserLists()
+		{
+			using (frmNewDesign newDesign = ShowNewDesign())
+			{
+				Find<WizUpDown2>(newDesign, "edOutsideWidth").Value = 16;
+				Find<WizUpDown2>(newDesign, "edOutsideHeight").Value = 20;
+				Find<WizUpDown2>(newDesign, "edOpeningWidth").Value = 8;
+				Find<WizUpDown2>(newDesign, "edOpeningHeight").Value = 10;
+				Find<WizUpDown2>(newDesign, "edBordersLeft").Value = 4;
+				Find<WizUpDown2>(newDesign, "edBordersTop").Value = 5;
+				Find<WizUpDown2>(newDesign, "edBordersBottom").Value = 5;
+				Find<WizUpDown2>(newDesign, "edLayers").Value = 2;
+				ClickAndAnswer(Find<WizButton>(newDesign, "btnChangeTemplate"), templates =>
+				{
+					ListView list = Find<ListView>(templates, "lvTemplates");
+					Rectangle tile = list.Items.Cast<ListViewItem>().First(item => (Guid)item.Tag == WizTemplates.IDToGuid(901)).Bounds;
+					typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tile.X + tile.Width / 2, tile.Y + tile.Height / 2, 0) });
+				});
+				Click(Find<WizButton>(newDesign, "btnOK"));
+				Assert.Equal(DialogResult.OK, newDesign.DialogResult);
+
+				TemplateOpening opening = Assert.Single(newDesign.Design.Elements.OfType<TemplateOpening>());
+				Assert.Equal(WizTemplates.IDToGuid(901), opening.ID);
+				Assert.Equal(2, opening.Circuits.ByLayer(0).Count);
+				string file = Path.Combine(repository.DirectoryPath, "accent.wzx");
+				ProjectExport.SaveWZX(newDesign.Design, file, Guid.NewGuid());
+				Assert.True(AssetFactory.CreateAssetFromFile(file, RepositoryRec.FindRepositoryByPath(file)).SaveAsset());
+			}
+			ShowBrowser();
+			Assert.Equal(new[] { "accent.WZX" }, Listed());
+		}
+		[Fact]
+		public void ANewBoxMadeThroughABoxPlugInIsSavedAndReadBackWithItsCreaseTool()
+		{
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "Plugins", "ExampleBox.wpb"), Path.Combine(repository.DirectoryPath, "tray.wpb"));
+			Assert.True(new AssetRec { ID = new Guid("6f1f5c1e-52a4-4d0b-9a63-3b0d1c7e2a10"), FilePath = "tray.wpb", RepositoryID = repository.Id }.SaveAsset());
+			PluginManager.GetPluginsHelper().InitPlugins();
+			var box = new TBoxProjectRec { FilePath = "tray.wbx", RepositoryID = repository.Id };
+			using (frmNewDesign newDesign = ShowNewDesign())
+			{
+				Click(Find<WizButton>(newDesign, "btnNavBox"));
+				Find<WizUpDown2>(newDesign, "edBoxHeight").Value = 8;
+				Find<WizUpDown2>(newDesign, "edBoxWidth").Value = 10;
+				Find<WizUpDown2>(newDesign, "edBoxDepth").Value = 2;
+				Find<WizUpDown2>(newDesign, "edBoxThickness").Value = DesignerGlobals.Defaults.BoxCreaseThreshold;
+				Click(Find<WizButton>(newDesign, "btnOK"));
+				Assert.Equal(DialogResult.OK, newDesign.DialogResult);
+				Assert.Equal(1, newDesign.NewDesignMode);
+				Assert.Equal(BoxCreaseToolType.ScoringTool, newDesign.BoxInfo.CreaseTool);
+				box.SetupInfo.Copy(newDesign.BoxInfo);
+			}
+			ProjectExport.SaveWBX(box, box.GetFullFilePath());
+			Assert.True(box.SaveAsset());
+
+			var read = new TBoxProjectRec();
+			Assert.True(read.Load(box.ID.Value));
+			Assert.Equal(new SizeF(10, 8), new SizeF(read.OutsideWidth, read.OutsideHeight));
+			Assert.Equal(BoxCreaseToolType.ScoringTool, read.SetupInfo.CreaseTool);
 		}
 	}
 }

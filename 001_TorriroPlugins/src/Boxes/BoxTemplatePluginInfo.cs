@@ -8,7 +8,7 @@ namespace Torriro.Plugins.Boxes
         BaseAndLid,
         BaseOnly,
         LidOnly,
-        Unknown,
+        Unknown = -1,
         Base = BaseOnly,
         Both = BaseAndLid,
         Lid = LidOnly,
