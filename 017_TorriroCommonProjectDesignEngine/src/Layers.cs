@@ -291,7 +291,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
          */
         public override NestLayer Clone()
         {
-            return new DesignLayer(sheet, location, projectID, id, rotation, layerNum, description, cutIndex);
+            return new DesignLayer(sheet, location, projectID, id, rotation, layerNum, description, cutIndex) { CopyIndex = copyIndex, TileCount = tileCount };
         }
     }
 
@@ -397,7 +397,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
          */
         public override NestLayer Clone()
         {
-            return new BoxLayer(boxInfo, sheet, location, projectID, id, rotation, description, cutIndex);
+            return new BoxLayer(boxInfo, sheet, location, projectID, id, rotation, description, cutIndex) { CopyIndex = copyIndex, TileCount = tileCount };
         }
         /*
          * spi - The current sheet spi of the custom sheet. It is passed in
@@ -515,7 +515,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         */
         public override NestLayer Clone()
         {
-            return new PathLayer(fullPath, sheet, location, projectID, id, rotation, layerNum, description, cutIndex);
+            return new PathLayer(fullPath, sheet, location, projectID, id, rotation, layerNum, description, cutIndex) { CopyIndex = copyIndex, TileCount = tileCount };
         }
     }
 

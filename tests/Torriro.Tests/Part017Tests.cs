@@ -139,6 +139,20 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void ALayoutHandedToTheCutScreenKeepsEachCopyOfADesignWithItsTiles()
+		{
+			var layout = new NestingLayout();
+			var sheet = new Sheet(layout, Guid.NewGuid(), new SizeF(32, 40), Guid.Empty, 0.06f, true);
+			layout.Add(sheet);
+			Guid design = Guid.NewGuid();
+			for (int copy = 1; copy <= 2; copy++)
+				sheet.Add(new PathLayer("U:1;F0:0,0;L:0,2;L:3,2;", sheet, new PointF(copy * 4, 0), design, Guid.NewGuid(), 0, 0, "", copy) { CopyIndex = copy, TileCount = copy * 3 });
+
+			NestingLayout clone = layout.Clone();
+			Assert.Equal(6, clone.GetLayersByProjectID(design, 2).Single().TileCount);
+		}
+
+		[Fact]
 		public void ABuiltInTemplateBuildsOneOutlinePerLayerGrownByTheReveals()
 		{
 			var design = new DesignProject(16, 20, Types.UnitOfMeasure.Inches.instance.Guid);
