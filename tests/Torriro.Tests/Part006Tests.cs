@@ -1,6 +1,7 @@
 // Tests of 006 WinUSBFlash: `mono WinUSBFlash.exe` loading the Intel HEX file it reads into the
 // WinUSB.Net stand-in device, read back from the stand-in's log.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -16,20 +17,44 @@ namespace Torriro.Tests
 	internal sealed class MachineStateLock : IDisposable
 	{
 		private const int LOCK_EX = 2;
-		private readonly FileStream file;
+		// Tests in this process run one at a time, so the lock is held for the process: a test
+		// that takes it again, or one that never lets it go, keeps out only the other runs.
+		private static readonly Dictionary<string, KeyValuePair<FileStream, int>> held = new Dictionary<string, KeyValuePair<FileStream, int>>();
+		private readonly string name;
 
 		[DllImport("libc")]
 		private static extern int flock(int fd, int operation);
 
 		public MachineStateLock(string name)
 		{
-			file = new FileStream(Path.Combine(Path.GetTempPath(), "torriro-" + name + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-			flock(file.SafeFileHandle.DangerousGetHandle().ToInt32(), LOCK_EX);
+			this.name = name;
+			lock (held)
+			{
+				if (held.TryGetValue(name, out var entry))
+				{
+					held[name] = new KeyValuePair<FileStream, int>(entry.Key, entry.Value + 1);
+					return;
+				}
+				var file = new FileStream(Path.Combine(Path.GetTempPath(), "torriro-" + name + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+				flock(file.SafeFileHandle.DangerousGetHandle().ToInt32(), LOCK_EX);
+				held[name] = new KeyValuePair<FileStream, int>(file, 1);
+			}
 		}
 
 		public void Dispose()
 		{
-			file.Dispose();
+			lock (held)
+			{
+				if (!held.TryGetValue(name, out var entry))
+					return;
+				if (entry.Value > 1)
+					held[name] = new KeyValuePair<FileStream, int>(entry.Key, entry.Value - 1);
+				else
+				{
+					held.Remove(name);
+					entry.Key.Dispose();
+				}
+			}
 		}
 	}
 
