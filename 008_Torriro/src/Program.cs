@@ -1,16 +1,22 @@
 // Program: the start of Torriro.exe. It opens the local database and the store (which sets the
 // locale and the units), checks the design licence (a clean machine goes on in the demo mode the
 // windows gate), signs the user in, loads the vendor and product lists (from the product server
-// when the licence names a customer) and opens the admin window when started with /Admin.
+// when the licence names a customer) and opens the admin window when started with /Admin; else it
+// draws the template pictures, has the content packages the server lists for the customer loaded
+// and installed in the background, and shows the design browser, and from it the window of what is
+// picked there.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Torriro.Common.Business;
+using Torriro.Common.BusinessUI;
 using Torriro.Common.Core;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
+using Torriro.Designer.Browse;
 using Torriro.Designer.Business;
+using Torriro.Designer.Editor;
 
 namespace Torriro
 {
@@ -30,11 +36,16 @@ namespace Torriro
 
 			LicenseVerification.IsLicensed(TWizLicense.DesignProductCode, TimeoutCheckEvent.Startup);
 
-			CommonGlobals.CurrentUser = new LoginUser(DesignerGlobals.Defaults.AutoLoginUserID);
+			if (!SignIn())
+			{
+				return;
+			}
 
+			LicenseIdentity identity = TWizLicense.ReadLicenseIndentity(false);
+			string customerID = identity == null ? null : identity.CustomerID;
 			if (!CommonGlobals.AbortProductCache)
 			{
-				LoadProducts();
+				LoadProducts(customerID);
 			}
 
 			if (commandLine.Admin)
@@ -44,17 +55,98 @@ namespace Torriro
 					admin.ShowDialog();
 				}
 			}
+			else
+			{
+				DesignerGlobals.LoadTemplateBitmaps();
+				DesignerGlobals.CustomerPackages.LoadCustomerPackagesAsync(customerID);
+				Browse();
+			}
+		}
+
+		/// <summary>
+		/// The user the designer settings name, or the one who signs in on the login panel; false
+		/// when the panel is closed without a login.
+		/// </summary>
+		static bool SignIn()
+		{
+			if (DesignerGlobals.Defaults.AutoLoginUser)
+			{
+				CommonGlobals.CurrentUser = new LoginUser(DesignerGlobals.Defaults.AutoLoginUserID);
+				return true;
+			}
+
+			ucLoginPanel login = new ucLoginPanel();
+			using (frmControlPage page = new frmControlPage(login, Localization.GetLocaleString(20191)))
+			{
+				login.LoginHandler = delegate
+				{
+					if (login.LoginSuccessful)
+					{
+						page.DialogResult = DialogResult.OK;
+					}
+				};
+				return page.ShowDialog() == DialogResult.OK;
+			}
+		}
+
+		/// <summary>
+		/// Shows the design browser until it is closed; what is picked in it opens in the window of
+		/// its destination, and the browser comes back when that window closes.
+		/// </summary>
+		static void Browse()
+		{
+			while (true)
+			{
+				ucBrowse browse = new ucBrowse();
+				using (frmControlPage page = new frmControlPage(browse, Localization.GetLocaleString(StringTable.STR_BROWSE)))
+				{
+					if (page.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
+				}
+
+				switch (browse.Destination)
+				{
+					case BrowseDestination.Editor:
+						NewDesign();
+						break;
+				}
+			}
+		}
+
+		/// <summary>
+		/// A design made in the new design window is saved where the save window says, as an asset of
+		/// its folder.
+		/// </summary>
+		static void NewDesign()
+		{
+			using (frmNewDesign newDesign = new frmNewDesign())
+			{
+				if (newDesign.ShowDialog() != DialogResult.OK)
+				{
+					return;
+				}
+
+				using (frmSaveAsset save = new frmSaveAsset(null, Types.Project.Design.guid, null))
+				{
+					if (save.ShowDialog() == DialogResult.Cancel)
+					{
+						return;
+					}
+
+					ProjectExport.SaveWZX(newDesign.Design, save.AssetFileName, Guid.NewGuid());
+					AssetFactory.CreateAssetFromFile(save.AssetFileName, RepositoryRec.FindRepositoryByPath(save.AssetFileName)).SaveAsset();
+				}
+			}
 		}
 
 		/// <summary>
 		/// Takes the vendors and SKUs added or changed on the product server since the last time
 		/// into the local database, then fills the vendor and product lists from it.
 		/// </summary>
-		public static void LoadProducts()
+		public static void LoadProducts(string customerID)
 		{
-			LicenseIdentity identity = TWizLicense.ReadLicenseIndentity(false);
-			string customerID = identity == null ? null : identity.CustomerID;
-
 			TVendorList vendors = new TVendorList();
 			vendors.Update(ProductGlobals.GetCloudVendors(customerID, vendors.GetMaxInsertDate(), vendors.GetMaxUpdateDate()));
 			ProductGlobals.Vendors.LoadAll();

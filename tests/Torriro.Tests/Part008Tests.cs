@@ -17,6 +17,7 @@ using Torriro.Common.Core;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
+using Torriro.Designer.Editor;
 using Xunit;
 
 namespace Torriro.Tests
@@ -43,20 +44,31 @@ namespace Torriro.Tests
 
 		protected void Run<T>(string[] args, Action<T> script) where T : Form
 		{
+			Run(args, form => script(Assert.IsType<T>(form)));
+		}
+
+		/// <summary>
+		/// Each step gets the next window that stands alone on the screen (the demo screen and the
+		/// login dialog aside); after the last step every window is answered No. The start runs
+		/// in the data folder, where it makes its C:\Torriro\ folder.
+		/// </summary>
+		protected void Run(string[] args, params Action<Form>[] steps)
+		{
 			CommonGlobals.InitializeLocalDb();
 			var webServices = new WebServicesSettings();
 			webServices.Load();
 			webServices.BaseURL = webServicesUrl;
 			webServices.Save();
 			DesignerGlobals.Defaults = null;
-			bool done = false;
+			int step = 0;
+			Form last = null;
 			Exception error = null;
 			// Dialogs are answered by their own timer, which keeps ticking in the modal loops the
-			// script opens; a timer does not tick again while its own handler runs.
+			// steps open; a timer does not tick again while its own handler runs.
 			var dialogs = new System.Windows.Forms.Timer { Interval = 50 };
 			dialogs.Tick += (sender, e) =>
 			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is T)).ToArray())
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
 				{
 					if (form is frmDemo)
 						form.Close();
@@ -65,22 +77,22 @@ namespace Torriro.Tests
 						Find(form, "edLogin").Text = "Administrator";
 						Click(form, "btnOK");
 					}
-					else if (done)
+					else if (step == steps.Length)
 						form.DialogResult = DialogResult.No;
 				}
 			};
 			var start = new System.Windows.Forms.Timer { Interval = 50 };
 			start.Tick += (sender, e) =>
 			{
-				Form[] forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
-				if (forms.Length != 1 || !(forms[0] is T))
+				Form[] forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmDemo) && !(f is frmLogin)).ToArray();
+				if (step == steps.Length || forms.Length != 1 || forms[0] == last)
 					return;
-				start.Stop();
-				try { script((T)forms[0]); }
-				catch (Exception ex) { error = ex; }
-				done = true;
-				forms[0].Close();
+				last = forms[0];
+				try { steps[step++](last); }
+				catch (Exception ex) { error = ex; step = steps.Length; }
 			};
+			string directory = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = Directory.CreateDirectory(folder).FullName;
 			dialogs.Start();
 			start.Start();
 			try
@@ -89,12 +101,13 @@ namespace Torriro.Tests
 			}
 			finally
 			{
+				Environment.CurrentDirectory = directory;
 				dialogs.Dispose();
 				start.Dispose();
 			}
 			if (error != null)
 				throw new TargetInvocationException(error);
-			Assert.True(done);
+			Assert.Equal(steps.Length, step);
 		}
 
 		protected static Control Find(Control parent, string name)
@@ -132,12 +145,14 @@ namespace Torriro.Tests
 	}
 
 	/// <summary>
-	/// The web services stand-in (stubs/WebServices) on a free local port, with its own records.
+	/// The web services stand-in (stubs/WebServices) on a free local port, with its own records and
+	/// the requests it prints.
 	/// </summary>
 	public sealed class Part008WebServices : IDisposable
 	{
 		public readonly string Records = Path.Combine(Path.GetTempPath(), "part008-records-" + Guid.NewGuid());
 		public readonly string Url;
+		public readonly System.Collections.Concurrent.ConcurrentQueue<string> Requests = new System.Collections.Concurrent.ConcurrentQueue<string>();
 		private readonly System.Diagnostics.Process process;
 
 		public Part008WebServices(string data = null)
@@ -152,6 +167,11 @@ namespace Torriro.Tests
 				"\"" + exe + "\" --port " + port + " --records \"" + Records + "\"" + (data == null ? "" : " --data \"" + data + "\""))
 				{ UseShellExecute = false, RedirectStandardOutput = true });
 			Assert.StartsWith("listening", process.StandardOutput.ReadLine());
+			new Thread(() =>
+			{
+				for (string line; (line = process.StandardOutput.ReadLine()) != null; )
+					Requests.Enqueue(line);
+			}) { IsBackground = true }.Start();
 		}
 
 		public void Dispose()
@@ -159,6 +179,99 @@ namespace Torriro.Tests
 			process.Kill();
 			process.WaitForExit();
 			Directory.Delete(Records, true);
+		}
+	}
+
+	public class Part008StartTests : Part008ProgramTest
+	{
+		[Fact]
+		public void TheStartOnACleanMachineReachesTheBrowserAndInstallsTheContentPackageTheServerLists()
+		{
+			TProjectRec design = Part024DataFolderTest.NewDesign("rose.wzx", Guid.Empty);
+			string wzx = Path.Combine(Directory.CreateDirectory(folder).FullName, "rose.wzx");
+			ProjectExport.SaveWZX(design.Design, wzx, design.ID.Value);
+			var package = new Package { Name = "Roses", ID = Guid.NewGuid(), PackageType = Types.PackageType.Content.guid, Version = "2" };
+			package.AddFolder("FOLDER_Projects", "Projects");
+			package.AddFile("PROJECT_" + design.ID, "rose.wzx", "Projects", "@PROJECT", File.ReadAllBytes(wzx));
+			package.SetProperty("PROP_LicenseID", "0");
+			Assert.Equal(string.Empty, package.Save(wzx + ".wizpkg", null, (command, name, detail) => { }));
+			using (var zip = Ionic.Zip.ZipFile.Read(wzx + ".wizpkg"))
+				zip.ExtractAll(Path.Combine(folder, "server", "packages", "Roses"));
+
+			InstallCompleteEventArgs installed = null;
+			DesignerGlobals.CustomerPackages.InstallComplete = (sender, e) => installed = e;
+			using (var server = new Part008WebServices(Path.Combine(folder, "server")))
+			{
+				webServicesUrl = server.Url;
+				try
+				{
+					Run<frmControlPage>(new string[0], page =>
+					{
+						Assert.IsType<ucBrowse>(page.ControlPanel);
+						for (int i = 0; i < 600 && installed == null; i++)
+						{
+							Application.DoEvents();
+							Thread.Sleep(50);
+						}
+					});
+				}
+				finally
+				{
+					DesignerGlobals.CustomerPackages.InstallComplete = null;
+				}
+				Assert.Contains(server.Requests, r => r.Contains("/customerpackages/DEMO"));
+			}
+			Assert.Equal(PackageImportError.None, installed.Error);
+			AssetRec asset = AssetRec.LoadAsset(design.ID.Value);
+			Assert.True(asset.IsPackageFile());
+			Assert.Equal(16, ((TProjectRec)AssetFactory.ResolveProjectFromAsset(asset)).OutsideWidth);
+		}
+	}
+
+	public class Part008BrowseTests : Part008ProgramTest
+	{
+		private static ucBrowse Browser(Form page)
+		{
+			var browse = Assert.IsType<ucBrowse>(Assert.IsType<frmControlPage>(page).ControlPanel);
+			for (int i = 0; i < 100; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			return browse;
+		}
+
+		[Fact]
+		public void ADesignPickedToEditOpensTheNewDesignWindowWhoseDesignIsSavedAndListed()
+		{
+			CommonGlobals.InitializeLocalDb();
+			var designs = new RepositoryRec { Id = Guid.NewGuid(), DirectoryPath = Directory.CreateDirectory(Path.Combine(folder, "Designs")).FullName + Path.DirectorySeparatorChar };
+			designs.Save();
+			TProjectRec design = Part024DataFolderTest.NewDesign("rose.wzx", designs.Id);
+			ProjectExport.SaveWZX(design.Design, design.GetFullFilePath(), design.ID.Value);
+			Run(new string[0], page =>
+			{
+				var list = (ListView)Find(Browser(page), "lvPreview");
+				list.SelectedIndices.Add(0);
+				Application.DoEvents();
+				Click(page, "btnView");
+			}, newDesign =>
+			{
+				Assert.IsType<frmNewDesign>(newDesign);
+				foreach (var (name, size) in new[] { ("edOutsideWidth", 16), ("edOutsideHeight", 20), ("edOpeningWidth", 8), ("edOpeningHeight", 10) })
+					((WizUpDown2)Find(newDesign, name)).Value = size;
+				Click(newDesign, "btnOK");
+			}, save =>
+			{
+				Assert.IsType<frmSaveAsset>(save);
+				((WizButton)Find(save, "btnRepo")).PopupMenu.Items[0].PerformClick();
+				Find(save, "edName").Text = "new rose";
+				Click(save, "btnSave");
+			}, page =>
+			{
+				var list = (ListView)Find(Browser(page), "lvPreview");
+				Assert.Equal(new[] { "new rose.wzx", "rose.wzx" }, Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text.ToLower()).OrderBy(t => t));
+			});
 		}
 	}
 
