@@ -160,28 +160,43 @@ namespace Torriro.Tests
 
 		public Part014LicenceRegistry()
 		{
-			rootExisted = TWizLicense.HasIdentity;
-			TWizLicense.BuildLicenseRoot();
+			try
+			{
+				rootExisted = TWizLicense.HasIdentity;
+				TWizLicense.BuildLicenseRoot();
+			}
+			catch
+			{
+				machineLock.Dispose();
+				throw;
+			}
 		}
 
 		public void Dispose()
 		{
-			if (rootExisted)
+			try
 			{
-				foreach (string code in codes)
-					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ps\" + code, false);
-				Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ls\" + LicenseNum, false);
-				foreach (string code in contents)
-					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\CPs\" + code, false);
-				Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\CLs\" + LicenseNum, false);
-				if (identityWritten)
-					Registry.ClassesRoot.OpenSubKey(Root, true).DeleteValue("PCID", false);
-				if (customerWritten)
-					Registry.ClassesRoot.OpenSubKey(Root, true).DeleteValue("CID", false);
+				if (rootExisted)
+				{
+					foreach (string code in codes)
+						Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ps\" + code, false);
+					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\Ls\" + LicenseNum, false);
+					foreach (string code in contents)
+						Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\CPs\" + code, false);
+					Registry.ClassesRoot.DeleteSubKeyTree(Root + @"\CLs\" + LicenseNum, false);
+					if (identityWritten)
+						Registry.ClassesRoot.OpenSubKey(Root, true).DeleteValue("PCID", false);
+					if (customerWritten)
+						Registry.ClassesRoot.OpenSubKey(Root, true).DeleteValue("CID", false);
+				}
+				else
+					Registry.ClassesRoot.DeleteSubKeyTree(Root, false);
 			}
-			else
-				Registry.ClassesRoot.DeleteSubKeyTree(Root, false);
-			machineLock.Dispose();
+			finally
+			{
+				// A lock left held would stop every later run at the next test that takes it.
+				machineLock.Dispose();
+			}
 		}
 
 		/// <summary>
