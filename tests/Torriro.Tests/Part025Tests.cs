@@ -1,15 +1,26 @@
-// Tests of part 025, the cut screens: the cutter configs window saving an edited tool depth, and the
-// circle calibration shifting the rotations of the sizes left unlocked. Forms need a display: run
-// under xvfb-run.
+// Tests of part 025, the cut screens: the cut screen opened on a saved design; a cut past the
+// licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
+// designs packed on the nesting screen, saved as a layout and loaded back; the configs window
+// saving an edited tool depth; the circle calibration shifting the sizes left unlocked. Forms need
+// a display: run under xvfb-run.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Torriro.Common;
+using Torriro.Common.Business;
 using Torriro.Common.Controls;
 using Torriro.Common.Core;
+using Torriro.Common.UI;
+using static Torriro.Common.Core.Types.CMC;
+using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.DesignEngine;
 using Torriro.CutEngine.Business;
+using Torriro.CutEngine.UI;
 using Torriro.Designer.Business;
 using Torriro.Designer.CutPreview;
 using Xunit;
@@ -48,6 +59,203 @@ namespace Torriro.Tests
 		protected static void Call(object form, string name, params object[] args)
 		{
 			form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+		}
+
+		/// <summary>
+		/// Runs the action, then pumps the messages until done (or two minutes pass); meanwhile a
+		/// timer, which also ticks in the forms' own waits and dialogs, answers the cut prep prompt
+		/// with Continue, starts the auto nesting and closes message boxes, counting them.
+		/// </summary>
+		protected int messages;
+
+		protected void Answering(Action action, Func<bool> done)
+		{
+			using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
+			{
+				answer.Tick += (sender, e) =>
+				{
+					foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+					{
+						if (open is frmCutPrep)
+							Call(open, "btnContinue_Click", open, EventArgs.Empty);
+						else if (open is frmAutoNesting && Field<WizButton>(open, "btnStart").Enabled)
+							Call(open, "btnStart_Click", open, EventArgs.Empty);
+						else if (open.GetType().Name.Contains("MessageBox"))
+						{
+							messages++;
+							open.Close();
+						}
+					}
+				};
+				answer.Start();
+				action();
+				DateTime end = DateTime.Now.AddMinutes(2);
+				while (!done() && DateTime.Now < end)
+				{
+					Application.DoEvents();
+					Thread.Sleep(20);
+				}
+			}
+		}
+
+		/// <summary>
+		/// A 5 by 6 design with two mats and a 2 by 3 opening, saved as an asset (small, so its
+		/// cut runs in a few seconds of the cutter's time).
+		/// </summary>
+		protected AssetRec SavedDesign(string fileName)
+		{
+			var project = new TProjectRec { ID = Guid.NewGuid(), FilePath = fileName, RepositoryID = repository.Id };
+			project.Design.OutsideWidth = 5;
+			project.Design.OutsideHeight = 6;
+			project.Design.AddMat(Color.White, null);
+			project.Design.AddMat(Color.Navy, null);
+			TemplateOpening opening = project.Design.AddTemplateOpening(Types.Product.MatDesign.ProductID.Templates.Rectangle.guid, 2, 3);
+			opening.X = 1.5f;
+			opening.Y = 1.5f;
+			TicketDesign.UpdateProjectDetailsFromDesign(project, project.Design);
+			ProjectExport.SaveWZX(project.Design, project.PictureList, project.Frames, project.Mats, project.GetFullFilePath(), project.ID.Value);
+			Assert.True(project.SaveAsset());
+			return AssetRec.LoadAsset(project.ID.Value);
+		}
+	}
+
+	public class Part025CutPreviewTests : Part025FormTest
+	{
+		[Fact]
+		public void OpenedOnASavedDesignItListsItsLayersEachOnASheetOfTheBoard()
+		{
+			frmCutPreview form = frmCutPreview.CreateSingleton(SavedDesign("rose.wzx"));
+			try
+			{
+				form.Show();
+				Application.DoEvents();
+				NestViewer viewer = Field<NestViewer>(form, "sheetViewer");
+				Assert.Equal(2, viewer.SheetCount);
+				Assert.Equal(2, ControllerGlobals.CMC.LeftZone.LayerCount);
+				Assert.True(Field<Label>(form, "lblLayer2").Visible);
+				Assert.False(Field<Label>(form, "lblLayer3").Visible);
+				Assert.All(viewer.NestLayout.Sheets, sheet => Assert.Single(sheet));
+				Assert.Equal(new SizeF(DesignerGlobals.Defaults.BoardWidth, DesignerGlobals.Defaults.BoardHeight), viewer.GetCurrentSheetSize());
+			}
+			finally
+			{
+				form.Close();
+			}
+		}
+	}
+
+	public class Part025CutTests : Part025FormTest
+	{
+		private frmCutPreview OpenConverted(out Torriro.CutEngine.Business.Zone zone)
+		{
+			ControllerGlobals.ConnectToHardware();
+			frmCutPreview form = frmCutPreview.CreateSingleton(SavedDesign("rose.wzx"));
+			form.Show();
+			var left = zone = ControllerGlobals.CMC.LeftZone;
+			Answering(() => { }, () => left.State.Status == ZoneStatus.Converted.instance);
+			File.Delete(deviceLog);
+			return form;
+		}
+
+		private int BytesSent()
+		{
+			return File.Exists(deviceLog) ? File.ReadAllLines(deviceLog).Where(l => l.StartsWith("bulk-out")).Sum(l => (l.Length - l.IndexOf("Data=") - 5) / 2) : 0;
+		}
+
+		/// <summary>
+		/// Begins after the licence check: the zone marked ready as the Cut button does is cut
+		/// through the prep stages, and the screen moves on to the next mat.
+		/// </summary>
+		[Fact]
+		public void PastTheLicenceCheckTheCutButtonSendsTheConvertedLayerToTheCutter()
+		{
+			frmCutPreview form = OpenConverted(out var zone);
+			try
+			{
+				List<string> commands = zone.CmcLayers[0].Commands;
+				Assert.Contains(commands, c => c.StartsWith("MP"));
+
+				Answering(() => ControllerGlobals.CMC.ButtonPush(this, new ButtonPushEventArgs(ButtonType.Cut)),
+					() => zone.CurrentLayerIndex == 1 && ControllerGlobals.CMC.Status == Types.CMC.CMCStatus.Idle.instance);
+
+				Assert.Equal(1, zone.CurrentLayerIndex);
+				Assert.True(BytesSent() >= 10 * (commands.Count(c => c.StartsWith("MP")) + 2));
+			}
+			finally
+			{
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void OnAMachineWithoutALicenceTheCutButtonRefusesAndSendsNothing()
+		{
+			using (new Part014LicenceRegistry())
+			{
+				Assert.Null(TWizLicense.ReadProductLicenseDetails(TWizLicense.DesignProductCode));
+				frmCutPreview form = OpenConverted(out var zone);
+				try
+				{
+					Answering(() => Call(form, "btnCut_Click", form, EventArgs.Empty), () => messages > 0);
+					Assert.Equal(1, messages);
+					Assert.Equal(ZoneStatus.Converted.instance, zone.State.Status);
+					Assert.Equal(0, BytesSent());
+				}
+				finally
+				{
+					form.Close();
+				}
+			}
+		}
+	}
+
+	public class Part025NestingTests : Part025FormTest
+	{
+		private static RectangleF Rounded(RectangleF r)
+		{
+			return new RectangleF((float)Math.Round(r.X, 3), (float)Math.Round(r.Y, 3), (float)Math.Round(r.Width, 3), (float)Math.Round(r.Height, 3));
+		}
+
+		/// <summary>
+		/// Two designs handed on by the browser are packed apart on the sheet; the layout saved and
+		/// handed back loads the same places.
+		/// </summary>
+		[Fact]
+		public void TwoDesignsArePackedApartSavedAsALayoutAndLoadedBack()
+		{
+			string layoutFile = Path.Combine(repository.DirectoryPath, "pair.wlf");
+			List<RectangleF> placed;
+			frmNesting form = frmNesting.CreateSingleton();
+			try
+			{
+				form.Show();
+				NestViewer viewer = Field<NestViewer>(form, "sheetViewer");
+				Answering(() => form.AddDesignObjects(new AssetList { SavedDesign("rose.wzx"), SavedDesign("tulip.wzx") }), () => true);
+				placed = viewer.NestLayout[0].Select(layer => layer.RotatedBounds).ToList();
+				Assert.Equal(2, placed.Count);
+				Assert.False(placed[0].IntersectsWith(placed[1]));
+
+				viewer.NestLayout.FileName = layoutFile;
+				Call(form, "saveLayoutToolStripMenuItem_Click", form, EventArgs.Empty);
+			}
+			finally
+			{
+				form.Close();
+			}
+
+			form = frmNesting.CreateSingleton();
+			try
+			{
+				form.Show();
+				form.AddDesignObjects(new AssetList { AssetRec.LoadAssetByFileName(layoutFile) });
+				NestViewer viewer = Field<NestViewer>(form, "sheetViewer");
+				Assert.Equal(2, viewer.SheetCount);
+				Assert.Equal(placed.Select(Rounded), viewer.NestLayout[0].Select(layer => Rounded(layer.RotatedBounds)));
+			}
+			finally
+			{
+				form.Close();
+			}
 		}
 	}
 
