@@ -1,8 +1,9 @@
 // Tests of part 025, the cut screens: the cut screen opened on a saved design; a cut past the
 // licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
 // designs packed on the nesting screen, saved as a layout and loaded back; the configs window
-// saving an edited tool depth; the circle calibration shifting the sizes left unlocked. Forms need
-// a display: run under xvfb-run.
+// saving an edited tool depth and opening the cutter's diagnostic form; the circle calibration
+// shifting the sizes left unlocked; the cutter's button answering the push-to-cut prompts. Forms
+// need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -64,11 +65,12 @@ namespace Torriro.Tests
 		/// <summary>
 		/// Runs the action, then pumps the messages until done (or two minutes pass); meanwhile a
 		/// timer, which also ticks in the forms' own waits and dialogs, answers the cut prep prompt
-		/// with Continue, starts the auto nesting and closes message boxes, counting them.
+		/// with Continue, starts the auto nesting and closes message boxes, counting them; other
+		/// open forms go to the given answer.
 		/// </summary>
 		protected int messages;
 
-		protected void Answering(Action action, Func<bool> done)
+		protected void Answering(Action action, Func<bool> done, Action<Form> answerOther = null)
 		{
 			using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
 			{
@@ -85,6 +87,8 @@ namespace Torriro.Tests
 							messages++;
 							open.Close();
 						}
+						else
+							answerOther?.Invoke(open);
 					}
 				};
 				answer.Start();
@@ -96,6 +100,11 @@ namespace Torriro.Tests
 					Thread.Sleep(20);
 				}
 			}
+		}
+
+		protected int BytesSent()
+		{
+			return File.Exists(deviceLog) ? File.ReadAllLines(deviceLog).Where(l => l.StartsWith("bulk-out")).Sum(l => (l.Length - l.IndexOf("Data=") - 5) / 2) : 0;
 		}
 
 		/// <summary>
@@ -157,11 +166,6 @@ namespace Torriro.Tests
 			return form;
 		}
 
-		private int BytesSent()
-		{
-			return File.Exists(deviceLog) ? File.ReadAllLines(deviceLog).Where(l => l.StartsWith("bulk-out")).Sum(l => (l.Length - l.IndexOf("Data=") - 5) / 2) : 0;
-		}
-
 		/// <summary>
 		/// Begins after the licence check: the zone marked ready as the Cut button does is cut
 		/// through the prep stages, and the screen moves on to the next mat.
@@ -205,6 +209,48 @@ namespace Torriro.Tests
 				{
 					form.Close();
 				}
+			}
+		}
+	}
+
+	public class Part025PushToCutTests : Part025FormTest
+	{
+		/// <summary>
+		/// The pause prompt's Blade button opens the blade change prompt over it; each push of the
+		/// cutter's button continues the prompt on top, and the pause prompt answers OK.
+		/// </summary>
+		[Fact]
+		public void TheCuttersButtonContinuesTheBladeChangeThenThePausePrompt()
+		{
+			ControllerGlobals.ConnectToHardware();
+			frmCutPreview form = frmCutPreview.CreateSingleton(SavedDesign("rose.wzx"));
+			try
+			{
+				form.Show();
+				CMCSpooler spooler = ControllerGlobals.Spooler;
+				var result = DialogResult.None;
+				bool bladeAsked = false, bladeChanged = false;
+				Answering(() => result = spooler.OnPauseCutting(), () => result != DialogResult.None, open =>
+				{
+					if (open is frmBladeChange && !bladeChanged)
+					{
+						bladeAsked = bladeChanged = true;
+						spooler.OnButtonPush(ButtonType.Start);
+					}
+					else if (open is frmPauseCutting && !bladeAsked)
+					{
+						bladeAsked = true;
+						open.BeginInvoke((Action)(() => Call(open, "btnBlade_Click", open, EventArgs.Empty)));
+					}
+					else if (open is frmPauseCutting && bladeChanged && !Application.OpenForms.OfType<frmBladeChange>().Any())
+						spooler.OnButtonPush(ButtonType.Start);
+				});
+				Assert.True(bladeChanged);
+				Assert.Equal(DialogResult.OK, result);
+			}
+			finally
+			{
+				form.Close();
 			}
 		}
 	}
@@ -275,6 +321,50 @@ namespace Torriro.Tests
 			}
 
 			Assert.Equal("12", new IniFile(configFile).GetString("Default", "DB1Depth", string.Empty));
+		}
+	}
+
+	public class Part025DiagnosticTests : Part025FormTest
+	{
+		/// <summary>
+		/// This cutter's board is neither a Z2 nor an IOIF one: the configs window's Diag button
+		/// opens the general diagnostic form; its Power button powers the cutter up once the head
+		/// alignment prompt is continued, and its Head button then lowers the foot.
+		/// </summary>
+		[Fact]
+		public void TheDiagButtonOpensTheCuttersDiagnosticFormWhichPowersUpAndLowersTheHead()
+		{
+			ControllerGlobals.ConnectToHardware();
+			Form opened = null;
+			bool aligned = false, powered = false;
+			using (var form = new frmConfigs())
+			{
+				form.Show();
+				Answering(() => Call(form, "btnDiag_Click", form, EventArgs.Empty), () => opened != null && !opened.Visible, open =>
+				{
+					if (open is frmAlignHead)
+					{
+						aligned = true;
+						Call(open, "btnContinue_Click", open, EventArgs.Empty);
+					}
+					else if (opened == null && !(open is frmConfigs))
+					{
+						opened = open;
+						open.BeginInvoke((Action)(() =>
+						{
+							Call(open, "btnPower_Click", open, EventArgs.Empty);
+							powered = ControllerGlobals.Spooler.HasPower();
+							File.Delete(deviceLog);
+							Call(open, "btnValve_MouseClick", Field<WizButton>(open, "btnHead"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+							open.Close();
+						}));
+					}
+				});
+			}
+			Assert.IsType<frmDiagnostic>(opened);
+			Assert.True(aligned);
+			Assert.True(powered);
+			Assert.True(BytesSent() > 0);
 		}
 	}
 
