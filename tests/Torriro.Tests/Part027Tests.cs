@@ -1,0 +1,284 @@
+// Tests of 027's trace screen, frmPathTrace, opened as the program opens it (CreateSingleton) and
+// drawn on with the mouse: shapes drawn, a bevel and a cut order set, saved as a path file and
+// reloaded as an asset; sent to the cut screen; a letter mat made from drawn letters and typed as
+// text; SVG written and read back; saving refused in demo mode. Saving is reached behind the demo
+// check, which a clean machine does not pass. Forms need a display: run under xvfb-run.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torriro.Common;
+using Torriro.Common.Business;
+using Torriro.Common.BusinessUI;
+using Torriro.Common.Core;
+using Torriro.Common.Project.DesignEngine;
+using Torriro.Common.Project.DesignEngine.PictureFraming;
+using Torriro.Common.Project.RenderEngine;
+using Torriro.Common.UI;
+using Torriro.Designer.Business;
+using Torriro.Designer.Trace;
+using Torriro.Designer.Trace.Panels;
+using Xunit;
+
+namespace Torriro.Tests
+{
+	/// <summary>
+	/// The trace screen on a data folder of the test's own, with the administrator signed in.
+	/// </summary>
+	public abstract class Part027TraceScreen : Part011LocalDatabase, IDisposable
+	{
+		protected frmPathTrace form;
+		protected TraceViewer viewer;
+
+		/// <summary>
+		/// A repository folder, so that saved content is catalogued as an asset.
+		/// </summary>
+		protected readonly string content;
+
+		protected Part027TraceScreen()
+		{
+			new ucLoginPanel().LoginUser(Types.Employee.Administrator.name, string.Empty);
+			content = Path.Combine(folder, "Content") + Path.DirectorySeparatorChar;
+			Directory.CreateDirectory(content);
+			new RepositoryRec { Type = Types.RepositoryType.FileSystem.instance, DirectoryPath = content }.Save();
+		}
+
+		protected void Open(AssetRec asset = null)
+		{
+			form?.Close();
+			form = asset == null ? frmPathTrace.CreateSingleton() : frmPathTrace.CreateSingleton(asset, false);
+			form.Show();
+			viewer = (TraceViewer)form.Controls.Find("traceViewer", true)[0];
+			Application.DoEvents();
+		}
+
+		protected object Call(string method, params object[] args)
+		{
+			MethodInfo info = typeof(frmPathTrace).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+				.Single(m => m.Name == method && m.GetParameters().Length == args.Length);
+			return info.Invoke(form, args);
+		}
+
+		/// <summary>
+		/// Runs the action and returns the windows it opened on the way, each closed as it shows
+		/// (MessageBox texts included), so that a prompt shows in the test's result.
+		/// </summary>
+		protected List<string> Windows(Action action)
+		{
+			List<string> shown = new List<string>();
+			EventHandler close = (sender, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
+				{
+					shown.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+					f.Close();
+				}
+			};
+			Application.Idle += close;
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Application.Idle -= close;
+			}
+			return shown;
+		}
+
+		protected void Click(PointD world)
+		{
+			Point p = Point.Round(viewer.WorldToScreen(world.ToPointF()));
+			foreach (string name in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+				typeof(TraceViewer).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(viewer, new object[] { new MouseEventArgs(name == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, 1, p.X, p.Y, 0) });
+		}
+
+		/// <summary>
+		/// A rectangle from (1, 1) to (5, 3) and a circle of radius 1 at (7, 5), drawn with the
+		/// mouse as two drawings.
+		/// </summary>
+		protected void DrawRectangleAndCircle()
+		{
+			viewer.TraceMode = TraceMode.Draw;
+			viewer.ContinuousDrawing = false;
+			viewer.PolygonSides = 4;
+			viewer.DrawingMode = DrawingMode.DrawPolygon;
+			Click(new PointD(1, 1));
+			Click(new PointD(5, 3));
+			viewer.DrawingMode = DrawingMode.DrawEllipse;
+			Click(new PointD(6, 4));
+			Click(new PointD(8, 6));
+		}
+
+		protected List<TraceCircuit> Circuits()
+		{
+			return viewer.CircuitElements.Cast<TraceCircuit>().Where(c => !c.Temporary).ToList();
+		}
+
+		protected string File(string name)
+		{
+			return content + name;
+		}
+
+		public new void Dispose()
+		{
+			viewer?.ClearNeedSave();
+			form?.Close();
+			CommonGlobals.CurrentUser = null;
+			base.Dispose();
+		}
+	}
+
+	[Collection("Part011LocalDatabase")]
+	public class Part027DrawSaveAndReloadTests : Part027TraceScreen
+	{
+		[Fact]
+		public void ARectangleAndACircleWithABevelAndACutOrderSaveAsAPathAssetAndReloadEqual()
+		{
+			Assert.Empty(Windows(() => { Open(); DrawRectangleAndCircle(); }));
+			List<TraceCircuit> drawn = Circuits();
+			Assert.Equal(2, drawn.Count);
+			Assert.Equal(4, drawn[0].Circuit.Entities.Count);
+			// Clicks land on whole pixels, so points come within a pixel of where they were aimed.
+			Near(new RectangleF(1, 1, 4, 2), drawn[0].Circuit.GetBoundsRec());
+			Near(new RectangleF(6, 4, 2, 2), drawn[1].Circuit.GetBoundsRec());
+
+			// Bevels: both cut as openings, the rectangle with a reverse bevel.
+			viewer.TraceMode = TraceMode.SetBevels;
+			viewer.SelectAll(false);
+			viewer.SetSelectedBevelType(BevelType.Normal, 1);
+			viewer.SelectCircuits(new List<TraceCircuit> { drawn[0] });
+			viewer.SetSelectedBevelType(BevelType.Reverse, 1);
+			// Cut order: the circle first.
+			viewer.TraceMode = TraceMode.OrderCuts;
+			viewer.SelectCircuits(new List<TraceCircuit> { drawn[1] });
+			viewer.CutSelectedEarlier();
+			Assert.True(drawn[1].CutOrder < drawn[0].CutOrder);
+			string path = viewer.GetPath(false, false);
+
+			string file = File("shapes.WPX");
+			Assert.Empty(Windows(() => Call("SavePathFile", file)));
+			Assert.False(viewer.NeedSave);
+
+			Assert.Empty(Windows(() => Open(AssetFactory.CreateAssetFromFile(file))));
+			List<TraceCircuit> loaded = Circuits();
+			Assert.Equal(path, viewer.GetPath(false, false));
+			TraceCircuit circle = loaded.Single(c => c.Circuit.GetBoundsRec().X > 5), rectangle = loaded.Single(c => c != circle);
+			Assert.Equal(BevelType.Reverse, CMCTool.BevelTypeFromTool(rectangle.Circuit.Tool));
+			Assert.Equal(BevelType.Normal, CMCTool.BevelTypeFromTool(circle.Circuit.Tool));
+			Assert.True(circle.CutOrder < rectangle.CutOrder);
+		}
+
+		private static void Near(RectangleF expected, RectangleF actual)
+		{
+			Assert.InRange(actual.X, expected.X - 0.05, expected.X + 0.05);
+			Assert.InRange(actual.Y, expected.Y - 0.05, expected.Y + 0.05);
+			Assert.InRange(actual.Right, expected.Right - 0.05, expected.Right + 0.05);
+			Assert.InRange(actual.Bottom, expected.Bottom - 0.05, expected.Bottom + 0.05);
+		}
+	}
+
+	[Collection("Part011LocalDatabase")]
+	public class Part027SendToCutTests : Part027TraceScreen
+	{
+		[Fact]
+		public void SendToCutOpensTheCutScreenAndShowsTheTraceWindowAgainAfterIt()
+		{
+			Open();
+			DrawRectangleAndCircle();
+			List<string> shown = Windows(() => Call("btnSendToCMC_Click", form, EventArgs.Empty));
+			Assert.StartsWith("frmCutPreview:", Assert.Single(shown));
+			Assert.True(form.Visible);
+		}
+	}
+
+	[Collection("Part011LocalDatabase")]
+	public class Part027DemoTests : Part027TraceScreen
+	{
+		[Fact]
+		public void SavingInDemoModeShowsTheDemoScreenAndWritesNothing()
+		{
+			Assert.True(TWizLicense.IsDemo(TWizLicense.DesignProductCode));
+			Open();
+			DrawRectangleAndCircle();
+			Assert.Equal(1, Part019Dialogs.Count<frmDemo>(() => Call("DoSave")));
+			Assert.Equal(1, Part019Dialogs.Count<frmDemo>(() => Call("SaveLetterMat")));
+			Assert.True(viewer.NeedSave);
+			Assert.Empty(Directory.GetFiles(folder, "*.wpx", SearchOption.AllDirectories));
+		}
+	}
+
+	[Collection("Part011LocalDatabase")]
+	public class Part027LetterMatAndSvgTests : Part027TraceScreen
+	{
+		private static void Invoke(object target, string method, params object[] args)
+		{
+			target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+		}
+
+		[Fact]
+		public void ADrawnRectangleSetAsTheLetterIMakesALetterMatThatTypesII()
+		{
+			Open();
+			DrawRectangleAndCircle();
+			TraceCircuit rectangle = Circuits()[0];
+			viewer.SelectCircuits(new List<TraceCircuit> { rectangle });
+			viewer.SetSelectedBevelType(BevelType.Normal, 1);
+
+			Call("ChangeState", TracePanel.LetterMat);
+			Control panel = form.Controls.Find("lvSelectCharacter", true)[0].Parent;
+			while (!(panel is ucTraceLetterMat))
+				panel = panel.Parent;
+			ListView characters = (ListView)panel.Controls.Find("lvSelectCharacter", true)[0];
+			ListViewItem.ListViewSubItem letterI = characters.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).First(c => c.Text == "I");
+			Rectangle cell = letterI.Bounds;
+			Invoke(panel, "lvSelectCharacter_MouseDown", characters, new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+			viewer.SelectCircuits(new List<TraceCircuit> { rectangle });
+			Assert.Empty(Windows(() => Invoke(panel, "btnSetCircuits_Click", panel, EventArgs.Empty)));
+			Assert.NotNull(viewer.CurrentLetterMat.GetLMXLetter('I'));
+
+			string file = File("block.lmx");
+			Assert.Empty(Windows(() => Call("SaveLetterMat", file)));
+
+			DesignProject design = new DesignProject();
+			design.OutsideWidth = 8;
+			design.OutsideHeight = 4;
+			design.AddMat(Color.White, null);
+			LetterMatOpening text = design.AddLetterMatOpening(AssetRec.LoadAssetByFileName(file), "II", 4, 2, false);
+			text.BuildElement();
+			Circuits letters = new Circuits();
+			PathStringUtil.Parse(PathStringUtil.Generate(text), letters, 0, true);
+			Assert.Equal(2, letters.Count(c => c.Entities.Count(e => e.EntityType == CircuitEntityType.Line) == 4));
+		}
+
+		[Fact]
+		public void CircuitsSavedAsSvgLoadBackInThePlacesTheyWereDrawn()
+		{
+			Open();
+			DrawRectangleAndCircle();
+			List<RectangleF> drawn = Circuits().Select(c => c.Circuit.GetBoundsRec()).OrderBy(r => r.X).ToList();
+
+			string file = File("shapes.svg");
+			Assert.Empty(Windows(() => Call("SaveSVG", file)));
+			Open();
+			string path = (string)Call("GetSVGPath", file);
+			viewer.SetPath(path, new PointF(0, 0), Types.UnitOfMeasure.Inches.guid, false, false, true, false, false);
+			if (viewer.ViewFromFront)
+				viewer.MirrorAll(false);
+
+			List<RectangleF> loaded = Circuits().Select(c => c.Circuit.GetBoundsRec()).OrderBy(r => r.X).ToList();
+			Assert.Equal(2, loaded.Count);
+			for (int i = 0; i < 2; i++)
+			{
+				Assert.Equal(drawn[i].X, loaded[i].X, 1);
+				Assert.Equal(drawn[i].Y, loaded[i].Y, 1);
+				Assert.Equal(drawn[i].Width, loaded[i].Width, 1);
+				Assert.Equal(drawn[i].Height, loaded[i].Height, 1);
+			}
+		}
+	}
+}
