@@ -1,8 +1,9 @@
 // Tests of 027's trace screen, frmPathTrace, opened as the program opens it (CreateSingleton) and
 // drawn on with the mouse: shapes drawn, a bevel and a cut order set, saved as a path file and
-// reloaded as an asset; sent to the cut screen; a letter mat made from drawn letters and typed as
-// text; SVG written and read back; saving refused in demo mode. Saving is reached behind the demo
-// check, which a clean machine does not pass. Forms need a display: run under xvfb-run.
+// reloaded as an asset; a picture dropped on the viewer; saved as cut art; sent to the cut screen;
+// a letter mat made from drawn letters and typed as text; SVG written and read back; saving
+// refused in demo mode. Saving is reached behind the demo check, which a clean machine does not
+// pass. Forms need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,6 +19,7 @@ using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Common.Project.RenderEngine;
 using Torriro.Common.UI;
+using Torriro.CutEngine.Business;
 using Torriro.Designer.Business;
 using Torriro.Designer.Trace;
 using Torriro.Designer.Trace.Panels;
@@ -190,9 +192,18 @@ namespace Torriro.Tests
 		{
 			Open();
 			DrawRectangleAndCircle();
-			List<string> shown = Windows(() => Call("btnSendToCMC_Click", form, EventArgs.Empty));
-			Assert.StartsWith("frmCutPreview:", Assert.Single(shown));
-			Assert.True(form.Visible);
+			ZoneState left = ControllerGlobals.CMC.LeftZone.State;
+			bool cutOutside = left.CutOutside;
+			try
+			{
+				List<string> shown = Windows(() => Call("btnSendToCMC_Click", form, EventArgs.Empty));
+				Assert.StartsWith("frmCutPreview:", Assert.Single(shown));
+				Assert.True(form.Visible);
+			}
+			finally
+			{
+				left.CutOutside = cutOutside;
+			}
 		}
 	}
 
@@ -209,6 +220,37 @@ namespace Torriro.Tests
 			Assert.Equal(1, Part019Dialogs.Count<frmDemo>(() => Call("SaveLetterMat")));
 			Assert.True(viewer.NeedSave);
 			Assert.Empty(Directory.GetFiles(folder, "*.wpx", SearchOption.AllDirectories));
+		}
+	}
+
+	[Collection("Part011LocalDatabase")]
+	public class Part027PictureAndCutArtTests : Part027TraceScreen
+	{
+		[Fact]
+		public void APictureDroppedOnTheViewerShowsUnderTheDrawing()
+		{
+			string file = File("picture.png");
+			using (Bitmap picture = new Bitmap(200, 100))
+				picture.Save(file);
+			Open();
+			DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
+			typeof(TraceViewer).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(viewer, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+			Assert.Equal(new Size(200, 100), viewer.TraceImage.Size);
+			Assert.Equal("picture.png", viewer.ImageName);
+		}
+
+		[Fact]
+		public void DrawnShapesSavedAsCutArtAreCataloguedAsAnAssetThatReopens()
+		{
+			Open();
+			DrawRectangleAndCircle();
+			string file = File("shapes.wcx");
+			Assert.Empty(Windows(() => Call("SaveCutArt", file)));
+			AssetRec asset = AssetRec.LoadAssetByFileName(file);
+			Assert.Equal(Types.CutContent.CutArt.guid, asset.AssetTypeID);
+			Open(asset);
+			Assert.Equal(2, Circuits().Count);
 		}
 	}
 
