@@ -7,6 +7,7 @@
 // picked there.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 using Torriro.Common.Business;
@@ -16,7 +17,9 @@ using Torriro.Common.Products;
 using Torriro.Common.UI;
 using Torriro.Designer.Browse;
 using Torriro.Designer.Business;
+using Torriro.Designer.CutPreview;
 using Torriro.Designer.Editor;
+using Torriro.Designer.Trace;
 
 namespace Torriro
 {
@@ -59,6 +62,11 @@ namespace Torriro
 			{
 				DesignerGlobals.LoadTemplateBitmaps();
 				DesignerGlobals.CustomerPackages.LoadCustomerPackagesAsync(customerID);
+				string file = Array.Find(args, File.Exists);
+				if (file != null && DesignerGlobals.Defaults.LaunchMode == LaunchMode.Cut)
+				{
+					Cut(new AssetList { AssetFactory.CreateAssetFromFile(file, RepositoryRec.FindRepositoryByPath(file)) });
+				}
 				Browse();
 			}
 		}
@@ -104,15 +112,52 @@ namespace Torriro
 					{
 						return;
 					}
-				}
 
-				switch (browse.Destination)
-				{
-					case BrowseDestination.Editor:
-						NewDesign();
-						break;
+					switch (browse.Destination)
+					{
+						case BrowseDestination.Editor:
+							NewDesign();
+							break;
+						case BrowseDestination.Cut:
+						case BrowseDestination.DualZone:
+							Cut(browse.SelectedAssets);
+							break;
+						case BrowseDestination.Trace:
+							frmPathTrace.CreateSingleton(browse.SelectedAsset, false).ShowDialog();
+							break;
+						case BrowseDestination.Nesting:
+							Nesting(browse.SelectedAssets);
+							break;
+					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// The cut screen on the assets; the nesting and trace windows it asks for open over it.
+		/// </summary>
+		static void Cut(AssetList assets)
+		{
+			frmCutPreview cut = frmCutPreview.CreateSingleton(assets);
+			cut.LaunchForm = delegate(object sender, LaunchFormEventArgs e)
+			{
+				if (e.Type == LaunchType.Nesting)
+				{
+					Nesting(new AssetList { e.Project });
+				}
+				else
+				{
+					frmPathTrace.CreateSingleton(e.Project, false).ShowDialog();
+				}
+			};
+			cut.ShowDialog();
+		}
+
+		static void Nesting(AssetList assets)
+		{
+			frmNesting nesting = frmNesting.CreateSingleton();
+			nesting.AddDesignObjects(assets);
+			nesting.ShowDialog();
 		}
 
 		/// <summary>

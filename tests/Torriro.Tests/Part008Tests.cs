@@ -17,7 +17,9 @@ using Torriro.Common.Core;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
+using Torriro.Designer.CutPreview;
 using Torriro.Designer.Editor;
+using Torriro.Designer.Trace;
 using Xunit;
 
 namespace Torriro.Tests
@@ -48,9 +50,9 @@ namespace Torriro.Tests
 		}
 
 		/// <summary>
-		/// Each step gets the next window that stands alone on the screen (the demo screen and the
-		/// login dialog aside); after the last step every window is answered No. The start runs
-		/// in the data folder, where it makes its C:\Torriro\ folder.
+		/// Each step gets the next window the start opens (the demo screen and the login dialog
+		/// aside); after the last step every window is answered No. The start runs in the data
+		/// folder, where it makes its C:\Torriro\ folder.
 		/// </summary>
 		protected void Run(string[] args, params Action<Form>[] steps)
 		{
@@ -64,11 +66,12 @@ namespace Torriro.Tests
 			Form last = null;
 			Exception error = null;
 			// Dialogs are answered by their own timer, which keeps ticking in the modal loops the
-			// steps open; a timer does not tick again while its own handler runs.
+			// steps open; a timer does not tick again while its own handler runs. At the end the
+			// newest window is answered first, one a tick, so each closes from its own loop.
 			var dialogs = new System.Windows.Forms.Timer { Interval = 50 };
 			dialogs.Tick += (sender, e) =>
 			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse().ToArray())
 				{
 					if (form is frmDemo)
 						form.Close();
@@ -78,16 +81,20 @@ namespace Torriro.Tests
 						Click(form, "btnOK");
 					}
 					else if (step == steps.Length)
+					{
 						form.DialogResult = DialogResult.No;
+						break;
+					}
 				}
 			};
 			var start = new System.Windows.Forms.Timer { Interval = 50 };
 			start.Tick += (sender, e) =>
 			{
-				Form[] forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmDemo) && !(f is frmLogin)).ToArray();
-				if (step == steps.Length || forms.Length != 1 || forms[0] == last)
+				Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is frmDemo) && !(f is frmLogin));
+				// A window that lets messages through while it loads is taken once it has loaded.
+				if (step == steps.Length || form == null || form == last || new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod().Name == "OnLoad"))
 					return;
-				last = forms[0];
+				last = form;
 				try { steps[step++](last); }
 				catch (Exception ex) { error = ex; step = steps.Length; }
 			};
@@ -241,21 +248,46 @@ namespace Torriro.Tests
 			return browse;
 		}
 
-		[Fact]
-		public void ADesignPickedToEditOpensTheNewDesignWindowWhoseDesignIsSavedAndListed()
+		/// <summary>
+		/// A 16 by 20 design in a folder of designs, saved before the start.
+		/// </summary>
+		private string SaveDesign()
 		{
 			CommonGlobals.InitializeLocalDb();
 			var designs = new RepositoryRec { Id = Guid.NewGuid(), DirectoryPath = Directory.CreateDirectory(Path.Combine(folder, "Designs")).FullName + Path.DirectorySeparatorChar };
 			designs.Save();
 			TProjectRec design = Part024DataFolderTest.NewDesign("rose.wzx", designs.Id);
 			ProjectExport.SaveWZX(design.Design, design.GetFullFilePath(), design.ID.Value);
-			Run(new string[0], page =>
+			return design.GetFullFilePath();
+		}
+
+		private static void Pick(Form page, string button)
+		{
+			((ListView)Find(Browser(page), "lvPreview")).SelectedIndices.Add(0);
+			Application.DoEvents();
+			Click(page, button);
+		}
+
+		/// <summary>
+		/// Presses a button of a window after the step returns, so the window it opens is the next
+		/// step's.
+		/// </summary>
+		private static void Later(Form form, string button, bool mouseDown = false)
+		{
+			form.BeginInvoke((Action)(() =>
 			{
-				var list = (ListView)Find(Browser(page), "lvPreview");
-				list.SelectedIndices.Add(0);
-				Application.DoEvents();
-				Click(page, "btnView");
-			}, newDesign =>
+				if (mouseDown)
+					Raise(Find(form, button), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+				else
+					Click(form, button);
+			}));
+		}
+
+		[Fact]
+		public void ADesignPickedToEditOpensTheNewDesignWindowWhoseDesignIsSavedAndListed()
+		{
+			SaveDesign();
+			Run(new string[0], page => Pick(page, "btnView"), newDesign =>
 			{
 				Assert.IsType<frmNewDesign>(newDesign);
 				foreach (var (name, size) in new[] { ("edOutsideWidth", 16), ("edOutsideHeight", 20), ("edOpeningWidth", 8), ("edOpeningHeight", 10) })
@@ -272,6 +304,34 @@ namespace Torriro.Tests
 				var list = (ListView)Find(Browser(page), "lvPreview");
 				Assert.Equal(new[] { "new rose.wzx", "rose.wzx" }, Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text.ToLower()).OrderBy(t => t));
 			});
+		}
+
+		[Fact]
+		public void TheCutScreenOfAPickedDesignOpensTraceAndNestingOnItsPaths()
+		{
+			SaveDesign();
+			Run(new string[0], page => Pick(page, "btnSendToCMC"), cut =>
+			{
+				Assert.IsType<frmCutPreview>(cut);
+				Later(cut, "btnTrace", true);
+			}, trace =>
+			{
+				Assert.IsType<frmPathTrace>(trace);
+				trace.Close();
+			}, cut =>
+			{
+				Assert.IsType<frmCutPreview>(cut);
+				Later(cut, "btnNesting", true);
+			}, nesting => Assert.IsType<frmNesting>(nesting));
+		}
+
+		[Fact]
+		public void AFileTheStartIsGivenOpensInTheCutScreenWhenTheExplorerActionIsCut()
+		{
+			string file = SaveDesign();
+			DesignerGlobals.Defaults.LaunchMode = LaunchMode.Cut;
+			DesignerGlobals.Defaults.SaveDesignerSettings();
+			Run(new[] { file }, cut => Assert.IsType<frmCutPreview>(cut));
 		}
 	}
 
