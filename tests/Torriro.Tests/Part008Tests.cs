@@ -1,7 +1,10 @@
 // Tests of 008, the main program: its start run as a user starts it (the demo screen closed, the
-// login dialog answered as the Administrator with no password), and the admin window's pages
-// driven through their controls: vendors added and edited, frame and mat products with a SKU added,
-// found by search and deleted, and the connection and locale pages saving a changed value.
+// login dialog answered as the Administrator with no password) against the web services stand-in
+// (content packages installed, subscribed SKUs taken in), the windows the browser's picks open (a
+// new design saved and listed, the cut screen with its trace, nesting and licence windows, the
+// Explorer Action), and the admin window's pages driven through their controls: vendors added and
+// edited, frame and mat products with a SKU added, found by search and deleted, a vendor subscribed
+// to, and the connection and locale pages saving a changed value.
 using System;
 using System.IO;
 using System.Linq;
@@ -207,6 +210,7 @@ namespace Torriro.Tests
 
 			InstallCompleteEventArgs installed = null;
 			DesignerGlobals.CustomerPackages.InstallComplete = (sender, e) => installed = e;
+			using (new Part014LicenceRegistry())
 			using (var server = new Part008WebServices(Path.Combine(folder, "server")))
 			{
 				webServicesUrl = server.Url;
@@ -232,6 +236,24 @@ namespace Torriro.Tests
 			AssetRec asset = AssetRec.LoadAsset(design.ID.Value);
 			Assert.True(asset.IsPackageFile());
 			Assert.Equal(16, ((TProjectRec)AssetFactory.ResolveProjectFromAsset(asset)).OutsideWidth);
+		}
+
+		[Fact]
+		public void TheStartTakesTheSkusOfTheVendorsTheCustomerSubscribesToFromTheProductServer()
+		{
+			using (var registry = new Part014LicenceRegistry())
+			using (var server = new Part008WebServices())
+			{
+				registry.WriteIdentity(7);
+				registry.WriteCustomer("CW7D2Q");
+				new System.Net.WebClient().DownloadString(server.Url + "/addcustomersubscription/CW7D2Q/6f1d2c3e-1a4b-4c5d-9e8f-101112131402");
+				webServicesUrl = server.Url;
+				Run<frmAdmin>(new[] { "/Admin" }, admin => { });
+			}
+			var skus = new SkuCache();
+			skus.LoadAll();
+			Assert.Contains(skus.List, s => s.Sku == "CM-4010" && s.VendorName == "Cedar Matboard");
+			Assert.DoesNotContain(skus.List, s => s.VendorName == "Northfield Mouldings");
 		}
 	}
 
@@ -323,6 +345,26 @@ namespace Torriro.Tests
 				Assert.IsType<frmCutPreview>(cut);
 				Later(cut, "btnNesting", true);
 			}, nesting => Assert.IsType<frmNesting>(nesting));
+		}
+
+		[Fact]
+		public void TheLicenceWindowOfTheCutScreenShowsNoCornersLogWhenTheServiceRefuses()
+		{
+			SaveDesign();
+			using (var registry = new Part014LicenceRegistry())
+			using (var server = new Part008WebServices())
+			{
+				registry.WriteIdentity(7);
+				registry.WriteCustomer("CW7D2Q");
+				webServicesUrl = server.Url;
+				Run(new string[0], page => Pick(page, "btnSendToCMC"), cut => Later(cut, "btnLicense"), licence =>
+				{
+					Assert.IsType<frmLicense>(licence);
+					Click(licence, "btnViewCornersLog");
+					Assert.True(SpinWait.SpinUntil(() => server.Requests.Any(r => r.Contains("/licenseservice/customercornerslog/CW7D2Q/") && r.EndsWith("403")), 5000));
+					Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmLogs);
+				});
+			}
 		}
 
 		[Fact]
