@@ -161,8 +161,8 @@ namespace Torriro
 		}
 
 		/// <summary>
-		/// A design made in the new design window is saved where the save window says, as an asset of
-		/// its folder.
+		/// A design made in the new design window (a mat, or a box on its Box tab) is saved where
+		/// the save window says, as an asset of its folder.
 		/// </summary>
 		static void NewDesign()
 		{
@@ -173,13 +173,21 @@ namespace Torriro
 					return;
 				}
 
-				using (frmSaveAsset save = new frmSaveAsset(null, Types.Project.Design.guid, null))
+				bool isBox = newDesign.NewDesignMode == 1;
+				using (frmSaveAsset save = new frmSaveAsset(null, isBox ? Types.Project.Box.guid : Types.Project.Design.guid, null))
 				{
 					if (save.ShowDialog() == DialogResult.Cancel)
 					{
 						return;
 					}
 
+					if (isBox)
+					{
+						TBoxProjectRec box = new TBoxProjectRec();
+						box.SetupInfo.Copy(newDesign.BoxInfo);
+						box.Save(save.AssetFileName);
+						return;
+					}
 					ProjectExport.SaveWZX(newDesign.Design, save.AssetFileName, Guid.NewGuid());
 					AssetFactory.CreateAssetFromFile(save.AssetFileName, RepositoryRec.FindRepositoryByPath(save.AssetFileName)).SaveAsset();
 				}

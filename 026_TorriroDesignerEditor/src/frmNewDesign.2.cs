@@ -271,8 +271,9 @@ namespace Torriro.Designer.Editor
             }
             else
             {
-                // In box mode, depth and thickness are not checked here.
-                if (edBoxHeight.Value == 0 || (box.WidthUsed && edBoxWidth.Value == 0))
+                // In box mode, depth and thickness are not checked here; with no box plug-in
+                // chosen there is no box to make.
+                if (box == null || edBoxHeight.Value == 0 || (box.WidthUsed && edBoxWidth.Value == 0))
                 {
                     MessageBox.Show(Localization.GetLocaleString(26), Localization.GetLocaleString(1079));
                     return false;

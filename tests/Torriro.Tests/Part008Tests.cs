@@ -1,10 +1,10 @@
 // Tests of 008, the main program: its start run as a user starts it (the demo screen closed, the
 // login dialog answered as the Administrator with no password) against the web services stand-in
 // (content packages installed, subscribed SKUs taken in), the windows the browser's picks open (a
-// new design saved and listed, the cut screen with its trace, nesting and licence windows, the
-// Explorer Action), and the admin window's pages driven through their controls: vendors added and
-// edited, frame and mat products with a SKU added, found by search and deleted, a vendor subscribed
-// to, and the connection and locale pages saving a changed value.
+// new design saved and listed, a box saved as a box, the cut screen with its trace, nesting and
+// licence windows, the Explorer Action), and the admin window's pages driven through their
+// controls: vendors added and edited, frame and mat products with a SKU added, found by search and
+// deleted, a vendor subscribed to, and the connection and locale pages saving a changed value.
 using System;
 using System.IO;
 using System.Linq;
@@ -23,6 +23,7 @@ using Torriro.Designer.Business;
 using Torriro.Designer.CutPreview;
 using Torriro.Designer.Editor;
 using Torriro.Designer.Trace;
+using Torriro.Plugins.Boxes;
 using Xunit;
 
 namespace Torriro.Tests
@@ -326,6 +327,30 @@ namespace Torriro.Tests
 				var list = (ListView)Find(Browser(page), "lvPreview");
 				Assert.Equal(new[] { "new rose.wzx", "rose.wzx" }, Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text.ToLower()).OrderBy(t => t));
 			});
+		}
+
+		[Fact]
+		public void ABoxMadeOnTheNewDesignWindowsBoxTabIsSavedAsABoxWithItsCreaseTool()
+		{
+			string designs = Path.GetDirectoryName(SaveDesign());
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "Plugins", "ExampleBox.wpb"), Path.Combine(designs, "tray.wpb"));
+			Assert.True(AssetFactory.CreateAssetFromFile(Path.Combine(designs, "tray.wpb"), RepositoryRec.FindRepositoryByPath(designs)).SaveAsset());
+			Run(new string[0], page => Pick(page, "btnView"), newDesign =>
+			{
+				Click(newDesign, "btnNavBox");
+				foreach (var (name, size) in new[] { ("edBoxHeight", 8f), ("edBoxWidth", 10f), ("edBoxDepth", 2f), ("edBoxThickness", DesignerGlobals.Defaults.BoxCreaseThreshold) })
+					((WizUpDown2)Find(newDesign, name)).Value = size;
+				Click(newDesign, "btnOK");
+			}, save =>
+			{
+				((WizButton)Find(save, "btnRepo")).PopupMenu.Items[0].PerformClick();
+				Find(save, "edName").Text = "tray";
+				Click(save, "btnSave");
+			});
+			DesignerGlobals.PluginTemplates.BoxPlugins = null;
+			var box = (TBoxProjectRec)AssetFactory.ResolveProjectFromAsset(AssetRec.LoadAssetByFileName(Path.Combine(designs, "tray.WBX")));
+			Assert.Equal((10f, 8f), (box.OutsideWidth, box.OutsideHeight));
+			Assert.Equal(BoxCreaseToolType.ScoringTool, box.SetupInfo.CreaseTool);
 		}
 
 		[Fact]

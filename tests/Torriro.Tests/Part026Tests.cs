@@ -1,6 +1,6 @@
 // Tests of 026's design browser in the control page (listing, thumbnails, search, date sort, move,
 // delete, the Cut pick) and its new-design window (a two-opening mat from a template, saved as an
-// asset the browser lists; a box through a box plug-in, saved and read back).
+// asset the browser lists; the Box tab refusing OK with no box plug-in taken in).
 using System;
 using System.Drawing;
 using System.IO;
@@ -15,7 +15,6 @@ using Torriro.Common.Project.DesignEngine;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 using Torriro.Designer.Business;
 using Torriro.Designer.Editor;
-using Torriro.Plugins.Boxes;
 using Xunit;
 
 namespace Torriro.Tests
@@ -291,32 +290,18 @@ namespace Torriro.Tests
 			Assert.Equal(new[] { "accent.WZX" }, Listed());
 		}
 		[Fact]
-		public void ANewBoxMadeThroughABoxPlugInIsSavedAndReadBackWithItsCreaseTool()
+		public void TheBoxTabWithNoBoxPlugInTakenInRefusesOk()
 		{
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "Plugins", "ExampleBox.wpb"), Path.Combine(repository.DirectoryPath, "tray.wpb"));
-			Assert.True(new AssetRec { ID = new Guid("6f1f5c1e-52a4-4d0b-9a63-3b0d1c7e2a10"), FilePath = "tray.wpb", RepositoryID = repository.Id }.SaveAsset());
 			PluginManager.GetPluginsHelper().InitPlugins();
-			var box = new TBoxProjectRec { FilePath = "tray.wbx", RepositoryID = repository.Id };
 			using (frmNewDesign newDesign = ShowNewDesign())
 			{
 				Click(Find<WizButton>(newDesign, "btnNavBox"));
 				Find<WizUpDown2>(newDesign, "edBoxHeight").Value = 8;
 				Find<WizUpDown2>(newDesign, "edBoxWidth").Value = 10;
-				Find<WizUpDown2>(newDesign, "edBoxDepth").Value = 2;
-				Find<WizUpDown2>(newDesign, "edBoxThickness").Value = DesignerGlobals.Defaults.BoxCreaseThreshold;
-				Click(Find<WizButton>(newDesign, "btnOK"));
-				Assert.Equal(DialogResult.OK, newDesign.DialogResult);
-				Assert.Equal(1, newDesign.NewDesignMode);
-				Assert.Equal(BoxCreaseToolType.ScoringTool, newDesign.BoxInfo.CreaseTool);
-				box.SetupInfo.Copy(newDesign.BoxInfo);
+				ClickAndAnswer(Find<WizButton>(newDesign, "btnOK"), box => box.DialogResult = DialogResult.OK);
+				Assert.NotEqual(DialogResult.OK, newDesign.DialogResult);
+				Assert.True(newDesign.Visible);
 			}
-			ProjectExport.SaveWBX(box, box.GetFullFilePath());
-			Assert.True(box.SaveAsset());
-
-			var read = new TBoxProjectRec();
-			Assert.True(read.Load(box.ID.Value));
-			Assert.Equal(new SizeF(10, 8), new SizeF(read.OutsideWidth, read.OutsideHeight));
-			Assert.Equal(BoxCreaseToolType.ScoringTool, read.SetupInfo.CreaseTool);
 		}
 	}
 }
