@@ -110,12 +110,13 @@ namespace Torriro.Common.Products
             poco.Name = companyName;
 
             // Only the exact Subscribed instance writes a CustomerID, and that value comes from
-            // the current licence, not from the one originally loaded. Any other level writes an
-            // empty string, so IsSubscribed and this test can differ for other levels.
+            // the current licence, not from the one originally loaded (empty without a licence
+            // identity). Any other level writes an empty string, so IsSubscribed and this test can
+            // differ for other levels.
             if ((object)subscriptionLevel == (object)Types.SubscriptionLevel.Subscribed.instance)
             {
                 LicenseIdentity id = TWizLicense.ReadLicenseIndentity(true);
-                poco.CustomerID = id.CustomerID;
+                poco.CustomerID = id?.CustomerID ?? string.Empty;
             }
             else
             {

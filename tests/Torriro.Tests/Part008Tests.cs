@@ -392,12 +392,13 @@ namespace Torriro.Tests
 			Raise(Find(page, "txtSearchBy"), "OnKeyDown", new KeyEventArgs(Keys.Return));
 		}
 
-		private static TVendorRec AddVendor(frmAdmin admin, string name, string prefix)
+		private static TVendorRec AddVendor(frmAdmin admin, string name, string prefix, bool subscribed = true)
 		{
 			VendorDetails vendors = Open<VendorDetails>(admin);
 			Click(admin, "btnAdd");
 			Find(vendors, "edName").Text = name;
 			Find(vendors, "edPrefix").Text = prefix;
+			((CheckBox)Find(vendors, "chkSubscribed")).Checked = subscribed;
 			Save(admin);
 			return ProductGlobals.Vendors.Single(v => v.CompanyName == name);
 		}
@@ -409,6 +410,7 @@ namespace Torriro.Tests
 			{
 				TVendorRec vendor = AddVendor(admin, "Acme Mouldings", "AC");
 				Assert.Equal("AC", new TVendorList().FindVendor(vendor.ID.Value).Prefix);
+				AddVendor(admin, "Birch Frames", "BF", false);
 
 				VendorDetails page = Open<VendorDetails>(admin);
 				WizRecordList records = Records(page);
@@ -419,7 +421,7 @@ namespace Torriro.Tests
 				Assert.Equal("ships on Fridays", new TVendorList().FindVendor(vendor.ID.Value).Notes);
 				var stored = new TVendorList();
 				stored.LoadAll();
-				Assert.Single(stored);
+				Assert.Equal(2, stored.Count);
 			});
 		}
 
@@ -490,6 +492,18 @@ namespace Torriro.Tests
 				Assert.Contains(ProductGlobals.MatsFull.Cache.Cast<ProductCacheItem>(), c => c.Sku == "CM-4010");
 				Assert.Contains("CW7D2Q", File.ReadAllText(Path.Combine(server.Records, "subscriptions.json")));
 			}
+		}
+
+		[Fact]
+		public void WithoutALicenceIdentityTheSubscriptionPageSyncsNothingAndItsButtonsStayDisabled()
+		{
+			Run<frmAdmin>(Admin, admin =>
+			{
+				VendorSubscription page = Open<VendorSubscription>(admin);
+				Assert.False(Find(page, "btnAddSub").Enabled || Find(page, "btnRemoveSub").Enabled);
+				Assert.True(Find(page, "btnSyncSubscriptions").Enabled);
+				Click(page, "btnSyncSubscriptions");
+			});
 		}
 
 		[Fact]

@@ -257,11 +257,11 @@ namespace Torriro.CM
             // make every save look like no change and skip the catalogue calls.
             bool current = vendor.SubscriptionLevel == Types.SubscriptionLevel.Subscribed.instance;
             UpdateVendor(vendor);
-            // Only a transition is registered with the online catalogue service. Unsubscribed to
-            // subscribed adds the subscription and pulls that vendor's SKUs into the local cache;
-            // subscribed to unsubscribed removes it and drops the vendor's SKUs. A save that keeps
-            // the same state touches neither.
-            if(!current && vendor.SubscriptionLevel == Types.SubscriptionLevel.Subscribed.instance)
+            // Only a transition of a stored vendor (a new one has no ID yet) is registered with the
+            // online catalogue service. Unsubscribed to subscribed adds the subscription and pulls
+            // that vendor's SKUs into the local cache; subscribed to unsubscribed removes it and
+            // drops the vendor's SKUs. A save that keeps the same state touches neither.
+            if(vendor.HasValidID && !current && vendor.SubscriptionLevel == Types.SubscriptionLevel.Subscribed.instance)
             {
                 if(ProductGlobals.AddCustomerSubscription(customerID, (Guid)vendor.ID))
                 {
@@ -284,7 +284,7 @@ namespace Torriro.CM
                     MessageBox.Show(Localization.GetLocaleString(18323).Replace("%1", vendor.CompanyName), Localization.GetLocaleString(16159));
                 }
             }
-            else if(current && vendor.SubscriptionLevel != Types.SubscriptionLevel.Subscribed.instance)
+            else if(vendor.HasValidID && current && vendor.SubscriptionLevel != Types.SubscriptionLevel.Subscribed.instance)
             {
                 if(ProductGlobals.RemoveCustomerSubscription(customerID, (Guid)vendor.ID))
                 {
@@ -464,9 +464,8 @@ namespace Torriro.CM
         {
             WizRecordListItem item = null;
 
-            // A new vendor starts with the default name and as Subscribed, so its first save
-            // registers a subscription only if the user unchecks and rechecks; SaveRecord sees no
-            // transition because the old level is already Subscribed.
+            // A new vendor starts with the default name and as Subscribed; its first save registers
+            // no subscription change, as it has no ID before it is stored.
             TVendorRec vendor = new TVendorRec();
             vendor.CompanyName = Localization.GetLocaleString(1479);
             vendor.SubscriptionLevel = Types.SubscriptionLevel.Subscribed.instance;

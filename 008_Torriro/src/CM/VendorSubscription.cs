@@ -314,6 +314,9 @@ namespace Torriro.CM
             {
                 // Get the list of vendors from the cloud.
                 List<VendorPoco> vendorListCloud = ProductGlobals.GetCloudSubscribedVendors(this.customerID);
+                // Without a customer ID or an answer from the service there is nothing to compare.
+                if (vendorListCloud == null)
+                    return;
                 TVendorList vendorListSQLite = new TVendorList();
                 vendorListSQLite.LoadSubscribed(this.customerID);
                 bool isCacheUpdateNeeded = false;
