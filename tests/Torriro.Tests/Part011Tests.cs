@@ -21,6 +21,7 @@ namespace Torriro.Tests
 	public abstract class Part011LocalDatabase : IDisposable
 	{
 		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part011-" + Guid.NewGuid());
+		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
 
 		protected Part011LocalDatabase()
 		{
@@ -33,7 +34,7 @@ namespace Torriro.Tests
 		{
 			CommonGlobals.DB.Dispose();
 			CommonGlobals.DB = null;
-			Environment.SetEnvironmentVariable(Localization.WizPathVariable, null);
+			Environment.SetEnvironmentVariable(Localization.WizPathVariable, runFolder);
 			Directory.Delete(folder, true);
 		}
 	}

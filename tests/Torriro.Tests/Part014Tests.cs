@@ -18,12 +18,14 @@ namespace Torriro.Tests
 	public class Part014DataFolderCollection { }
 
 	/// <summary>
-	/// Points Localization.GetWizPath() at a new temporary folder for one test and removes it after.
+	/// Points Localization.GetWizPath() at a new temporary folder for one test, then back at the
+	/// run's own, and removes it.
 	/// </summary>
 	[Collection("Part014DataFolder")]
 	public abstract class Part014DataFolderTest : IDisposable
 	{
 		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part014-" + Guid.NewGuid());
+		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
 
 		protected Part014DataFolderTest()
 		{
@@ -33,7 +35,7 @@ namespace Torriro.Tests
 		public void Dispose()
 		{
 			Localization.CurrentLocale = "ENU";
-			Environment.SetEnvironmentVariable(Localization.WizPathVariable, null);
+			Environment.SetEnvironmentVariable(Localization.WizPathVariable, runFolder);
 			if (Directory.Exists(folder))
 				Directory.Delete(folder, true);
 		}
@@ -143,7 +145,8 @@ namespace Torriro.Tests
 	}
 
 	/// <summary>
-	/// The licence registry is machine-wide: one test at a time across test runs (a file lock the system frees if a run dies),
+	/// The licence registry is machine-wide unless the run has its own (MONO_REGISTRY_PATH, as the
+	/// README's test command sets): one test at a time across test runs (a file lock the system frees if a run dies),
 	/// each on a product code and licence number of its own, and what it wrote is removed after,
 	/// the licence root too when the test made it.
 	/// </summary>

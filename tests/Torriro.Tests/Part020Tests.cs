@@ -33,6 +33,7 @@ namespace Torriro.Tests
 	{
 		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part020-" + Guid.NewGuid());
 		protected readonly string deviceLog;
+		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
 
 		/// <summary>
 		/// A 4 by 3 inch rectangle opening cut with the bevel blade, and a 2 inch pen line above it,
@@ -51,7 +52,7 @@ namespace Torriro.Tests
 		public void Dispose()
 		{
 			Environment.SetEnvironmentVariable("TORRIRO_WINUSB_LOG", null);
-			Environment.SetEnvironmentVariable(Localization.WizPathVariable, null);
+			Environment.SetEnvironmentVariable(Localization.WizPathVariable, runFolder);
 			Directory.Delete(folder, true);
 		}
 
