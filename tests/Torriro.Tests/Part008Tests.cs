@@ -487,6 +487,8 @@ namespace Torriro.Tests
 			Search(page, sku);
 			Click(admin, "btnDelete");
 			Assert.Empty(Records(page).Items.Cast<WizRecordListItem>());
+			Search(page, sku);
+			Assert.Empty(Records(page).Items.Cast<WizRecordListItem>());
 			Assert.Null(new SkuCache().FindSku(id));
 			Assert.Null(new ProductPocoList().FindProduct(id));
 		}

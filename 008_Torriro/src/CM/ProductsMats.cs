@@ -347,8 +347,9 @@ namespace Torriro.CM
                 }
 
 
-                // The same mat can sit in both MatsFull and Mats. Both caches must be cleared, or
-                // the deleted mat would still show up wherever Mats is read.
+                // The same mat can sit in both MatsFull and Mats, and in this screen's own list.
+                // All must be cleared, or the deleted mat would still show up wherever one is read.
+                recordList.Cache.Remove(item.CacheItem as ProductCacheItem);
                 DBCacheItem productCache = ProductGlobals.MatsFull.Cache.Find(ci => ci.ID == mat.ID);
                 if (productCache != null)
                     ProductGlobals.MatsFull.Cache.Remove(productCache);
