@@ -174,7 +174,9 @@ namespace Torriro.Designer.CutPreview
                 formCutPrep.ContinueClicked += formCutPrep_ContinueClicked;
                 formCutPrep.CancelClicked += formCutPrep_CancelClicked;
 
-                DoAlignmentCheck();
+                // Posted, so the prompt opens once this dialog's modal loop runs: Mono disables the
+                // windows already open when that loop starts, and a prompt shown here took no clicks.
+                BeginInvoke((Action)DoAlignmentCheck);
                 return;
             }
             TopMost = true;

@@ -1,9 +1,9 @@
 // Tests of part 025, the cut screens: the cut screen opened on a saved design; a cut past the
 // licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
 // designs packed on the nesting screen, saved as a layout and loaded back; the configs window
-// saving an edited tool depth and opening the cutter's diagnostic form; the circle calibration
-// shifting the sizes left unlocked; the cutter's button answering the push-to-cut prompts. Forms
-// need a display: run under xvfb-run.
+// saving an edited tool depth, opening pen setup and the cutter's diagnostic form; the circle
+// calibration shifting the sizes left unlocked; the cutter's button answering the push-to-cut
+// prompts. Forms need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -321,6 +321,40 @@ namespace Torriro.Tests
 			}
 
 			Assert.Equal("12", new IniFile(configFile).GetString("Default", "DB1Depth", string.Empty));
+		}
+
+		/// <summary>
+		/// On an unpowered cutter pen setup opens with the head alignment prompt, whose window
+		/// takes clicks (the window system's own state: a window it disabled drops them); Continue
+		/// powers the cutter up and pen setup closes back to the configs window.
+		/// </summary>
+		[Fact]
+		public void ThePenSetupButtonOpensPenSetupWhoseAlignmentPromptTakesClicks()
+		{
+			ControllerGlobals.ConnectToHardware();
+			bool? promptTakesClicks = null;
+			var takesInput = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", BindingFlags.Static | BindingFlags.NonPublic);
+			using (var form = new frmConfigs())
+			{
+				form.Show();
+				Answering(() =>
+				{
+					ControllerGlobals.Spooler.Reset();
+					Call(form, "btnInstallPen_Click", form, EventArgs.Empty);
+				}, () => true, open =>
+				{
+					if (!(open is frmPenSetup))
+						return;
+					frmCutPrep prompt = Field<frmCutPrep>(open, "formCutPrep");
+					if (prompt.Visible)
+						promptTakesClicks = (bool)takesInput.Invoke(null, new object[] { prompt.Handle });
+					else if (open.Enabled && ControllerGlobals.Spooler.HasPower())
+						open.Close();
+				});
+				Assert.True(form.Enabled);
+			}
+			Assert.True(promptTakesClicks);
+			Assert.True(ControllerGlobals.Spooler.HasPower());
 		}
 	}
 
