@@ -233,7 +233,8 @@ namespace Torriro.Designer.CutPreview
 		{
 			using (OpenFileDialog open = new OpenFileDialog())
 			{
-				open.Filter = string.Join("|", AssetUtil.AssetFileExtensions.Where(t => t.Value == Types.Project.NestLayout.guid).Select(t => "*" + t.Key + "|*" + t.Key));
+				// Saved files carry their extension in capitals, and Mono's dialog matches its case.
+				open.Filter = string.Join("|", AssetUtil.AssetFileExtensions.Where(t => t.Value == Types.Project.NestLayout.guid).Select(t => "*" + t.Key + "|*" + t.Key + ";*" + t.Key.ToUpper()));
 				if (open.ShowDialog(this) != DialogResult.OK)
 					return;
 
@@ -335,7 +336,8 @@ namespace Torriro.Designer.CutPreview
 			using (OpenFileDialog open = new OpenFileDialog())
 			{
 				var types = AssetUtil.AssetFileExtensions.Where(t => t.Value == Types.Project.Design.guid || t.Value == Types.Project.Box.guid || t.Value == Types.Project.Path.guid);
-				open.Filter = string.Join("|", types.Select(t => "*" + t.Key + "|*" + t.Key));
+				// Saved files carry their extension in capitals, and Mono's dialog matches its case.
+				open.Filter = string.Join("|", types.Select(t => "*" + t.Key + "|*" + t.Key + ";*" + t.Key.ToUpper()));
 				open.Multiselect = true;
 				if (open.ShowDialog(this) != DialogResult.OK)
 					return;

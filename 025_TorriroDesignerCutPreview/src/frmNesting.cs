@@ -465,6 +465,7 @@ namespace Torriro.Designer.CutPreview
 		{
 			this.DisplayCutOrder();
 			this.DisplayStatus();
+			this.LayoutChanged();
 		}
 
 		private void sheetViewer_ObjectHover(object sender, ObjectHoverEventArgs e)

@@ -1,9 +1,10 @@
 // Tests of part 025, the cut screens: the cut screen opened on a saved design; a cut past the
 // licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
-// designs packed on the nesting screen, saved as a layout and loaded back; the configs window
-// saving an edited tool depth and opening the cutter's diagnostic form; the circle calibration
-// shifting the sizes left unlocked; the cutter's button answering the push-to-cut prompts. Forms
-// need a display: run under xvfb-run.
+// designs saved as the program saves them and picked in the browser for nesting, packed on the
+// nesting screen, saved as a layout and loaded back, and a design sent on to the cut screen; the
+// configs window saving an edited tool depth and opening the cutter's diagnostic form; the circle
+// calibration shifting the sizes left unlocked; the cutter's button answering the push-to-cut
+// prompts. Forms need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -263,12 +264,63 @@ namespace Torriro.Tests
 		}
 
 		/// <summary>
-		/// Two designs handed on by the browser are packed apart on the sheet; the layout saved and
-		/// handed back loads the same places.
+		/// The start's Edit pick: a mat made in the new design window, each size taken in as the
+		/// user leaves its field, saved in the repository through the save window.
+		/// </summary>
+		private void NewDesign(string name, params float[] sizes)
+		{
+			string[] fields = { "edOutsideWidth", "edOutsideHeight", "edOpeningWidth", "edOpeningHeight" };
+			DesignerGlobals.LoadTemplateBitmaps();
+			MethodInfo newDesign = typeof(frmAdmin).Assembly.GetType("Torriro.Program").GetMethod("NewDesign", BindingFlags.NonPublic | BindingFlags.Static);
+			Answering(() => newDesign.Invoke(null, null), () => true, open =>
+			{
+				if (open is Torriro.Designer.Editor.frmNewDesign)
+				{
+					for (int i = 0; i < fields.Length; i++)
+					{
+						var field = (WizUpDown2)open.Controls.Find(fields[i], true)[0];
+						field.Value = sizes[i];
+						Call(open, "SizeEdit_Change", field, EventArgs.Empty);
+					}
+					Call(open, "btnOK_Click", open, EventArgs.Empty);
+				}
+				else if (open is Torriro.Common.BusinessUI.frmSaveAsset)
+				{
+					Field<WizButton>(open, "btnRepo").PopupMenu.Items.Cast<ToolStripItem>().First(item => item.Text == repository.DirectoryName).PerformClick();
+					Field<TextBox>(open, "edName").Text = name;
+					Call(open, "btnSave_Click", open, EventArgs.Empty);
+				}
+			});
+		}
+
+		/// <summary>
+		/// Two designs saved as the program saves them, picked in the browser for nesting with a
+		/// quantity of one each, are packed apart on the sheet; the layout saved and handed back
+		/// loads the same places.
 		/// </summary>
 		[Fact]
-		public void TwoDesignsArePackedApartSavedAsALayoutAndLoadedBack()
+		public void TwoSavedDesignsPickedForNestingArePackedApartSavedAsALayoutAndLoadedBack()
 		{
+			NewDesign("rose", 16, 20, 8, 10);
+			NewDesign("tulip", 11, 14, 5, 7);
+			var browse = new Torriro.Designer.Editor.ucBrowse();
+			AssetList picked;
+			using (var page = new Torriro.Designer.Editor.frmControlPage(browse, "Browse"))
+			{
+				page.Show();
+				Application.DoEvents();
+				var list = (ListView)browse.Controls.Find("lvPreview", true)[0];
+				list.SelectedIndices.Add(0);
+				list.SelectedIndices.Add(1);
+				Answering(() => Call(browse, "nestingToolStripMenuItem_Click", browse, EventArgs.Empty), () => true, open =>
+				{
+					if (open is frmSelectionQuantity)
+						Call(open, "btnOk_Click", open, EventArgs.Empty);
+				});
+				Assert.Equal(DialogResult.OK, page.DialogResult);
+				picked = browse.SelectedAssets;
+			}
+
 			string layoutFile = Path.Combine(repository.DirectoryPath, "pair.wlf");
 			List<RectangleF> placed;
 			frmNesting form = frmNesting.CreateSingleton();
@@ -276,9 +328,9 @@ namespace Torriro.Tests
 			{
 				form.Show();
 				NestViewer viewer = Field<NestViewer>(form, "sheetViewer");
-				Answering(() => form.AddDesignObjects(new AssetList { SavedDesign("rose.wzx"), SavedDesign("tulip.wzx") }), () => true);
+				Answering(() => form.AddDesignObjects(picked), () => true);
 				placed = viewer.NestLayout[0].Select(layer => layer.RotatedBounds).ToList();
-				Assert.Equal(2, placed.Count);
+				Assert.Equal(new[] { 11f * 14, 16f * 20 }, placed.Select(r => r.Width * r.Height).OrderBy(area => area));
 				Assert.False(placed[0].IntersectsWith(placed[1]));
 
 				viewer.NestLayout.FileName = layoutFile;
@@ -302,6 +354,38 @@ namespace Torriro.Tests
 			{
 				form.Close();
 			}
+		}
+
+		/// <summary>
+		/// A design handed to the nesting window as the start hands the browser's pick can be sent
+		/// to the cut screen, which opens on the layout's sheets.
+		/// </summary>
+		[Fact]
+		public void ADesignHandedToTheNestingWindowIsSentToTheCutScreenOnTheLayout()
+		{
+			NewDesign("rose", 16, 20, 8, 10);
+			int cutSheets = 0;
+			frmNesting form = frmNesting.CreateSingleton();
+			try
+			{
+				form.AddDesignObjects(AssetList.LoadAssetsByRepositoryAndPath(repository.Id, string.Empty));
+				form.Show();
+				Assert.True(Field<WizButton>(form, "btnSendToCMC").Enabled);
+				// The cut screen is closed once it has loaded, its spooler set up.
+				Answering(() => Call(form, "btnSendToCMC_Click", form, EventArgs.Empty), () => true, open =>
+				{
+					if (open is frmCutPreview && Field<CMCSpooler>(open, "spooler") != null)
+					{
+						cutSheets = Field<NestViewer>(open, "sheetViewer").SheetCount;
+						open.Close();
+					}
+				});
+			}
+			finally
+			{
+				form.Close();
+			}
+			Assert.Equal(2, cutSheets);
 		}
 	}
 
