@@ -134,7 +134,8 @@ namespace Torriro
 		}
 
 		/// <summary>
-		/// The cut screen on the assets; the nesting and trace windows it asks for open over it.
+		/// The cut screen on the assets; the nesting and trace windows it asks for open over it,
+		/// the nesting window on the assets themselves.
 		/// </summary>
 		static void Cut(AssetList assets)
 		{
@@ -143,7 +144,7 @@ namespace Torriro
 			{
 				if (e.Type == LaunchType.Nesting)
 				{
-					Nesting(new AssetList { e.Project });
+					Nesting(assets);
 				}
 				else
 				{

@@ -19,6 +19,7 @@ using Torriro.Common.Controls;
 using Torriro.Common.Core;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
+using Torriro.CutEngine.UI;
 using Torriro.Designer.Business;
 using Torriro.Designer.CutPreview;
 using Torriro.Designer.Editor;
@@ -329,7 +330,7 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
-		public void TheCutScreenOfAPickedDesignOpensTraceAndNestingOnItsPaths()
+		public void TheCutScreenOfAPickedDesignOpensTraceOnItsPathsAndNestingOnTheDesign()
 		{
 			SaveDesign();
 			Run(new string[0], page => Pick(page, "btnSendToCMC"), cut =>
@@ -344,7 +345,11 @@ namespace Torriro.Tests
 			{
 				Assert.IsType<frmCutPreview>(cut);
 				Later(cut, "btnNesting", true);
-			}, nesting => Assert.IsType<frmNesting>(nesting));
+			}, nesting =>
+			{
+				var viewer = (NestViewer)typeof(frmNesting).GetField("sheetViewer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nesting);
+				Assert.Equal(new System.Drawing.SizeF(16, 20), Assert.Single(viewer.NestLayout[0]).OutsideSize);
+			});
 		}
 
 		[Fact]
