@@ -19,6 +19,7 @@ using Torriro.Common.Controls;
 using Torriro.Common.Core;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
+using Torriro.CutEngine.UI;
 using Torriro.Designer.Business;
 using Torriro.Designer.CutPreview;
 using Torriro.Designer.Editor;
@@ -335,6 +336,7 @@ namespace Torriro.Tests
 			string designs = Path.GetDirectoryName(SaveDesign());
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "Plugins", "ExampleBox.wpb"), Path.Combine(designs, "tray.wpb"));
 			Assert.True(AssetFactory.CreateAssetFromFile(Path.Combine(designs, "tray.wpb"), RepositoryRec.FindRepositoryByPath(designs)).SaveAsset());
+			DesignerGlobals.PluginTemplates.InitPlugins();
 			Run(new string[0], page => Pick(page, "btnView"), newDesign =>
 			{
 				Click(newDesign, "btnNavBox");
@@ -354,7 +356,7 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
-		public void TheCutScreenOfAPickedDesignOpensTraceAndNestingOnItsPaths()
+		public void TheCutScreenOfAPickedDesignOpensTraceOnItsPathsAndNestingOnTheDesign()
 		{
 			SaveDesign();
 			Run(new string[0], page => Pick(page, "btnSendToCMC"), cut =>
@@ -369,7 +371,11 @@ namespace Torriro.Tests
 			{
 				Assert.IsType<frmCutPreview>(cut);
 				Later(cut, "btnNesting", true);
-			}, nesting => Assert.IsType<frmNesting>(nesting));
+			}, nesting =>
+			{
+				var viewer = (NestViewer)typeof(frmNesting).GetField("sheetViewer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nesting);
+				Assert.Equal(new System.Drawing.SizeF(16, 20), Assert.Single(viewer.NestLayout[0]).OutsideSize);
+			});
 		}
 
 		[Fact]
