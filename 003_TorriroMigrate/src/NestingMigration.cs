@@ -48,12 +48,12 @@ namespace Torriro.Migrate
 
             int count = 0;
             
-            string directory = @"C:\Torriro\Layouts\";
+            string directory = RepositoryRec.TorriroPath(@"C:\Torriro\Layouts\");
             // The Paths subfolder has to exist before GetLayoutProjects writes the path text files
             // into it.
             if (!Directory.Exists(directory)) Directory.CreateDirectory(directory);
-            if (!Directory.Exists(directory + @"Paths\"))
-                Directory.CreateDirectory(directory + @"Paths\");
+            if (!Directory.Exists(directory + "Paths"))
+                Directory.CreateDirectory(directory + "Paths");
             RepositoryRec repository = RepositoryRec.FindOrCreateTorriroRoot();
             // The total comes from a separate count query, so rows that fail during the loop still
             // leave the bar short until the final fill.
@@ -130,7 +130,7 @@ namespace Torriro.Migrate
                     foreach (object[] layer in layerList)
                     {
                         AssetRec obj = new AssetRec() { ID = new Guid(layer[0].ToString()) };
-                        obj.FilePath = @"Layouts\Paths\" + layoutName + @"_Path" + (++pathCount) + ".path";
+                        obj.FilePath = Path.Combine("Layouts", "Paths", layoutName + @"_Path" + (++pathCount) + ".path");
                         obj.AssetTypeID = AssetUtil.AssetFileExtensions[".path"];
                         obj.RepositoryID = repository.Id;
                         if (!string.IsNullOrEmpty(project[4].ToString())) obj.InsertDT = Framework.ToDateTime(project[4].ToString());
@@ -210,7 +210,7 @@ namespace Torriro.Migrate
                         AssetRec obj = new AssetRec()
                         {
                             ID = ticket.ID,
-                            FilePath = @"Mats\" + AssetUtil.SafeFileName(projectInfo[0][0].ToString()) + ".wzx",
+                            FilePath = "Mats" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(projectInfo[0][0].ToString()) + ".wzx",
                             AssetTypeID = AssetUtil.AssetFileExtensions[".wzx"],
                             RepositoryID = repository.Id
                         };

@@ -757,7 +757,7 @@ namespace Torriro.Migrate
             int count = 0;
             // Files are written under this fixed folder, with one subfolder per category. The
             // assets recorded below use the matching path relative to the root.
-            var cutArtFolder = @"C:\Torriro\CutArt";
+            var cutArtFolder = RepositoryRec.TorriroPath(@"C:\Torriro\CutArt");
             if (!Directory.Exists(cutArtFolder))
                 Directory.CreateDirectory(cutArtFolder);
 

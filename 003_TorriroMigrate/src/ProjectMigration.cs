@@ -65,7 +65,7 @@ namespace Torriro.Migrate
                     if (item[5].ToString() == "69eda3d7-1aa2-4bbf-8fbf-140d77a5a512")
                     {
                         //load database info
-                        string directory = @"C:\Torriro\Mats\";
+                        string directory = RepositoryRec.TorriroPath(@"C:\Torriro\Mats\");
                         if (!Directory.Exists(directory)) Directory.CreateDirectory(directory);
                         TProjectRec project = new TProjectRec()
                         {
@@ -92,7 +92,7 @@ namespace Torriro.Migrate
                         if (!string.IsNullOrEmpty(item[4].ToString())) project.UpdateDT = Framework.ToDateTime(item[4].ToString());
 
                         //create asset
-                        project.FilePath = @"Mats\" + AssetUtil.SafeFileName(item[1].ToString()) + ".wzx";
+                        project.FilePath = "Mats" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(item[1].ToString()) + ".wzx";
                         project.AssetTypeID = AssetUtil.AssetFileExtensions[".wzx"];
                         project.RepositoryID = repository.Id;
                         // The project details and design layers are refreshed from the design
@@ -110,7 +110,7 @@ namespace Torriro.Migrate
                     else if (item[5].ToString() == "73b57357-3053-4a9d-92e4-b796572a86c4")
                     {
                         //load database info
-                        string directory = @"C:\Torriro\Boxes\";
+                        string directory = RepositoryRec.TorriroPath(@"C:\Torriro\Boxes\");
                         if (!Directory.Exists(directory)) Directory.CreateDirectory(directory);
                         // A box project is loaded from its XML first, and the ID and unit of
                         // measure are set afterwards so that they override whatever the XML
@@ -122,7 +122,7 @@ namespace Torriro.Migrate
                         if (!string.IsNullOrEmpty(item[3].ToString())) project.InsertDT = Framework.ToDateTime(item[3].ToString());
 
                         //create asset
-                        project.FilePath = @"Boxes\" + AssetUtil.SafeFileName(item[1].ToString()) + ".wbx";
+                        project.FilePath = "Boxes" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(item[1].ToString()) + ".wbx";
                         project.AssetTypeID = AssetUtil.AssetFileExtensions[".wbx"];
                         project.RepositoryID = repository.Id;
 

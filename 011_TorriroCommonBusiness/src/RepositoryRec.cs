@@ -13,10 +13,24 @@ namespace Torriro.Common.Business
 
 	public class RepositoryRec
 	{
+		private const string WindowsRootPath = @"C:\Torriro\";
+
 		/// <summary>
-		/// The folder the program keeps its own designs and content in.
+		/// The folder the program keeps its own designs and content in: C:\Torriro\, and under Mono,
+		/// where C:\ names no drive, the folder Torriro in the data folder.
 		/// </summary>
-		public const string TorriroRootPath = @"C:\Torriro\";
+		public static string TorriroRootPath
+		{
+			get { return Environment.OSVersion.Platform == PlatformID.Win32NT ? WindowsRootPath : Localization.GetWizPath() + "Torriro" + Path.DirectorySeparatorChar; }
+		}
+
+		/// <summary>
+		/// A C:\Torriro\ path as this system names it, inside TorriroRootPath.
+		/// </summary>
+		public static string TorriroPath(string path)
+		{
+			return TorriroRootPath + path.Substring(WindowsRootPath.Length).Replace('\\', Path.DirectorySeparatorChar);
+		}
 
 		public Guid Id { get; set; }
 
@@ -113,13 +127,14 @@ namespace Torriro.Common.Business
 		/// </summary>
 		public static RepositoryRec FindOrCreateTorriroRoot()
 		{
-			Directory.CreateDirectory(TorriroRootPath);
-			RepositoryRec root = GetCollection()?.FindOne(r => r.DirectoryPath == TorriroRootPath);
+			string path = TorriroRootPath;
+			Directory.CreateDirectory(path);
+			RepositoryRec root = GetCollection()?.FindOne(r => r.DirectoryPath == path);
 			if (root == null)
 			{
 				root = new RepositoryRec();
 				root.Id = Guid.NewGuid();
-				root.DirectoryPath = TorriroRootPath;
+				root.DirectoryPath = path;
 				root.Save();
 			}
 			return root;

@@ -92,7 +92,7 @@ namespace Torriro.Common.BusinessUI
             //load the suggested file path into the screen UI
             if (string.IsNullOrEmpty(fileName) || Path.GetFileName(fileName) == fileName)
             {
-                string suggested = @"C:\Torriro\";
+                string suggested = RepositoryRec.TorriroRootPath;
                 switch (defaultAssetTypeID.ToString())
                 {
                     case @"2b306c15-3061-42ed-8d2c-65a6a04a2448": //Torriro Path

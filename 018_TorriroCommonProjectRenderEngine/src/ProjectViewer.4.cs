@@ -27,7 +27,7 @@ namespace Torriro.Common.Project.RenderEngine {
             float top = cutArt.Y;
 
             // Create export folder if it doesn't exist
-            const string exportFolder = @"C:\Torriro\CutArt\Exploded\";
+            string exportFolder = Torriro.Common.Business.RepositoryRec.TorriroPath(@"C:\Torriro\CutArt\Exploded\");
             if (!Directory.Exists(exportFolder)) {
                 Directory.CreateDirectory(exportFolder);
             }

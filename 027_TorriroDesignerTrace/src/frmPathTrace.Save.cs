@@ -447,19 +447,19 @@ namespace Torriro.Designer.Trace
                 switch(startingDir.ToString())
                 {
                     case Types.CutContent.CutArt.guidstring:
-                        currentFileName = @"C:\Torriro\CutArt\" + Path.GetFileName(currentFileName);
+                        currentFileName = RepositoryRec.TorriroPath(@"C:\Torriro\CutArt\") + Path.GetFileName(currentFileName);
                         break;
                     case Types.CutContent.LetterMat.guidstring:
-                        currentFileName = @"C:\Torriro\Fonts\" + Path.GetFileName(currentFileName);
+                        currentFileName = RepositoryRec.TorriroPath(@"C:\Torriro\Fonts\") + Path.GetFileName(currentFileName);
                         break;
                     case Types.CutContent.Ornament.guidstring:
-                        currentFileName = @"C:\Torriro\Ornaments\" + Path.GetFileName(currentFileName);
+                        currentFileName = RepositoryRec.TorriroPath(@"C:\Torriro\Ornaments\") + Path.GetFileName(currentFileName);
                         break;
                     case Types.Project.Path.guidstring:
-                        currentFileName = @"C:\Torriro\CutArt\" + Path.GetFileName(currentFileName);
+                        currentFileName = RepositoryRec.TorriroPath(@"C:\Torriro\CutArt\") + Path.GetFileName(currentFileName);
                         break;
                     case Types.Project.SVG.guidstring:
-                        currentFileName = @"C:\Torriro\Images\" + Path.GetFileName(currentFileName);
+                        currentFileName = RepositoryRec.TorriroPath(@"C:\Torriro\Images\") + Path.GetFileName(currentFileName);
                         break;
                 }
             }
@@ -583,7 +583,7 @@ namespace Torriro.Designer.Trace
                 // Converted cut art is only prompted for when there are unsaved changes. Its
                 // default name is a timestamp such as 20240131-142500 in the CONVERTED folder, and
                 // cancelling the dialog leaves the form open.
-                string savePath = @"C:\TORRIRO\CUTART\CONVERTED\";
+                string savePath = RepositoryRec.TorriroPath(@"C:\Torriro\CutArt\Converted\");
                 if (!Directory.Exists(savePath))
                 {
                     Directory.CreateDirectory(savePath);

@@ -94,25 +94,6 @@ namespace Torriro.Tests
 
 		public Part003Store() : base(Sql()) { }
 
-		/// <summary>
-		/// Removes what the migration wrote under RepositoryRec.TorriroRootPath: under Mono its
-		/// backslash paths name files and folders of the current folder.
-		/// </summary>
-		public static void RemoveTorriroRoot()
-		{
-			foreach (string entry in Directory.GetFileSystemEntries(".", @"C:\Torriro\*"))
-				if (Directory.Exists(entry))
-					Directory.Delete(entry, true);
-				else
-					File.Delete(entry);
-		}
-
-		public override void Dispose()
-		{
-			RemoveTorriroRoot();
-			base.Dispose();
-		}
-
 		private static string Q(object value)
 		{
 			return "'" + value.ToString().Replace("'", "''") + "'";
@@ -184,7 +165,6 @@ namespace Torriro.Tests
 		public Part003MigrateTests(Part003Store store)
 		{
 			this.store = store;
-			Part003Store.RemoveTorriroRoot();
 		}
 
 		private static T Find<T>(Form form, string name) where T : Control
