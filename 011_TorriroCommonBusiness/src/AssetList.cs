@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 
@@ -35,7 +36,7 @@ namespace Torriro.Common.Business
 			// with case ignored.
 			IEnumerable<AssetRec> list = collection.Find(x => x.FilePath.ToLower().Contains(key.ToLower()));
 			// filter by filename only
-			list = list.Where(x => x.FilePath.ToLower().Substring(x.FilePath.ToLower().LastIndexOf('\\') + 1).Contains(key.ToLower()));
+			list = list.Where(x => x.FilePath.ToLower().Substring(x.FilePath.ToLower().LastIndexOf(Path.DirectorySeparatorChar) + 1).Contains(key.ToLower()));
 
 			AssetList assetsList = new AssetList();
 			assetsList.AddRange(list);
@@ -136,19 +137,19 @@ namespace Torriro.Common.Business
 
 			AssetList assetsList = new AssetList();
 			if (string.IsNullOrEmpty(relativePath))
-				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && (!x.FilePath.Contains("\\") || x.FilePath.LastIndexOf('\\') == 0)).OrderBy(x => x.FilePath));
+				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && (!x.FilePath.Contains(Path.DirectorySeparatorChar) || x.FilePath.LastIndexOf(Path.DirectorySeparatorChar) == 0)).OrderBy(x => x.FilePath));
 			else
 			{
 				// we will do filter on filename folder
-				if (relativePath.Last() == '\\') relativePath = relativePath.Substring(0, relativePath.Length - 1);
-				// Trimming the trailing backslash first means a bare "\" is empty by now, so this
+				if (relativePath.Last() == Path.DirectorySeparatorChar) relativePath = relativePath.Substring(0, relativePath.Length - 1);
+				// Trimming the trailing separator first means a bare "\" is empty by now, so this
 				// empty check keeps First() from throwing.
-				if (!string.IsNullOrEmpty(relativePath) && relativePath.First() == '\\') relativePath = relativePath.Substring(1, relativePath.Length - 1);
+				if (!string.IsNullOrEmpty(relativePath) && relativePath.First() == Path.DirectorySeparatorChar) relativePath = relativePath.Substring(1, relativePath.Length - 1);
 
-				// FilePath is compared to the folder part before the last backslash, so only
+				// FilePath is compared to the folder part before the last separator, so only
 				// direct children match. For "Art\Cards\a.wcx" the folder part is "Art\Cards";
 				// "Art\a.wcx" does not match "Art\Cards".
-				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && (x.FilePath.Contains("\\") && x.FilePath.Substring(0, x.FilePath.LastIndexOf('\\')) == relativePath)).OrderBy(x => x.FilePath));
+				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && (x.FilePath.Contains(Path.DirectorySeparatorChar) && x.FilePath.Substring(0, x.FilePath.LastIndexOf(Path.DirectorySeparatorChar)) == relativePath)).OrderBy(x => x.FilePath));
 			}
 
 			return assetsList;
@@ -161,14 +162,14 @@ namespace Torriro.Common.Business
 
 			AssetList assetsList = new AssetList();
 			if (string.IsNullOrEmpty(relativePath))
-				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && x.AssetTypeID == type.Guid && (!x.FilePath.Contains("\\") || x.FilePath.LastIndexOf('\\') == 0)).OrderBy(x => x.FilePath));
+				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && x.AssetTypeID == type.Guid && (!x.FilePath.Contains(Path.DirectorySeparatorChar) || x.FilePath.LastIndexOf(Path.DirectorySeparatorChar) == 0)).OrderBy(x => x.FilePath));
 			else
 			{
 				// we will do filter on filename folder
-				if (relativePath.Last() == '\\') relativePath = relativePath.Substring(0, relativePath.Length - 1);
-				if (!string.IsNullOrEmpty(relativePath) && relativePath.First() == '\\') relativePath = relativePath.Substring(1, relativePath.Length - 1);
+				if (relativePath.Last() == Path.DirectorySeparatorChar) relativePath = relativePath.Substring(0, relativePath.Length - 1);
+				if (!string.IsNullOrEmpty(relativePath) && relativePath.First() == Path.DirectorySeparatorChar) relativePath = relativePath.Substring(1, relativePath.Length - 1);
 
-				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && x.AssetTypeID == type.Guid && (x.FilePath.Contains("\\") && x.FilePath.Substring(0, x.FilePath.LastIndexOf('\\')) == relativePath)).OrderBy(x => x.FilePath));
+				assetsList.AddRange(collection.FindAll().Where(x => x.RepositoryID == repositoryID && x.AssetTypeID == type.Guid && (x.FilePath.Contains(Path.DirectorySeparatorChar) && x.FilePath.Substring(0, x.FilePath.LastIndexOf(Path.DirectorySeparatorChar)) == relativePath)).OrderBy(x => x.FilePath));
 			}
 
 			return assetsList;

@@ -127,7 +127,7 @@ namespace Torriro.Designer.Editor
                     if (searchMode)
                     {
                         var rec = RepositoryRec.Load(assets[e.ItemIndex].RepositoryID);
-                        li.Text = rec != null ? filename + "\n" + Path.GetFileNameWithoutExtension(rec.DirectoryName) + "\\" + Path.GetDirectoryName(assets[e.ItemIndex].FilePath) : filename;
+                        li.Text = rec != null ? filename + "\n" + Path.GetFileNameWithoutExtension(rec.DirectoryName) + Path.DirectorySeparatorChar + Path.GetDirectoryName(assets[e.ItemIndex].FilePath) : filename;
                     }
                     else
                     {
@@ -163,7 +163,7 @@ namespace Torriro.Designer.Editor
                     else if (searchMode)
                     {
                         var rec = RepositoryRec.Load(assets[e.ItemIndex].RepositoryID);
-                        li.SubItems.Add(rec != null ? Path.GetFileNameWithoutExtension(rec.DirectoryName) + "\\" + Path.GetDirectoryName(assets[e.ItemIndex].FilePath) : string.Empty);
+                        li.SubItems.Add(rec != null ? Path.GetFileNameWithoutExtension(rec.DirectoryName) + Path.DirectorySeparatorChar + Path.GetDirectoryName(assets[e.ItemIndex].FilePath) : string.Empty);
                     }
                     // Detail rows must have one subitem per column, so missing ones are filled
                     // with empty strings.
@@ -474,9 +474,9 @@ namespace Torriro.Designer.Editor
                 return;
             }
 
-            // Tree node names end with a backslash, so the path is normalized to that form before
+            // Tree node names end with a separator, so the path is normalized to that form before
             // the lookup.
-            folder = folder.TrimEnd('\\') + '\\';
+            folder = folder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             
             var pair = BrowseUtil.FindPath(root.Id, folder, tv.Nodes, false);
             // Nodes are created only when the nearest match found is the repository root node
@@ -488,17 +488,17 @@ namespace Torriro.Designer.Editor
 
             //don't need the portion pertaining to the root path, this var is just for the relative path
             folder = folder.Substring(root.DirectoryPath.Length);
-            string[] pieces = folder.Split("\\".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] pieces = folder.Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             TreeNode parentNode = pair.node;
             foreach (string piece in pieces)
             {
                 // Walks the relative path one piece at a time and creates any missing level. The
                 // new node shares its parent's tag, so it belongs to the same repository.
-                TreeNode[] tnResult = parentNode.Nodes.Find(parentNode.Name + piece + @"\", false);
+                TreeNode[] tnResult = parentNode.Nodes.Find(parentNode.Name + piece + Path.DirectorySeparatorChar, false);
                 if (tnResult.Length == 0)
                 {
                     TreeNode tn = new TreeNode(piece);
-                    tn.Name = parentNode.Name + piece + @"\";
+                    tn.Name = parentNode.Name + piece + Path.DirectorySeparatorChar;
                     tn.Tag = parentNode.Tag;
                     tn.ImageIndex = 9;
                     tn.SelectedImageIndex = tn.ImageIndex;
@@ -521,7 +521,7 @@ namespace Torriro.Designer.Editor
             {
                 return;
             }
-            string firstFolder = folders[0].TrimEnd('\\') + '\\';
+            string firstFolder = folders[0].TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             var pair = BrowseUtil.FindPath(root.Id, firstFolder, tv.Nodes, false);
             if (pair.node == null || pair.node.Name != firstFolder)
             {
@@ -532,7 +532,7 @@ namespace Torriro.Designer.Editor
             // Walks backwards so RemoveAt does not shift the indexes still to be checked.
             for (int i = parentNode.Nodes.Count - 1; i >= 0; i--)
             {
-                if (folders.FindIndex(f => f == parentNode.Nodes[i].Name.TrimEnd('\\')) == -1)
+                if (folders.FindIndex(f => f == parentNode.Nodes[i].Name.TrimEnd(Path.DirectorySeparatorChar)) == -1)
                 {
                     parentNode.Nodes.RemoveAt(i);
                 }
@@ -544,9 +544,9 @@ namespace Torriro.Designer.Editor
             var dirName = Path.GetDirectoryName(path);
             foreach (RepositoryRec root in roots)
             {
-                // Matches the root itself, or a path below it at a backslash boundary, so "Art2"
+                // Matches the root itself, or a path below it at a separator boundary, so "Art2"
                 // does not match the root "Art".
-                if (dirName == root.DirectoryName || (dirName.StartsWith(root.DirectoryName) && dirName.Length > root.DirectoryName.Length && dirName[root.DirectoryName.Length] == '\\'))
+                if (dirName == root.DirectoryName || (dirName.StartsWith(root.DirectoryName) && dirName.Length > root.DirectoryName.Length && dirName[root.DirectoryName.Length] == Path.DirectorySeparatorChar))
                 {
                     return root;
                 }
@@ -677,6 +677,7 @@ namespace Torriro.Designer.Editor
             }
 
             InitProgressBar(files.Count);
+            int templatesAdded = 0;
 
             for (int i = 0; i < files.Count; i++)
             {
@@ -706,6 +707,8 @@ namespace Torriro.Designer.Editor
                             assets.Add(rec);
                             // New assets also go to the render list so their thumbnails get drawn.
                             renderList.Add(rec);
+                            if (rec.AssetTypeID == CutContent.Template.guid)
+                                templatesAdded++;
                         }
                     }
                     catch (Exception ex)
@@ -716,6 +719,13 @@ namespace Torriro.Designer.Editor
                 }
             }
 
+            // A template plug-in taken in is offered at once: the plug-ins and their pictures are
+            // read again, once after the loop.
+            if (templatesAdded > 0)
+            {
+                PluginManager.GetPluginsHelper().InitPlugins();
+                DesignerGlobals.LoadTemplateBitmaps();
+            }
             FinishProgressBar();
         }
         #endregion

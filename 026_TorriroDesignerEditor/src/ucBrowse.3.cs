@@ -374,7 +374,7 @@ namespace Torriro.Designer.Editor
             }
             else
             {
-                this.targetIndex = this.assets.FindIndex((AssetRec a) => a.FilePath == this.targetName || a.FilePath.EndsWith("\\" + this.targetName));
+                this.targetIndex = this.assets.FindIndex((AssetRec a) => a.FilePath == this.targetName || a.FilePath.EndsWith(Path.DirectorySeparatorChar + this.targetName));
                 bool flag3 = this.targetIndex == -1;
                 bool flag4 = flag3;
                 if (flag4)

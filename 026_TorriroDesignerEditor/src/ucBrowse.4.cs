@@ -271,7 +271,7 @@ namespace Torriro.Designer.Editor
             try
             {
                 // create new folder in current directory
-                string newDir = (curDir.EndsWith("\\") ? curDir : curDir + "\\") + inputBox.Input;
+                string newDir = Path.Combine(curDir, inputBox.Input);
                 if (Directory.Exists(newDir))
                 {
                     MessageBox.Show(Localization.GetLocaleString(18884), Localization.GetLocaleString(18881));

@@ -285,6 +285,9 @@ namespace Torriro.Designer.Editor
 			this.pnlViewMode.Controls.AddRange(new Control[] { this.btnModePreview, this.btnModeDetail });
 			this.tpHeaderFolder = new TabPage();
 			this.tpHeaderFolder.Name = "tpHeaderFolder";
+			// The page's size in the layout above (the browser's middle), so the controls anchored to
+			// its right keep their places instead of lying beyond its edge.
+			this.tpHeaderFolder.Size = new Size(566, 68);
 			this.tpHeaderFolder.Controls.AddRange(new Control[] { this.btnBack, this.btnForward, this.btnUpFolder, this.lblCurrentPath,
 				this.btnNewFolder, this.btnSortFolder, this.lblSortType, this.tbSearchBar, this.btnSearch, this.btnClearSearchBar,
 				this.pnlFilter, this.pnlViewMode });

@@ -486,7 +486,7 @@ namespace Torriro.Designer.Editor {
 
                 if (asset.RepositoryID != Guid.Empty) {
                     if (destRepo != null && destRepo.DirectoryPath == curRepo.DirectoryPath) {
-                        n = asset.FilePath.LastIndexOf("\\");
+                        n = asset.FilePath.LastIndexOf(Path.DirectorySeparatorChar);
                         trimRepo = n != -1 ? asset.FilePath.Substring(0, n) : string.Empty;
                         newSubPath = folDiag.SelectedPath.Length > curRepo.DirectoryPath.Length
                             ? folDiag.SelectedPath.Substring(curRepo.DirectoryPath.Length)
@@ -498,13 +498,13 @@ namespace Torriro.Designer.Editor {
                         newRelativePath = trimRepo != string.Empty
                             ? asset.FilePath.Replace(trimRepo, newSubPath).TrimStart(Path.DirectorySeparatorChar)
                             : newSubPath != string.Empty
-                                ? newSubPath + "\\" + asset.FilePath
+                                ? newSubPath + Path.DirectorySeparatorChar + asset.FilePath
                                 : asset.FilePath;
 
                         newPath = curRepo.DirectoryPath + newRelativePath;
                     } else if (destRepo != null) {
                         asset.RepositoryID = destRepo.Id;
-                        n = asset.FilePath.LastIndexOf("\\");
+                        n = asset.FilePath.LastIndexOf(Path.DirectorySeparatorChar);
                         trimRepo = n != -1 ? asset.FilePath.Substring(0, n) : string.Empty;
                         newSubPath = folDiag.SelectedPath.Length > destRepo.DirectoryPath.Length
                             ? folDiag.SelectedPath.Substring(destRepo.DirectoryPath.Length)
@@ -513,7 +513,7 @@ namespace Torriro.Designer.Editor {
                         newRelativePath = trimRepo != string.Empty
                             ? asset.FilePath.Replace(trimRepo, newSubPath).TrimStart(Path.DirectorySeparatorChar)
                             : newSubPath != string.Empty
-                                ? newSubPath + "\\" + asset.FilePath
+                                ? newSubPath + Path.DirectorySeparatorChar + asset.FilePath
                                 : asset.FilePath;
 
                         newPath = destRepo.DirectoryPath + newRelativePath;
@@ -526,7 +526,7 @@ namespace Torriro.Designer.Editor {
                 } else {
                     if (destRepo != null) {
                         asset.RepositoryID = destRepo.Id;
-                        newRelativePath = folDiag.SelectedPath.Substring(destRepo.DirectoryPath.Length) + "\\" +
+                        newRelativePath = folDiag.SelectedPath.Substring(destRepo.DirectoryPath.Length) + Path.DirectorySeparatorChar +
                                           Path.GetFileName(asset.FilePath);
                     }
 
@@ -604,11 +604,11 @@ namespace Torriro.Designer.Editor {
                     Directory.Delete(curPath, true);
 
                     // In the repository tab tree node names are paths relative to the root wrapped
-                    // in backslashes; in the computer tab they are full paths with a trailing
-                    // backslash.
+                    // in separators; in the computer tab they are full paths with a trailing
+                    // separator.
                     string curFolder = btnNav1.TabDown
-                        ? "\\" + curPath.Replace(currentRoot.DirectoryPath, string.Empty) + "\\"
-                        : curPath + "\\";
+                        ? Path.DirectorySeparatorChar + curPath.Replace(currentRoot.DirectoryPath, string.Empty) + Path.DirectorySeparatorChar
+                        : curPath + Path.DirectorySeparatorChar;
 
                     var children = BrowseUtil.FindPath(btnNav1.TabDown ? currentRoot?.Id : null, curFolder,
                         btnNav1.TabDown ? tvDirectory.Nodes : tvComputer.Nodes, true);

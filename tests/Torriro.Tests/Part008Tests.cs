@@ -55,7 +55,7 @@ namespace Torriro.Tests
 		/// <summary>
 		/// Each step gets the next window the start opens (the demo screen and the login dialog
 		/// aside); after the last step every window is answered No. The start runs in the data
-		/// folder, where it makes its C:\Torriro\ folder.
+		/// folder, where it makes its own folder (RepositoryRec.TorriroRootPath) too.
 		/// </summary>
 		protected void Run(string[] args, params Action<Form>[] steps)
 		{
@@ -305,6 +305,16 @@ namespace Torriro.Tests
 			}));
 		}
 
+		/// <summary>
+		/// A 16 by 20 mat with an 8 by 10 opening made in the new design window.
+		/// </summary>
+		private static void MakeMat(Form newDesign)
+		{
+			foreach (var (name, size) in new[] { ("edOutsideWidth", 16), ("edOutsideHeight", 20), ("edOpeningWidth", 8), ("edOpeningHeight", 10) })
+				((WizUpDown2)Find(newDesign, name)).Value = size;
+			Click(newDesign, "btnOK");
+		}
+
 		[Fact]
 		public void ADesignPickedToEditOpensTheNewDesignWindowWhoseDesignIsSavedAndListed()
 		{
@@ -312,9 +322,7 @@ namespace Torriro.Tests
 			Run(new string[0], page => Pick(page, "btnView"), newDesign =>
 			{
 				Assert.IsType<frmNewDesign>(newDesign);
-				foreach (var (name, size) in new[] { ("edOutsideWidth", 16), ("edOutsideHeight", 20), ("edOpeningWidth", 8), ("edOpeningHeight", 10) })
-					((WizUpDown2)Find(newDesign, name)).Value = size;
-				Click(newDesign, "btnOK");
+				MakeMat(newDesign);
 			}, save =>
 			{
 				Assert.IsType<frmSaveAsset>(save);
@@ -325,6 +333,37 @@ namespace Torriro.Tests
 			{
 				var list = (ListView)Find(Browser(page), "lvPreview");
 				Assert.Equal(new[] { "new rose.wzx", "rose.wzx" }, Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text.ToLower()).OrderBy(t => t));
+			});
+		}
+
+		/// <summary>
+		/// Shows the Mats folder of the program's own folder, the repository the start makes.
+		/// </summary>
+		private static ListView OpenMats(Form page)
+		{
+			var tree = (TreeView)Find(Browser(page), "tvDirectory");
+			tree.SelectedNode = tree.Nodes.Find(Path.Combine(RepositoryRec.TorriroRootPath, "Mats") + Path.DirectorySeparatorChar, true)[0];
+			return (ListView)Find(Browser(page), "lvPreview");
+		}
+
+		[Fact]
+		public void ADesignOfTheProgramsOwnFolderPickedToEditIsSavedBesideItWhereTheSaveWindowSuggests()
+		{
+			CommonGlobals.InitializeLocalDb();
+			string rose = Path.Combine(Directory.CreateDirectory(Path.Combine(RepositoryRec.TorriroRootPath, "Mats")).FullName, "rose.wzx");
+			ProjectExport.SaveWZX(Part024DataFolderTest.NewDesign("rose.wzx", Guid.Empty).Design, rose, Guid.NewGuid());
+			Run(new string[0], page =>
+			{
+				OpenMats(page).SelectedIndices.Add(0);
+				Click(page, "btnView");
+			}, MakeMat, save =>
+			{
+				Find(save, "edName").Text = "tulip";
+				Click(save, "btnSave");
+			}, page =>
+			{
+				ListView list = OpenMats(page);
+				Assert.Equal(new[] { "rose.WZX", "tulip.WZX" }, Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text).OrderBy(t => t));
 			});
 		}
 
