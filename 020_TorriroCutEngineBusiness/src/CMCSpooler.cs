@@ -1557,7 +1557,7 @@ namespace Torriro.CutEngine.Business
                 string[] commands = GetFileCommands(Localization.GetWizPath() + @"\HPGL\Spiral.dat");
                 return HPGLSpoolCommands(new List<string>(commands), false);
             }
-            return QuickSpool(Localization.GetWizPath() + @"\WMP\Spiral.dat");
+            return QuickSpool(Path.Combine(Localization.GetWizPath(), "WMP", "Spiral.dat"));
         }
 
         public bool BladeChange()

@@ -1,9 +1,9 @@
 // Tests of part 025, the cut screens: the cut screen opened on a saved design; a cut past the
 // licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
 // designs packed on the nesting screen, saved as a layout and loaded back; the configs window
-// saving an edited tool depth, opening pen setup and the cutter's diagnostic form; the circle
-// calibration shifting the sizes left unlocked; the cutter's button answering the push-to-cut
-// prompts. Forms need a display: run under xvfb-run.
+// saving an edited tool depth, opening pen setup, which draws its spiral, and the cutter's
+// diagnostic form; the circle calibration shifting the sizes left unlocked; the cutter's button
+// answering the push-to-cut prompts. Forms need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -326,13 +326,17 @@ namespace Torriro.Tests
 		/// <summary>
 		/// On an unpowered cutter pen setup opens with the head alignment prompt, whose window
 		/// takes clicks (the window system's own state: a window it disabled drops them); Continue
-		/// powers the cutter up and pen setup closes back to the configs window.
+		/// powers the cutter up; OK lowers and raises the pen, then Draw sends the shipped spiral
+		/// to the cutter, and pen setup closes back to the configs window.
 		/// </summary>
 		[Fact]
-		public void ThePenSetupButtonOpensPenSetupWhoseAlignmentPromptTakesClicks()
+		public void ThePenSetupButtonOpensPenSetupWhoseAlignmentPromptTakesClicksAndWhichDrawsTheSpiral()
 		{
+			Directory.CreateDirectory(Path.Combine(folder, "WMP"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../020_TorriroCutEngineBusiness/data/WMP/Spiral.dat"), Path.Combine(folder, "WMP", "Spiral.dat"));
 			ControllerGlobals.ConnectToHardware();
 			bool? promptTakesClicks = null;
+			bool drawing = false;
 			var takesInput = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", BindingFlags.Static | BindingFlags.NonPublic);
 			using (var form = new frmConfigs())
 			{
@@ -348,13 +352,25 @@ namespace Torriro.Tests
 					frmCutPrep prompt = Field<frmCutPrep>(open, "formCutPrep");
 					if (prompt.Visible)
 						promptTakesClicks = (bool)takesInput.Invoke(null, new object[] { prompt.Handle });
-					else if (open.Enabled && ControllerGlobals.Spooler.HasPower())
-						open.Close();
+					else if (open.Enabled && ControllerGlobals.Spooler.HasPower() && !drawing)
+					{
+						drawing = true;
+						open.BeginInvoke((Action)(() =>
+						{
+							File.Delete(deviceLog);
+							for (int step = 0; step < 3; step++)
+								Call(open, "btnOK_Click", open, EventArgs.Empty);
+							open.Close();
+						}));
+					}
 				});
 				Assert.True(form.Enabled);
 			}
 			Assert.True(promptTakesClicks);
 			Assert.True(ControllerGlobals.Spooler.HasPower());
+			Assert.Equal(0, messages);
+			// Ten bytes a packet: the pen lowered and raised (two packets each), then the spiral's.
+			Assert.Equal(10 * (4 + File.ReadAllLines(Path.Combine(folder, "WMP", "Spiral.dat")).Length), BytesSent());
 		}
 	}
 
