@@ -672,7 +672,7 @@ namespace Torriro.Designer.CutPreview
                 !vinyl &&
                 !crease &&
                 (alwaysNormal || !cutFromFront) &&
-                toolTypes.Contains(BevelType.Backup);
+                toolTypes.Contains(BevelType.Normal);
 
             btnNavDeep.Enabled =
                 Ena_Deep &&
@@ -680,7 +680,7 @@ namespace Torriro.Designer.CutPreview
                 alwaysDeep &&
                 !vinyl &&
                 !crease &&
-                toolTypes.Contains(BevelType.Backup);
+                toolTypes.Contains(BevelType.Normal);
 
             btnNavIntricate.Enabled = Ena_Intricate &&
                 (toolTypes.Contains(BevelType.IntricateAngular) ||
@@ -706,7 +706,7 @@ namespace Torriro.Designer.CutPreview
                 !vinyl &&
                 !crease &&
                 cutFromFront &&
-                toolTypes.Contains(BevelType.Backup);
+                toolTypes.Contains(BevelType.Normal);
 
             // The rotation buttons are disabled for front-cut-only and vinyl layers.
             btnDecRotCourse.Enabled =
@@ -765,13 +765,13 @@ namespace Torriro.Designer.CutPreview
 
                     BevelTypes bevelTypes = design.GetBevelTypes(currentLayerIdx);
 
-                    cbBevelType.ItemsEnabled[0] = !frontCut && bevelTypes.Contains(BevelType.Backup);
+                    cbBevelType.ItemsEnabled[0] = !frontCut && bevelTypes.Contains(BevelType.Normal);
                     cbBevelType.ItemsEnabled[1] = !frontCut && bevelTypes.Contains(BevelType.BackupSquared);
                     cbBevelType.ItemsEnabled[2] = !frontCut && bevelTypes.Contains(BevelType.BackupDrop);
                     cbBevelType.ItemsEnabled[3] = !frontCut && bevelTypes.Contains(BevelType.BackupDropSquared);
                     cbBevelType.ItemsEnabled[4] = !frontCut && bevelTypes.Contains(BevelType.Dragged);
 
-                    cbBevelType.ItemsEnabled[5] = frontCut && bevelTypes.Contains(BevelType.Backup);
+                    cbBevelType.ItemsEnabled[5] = frontCut && bevelTypes.Contains(BevelType.Normal);
                     cbBevelType.ItemsEnabled[6] = frontCut && bevelTypes.Contains(BevelType.BackupSquared);
                     cbBevelType.ItemsEnabled[7] = frontCut && bevelTypes.Contains(BevelType.BackupDrop);
                     cbBevelType.ItemsEnabled[8] = frontCut && bevelTypes.Contains(BevelType.BackupDropSquared);

@@ -1,9 +1,10 @@
 // Tests of part 025, the cut screens: the cut screen opened on a saved design; a cut past the
 // licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
 // designs packed on the nesting screen, saved as a layout and loaded back; the configs window
-// saving an edited tool depth, opening pen setup, which draws its spiral, and the cutter's
-// diagnostic form; the circle calibration shifting the sizes left unlocked; the cutter's button
-// answering the push-to-cut prompts. Forms need a display: run under xvfb-run.
+// saving an edited tool depth, showing and hiding its troubleshooting panel, opening pen setup,
+// which draws its spiral, and the cutter's diagnostic form; the circle calibration shifting the
+// sizes left unlocked; the cutter's button answering the push-to-cut prompts. Forms need a
+// display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -321,6 +322,40 @@ namespace Torriro.Tests
 			}
 
 			Assert.Equal("12", new IniFile(configFile).GetString("Default", "DB1Depth", string.Empty));
+		}
+
+		/// <summary>
+		/// Opened from the cut screen on a design of one opening cut with one tool, the configs
+		/// window's Troubleshooting button shows the troubleshooting panel with the opening's tool
+		/// offered, and hides it again.
+		/// </summary>
+		[Fact]
+		public void TheTroubleshootingButtonShowsAndHidesThePanelForTheCutScreensDesign()
+		{
+			ControllerGlobals.ConnectToHardware();
+			frmCutPreview cut = frmCutPreview.CreateSingleton(SavedDesign("rose.wzx"));
+			bool shown = false, hidden = false;
+			try
+			{
+				cut.Show();
+				Answering(() => { }, () => ControllerGlobals.CMC.LeftZone.State.Status == ZoneStatus.Converted.instance);
+				Answering(() => Call(cut, "btnConfigs_Click", cut, EventArgs.Empty), () => true, open =>
+				{
+					if (!(open is frmConfigs))
+						return;
+					Call(open, "btnTroubleshooting_Click", open, EventArgs.Empty);
+					shown = Field<WizGroupBox>(open, "gbTroubleshooting").Visible && Field<WizButton>(open, "btnNavNormal").Enabled;
+					Call(open, "btnTroubleshooting_Click", open, EventArgs.Empty);
+					hidden = !Field<WizGroupBox>(open, "gbTroubleshooting").Visible;
+					open.Close();
+				});
+			}
+			finally
+			{
+				cut.Close();
+			}
+			Assert.True(shown);
+			Assert.True(hidden);
 		}
 
 		/// <summary>
