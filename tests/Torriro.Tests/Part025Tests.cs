@@ -2,9 +2,10 @@
 // licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
 // designs saved as the program saves them and picked in the browser for nesting, packed on the
 // nesting screen, saved as a layout and loaded back, and a design sent on to the cut screen; the
-// configs window saving an edited tool depth, opening pen setup and the cutter's diagnostic form; the circle
-// calibration shifting the sizes left unlocked; the cutter's button answering the push-to-cut
-// prompts. Forms need a display: run under xvfb-run.
+// configs window saving an edited tool depth, showing and hiding its troubleshooting panel, opening
+// pen setup, which draws its spiral, and the cutter's diagnostic form; the circle calibration
+// shifting the sizes left unlocked; the cutter's button answering the push-to-cut prompts. Forms
+// need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -408,15 +409,54 @@ namespace Torriro.Tests
 		}
 
 		/// <summary>
-		/// On an unpowered cutter pen setup opens with the head alignment prompt, whose window
-		/// takes clicks (the window system's own state: a window it disabled drops them); Continue
-		/// powers the cutter up and pen setup closes back to the configs window.
+		/// Opened from the cut screen on a design of one opening cut with one tool, the configs
+		/// window's Troubleshooting button shows the troubleshooting panel with the opening's tool
+		/// offered, and hides it again.
 		/// </summary>
 		[Fact]
-		public void ThePenSetupButtonOpensPenSetupWhoseAlignmentPromptTakesClicks()
+		public void TheTroubleshootingButtonShowsAndHidesThePanelForTheCutScreensDesign()
 		{
 			ControllerGlobals.ConnectToHardware();
+			frmCutPreview cut = frmCutPreview.CreateSingleton(SavedDesign("rose.wzx"));
+			bool shown = false, hidden = false;
+			try
+			{
+				cut.Show();
+				Answering(() => { }, () => ControllerGlobals.CMC.LeftZone.State.Status == ZoneStatus.Converted.instance);
+				Answering(() => Call(cut, "btnConfigs_Click", cut, EventArgs.Empty), () => true, open =>
+				{
+					if (!(open is frmConfigs))
+						return;
+					Call(open, "btnTroubleshooting_Click", open, EventArgs.Empty);
+					shown = Field<WizGroupBox>(open, "gbTroubleshooting").Visible && Field<WizButton>(open, "btnNavNormal").Enabled;
+					Call(open, "btnTroubleshooting_Click", open, EventArgs.Empty);
+					hidden = !Field<WizGroupBox>(open, "gbTroubleshooting").Visible;
+					open.Close();
+				});
+			}
+			finally
+			{
+				cut.Close();
+			}
+			Assert.True(shown);
+			Assert.True(hidden);
+		}
+
+		/// <summary>
+		/// On an unpowered cutter pen setup opens with the head alignment prompt, whose window
+		/// takes clicks (the window system's own state: a window it disabled drops them); Continue
+		/// powers the cutter up; OK lowers and raises the pen, then Draw sends the shipped spiral
+		/// to the cutter, and pen setup closes back to the configs window.
+		/// </summary>
+		[Fact]
+		public void ThePenSetupButtonOpensPenSetupWhoseAlignmentPromptTakesClicksAndWhichDrawsTheSpiral()
+		{
+			Directory.CreateDirectory(Path.Combine(folder, "WMP"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../020_TorriroCutEngineBusiness/data/WMP/Spiral.dat"), Path.Combine(folder, "WMP", "Spiral.dat"));
+			ControllerGlobals.ConnectToHardware();
 			bool? promptTakesClicks = null;
+			bool drawing = false;
+			frmCutPrep prompt = null;
 			var takesInput = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", BindingFlags.Static | BindingFlags.NonPublic);
 			using (var form = new frmConfigs())
 			{
@@ -429,16 +469,30 @@ namespace Torriro.Tests
 				{
 					if (!(open is frmPenSetup))
 						return;
-					frmCutPrep prompt = Field<frmCutPrep>(open, "formCutPrep");
+					prompt = Field<frmCutPrep>(open, "formCutPrep");
 					if (prompt.Visible)
 						promptTakesClicks = (bool)takesInput.Invoke(null, new object[] { prompt.Handle });
-					else if (open.Enabled && ControllerGlobals.Spooler.HasPower())
-						open.Close();
+					else if (open.Enabled && ControllerGlobals.Spooler.HasPower() && !drawing)
+					{
+						drawing = true;
+						open.BeginInvoke((Action)(() =>
+						{
+							File.Delete(deviceLog);
+							for (int step = 0; step < 3; step++)
+								Call(open, "btnOK_Click", open, EventArgs.Empty);
+							open.Close();
+						}));
+					}
 				});
 				Assert.True(form.Enabled);
 			}
+			// Pen setup only hides its prompt: closed here, so later tests don't find it open.
+			prompt.Close();
 			Assert.True(promptTakesClicks);
 			Assert.True(ControllerGlobals.Spooler.HasPower());
+			Assert.Equal(0, messages);
+			// Ten bytes a packet: the pen lowered and raised (two packets each), then the spiral's.
+			Assert.Equal(10 * (4 + File.ReadAllLines(Path.Combine(folder, "WMP", "Spiral.dat")).Length), BytesSent());
 		}
 	}
 
