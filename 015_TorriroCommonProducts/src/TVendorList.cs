@@ -235,9 +235,9 @@ namespace Torriro.Common.Products
       try
       {
         ILiteCollection<VendorPoco> collection = GetCollection();
-        // Counts vendors with any non-null CustomerID, so empty strings also count. A missing
+        // Counts vendors with a CustomerID, as TVendorRec.LoadFromPoco reads subscribed. A missing
         // collection gives 0.
-        return collection?.Count(vendor => vendor.CustomerID != null) ?? 0;
+        return collection?.Count(vendor => !string.IsNullOrEmpty(vendor.CustomerID)) ?? 0;
       }
       catch
       {

@@ -496,6 +496,28 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void AfterARestartTheVendorsPageListsTheSavedVendorsAndRefusesANameTwice()
+		{
+			Run<frmAdmin>(Admin, admin =>
+			{
+				AddVendor(admin, "Acme Mouldings", "AC");
+				AddVendor(admin, "Birch Frames", "BF", false);
+			});
+			Run<frmAdmin>(Admin, admin =>
+			{
+				VendorDetails page = Open<VendorDetails>(admin);
+				Assert.False(((CheckBox)Find(page, "cbShowSubscribed")).Checked);
+				Assert.Equal(2, Records(page).Items.Count);
+				Click(admin, "btnAdd");
+				Find(page, "edName").Text = "birch frames";
+				Click(admin, "btnSave");
+			});
+			var stored = new TVendorList();
+			stored.LoadAll();
+			Assert.Equal(2, stored.Count);
+		}
+
+		[Fact]
 		public void AFrameAndAMatWithASkuAreAddedFoundBySearchAndDeleted()
 		{
 			Run<frmAdmin>(Admin, admin =>
