@@ -564,7 +564,7 @@ namespace Torriro.Common.BusinessUI
 
         private void edName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && btnSave.Enabled)
                 btnSave_Click(sender, EventArgs.Empty);
             else if (e.KeyChar == '\x001B')
                 btnCancel_Click(sender, EventArgs.Empty);

@@ -43,7 +43,7 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
-		public void TheSaveDialogReturnsTheFolderChosenInTheRepositoryTree()
+		public void TheSaveDialogReturnsTheFolderChosenInTheRepositoryTreeOnEnterWithAName()
 		{
 			string repoFolder = Path.Combine(folder, "Designs") + Path.DirectorySeparatorChar;
 			Directory.CreateDirectory(Path.Combine(repoFolder, "CutArt", "Old"));
@@ -59,7 +59,14 @@ namespace Torriro.Tests
 				Assert.Equal(start, dialog.AssetFileName);
 
 				tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Mats");
-				Click((WizButton)dialog.Controls.Find("btnSave", true)[0]);
+				// Enter in the name field saves only when there is a name.
+				var name = dialog.Controls.Find("edName", true)[0];
+				var pressKey = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				name.Text = string.Empty;
+				pressKey.Invoke(name, new object[] { new KeyPressEventArgs('\r') });
+				Assert.Equal(DialogResult.None, dialog.DialogResult);
+				name.Text = "heart";
+				pressKey.Invoke(name, new object[] { new KeyPressEventArgs('\r') });
 				Assert.Equal(DialogResult.OK, dialog.DialogResult);
 				Assert.Equal(Path.Combine(repoFolder, "Mats", "heart.WCX"), dialog.AssetFileName);
 				Assert.Equal(Types.CutContent.CutArt.guid, dialog.AssetTypeID);
