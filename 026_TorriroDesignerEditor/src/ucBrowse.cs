@@ -386,7 +386,7 @@ namespace Torriro.Designer.Editor {
             lvPreview.VirtualListSize = 0;
             imageListPreview.Images.Clear();
             lblCurrentPath.Text = Localization.GetLocaleString(11173) + ": \"" + tbSearchBar.Text + "\"";
-            prevNode = tvDirectory.SelectedNode;
+            prevNode = tvDirectory.SelectedNode ?? prevNode;
             tvDirectory.SelectedNode = null;
             tvComputer.SelectedNode = null;
             btnUpFolder.Enabled = false;

@@ -174,7 +174,7 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
-		public void TheBrowserListsAFolderWithThumbnailsFindsADesignBySearchAndSortsByDate()
+		public void TheBrowserListsAFolderWithThumbnailsFindsADesignBySearchTwiceAndSortsByDate()
 		{
 			SaveDesign(repository, "rose.wzx", new DateTime(2021, 5, 1));
 			TProjectRec tulip = NewDesign("tulip.wzx", repository.Id);
@@ -194,9 +194,15 @@ namespace Torriro.Tests
 			Click(Find<WizButton>("btnSearch"));
 			Settle();
 			Assert.Equal(new[] { "tulip.WZX" }, Listed().Select(n => n.Split('\n')[0]));
+			Find<TextBox>("tbSearchBar").Text = "zeta";
+			Click(Find<WizButton>("btnSearch"));
+			Settle();
+			Assert.Empty(Listed());
 
+			// Clearing goes back to the folder open before the first search.
 			Click(Find<WizButton>("btnClearSearchBar"));
 			Settle();
+			Assert.Equal(repository.DirectoryPath, tree.SelectedNode.Name);
 			var sortByDate = (ToolStripMenuItem)Field<ContextMenuStrip>("cmsPreview").Items["sortByDateToolStripMenuItem"];
 			sortByDate.PerformClick();
 			Settle();
