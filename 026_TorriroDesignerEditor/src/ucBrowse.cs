@@ -266,9 +266,9 @@ namespace Torriro.Designer.Editor {
 
                     if (asset.AssetTypeID == Guid.Empty) {
                         pbSelected.Image = Resources.folderImage;
+                    } else {
+                        pbSelected.Image = asset.Image;
                     }
-
-                    pbSelected.Image = asset.Image;
                 } else {
                     var fi = new FileInfo(path);
                     lblSelectedDate.Text = fi.LastWriteTime.ToString();

@@ -214,6 +214,32 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void DoubleClickingASubFolderInTheComputerTabOpensIt()
+		{
+			Directory.CreateDirectory(Path.Combine(repository.DirectoryPath, "Roses"));
+			ShowBrowser();
+			WizButton computerTab = Find<WizButton>("btnNav2");
+			computerTab.TabDown = true;
+			Click(computerTab);
+			TreeView tree = Find<TreeView>("tvComputer");
+			TreeNode node = tree.Nodes.Cast<TreeNode>().First(n => repository.DirectoryPath.StartsWith(n.Name));
+			for (; node.Name != repository.DirectoryPath; node = node.Nodes.Cast<TreeNode>().First(n => repository.DirectoryPath.StartsWith(n.Name)))
+				BrowseUtil.AddNodeChildren(node, null);
+			tree.SelectedNode = node;
+			Settle();
+
+			// The double-click's first click selects the entry; its picture is painted only once
+			// the double-click is being handled.
+			ListView list = Find<ListView>("lvPreview");
+			int roses = Array.IndexOf(Listed(), "Roses");
+			list.SelectedIndices.Add(roses);
+			Rectangle entry = list.Items[roses].Bounds;
+			typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, entry.X + entry.Width / 2, entry.Y + entry.Height / 2, 0) });
+			Settle();
+			Assert.Equal(Path.Combine(repository.DirectoryPath, "Roses") + Path.DirectorySeparatorChar, tree.SelectedNode.Name);
+		}
+
+		[Fact]
 		public void ADesignMovedToAnotherFolderIsListedThereAndDeletedFromIt()
 		{
 			TProjectRec rose = SaveDesign(repository, "rose.wzx", DateTime.Now);
