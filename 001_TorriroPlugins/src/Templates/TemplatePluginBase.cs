@@ -75,6 +75,8 @@ namespace Torriro.Plugins.Templates
             // becomes 2pi, so theta = 5pi/4, giving about (-0.707, -0.707).
             if (angle1 > angle2 && !clockwise)
                 angle2 += 2 * Math.PI;
+            else if (angle2 > angle1 && clockwise)
+                angle2 -= 2 * Math.PI;
 
             double radIdeal = (radius1 + radius2) / 2;
             // Example without the wrap: start (1,0), end (0,1), center (0,0), counterclockwise
