@@ -36,7 +36,11 @@ namespace Torriro.Migrate
             }
 
             var imageCollection = CommonGlobals.DB?.GetCollection<ImageRec>("Images");
-            if (imageCollection == null) return false;
+            if (imageCollection == null)
+            {
+                if (completeHandler != null) completeHandler(null, EventArgs.Empty);
+                return false;
+            }
 
             progressControl.Maximum = GetCount(connectionString);
 
@@ -56,12 +60,12 @@ namespace Torriro.Migrate
                     if (progressHandler != null) progressHandler(null, EventArgs.Empty);
 
                     ImageRec image = new ImageRec();
-                    // DBNull is not null, so a missing ID reaches new Guid and throws rather than
+                    // DBNull is not null, so a missing image ID reaches new Guid and throws rather than
                     // becoming Guid.Empty.
                     image.Id = row[0] != null ? new Guid(row[0].ToString()) : Guid.Empty;
-                    image.EntityID = row[1] != null ? new Guid(row[1].ToString()) : Guid.Empty;
+                    image.EntityID = row[1] != null && !(row[1] is DBNull) ? new Guid(row[1].ToString()) : Guid.Empty;
                     image.Description = row[2].ToString();
-                    image.ImageTypeID = row[3] != null ? new Guid(row[3].ToString()) : Guid.Empty;
+                    image.ImageTypeID = row[3] != null && !(row[3] is DBNull) ? new Guid(row[3].ToString()) : Guid.Empty;
                     image.PPI = Framework.ToFloat(row[4].ToString());
                     if (!string.IsNullOrEmpty(row[5].ToString()))
                         image.InsertDT = Framework.ToDateTime(row[5].ToString());
