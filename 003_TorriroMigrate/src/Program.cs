@@ -148,7 +148,10 @@ namespace Torriro.Migrate
 
             var collection = CommonGlobals.DB?.GetCollection<SettingsPoco>("Settings");
             if (collection == null)
+            {
+                completeHandler?.Invoke(null, EventArgs.Empty);
                 return false;
+            }
 
             // The count query runs after the row query. The bar's Maximum comes from that second
             // read, not from the number of rows fetched.
@@ -178,12 +181,12 @@ namespace Torriro.Migrate
 
                     var setting = new SettingsPoco();
                     setting.Id = item[0] != null ? Guid.Parse(item[0].ToString()) : Guid.Empty;
-                    setting.EntityId = item[1] != null ? Guid.Parse(item[1].ToString()) : Guid.Empty;
+                    setting.EntityId = item[1] != null && !(item[1] is DBNull) ? Guid.Parse(item[1].ToString()) : Guid.Empty;
                     setting.MasterTypeId = masterTypeID;
                     setting.Xml = item[3].ToString();
                     // UpdateDt takes UpdateDT when it is present and falls back to InsertDT, so a
                     // never-updated setting keeps its creation time.
-                    dt = item[5] != null ? item[5] : item[4];
+                    dt = item[5] != null && !(item[5] is DBNull) ? item[5] : item[4];
                     if (!string.IsNullOrEmpty(dt.ToString()))
                         setting.UpdateDt = Framework.ToDateTime(dt.ToString());
                     // Existing Ids are not overwritten. Running the migration again adds only
@@ -302,7 +305,10 @@ namespace Torriro.Migrate
             // Customers go into the "Customers" collection, while the source table is "Customer".
             var collection = CommonGlobals.DB?.GetCollection<Customer>("Customers");
             if (collection == null)
+            {
+                completeHandler?.Invoke(null, EventArgs.Empty);
                 return false;
+            }
 
             progressControl.Maximum = GetCount(connectionString);
             int count = 0;
@@ -488,7 +494,10 @@ namespace Torriro.Migrate
 
             var skuCollection = CommonGlobals.DB?.GetCollection<SkuPoco>("SkuCache");
             if (collection == null || skuCollection == null)
+            {
+                completeHandler?.Invoke(null, EventArgs.Empty);
                 return false;
+            }
 
             progressControl.Maximum = GetCount(connectionString);
             int count = 0;
