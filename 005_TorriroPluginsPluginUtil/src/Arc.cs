@@ -227,8 +227,15 @@ namespace Torriro.Plugins.PluginUtil
 
         public override void TrimEnd(PointD point)
         {
-            // The mid point is kept, so it must still lie between the new start and end for the
-            // circle to stay the same.
+            // The mid point is moved halfway along the trimmed sweep, so it lies between the new
+            // start and end and the circle stays the same.
+            double t = Math.Atan2(point.Y - center.Y, point.X - center.X);
+            if (direction == CircuitEntityDirection.CounterClockwise && t > startT)
+                t -= 2 * Math.PI;
+            if (direction == CircuitEntityDirection.Clockwise && t < startT)
+                t += 2 * Math.PI;
+            double m = (startT + t) / 2;
+            points[0] = new PointD(center.X + radius * Math.Cos(m), center.Y + radius * Math.Sin(m));
             End = point;
             Finish();
         }
@@ -286,13 +293,21 @@ namespace Torriro.Plugins.PluginUtil
 
         public override bool ContainsPoint(PointD point, double tolerance)
         {
-            // The box formed by the end points can cut off parts of an arc that bulges past them,
-            // so points on those parts fail this test.
+            // The box formed by the end points and the quadrant points inside the sweep covers
+            // the whole arc, including parts that bulge past the end points.
             double d = MathUtil.Hypot(point.X - center.X, point.Y - center.Y);
-            double xx1 = Math.Min(start.X, End.X);
-            double xx2 = Math.Max(start.X, End.X);
-            double yy1 = Math.Min(start.Y, End.Y);
-            double yy2 = Math.Max(start.Y, End.Y);
+            PointD[] boundsPts = GetBoundsPoints();
+            double xx1 = boundsPts[0].X;
+            double xx2 = boundsPts[0].X;
+            double yy1 = boundsPts[0].Y;
+            double yy2 = boundsPts[0].Y;
+            foreach (PointD p in boundsPts)
+            {
+                xx1 = Math.Min(xx1, p.X);
+                xx2 = Math.Max(xx2, p.X);
+                yy1 = Math.Min(yy1, p.Y);
+                yy2 = Math.Max(yy2, p.Y);
+            }
             return (d >= radius - tolerance && d <= radius + tolerance) &&
                 (point.X >= xx1 - tolerance && point.X <= xx2 + tolerance) &&
                 (point.Y >= yy1 - tolerance && point.Y <= yy2 + tolerance);
