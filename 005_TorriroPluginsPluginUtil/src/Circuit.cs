@@ -156,7 +156,7 @@ namespace Torriro.Plugins.PluginUtil
                     {
                         for (int i = this.entities.Count - 1; i > start; i--)
                         {
-                            if (!this.entities[i].Start.IsEqual(this.entities[i - 1].End, dist))
+                            if (!this.entities[i].End.IsEqual(this.entities[i - 1].Start, dist))
                                 return false;
                         }
                         return true;
@@ -423,8 +423,9 @@ namespace Torriro.Plugins.PluginUtil
                         s = Math.Sin(a.EndT); c = Math.Cos(a.EndT);
                         PointD end = new PointD(c, s);
                         Arc A = new Arc(start, m, end);
-                        // Unlike the circular case, n is not raised to 1 here.
+                        // As in the circular case, n is raised to at least 1.
                         int n = Framework.ToInt(Math.Ceiling((2 * Math.Abs(A.Sweep)) / Math.PI - 0.03));
+                        if (n == 0) n = 1;
                         for (int j = 0; j < n; j++)
                         {
                             PointD tmp = start;
@@ -787,10 +788,11 @@ namespace Torriro.Plugins.PluginUtil
                             {
                                 i++;
                                 entities.Insert(i, S1);
+                                S = S1;
                             }
 
                             for (int k = 0; k < intersects.Count; k++)
-                                intersects[k].T1 = T + intersects[k].T1 * (1 - T);
+                                intersects[k].T1 = (intersects[k].T1 - T) / (1 - T);
                         }
                         intersects.Clear();
                     }
@@ -802,6 +804,8 @@ namespace Torriro.Plugins.PluginUtil
                 if (entities[j].EntityType == CircuitEntityType.Spline)
                 {
                     S = entities[j] as Spline;
+                    for (int k = 0; k <= 8; k++)
+                        c[k] = S.Curve(k / 8.0);
 
                     if (offset < 0 != c[0] < 0)
                     {
@@ -809,7 +813,7 @@ namespace Torriro.Plugins.PluginUtil
                         {
                             for (int i = 1; i <= 7; i++)
                             {
-                                if (offset < 0 == c[i] < 0 || Math.Abs(1 / c[0]) > Math.Abs(offset))
+                                if (offset < 0 == c[i] < 0 || Math.Abs(1 / c[i]) > Math.Abs(offset))
                                 {
                                     T = i / 8.0;
                                     I = new CircuitEntityIntersect();
@@ -832,7 +836,7 @@ namespace Torriro.Plugins.PluginUtil
                         {
                             for (int i = 7; i >= 1; i--)
                             {
-                                if (offset < 0 == c[i] < 0 || Math.Abs(1 / c[0]) > Math.Abs(offset))
+                                if (offset < 0 == c[i] < 0 || Math.Abs(1 / c[i]) > Math.Abs(offset))
                                 {
                                     T = i / 8.0;
                                     I = new CircuitEntityIntersect();
