@@ -273,6 +273,8 @@ namespace Torriro.Plugins.PluginUtil
             this.tanOvercut = entity.tanOvercut;
             this.sweep = entity.sweep;
             this.direction = entity.direction;
+            this.exteriorBU = entity.exteriorBU;
+            this.exteriorOC = entity.exteriorOC;
             this.enterIntersect = entity.enterIntersect;
             this.exitIntersect = entity.exitIntersect;
         }
