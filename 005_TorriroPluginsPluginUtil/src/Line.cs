@@ -80,8 +80,8 @@ namespace Torriro.Plugins.PluginUtil
 
         public override void Offset(double dist)
         {
-            // atan2(-dx, dy) gives the heading plus pi/2, the same left-hand normal that HeadAdj
-            // uses; both ends move by the same amount, so the length stays the same.
+            // atan2(-dx, dy) gives the heading minus pi/2, the right-hand normal Arc and Spline use,
+            // opposite to HeadAdj; both ends move by the same amount, so the length stays the same.
             double angle = Math.Atan2(start.X - End.X, End.Y - start.Y);
             double unpsi = Math.Sin(angle);
             double unpco = Math.Cos(angle);
