@@ -342,15 +342,18 @@ namespace Torriro.Plugins.PluginUtil
 
       if ((StartAngle == EndAngle) || linear)
       {
-        sineAngle = Math.Sin(StartAngle + (Math.PI / 2));
-        cosAngle = Math.Cos(StartAngle + (Math.PI / 2));
+        sineAngle = Math.Sin(StartAngle - (Math.PI / 2));
+        cosAngle = Math.Cos(StartAngle - (Math.PI / 2));
         dx = distance * cosAngle;
         dy = distance * sineAngle;
-        for (int i = 0; i < pts.Length; i++)
+        this.start.X += dx;
+        this.start.Y += dy;
+        for (int i = 0; i < points.Length; i++)
         {
-          pts[i].X += dx;
-          pts[i].Y += dy;
+          points[i].X += dx;
+          points[i].Y += dy;
         }
+        this.Finish();
         return;
       }
       else
