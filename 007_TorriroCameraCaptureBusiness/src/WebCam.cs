@@ -282,6 +282,9 @@ namespace Torriro.CameraCapture.Business
             if (filterGraph == null)
                 return;
 
+            // Filters cannot be removed from a running graph.
+            mediaControl.Stop();
+
             // Remove the callback, or the finalize will hang
             sampleGrabber.SetCallback(null, 1);
             // Unhook first so a frame arriving during teardown no longer calls DisplayFrame.
@@ -408,6 +411,7 @@ namespace Torriro.CameraCapture.Business
                 // Mode 1 selects BufferCB, which receives a raw buffer pointer. SampleCB is mode
                 // 0.
                 sampleGrabber.SetCallback(grabberCB, 1);
+                grabberCB.FrameAvailable -= DisplayFrame;
                 grabberCB.FrameAvailable += DisplayFrame;
                 frameCount = 0;
             }
@@ -573,9 +577,9 @@ namespace Torriro.CameraCapture.Business
 
         public bool SetMediaType(int mediaTypeIndex)
         {
-            // previewing stays false after any failure in StartPreview, so in that case filters
-            // from an earlier call are not freed before new ones are made.
-            if (previewing)
+            // Filters from an earlier call are freed before new ones are made, even when the
+            // preview never started.
+            if (filterGraph != null)
                 FreeCaptureFilters();
 
             // Every call creates a new graph and source filter, even when it returns false right
@@ -620,9 +624,11 @@ namespace Torriro.CameraCapture.Business
                 // them.
                 Marshal.StructureToPtr(v1, mtConfig.formatPtr, true);
 
-                // The HRESULT of SetFormat is not checked. The grabber is told the size
-                // regardless, so it must match what GetVideoSize later reads back.
+                // The grabber is told the size only when SetFormat succeeds, so it matches what
+                // GetVideoSize later reads back.
                 hr = config.SetFormat(mtConfig);
+                if (hr < 0)
+                    return false;
                 this.grabberCB.SetVideoSize(v2.BmiHeader.Width, v2.BmiHeader.Height);
             }
             catch (Exception ex)
@@ -635,7 +641,7 @@ namespace Torriro.CameraCapture.Business
                 mtConfig = null;
             }
             
-            // Stored even when SetFormat failed above, because that failure is only logged.
+            // Stored even when an exception above was only logged.
             this.currentMediaType = mediaTypeIndex;
 
             try
@@ -704,9 +710,9 @@ namespace Torriro.CameraCapture.Business
                 device.Mon.BindToObject(null, null, ref baseFilterGuid, out tmp);
 
                 IAMVideoProcAmp properties = (IAMVideoProcAmp)tmp;
-                // Both casts run before the switch, so a device without IAMCameraControl fails
-                // every setting here, not only exposure.
-                var cameraControl = (IAMCameraControl)tmp;
+                // A device without IAMCameraControl leaves cameraControl null, so only exposure
+                // fails there.
+                var cameraControl = tmp as IAMCameraControl;
 
                 VideoProcAmpFlags videoProcAmpFlags;
 
@@ -757,7 +763,7 @@ namespace Torriro.CameraCapture.Business
                 device.Mon.BindToObject(null, null, ref baseFilterGuid, out captureFilter);
 
                 IAMVideoProcAmp properties = (IAMVideoProcAmp)captureFilter;
-                var cameraControl = (IAMCameraControl)captureFilter;
+                var cameraControl = captureFilter as IAMCameraControl;
 
                 VideoProcAmpFlags videoProcAmpFlags;
 
@@ -805,7 +811,7 @@ namespace Torriro.CameraCapture.Business
                 device.Mon.BindToObject(null, null, ref baseFilterGuid, out tmp);
 
                 IAMVideoProcAmp properties = (IAMVideoProcAmp)tmp;
-                var cameraControl = (IAMCameraControl)tmp;
+                var cameraControl = tmp as IAMCameraControl;
 
                 switch (setting)
                 {
@@ -1052,12 +1058,14 @@ namespace Torriro.CameraCapture.Business
             // the first frame, or the division by a zero height throws.
             int stride = (videoWidth * videoHeight * 3) / videoHeight;
 
-            // The bitmap wraps the grabber's buffer without copying. It is only valid during this
-            // call, yet it is kept in Output and handed on.
-            this.output = new Bitmap(videoWidth, videoHeight, -stride, PixelFormat.Format24bppRgb, new IntPtr(buffer.ToInt32() + bufferLen - stride));
+            // The wrapper over the grabber's buffer is only valid during this call, so Output
+            // gets a copy of its pixels.
+            using (Bitmap frame = new Bitmap(videoWidth, videoHeight, -stride, PixelFormat.Format24bppRgb, new IntPtr(buffer.ToInt32() + bufferLen - stride)))
+            {
+                this.output = new Bitmap(frame);
+            }
 
-            // RotateFlip rewrites the pixels in place, which here means inside the grabber's
-            // buffer.
+            // RotateFlip rewrites the pixels of the copy in place.
             if (rotate180) this.output.RotateFlip(RotateFlipType.Rotate180FlipNone);
             if (this.frameAvailable != null) this.frameAvailable(null, EventArgs.Empty);
 
