@@ -37,10 +37,10 @@ namespace Torriro.CameraCapture.Business
                 if (l > max) max = l;
             }
 
-            // The cutoff is 40% of the row's lightness span, measured from zero and not from min.
-            // For example min 0.2 and max 0.7 give 0.2, so a dark but not black row may never
+            // The cutoff is 40% of the row's lightness span, measured from min.
+            // For example min 0.2 and max 0.7 give 0.4, so a dark but not black row can still
             // cross it.
-            float ITRESHOLD = (max - min) * 0.4f;
+            float ITRESHOLD = min + (max - min) * 0.4f;
             
             PointF l1 = PointF.Empty;
             for (int x = center.X - 1; x >= 0; x--)
@@ -122,7 +122,7 @@ namespace Torriro.CameraCapture.Business
                     deltaWidth /= 2;
                     deltaHeight /= 2;
 
-                    Rectangle clip = new Rectangle(
+                    Rectangle clip = Rectangle.FromLTRB(
                         Math.Max(0, center.X - deltaWidth),
                         Math.Max(0, center.Y - deltaHeight),
                         Math.Min(source.Width, center.X + deltaWidth),
@@ -138,6 +138,7 @@ namespace Torriro.CameraCapture.Business
                     source = target;
                     graph.Dispose();
                 }
+                target.Dispose();
             }
 
             graphics.Dispose();
