@@ -152,6 +152,7 @@ namespace Torriro.CM
                     // the left list, which calls this handler with the whole selection.
                     if (!lbVenSub.Items.Contains(vendor))
                     {
+                        var prevLevel = vendor.SubscriptionLevel;
                         vendor.SubscriptionLevel = SubscriptionLevel.Subscribed.instance;
                         // ProductGlobals.Vendors holds its own records, so the match is by ID. A
                         // vendor missing there (-1) is skipped and only the local record changes.
@@ -168,6 +169,11 @@ namespace Torriro.CM
                             // name.
                             MessageBox.Show(Localization.GetLocaleString(18323).Replace("%1", vendor.CompanyName),
                                 Localization.GetLocaleString(16159));
+                            vendor.SubscriptionLevel = prevLevel;
+                            if (index != -1)
+                            {
+                                ProductGlobals.Vendors[index].SubscriptionLevel = prevLevel;
+                            }
                         }
                         else
                         {
@@ -213,6 +219,7 @@ namespace Torriro.CM
                 {
                     TVendorRec vendor = (TVendorRec)lbVenSub.SelectedItem;
 
+                    var prevLevel = vendor.SubscriptionLevel;
                     vendor.SubscriptionLevel = SubscriptionLevel.Unsubscribed.instance;
                     int index = ProductGlobals.Vendors.FindIndex(v => v.ID == vendor.ID);
                     if (index != -1)
@@ -225,6 +232,11 @@ namespace Torriro.CM
                     {
                         MessageBox.Show(Localization.GetLocaleString(18324).Replace("%1", vendor.CompanyName),
                             Localization.GetLocaleString(16159));
+                        vendor.SubscriptionLevel = prevLevel;
+                        if (index != -1)
+                        {
+                            ProductGlobals.Vendors[index].SubscriptionLevel = prevLevel;
+                        }
                         // Dropping the failed vendor from the selection is what lets the while
                         // loop move on; without it the same vendor would be retried forever.
                         lbVenSub.SelectedItems.Remove(vendor);
