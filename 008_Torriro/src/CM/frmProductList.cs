@@ -224,6 +224,7 @@ namespace Torriro.CM
 				case ProductFrameGuid:
 					// When the type is the frame type, every product in the list must be a
 					// TFrameRec, or this cast throws.
+					for (int i = 0; i < 5; i++) item.SubItems.Add("");
 					item.SubItems.Add(((TFrameRec)product).BoxQuantity.ToString());
 					break;
 
