@@ -6,7 +6,7 @@ namespace Torriro.CM
 {
     public partial class frmSKUEdit : Torriro.Common.UI.frmWizBaseForm
     {
-        private bool canceled;
+        private bool canceled = true;
 
         public static bool AddNewSKU(out string sku)
         {
