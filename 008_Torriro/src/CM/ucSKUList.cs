@@ -80,6 +80,7 @@ namespace Torriro.CM
         {
             cbPrimarySKU.Enabled = false;
             disableSKUInput = true;
+            txtAlternateSKU.ReadOnly = true;
         }
 
         /// <summary>
@@ -251,6 +252,10 @@ namespace Torriro.CM
         /// </summary>
         private void UpdateSKUText(string skuText, ref string sku)
         {
+            if (disableSKUInput)
+            {
+                return;
+            }
             if (sku != string.Empty)
             {
                 cbPrimarySKU.Items.Add(skuText); // Add New SKU Text
