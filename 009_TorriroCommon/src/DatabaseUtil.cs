@@ -8,7 +8,15 @@ namespace Torriro.Common {
 	/// Wrapper class for accesing SQL Server through ADO.NET
 	/// </summary>
 	public class DatabaseUtil {
+		[ThreadStatic]
 		private static SqlCommand command;
+		private static readonly List<SqlCommand> activeCommands = new List<SqlCommand>();
+
+		private static SqlCommand Track(SqlCommand cmd) {
+			lock (activeCommands) activeCommands.Add(cmd);
+			cmd.Disposed += (s, e) => { lock (activeCommands) activeCommands.Remove(cmd); };
+			return cmd;
+		}
 
 		/// <summary>
 		/// Executes the specified query string and returns an array of the column at the specified
@@ -26,7 +34,7 @@ namespace Torriro.Common {
 			try {
 				using (SqlConnection connection = new SqlConnection(connectionString)) {
 					connection.Open();
-					using (command = new SqlCommand(query, connection)) {
+					using (command = Track(new SqlCommand(query, connection))) {
 						using (SqlDataReader reader = command.ExecuteReader()) {
 							while (reader.Read()) {
 								objects.Add(reader.GetValue(columnIndex));
@@ -55,7 +63,7 @@ namespace Torriro.Common {
 			try {
 				using (SqlConnection connection = new SqlConnection(connectionString)) {
 					connection.Open();
-					using (command = new SqlCommand(query, connection)) {
+					using (command = Track(new SqlCommand(query, connection))) {
 						using (SqlDataReader reader = command.ExecuteReader()) {
 							while (reader.Read()) {
 								object[] values = new object[reader.FieldCount];
@@ -100,7 +108,7 @@ namespace Torriro.Common {
 			try {
 				using (SqlConnection connection = new SqlConnection(connectionString)) {
 					connection.Open();
-					using (command = new SqlCommand(sql, connection)) {
+					using (command = Track(new SqlCommand(sql, connection))) {
 						return command.ExecuteNonQuery();
 					}
 				}
@@ -143,7 +151,7 @@ namespace Torriro.Common {
 			List<object[]> returnValues = new List<object[]>();
 			try {
 				using (SqlConnection connection = new SqlConnection(connectionString)) {
-					using (command = new SqlCommand(procName, connection)) {
+					using (command = Track(new SqlCommand(procName, connection))) {
 						command.CommandType = CommandType.StoredProcedure;
 						// add the parameters
 						for (int i = 0; i < paramNames.Length; ++i)
@@ -169,10 +177,13 @@ namespace Torriro.Common {
 		}
 
 		/// <summary>
-		/// Cancels the current SQL query.
+		/// Cancels the currently running SQL queries.
 		/// </summary>
 		public static void CancelQuery() {
-			command.Cancel();
+			lock (activeCommands) {
+				foreach (SqlCommand c in activeCommands)
+					c.Cancel();
+			}
 		}
 	}
 }
