@@ -349,7 +349,11 @@ namespace Torriro.Common.Admin
 
 				if (result == DialogResult.Yes)
 				{
-					SaveRecord(this.lvRecords.Items[this.lvRecords.SelectedIndices[0]]);
+					if (!SaveRecord(this.lvRecords.Items[this.lvRecords.SelectedIndices[0]]))
+					{
+						e.Cancel = true;
+						return;
+					}
 					// Required-field marks are cleared and editing ended only after SaveRecord
 					// returns; if it throws, the screen stays in edit mode.
 					this.RequiredFieldHandler.ClearRequiredFields();
