@@ -125,6 +125,7 @@ namespace Torriro.Common.Admin
 		btnReloadWebServicesURL.Enabled = !disable;
 		btnSaveWebServicesURL.Enabled = !disable;
 		edContentServer.ReadOnly = disable;
+		edWebServicesURL.ReadOnly = disable;
 
 		}
 
