@@ -263,6 +263,11 @@ namespace Torriro.Common.Admin {
       // Cancel reloads the store settings before refilling the controls, so edits that were never
       // saved are discarded.
       CommonGlobals.Store.LoadSettings();
+
+      DisplaySelectedLocale(Localization.CurrentLocale);
+      selectedLocaleIndex = locales.IndexOf(Localization.CurrentLocale);
+      LoadLocales();
+
       LoadSettings();
     }
 
