@@ -241,6 +241,7 @@ namespace Torriro.Common.Admin
             set
             {
                 this.orientation = value;
+                ResetTabBounds();
                 Invalidate();
             }
         }
