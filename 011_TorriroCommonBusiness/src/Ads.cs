@@ -657,7 +657,7 @@ namespace Torriro.Common.Business
       // Stepping back from 0 wraps to the last ad, so with 3 ads from index 0 the result is 2.
       int adIdx = CommonGlobals.CurrentUser.Settings.LastAdIndex - 1;
 
-      if (adIdx < 0)
+      if (adIdx < 0 || adIdx >= Count)
       {
         adIdx = Count - 1;
       }
