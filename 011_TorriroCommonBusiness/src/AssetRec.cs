@@ -429,8 +429,11 @@ namespace Torriro.Common.Business
         var fi = new FileInfo(repRec.DirectoryPath);
         if (!fi.Exists)
           return false;
-        if (ZipFile.OpenRead(repRec.DirectoryPath).Entries.Where(x => (x.FullName.ToLower() == rec.filePath)) == null)
-          return false;
+        using (ZipArchive archive = ZipFile.OpenRead(repRec.DirectoryPath))
+        {
+          if (!archive.Entries.Any(x => (x.FullName.ToLower() == rec.filePath.Replace("\\", "/").ToLower())))
+            return false;
+        }
       }
 
       // If is located in a file system repository, make sure the directory exists
@@ -513,9 +516,9 @@ namespace Torriro.Common.Business
     /// </summary>
     public override int GetHashCode()
     {
-      // The hash comes from the object's reference, not from the id, so records that Equals calls
-      // equal can still land in different hash buckets.
-      return base.GetHashCode();
+      // The hash comes from the id, matching Equals, so records that Equals calls equal land in the
+      // same hash bucket.
+      return id.GetHashCode();
     }
 
   }
