@@ -124,6 +124,7 @@ namespace Torriro.Common.Business
 				else
 				{
 					DownloadUpdateFile();  // download it (it will set global update state)
+					fileName = AutoUpdateGlobals.UpdatePathLocal;
 					if ((!File.Exists(fileName)) || (GetFileSize(fileName) == 0))
 					{
 						AutoUpdateGlobals.State = Types.Update.NoneAvailable.instance;
