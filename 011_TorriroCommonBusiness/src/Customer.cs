@@ -112,6 +112,7 @@ namespace Torriro.Common.Business
 			{
 				if (!businessSpaceID.HasValue) businessSpaceID = CommonGlobals.CurrentBusinessSpaceID;
 				ILiteCollection<Customer> coll = Customer.GetCollection();
+				if (coll == null) return (false);
 				if ((HasValidID) && (coll != null) && (coll.FindById(iD) != null))
 				{
 					updateDT = DateTime.Now;
