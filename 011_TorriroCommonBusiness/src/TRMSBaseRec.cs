@@ -343,7 +343,7 @@ namespace Torriro.Common.Business
 				{
 
 					case "CreatedBy":
-						createdBy = child.InnerXml;
+						createdBy = child.InnerText;
 						break;
 					case "CreatedOn":
 						createdOn = Framework.ToDateTime(child.InnerXml);
