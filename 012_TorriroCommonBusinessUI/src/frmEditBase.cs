@@ -405,7 +405,8 @@ using Torriro.Common.Products;
             SetIndexLabel(lvRecords.Items.Count);
             isLoading = true;
             lvRecords.SelectedIndices.Clear();
-            lvRecords.SelectedIndices.Add(lvRecords.Items.Count - 1);
+            if (lvRecords.Items.Count > 0)
+                lvRecords.SelectedIndices.Add(lvRecords.Items.Count - 1);
             isLoading = false;
             IsNewRecord = true;
             if (this.tabRecords.SelectedTab == this.tabPageSearch)
@@ -977,7 +978,8 @@ using Torriro.Common.Products;
                 this.Close();
             }
 
-            if ((this.userSecurityLevel >= 1) && (e.KeyCode == Keys.Delete) && (lvRecords.SelectedIndices.Count > 0))
+            if ((this.userSecurityLevel >= 1) && (e.KeyCode == Keys.Delete) && (lvRecords.SelectedIndices.Count > 0)
+                && !this.readOnlyMode && btnDelete.Visible && btnDelete.Enabled)
                 btnDelete_Click(this, new EventArgs());
         }   //  lvRecords_KeyDown()
 
