@@ -130,7 +130,7 @@ namespace Torriro.Common.BusinessUI
             RepositoryRec repo = RepositoryRec.FindRepositoryByPath(directory);
             // Must run before SelectFolder, which searches the nodes this builds, and before
             // UpdateNameUI, because LoadRepoFolders overwrites lblSavePath with the repository
-            // name.
+            // folder.
             LoadRepoFolders(repo, directory);
             SelectFolder(repo, directory);
             UpdateNameUI(fileName);
@@ -432,7 +432,7 @@ namespace Torriro.Common.BusinessUI
                 return;
 
             // Switching repository clears the selection, and lblSavePath becomes the repository
-            // name until a folder is picked.
+            // folder until a folder is picked.
             this.LoadRepoFolders(repo, string.Empty);
         }
 
@@ -507,7 +507,7 @@ namespace Torriro.Common.BusinessUI
             }
             tvDirectory.Nodes.AddRange(BuildFolderNodes(repo.DirectoryPath).ToArray());
             btnRepo.Text = repo.DirectoryName;
-            lblSavePath.Text = repo.DirectoryName;
+            lblSavePath.Text = repo.DirectoryPath;
         }
 
         private List<TreeNode> BuildFolderNodes(string path)
