@@ -453,8 +453,9 @@ namespace Torriro.Common.BusinessUI
                         using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
                         {
                             oImageRec = Torriro.Common.Business.ImageRec.Load(item.ImageID.Value);
-                            if (oImageRec != null)
-                                g.DrawImage(oImageRec.GetImageData(), new System.Drawing.Rectangle(0, 0, 15, 15));
+                            oImage = oImageRec?.GetImageData();
+                            if (oImage != null)
+                                g.DrawImage(oImage, new System.Drawing.Rectangle(0, 0, 15, 15));
                         }
                     }
                     oThumbNails.Images.Add(bitmap);
@@ -469,6 +470,14 @@ namespace Torriro.Common.BusinessUI
 		public override void OnColumnClick(System.Windows.Forms.ColumnClickEventArgs e, Torriro.Common.Business.TRMSBaseRec category)
 		{
 			string strTag = parentForm.GetListView().Columns[e.Column].Text;
+			if (strTag == Common.Core.Localization.GetLocaleString(7094))
+				strTag = "Sku";
+			else if (strTag == Common.Core.Localization.GetLocaleString(7093))
+				strTag = "Vendor";
+			else if (strTag == Common.Core.Localization.GetLocaleString(7096))
+				strTag = "Description";
+			else if (strTag == Common.Core.Localization.GetLocaleString(1154))
+				strTag = "Width";
             Torriro.Common.Products.ProductSortBy index;
             switch (strTag) {
 				case "Sku":
@@ -734,10 +743,8 @@ namespace Torriro.Common.BusinessUI
         public override void DoSort(int nBy)
         {
             curSort = (Torriro.Common.Products.ProductSortBy)nBy;
-			System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
-			bw.DoWork += this.workerSortProducts_DoWork;
-			bw.RunWorkerCompleted += this.workerSortProducts_WorkCompleted;
-			bw.RunWorkerAsync();
+			workerSortProducts_DoWork(this, null);
+			workerSortProducts_WorkCompleted(this, null);
 		}
 
 		/// <summary>
