@@ -199,6 +199,7 @@ namespace Torriro.Common.Controls {
 								} else if ((ItemEditControlType) ch.Tag == ItemEditControlType.Button) {
 									bt.Size = new Size(lsi.Bounds.Width, lsi.Bounds.Height + 4);
 									bt.Location = new Point(lsi.Bounds.X, lsi.Bounds.Y);
+									bt.Text = lsi.Text;
 									bt.Show();
 									bt.Focus();
 								}
