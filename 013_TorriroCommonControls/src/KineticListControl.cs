@@ -270,12 +270,14 @@ namespace Torriro.Common.Controls
 		{
 			// get bounds of region
 			Rectangle itemBounds = item.Bounds;
-			// Shifts only on the Y axis, so this matches the on-screen position only in the
-			// vertical layout.
-			itemBounds.Offset(0, -offset);
+			// Shifts along the scroll axis of the current layout to get the on-screen position.
+			if (layoutStyle == KineticListLayout.Vertical)
+				itemBounds.Offset(0, -offset);
+			else
+				itemBounds.Offset(-offset, 0);
 
 			// only invalidate if visible
-			if (Bounds.IntersectsWith(itemBounds))
+			if (ClientRectangle.IntersectsWith(itemBounds))
 				Invalidate(itemBounds);
 		}
 
@@ -433,9 +435,9 @@ namespace Torriro.Common.Controls
 			// stays grabbable. Example: track 294, 20 items, 4 visible gives 294 / 20 * 4 = 58.8,
 			// rounded to 59.
 			int barLength = Convert.ToInt32(Math.Max(((float) length / items.Count) * count, 12));
-			// Divides by maxOffset, which is zero when all items fit; the count check above
-			// returns first in most such cases, but not when the count equals items.Count exactly.
-			float barPos = ((((float) length - barLength) / maxOffset) * offset);
+			// Divides by maxOffset, which is zero when all items fit; the thumb then stays at the
+			// start of the track.
+			float barPos = maxOffset > 0 ? ((((float) length - barLength) / maxOffset) * offset) : 0;
 
 			if (layoutStyle == KineticListLayout.Vertical)
 			{
