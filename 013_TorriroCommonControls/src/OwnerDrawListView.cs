@@ -23,6 +23,9 @@ namespace Torriro.Common.Controls
         {
             OwnerDraw = true;
             ColumnWidthChanged += new ColumnWidthChangedEventHandler(DoColumnWidthChanged);
+            DrawItem += new DrawListViewItemEventHandler(DoDrawItem);
+            DrawSubItem += new DrawListViewSubItemEventHandler(DoDrawSubItem);
+            DrawColumnHeader += new DrawListViewColumnHeaderEventHandler(DoDrawColumnHeader);
             this.DoubleBuffered = true;
         }
 
