@@ -25,9 +25,8 @@ namespace Torriro.Common.Controls
         }
         public void PerformClick()
         {
-            // Only a button told it is the form's default through NotifyDefault raises Click here.
-            // Any other PerformClick call does nothing.
-            if (isDefault) this.OnClick(EventArgs.Empty);
+            // Raises Click for the form's accept and cancel keys and for calls from code.
+            this.OnClick(EventArgs.Empty);
         }
 
         bool isDefault = false;
@@ -1025,9 +1024,8 @@ namespace Torriro.Common.Controls
 
         private void DrawTouchTab(Graphics graphics)
         {
-            // Bounds is in parent coordinates. It covers the whole client area only while Left and
-            // Top are 0.
-            graphics.FillRectangle(Brushes.Black, this.Bounds);
+            // ClientRectangle is in client coordinates, so the whole client area is covered.
+            graphics.FillRectangle(Brushes.Black, this.ClientRectangle);
             PointF captionPt;
             if (isDown || isTabDown)
             {
@@ -1401,15 +1399,15 @@ namespace Torriro.Common.Controls
                 int drawnWidth = Width;
                 int drawnHeight = Height;
 
-                // Fits the glyph inside the client area while keeping its aspect ratio. The longer
-                // image side fills the matching button side.
-                if (BtnGlyph.Width > BtnGlyph.Height)
+                // Fits the glyph inside the client area while keeping its aspect ratio. The image
+                // side that limits the fit fills the matching button side.
+                if ((long)BtnGlyph.Width * Height > (long)BtnGlyph.Height * Width)
                 {
-                    drawnHeight = Convert.ToInt32(Height * ((float)BtnGlyph.Height / (float)BtnGlyph.Width));
+                    drawnHeight = Convert.ToInt32(Width * ((float)BtnGlyph.Height / (float)BtnGlyph.Width));
                 }
                 else
                 {
-                    drawnWidth = Convert.ToInt32(Width * ((float)BtnGlyph.Width / (float)BtnGlyph.Height));
+                    drawnWidth = Convert.ToInt32(Height * ((float)BtnGlyph.Width / (float)BtnGlyph.Height));
                 }
 
                 g.DrawImage(this.BtnGlyph,
