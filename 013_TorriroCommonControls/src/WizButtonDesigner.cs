@@ -67,7 +67,7 @@ namespace Torriro.Common.Controls
             {
                 // Invalidate is needed because setting Type alone does not repaint the control on
                 // the design surface.
-                wizButton.Type = value;
+                TypeDescriptor.GetProperties(wizButton)["Type"].SetValue(wizButton, value);
                 wizButton.Invalidate();
             }
         }
