@@ -532,6 +532,8 @@ namespace Torriro.Common.Controls
             foreach (PointF p in selectedPoints)
             {
                 selectIndex = points.IndexOf(p);
+                if (selectIndex == -1)
+                    continue;
                 if (selectIndex < minSelected)
                 {
                     minSelected = selectIndex;
@@ -557,7 +559,7 @@ namespace Torriro.Common.Controls
                 // Outside the current span the range grows toward the clicked index, and
                 // selectState decides which end stays fixed.
                 minSelect = (index < minSelected ? index : selectState == ShiftSelectState.Forwards ? minSelected : maxSelected);
-                maxSelect = (index > maxSelected ? index : selectState == ShiftSelectState.Backwards ? maxSelected : minSelected);
+                maxSelect = (index >= maxSelected ? index : selectState == ShiftSelectState.Backwards ? maxSelected : minSelected);
             }
 
             // Records the direction of this Shift click for the next one.
