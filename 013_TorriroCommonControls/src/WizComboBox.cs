@@ -248,7 +248,7 @@ namespace Torriro.Common.Controls
             base.OnResize(e);
             // Item images are at most 256 pixels wide and leave 20 pixels of the drop-down width
             // free, though they are never smaller than needed.
-            int width = Math.Min(256, this.DropDownWidth - 20);
+            int width = Math.Max(1, Math.Min(256, this.DropDownWidth - 20));
             this.images.ImageSize = new Size(width, this.ItemHeight);
         }
         
