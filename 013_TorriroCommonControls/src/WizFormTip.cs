@@ -68,6 +68,7 @@ public class WizFormTip : Form
             parent.Leave += new EventHandler(tooltip.parent_Leave);
             parent.MouseLeave += new EventHandler(tooltip.parent_Leave);
             parent.MouseMove += new MouseEventHandler(tooltip.parent_MouseMove);
+            tooltip.subscribedParent = parent;
         }
 
         tooltip.data = data;
@@ -279,6 +280,21 @@ public class WizFormTip : Form
 
     private System.Windows.Forms.Control parent = null;
 
+    /// <summary>
+    /// The control whose events this instance handles
+    /// </summary>
+    private System.Windows.Forms.Control subscribedParent = null;
+
+    private void DetachParent()
+    {
+        if (subscribedParent == null)
+            return;
+        subscribedParent.Leave -= new EventHandler(parent_Leave);
+        subscribedParent.MouseLeave -= new EventHandler(parent_Leave);
+        subscribedParent.MouseMove -= new MouseEventHandler(parent_MouseMove);
+        subscribedParent = null;
+    }
+
     private Image toolTipImage = null;
 
     private Guid? entityID = null;
@@ -340,7 +356,7 @@ public class WizFormTip : Form
     /// </summary>
     private void WizFormTip_Paint(object sender, PaintEventArgs e)
     {
-        e.Graphics.FillRectangle(new SolidBrush(SystemColors.Info), Bounds);
+        e.Graphics.FillRectangle(new SolidBrush(SystemColors.Info), ClientRectangle);
         // Width - 1 and Height - 1 keep the one-pixel border's right and bottom edges inside the
         // window.
         e.Graphics.DrawRectangle(Pens.Black, new Rectangle(0, 0, Width - 1, Height - 1));
@@ -391,6 +407,7 @@ public class WizFormTip : Form
     {
         if (disposing)
         {
+            DetachParent();
             if (components != null)
             {
                 components.Dispose();
