@@ -60,11 +60,13 @@ namespace Torriro.Common.Controls {
 		}
 
 		protected override void OnMouseEnter(System.EventArgs e) {
+			base.OnMouseEnter(e);
 			if (!disabled)
 				this.ForeColor = hoverColor;
 		}
 
 		protected override void OnMouseLeave(System.EventArgs e) {
+			base.OnMouseLeave(e);
 			if (!disabled)
 				this.ForeColor = normalColor;
 		}
