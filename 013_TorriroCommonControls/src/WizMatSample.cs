@@ -33,7 +33,7 @@ namespace Torriro.Common.Controls {
 			// The control owns the texture: the previous image is disposed on replace, so callers
 			// must not reuse it after assigning a new one.
 			set {
-				if (swatchTexture != null) {
+				if (swatchTexture != null && swatchTexture != value) {
 					swatchTexture.Dispose();
 					swatchTexture = null;
 				}
