@@ -82,6 +82,7 @@ namespace Torriro.Common.Controls
             else
                 e.DrawBackground();
             Brush TextBrush;
+            bool OwnsTextBrush = false;
             bool Selected = (e.State & DrawItemState.Selected) == DrawItemState.Selected;
             System.Windows.Forms.VisualStyles.RadioButtonState State =
                 (Selected) ? System.Windows.Forms.VisualStyles.RadioButtonState.CheckedNormal :
@@ -100,8 +101,13 @@ namespace Torriro.Common.Controls
             }
             else if ((e.State & DrawItemState.Selected) == DrawItemState.Selected && !this.Transparent)
                 TextBrush = SystemBrushes.HighlightText;
-            else
+            else if (ForeColor.IsSystemColor)
                 TextBrush = SystemBrushes.FromSystemColor(ForeColor);
+            else
+            {
+                TextBrush = new SolidBrush(ForeColor);
+                OwnsTextBrush = true;
+            }
             // The radio glyph sits 1 px in from the item's top-left. Only its location is passed
             // to the renderer.
             Rectangle boxRect = e.Bounds;
@@ -112,8 +118,8 @@ namespace Torriro.Common.Controls
 
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 
-            // Text starts 2 px right of the glyph. When DisplayMember is set, every item must be a
-            // DataRowView, or the cast below throws.
+            // Text starts 2 px right of the glyph. When DisplayMember is set, the item text is
+            // looked up through the list's own item-text lookup.
             Rectangle textShowRect = new Rectangle(
                 e.Bounds.X + nHeight + 2,
                 e.Bounds.Y, e.Bounds.Width - nHeight - 2,
@@ -122,7 +128,7 @@ namespace Torriro.Common.Controls
 
             if (!string.IsNullOrEmpty(DisplayMember))
                 e.Graphics.DrawString(
-                        ((DataRowView)Items[e.Index])[DisplayMember].ToString(),
+                        GetItemText(Items[e.Index]),
                         e.Font, TextBrush, textShowRect, Align);
             else
                 e.Graphics.DrawString(
@@ -130,6 +136,9 @@ namespace Torriro.Common.Controls
                         e.Font, TextBrush, textShowRect, Align);
 
             e.DrawFocusRectangle();
+
+            if (OwnsTextBrush)
+                TextBrush.Dispose();
         }
 
         protected override void OnParentChanged(EventArgs e)
