@@ -439,8 +439,21 @@ namespace Torriro.Common.Controls
             if (index < 0 || index >= items.Count)
                 return;
 
-            // Works in row units, so it fits Detail mode; a row already within the visible range
-            // is left alone.
+            // Thumbnail mode counts offsetY in thumbnail rows, Detail mode in pixels; a row already
+            // within the visible range is left alone.
+            if (mode == WizRecordListViewMode.Thumbnail)
+            {
+                int row = index / Math.Max(thumbnailColumns, 1);
+                int visibleThumbRows = this.renderBounds.Height / (thumbnailSize + thumbnailVPadding);
+                if (row < offsetY || row > offsetY + visibleThumbRows)
+                {
+                    this.scrollBarV.Value = Math.Min(row, this.scrollBarV.Maximum);
+                    this.offsetY = this.scrollBarV.Value;
+                    this.Invalidate();
+                }
+                return;
+            }
+
             int visibleRows = this.renderBounds.Height / itemRowHeight;
             int topVisibleRowIndex = offsetY / itemRowHeight;
             if (index < topVisibleRowIndex || index > topVisibleRowIndex + visibleRows)
@@ -633,8 +646,8 @@ namespace Torriro.Common.Controls
         {
             Rectangle bounds = item.Bounds;
             bounds.Offset(0, -offsetY);
-            // Tests the shifted item bounds against Bounds, which is in the parent's coordinates.
-            if (this.Bounds.IntersectsWith(bounds))
+            // Tests the shifted item bounds against the client area.
+            if (this.ClientRectangle.IntersectsWith(bounds))
             {
                 this.Invalidate(bounds);
             }
@@ -1304,7 +1317,8 @@ namespace Torriro.Common.Controls
             // holding the mouse.
             this.Capture = false;
             offsetY = 0;
-            // Note that offsetX is not reset here, only the bar value.
+            // The horizontal offset is reset together with the bar value.
+            offsetX = 0;
             scrollBarH.Value = 0;
             scrollBarV.Value = 0;
             SetThumbnailColumns();
