@@ -102,11 +102,11 @@ namespace Torriro.Common.Controls
 			base.OnMouseMove(e);
 			if(mouseDown)
 			{
-				// Parent.Left/Top are in the parent's own container coordinates, or screen
-				// coordinates for a top-level form. The bar's edge jumps to the pointer instead of
+				// The pointer is mapped through screen coordinates into the parent's client area.
+				// The bar's edge jumps to the pointer instead of
 				// keeping the grab offset.
 				Point p = this.PointToScreen(e.Location);
-				p.Offset(-this.Parent.Left, -this.Parent.Top);
+				p = this.Parent.PointToClient(p);
 				if(direction == SplitterDirection.Vertical)
 					this.Top = p.Y;
 				else
