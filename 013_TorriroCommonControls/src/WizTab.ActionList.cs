@@ -39,7 +39,9 @@ namespace Torriro.Common.Controls
 
         public void AddTab()
         {
-            this.wizTab.TabPages.Add("");
+            IDesignerHost host = GetService(typeof(IDesignerHost)) as IDesignerHost;
+            TabPage page = (host != null) ? (TabPage)host.CreateComponent(typeof(TabPage)) : new TabPage();
+            this.wizTab.TabPages.Add(page);
             // Selects the new page, which is always last, so the designer shows it at once.
             this.wizTab.SelectedIndex = this.wizTab.TabPages.Count - 1;
         }
