@@ -147,8 +147,8 @@ namespace Torriro.Common.Controls
             else
                 e.Graphics.Clear( ThemeSupport.AdjustedModeColor(Parent.BackColor) );
 
-            // Pages are hooked once, on the first background paint. Pages added after that do not
-            // get tabPage_Paint.
+            // Pages are hooked once, on the first background paint. Pages added after that are
+            // hooked in OnControlAdded.
             this.OverrideTabPainting();
         }
 
@@ -161,6 +161,18 @@ namespace Torriro.Common.Controls
                 sa.Paint += new PaintEventHandler( this.tabPage_Paint );
 
             didOverrideTabPainting = true;
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+
+            TabPage page = e.Control as TabPage;
+            if (didOverrideTabPainting && page != null)
+            {
+                page.Paint -= new PaintEventHandler( this.tabPage_Paint );
+                page.Paint += new PaintEventHandler( this.tabPage_Paint );
+            }
         }
 
         private void tabPage_Paint( object sender, PaintEventArgs e )
