@@ -205,6 +205,9 @@ namespace WizTouchTest
         {
             this.Hide();
 
+            valueString = originalValue.ToString();
+            UpdateValueDisplay();
+
             if (control != null)
             {
                 if (control.Parent.CanFocus)
