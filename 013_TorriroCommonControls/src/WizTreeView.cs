@@ -282,9 +282,9 @@ namespace Torriro.Common.Controls
             {
                 curChild = curChild & GetChecked(child);
             }
-            // When every child is Checked but this node is not, the node keeps its state and the
-            // climb stops.
-            if (curChild == CheckState.Checked && curNode != CheckState.Checked)
+            // When every child is Checked and this node already is, nothing changes and the climb
+            // stops.
+            if (curChild == CheckState.Checked && curNode == CheckState.Checked)
                 return;
             // The climb also stops when a BeforeCheck handler cancels this node.
             if (InternalSetChecked(node, curChild))
@@ -532,7 +532,7 @@ namespace Torriro.Common.Controls
             TreeNode dropNode = this.GetNodeAt(formP);
 
             // Avoid dragging node on itself.
-            if (this.nodeDragging != dropNode)
+            if (this.nodeDragging != null && this.nodeDragging != dropNode)
             {
                 // The node must leave its old collection before Add; root nodes live in
                 // this.Nodes, not in a parent's.
@@ -547,11 +547,10 @@ namespace Torriro.Common.Controls
                 dropNode.ExpandAll();
                 SelectedNode = this.nodeDragging;
                 this.nodeDragging.EnsureVisible();
-
-                // Reset the node being dragged.
-                this.nodeDragging = null;
-                this.timerDragging.Enabled = false;
             }
+            // Reset the node being dragged.
+            this.nodeDragging = null;
+            this.timerDragging.Enabled = false;
             base.OnDragDrop(e);
         }
 
@@ -645,7 +644,7 @@ namespace Torriro.Common.Controls
         /// Field order follows the native TVHITTESTINFO (point, flags, item handle), because the
         /// struct is passed by reference to SendMessage.
         /// </summary>
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        [StructLayout(LayoutKind.Sequential)]
         public struct TV_HITTESTINFO
         {
             public Point pt;
