@@ -261,9 +261,9 @@ namespace Torriro.Common.Controls
             {
                 int i = Framework.ToInt(Math.Ceiling(value / ctrlincrement));
                 if (Math.IEEERemainder(value, ctrlincrement) == 0.0)
-                    Value = Math.Min(maximum, (i + 1) * ctrlincrement);
+                    Value = Math.Min(maximum, integerOnly ? Math.Ceiling((i + 1) * ctrlincrement) : (i + 1) * ctrlincrement);
                 else
-                    Value = Math.Min(maximum, i * ctrlincrement);
+                    Value = Math.Min(maximum, integerOnly ? Math.Ceiling(i * ctrlincrement) : i * ctrlincrement);
             }
             else
                 Value = Math.Min(maximum, value + increment);
@@ -384,13 +384,13 @@ namespace Torriro.Common.Controls
         
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), Bounds);
+            e.Graphics.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
             base.OnPaint(e);
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), Bounds);
+            e.Graphics.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace Torriro.Common.Controls
                     i = valueString.IndexOf('/');
                     strDenom = valueString.Substring(i + 1);
                     strNum = valueString.Substring(0, i);
-                    value = Framework.ToDouble(strInt) + (Framework.ToDouble(strNum) / Framework.ToDouble(strDenom));
+                    value = Framework.ToDouble(strInt) + (strInt.StartsWith(NumberFormatInfo.CurrentInfo.NegativeSign) ? -1 : 1) * (Framework.ToDouble(strNum) / Framework.ToDouble(strDenom));
                 }
                 else
                     value = Framework.ToDouble(valueString);
