@@ -640,7 +640,7 @@ namespace Torriro.Common.Controls
 					if (fDenom == 0)
 						throw new System.FormatException(textBox.Text);
 
-					this.value = Framework.ToFloat(sWhole) + Framework.ToFloat(sNum) / fDenom;
+					this.value = Framework.ToFloat(sWhole) + (sWhole.StartsWith(NumberFormatInfo.CurrentInfo.NegativeSign) ? -1 : 1) * Framework.ToFloat(sNum) / fDenom;
 				}
 				else
 				{
@@ -725,8 +725,11 @@ namespace Torriro.Common.Controls
             if (e.KeyCode == System.Windows.Forms.Keys.Up || e.KeyCode == System.Windows.Forms.Keys.Down)
             {
                 e.Handled = true;
-                IncrementValue(e.KeyCode == System.Windows.Forms.Keys.Up? 1 : -1);
-                UpdateTextDisplay();
+                if (!this.ReadOnly)
+                {
+                    IncrementValue(e.KeyCode == System.Windows.Forms.Keys.Up? 1 : -1);
+                    UpdateTextDisplay();
+                }
             }
             // Forwards the text box key to this control's own KeyDown subscribers.
             base.OnKeyDown(e);
