@@ -432,9 +432,9 @@ namespace Torriro.Common.Core
                 else
                 writer.WriteElementString("Location", String.Concat(ex.Source, " in ", ex.TargetSite.ToString()));
 				// The element name is the exception type's full name, for example
-				// "System.IO.IOException". Generic type names containing backquote or bracket
-				// characters are not valid XML names and make the writer throw.
-				writer.WriteElementString(ex.GetType().FullName, ex.ToString());
+				// "System.IO.IOException". Characters that are not valid in XML names, such as those
+				// in generic or nested type names, are encoded.
+				writer.WriteElementString(XmlConvert.EncodeLocalName(ex.GetType().FullName), ex.ToString());
 				writer.WriteEndElement();
 			}
             CloudTools.LiveLogger(ex.HResult, sb.ToString(), ApplicationVersionFull);
