@@ -1035,7 +1035,10 @@ namespace Torriro.Common.Core
             this.folders.Remove(key);
 
             List<PackageItem> folderList = new List<PackageItem>();
-            folderList.AddRange(folders);
+            foreach (PackageItems group in this.files.Values)
+            {
+                folderList.AddRange(group);
+            }
 
             int startIndex = folderPath.IndexOf("/");
             string shortPath = startIndex != -1 ? folderPath.Substring(startIndex + 1) : folderPath;
