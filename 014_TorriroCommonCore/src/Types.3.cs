@@ -312,7 +312,7 @@ namespace Torriro.Common.Core
 
                     public static readonly System.Guid guid = new System.Guid("1208df39-ee7c-4183-8e19-bc276b76999e");
 
-                    public const long ordinal = 1L;
+                    public const long ordinal = 4L;
 
                     public static readonly System.Guid parentID = new System.Guid("b5b6f8f8-0c67-418f-87c7-7a34ac08e7a6");
 
