@@ -88,9 +88,8 @@ namespace Torriro.Common.Products
         public TMatRec GetMatRecBySKU(string skuSearch)
         {
             foreach (TMatRec mat in this)
-                if (mat.vendorID == mat.manufacturerID)
-                    if (mat.VendorSKU == skuSearch || mat.UPC == skuSearch || mat.UserDefinedSKU == skuSearch)
-                        return mat;
+                if (mat.VendorSKU == skuSearch || mat.UPC == skuSearch || mat.UserDefinedSKU == skuSearch)
+                    return mat;
 
             if (Cache == null)
                 return null;
