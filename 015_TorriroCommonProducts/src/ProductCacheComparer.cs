@@ -124,12 +124,12 @@ namespace Torriro.Common.Products
                     break;
             }
 
-            // Descending swaps the operands. A null SKU, description or vendor name on the left
-            // throws here.
+            // Descending swaps the operands. A null SKU, description or vendor name sorts before
+            // any string.
             if (direction != SortDirection.Ascending)
-                return str2.CompareTo(str1);
+                return string.Compare(str2, str1);
             else
-                return str1.CompareTo(str2);
+                return string.Compare(str1, str2);
         }
         #endregion
     }
