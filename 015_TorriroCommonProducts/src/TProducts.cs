@@ -203,9 +203,12 @@ namespace Torriro.Common.Products
 					return;
 				}
 
-				// A new value overwrites whichever code is currently primary; this reads
-				// primarySKUType.GuidString, so after ClearRec sets the type to null, assigning a
-				// value that matches none of the codes throws.
+				// A new value overwrites whichever code is currently primary; when no type is set,
+				// as after ClearRec, the vendor code becomes primary and takes the value.
+				if (primarySKUType == null)
+				{
+					primarySKUType = Torriro.Common.Core.Types.SKU.Vendor.instance;
+				}
 				switch (primarySKUType.GuidString)
 				{
 					case "63e439b6-3420-4910-b6ec-2963492efa68":
@@ -534,7 +537,9 @@ namespace Torriro.Common.Products
 			base.ClearRec();
 			manufacturerID = null;
 			vendorID = Guid.Empty;
+			vendorRec = null;
 			imageID = null;
+			imageRec = null;
 			// Unit of measure goes back to the one current at reset time, not to the one in force
 			// when the record was created.
 			unitOfMeasure = CoreGlobals.CurrentUnitOfMeasure.Guid;
