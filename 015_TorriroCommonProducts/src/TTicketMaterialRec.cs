@@ -392,6 +392,7 @@ namespace Torriro.Common.Products
                 newRec.RegionID = RegionID;
             }
 
+            newRec.layerColor = layerColor;
             newRec.layerCoreColor = layerCoreColor;
 
             return newRec;
