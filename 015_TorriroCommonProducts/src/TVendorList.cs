@@ -120,8 +120,8 @@ namespace Torriro.Common.Products
 
       try
       {
-        // Assumes CommonGlobals.DB is not null; a null DB throws here, and Rollback in the catch
-        // block is then called on null as well.
+        // Assumes CommonGlobals.DB is not null; a null DB throws here, and the catch block then
+        // skips Rollback.
         CommonGlobals.DB.BeginTrans();
         ILiteCollection<VendorPoco> collection = GetCollection();
         foreach (VendorPoco vendor in items)
@@ -137,7 +137,7 @@ namespace Torriro.Common.Products
       catch
       {
         // Any failing item undoes the whole batch.
-        CommonGlobals.DB.Rollback();
+        CommonGlobals.DB?.Rollback();
         return false;
       }
     }
@@ -175,13 +175,15 @@ namespace Torriro.Common.Products
 
     /// <summary>
     /// Gives an empty ID a new Guid. Stamps InsertDT when inserting and UpdateDT when updating.
-    /// Returns true even when no collection is open.
+    /// Returns false when no collection is open.
     /// </summary>
     public bool SaveVendor(VendorPoco vendor)
     {
       try
       {
         ILiteCollection<VendorPoco> collection = GetCollection();
+        if (collection == null)
+          return false;
 
         if (vendor.ID == Guid.Empty)
         {
