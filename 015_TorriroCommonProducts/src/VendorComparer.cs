@@ -45,10 +45,10 @@ namespace Torriro.Common.Products
         return 1;
       }
 
-      // A record with an empty ID sorts before any other record in either direction. This check
-      // runs before the y check, so two empty-ID records both return -1.
+      // A record with an empty ID sorts before any other record in either direction. Two
+      // empty-ID records compare as equal.
       if (xVendor.HasEmptyID)
-        return -1;
+        return yVendor.HasEmptyID ? 0 : -1;
 
       if (yVendor.HasEmptyID)
         return 1;
