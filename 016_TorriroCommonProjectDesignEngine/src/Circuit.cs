@@ -185,7 +185,7 @@ namespace Torriro.Common.Project.DesignEngine
                     {
                         for (int i = entities.Count - 1; i > startIndex; i--)
                         {
-                            if (!entities[i].Start.IsEqual(entities[i - 1].End, stepFactor))//check that each entity's start point matches the previous entities end point
+                            if (!entities[i].End.IsEqual(entities[i - 1].Start, stepFactor))//check that each entity's end point matches the previous entities start point
                             {
                                 return false;
                             }
@@ -569,6 +569,7 @@ namespace Torriro.Common.Project.DesignEngine
                     // same way as for circular arcs.
                     Arc circleArc = new Arc(start, mid, end);
                     int numCurves = Convert.ToInt32(Math.Ceiling((2 * Math.Abs((circleArc).Sweep)) / Math.PI - .03));
+                    if (numCurves == 0) numCurves = 1;
 
                     PointD p0, p1, p2, p3;
 
@@ -790,7 +791,7 @@ namespace Torriro.Common.Project.DesignEngine
                     // anything over 0.1 rad drops to baseSpeed. The result is never below
                     // baseSpeed.
                     angleChange = Math.Abs(lastAngle - entity.StartAngle);
-                    if (angleChange >= Math.PI) angleChange = angleChange - (2 * Math.PI);
+                    if (angleChange >= Math.PI) angleChange = (2 * Math.PI) - angleChange;
                     if (angleChange > 0.1) lastSpeed = baseSpeed;
                     else lastSpeed = (10f * (0.1 - angleChange) * lastSpeed);
                     if (lastSpeed < baseSpeed) lastSpeed = baseSpeed;
@@ -830,7 +831,7 @@ namespace Torriro.Common.Project.DesignEngine
                 if (entity.EndTan)
                 {
                     angleChange = Math.Abs(lastAngle - entity.EndAngle);
-                    if (angleChange >= Math.PI) angleChange = angleChange - (2 * Math.PI);
+                    if (angleChange >= Math.PI) angleChange = (2 * Math.PI) - angleChange;
                     if (angleChange > 0.1) lastSpeed = baseSpeed;
                     else lastSpeed = (10f * (0.1 - angleChange) * lastSpeed);
                     if (lastSpeed < baseSpeed) lastSpeed = baseSpeed;
@@ -1417,7 +1418,7 @@ namespace Torriro.Common.Project.DesignEngine
                         if (parms.Count != 0)
                         {
                             // Cut points are handled in increasing t. After each cut, the
-                            // remaining parameters are mapped with t1 + t*(1 - t1).
+                            // remaining parameters are mapped with (t - t1)/(1 - t1).
                             parms.Sort(new IntersectComparer());
                             for (int j = 0; j < parms.Count; j++)
                             {
@@ -1429,8 +1430,9 @@ namespace Torriro.Common.Project.DesignEngine
                                     // i skips over it.
                                     i++;
                                     entities.Insert(i, right);
+                                    spline = right;
                                 }
-                                for (int k = 0; k < parms.Count; k++) parms[k].T1 = t1 + parms[k].T1 * (1 - t1);
+                                for (int k = 0; k < parms.Count; k++) parms[k].T1 = (parms[k].T1 - t1) / (1 - t1);
                             }
                             parms.Clear();
                         }
@@ -1444,11 +1446,17 @@ namespace Torriro.Common.Project.DesignEngine
                 {
                     spline = (entities[i] as Spline);
                     
+                    for (int j = 0; j <= 8; j++)
+                    {
+                        t1 = j / 8.0;
+                        c[j] = spline.Curve(t1);
+                    }
+
                     if ((offset < 0) != (c[0] < 0) && Math.Abs(1.0 / c[0]) < Math.Abs(offset))
                     {
                         for (int j = 1; j <= 7; j++)
                         {
-                            if ((offset < 0) == (c[j] < 0) || Math.Abs(1.0 / c[0]) > Math.Abs(offset))
+                            if ((offset < 0) == (c[j] < 0) || Math.Abs(1.0 / c[j]) > Math.Abs(offset))
                             {
                                 t1 = j / 8.0;
                                 parm = new CircuitEntityIntersect();
@@ -1468,7 +1476,7 @@ namespace Torriro.Common.Project.DesignEngine
                     {
                         for (int j = 7; j >= 1; j--)
                         {
-                            if ((offset < 0) == (c[j] < 0) || Math.Abs(1.0 / c[0]) > Math.Abs(offset))
+                            if ((offset < 0) == (c[j] < 0) || Math.Abs(1.0 / c[j]) > Math.Abs(offset))
                             {
                                 t1 = j / 8.0;
                                 parm = new CircuitEntityIntersect();
