@@ -356,6 +356,9 @@ namespace Torriro.Common.Project.DesignEngine {
             railMinY = entity.railMinY;
             startTan = entity.startTan;
             endTan = entity.endTan;
+            exteriorBU = entity.exteriorBU;
+            exteriorOC = entity.exteriorOC;
+            startTanAngle = entity.startTanAngle;
             countCorners = entity.countCorners;
             nudgeUnplunge = entity.nudgeUnplunge;
             remainingCutDist = entity.remainingCutDist;
