@@ -93,7 +93,7 @@ namespace Torriro.Common.Project.DesignEngine {
                 if (compDelt >= Math.PI) {
                     compDelt -= 2 * Math.PI;
                 }
-                if (compDelt <= -Math.PI) {
+                if (compDelt < -Math.PI) {
                     compDelt += 2 * Math.PI;
                 }
 
