@@ -266,9 +266,8 @@ namespace Torriro.Common.Project.DesignEngine
             vWidth = 0;
             xHome = 0;
             yHome = 0;
-            // Replaces the 250-entry array with a 10-entry one, so any later index of 10 or more
-            // into cutFromFront throws.
-            cutFromFront = new bool[10];
+            // Replaces the array with a fresh 250-entry one, the same size the constructor allocates.
+            cutFromFront = new bool[250];
             vGrooves = false;
             boundaryErrors.Clear();
             railMinX = 0;
