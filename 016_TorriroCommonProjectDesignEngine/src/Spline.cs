@@ -709,15 +709,18 @@ namespace Torriro.Common.Project.DesignEngine
          // A straight curve is offset by shifting every point along the normal to StartAngle.
          if (StartAngle == EndAngle || linear)
          {
-            double js = Math.Sin(StartAngle + Math.PI / 2);
-            double jc = Math.Cos(StartAngle + Math.PI / 2);
+            double js = Math.Sin(StartAngle - Math.PI / 2);
+            double jc = Math.Cos(StartAngle - Math.PI / 2);
             double xd = distance * jc;
             double yd = distance * js;
-            for (int i = 0; i < pts.Length; i++)
+            start.X = start.X + xd;
+            start.Y = start.Y + yd;
+            for (int i = 0; i < points.Length; i++)
             {
-               pts[i].X = pts[i].X + xd;
-               pts[i].Y = pts[i].Y + yd;
+               points[i].X = points[i].X + xd;
+               points[i].Y = points[i].Y + yd;
             }
+            Finish();
             return;
          }
          else
