@@ -388,7 +388,7 @@ namespace Torriro.Common.Project.DesignEngine
                 // Without the pen the capped axis speed is turned into a speed along the line. A 3
                 // by 4 line has a hypotenuse of 5 and a longest axis of 4, so the speed is
                 // multiplied by 1.25.
-                if (!usingPen)
+                if (!usingPen && Math.Max(Math.Abs(start.X - End.X), Math.Abs(start.Y - End.Y)) > 0)
                     speed = speed * MathUtil.Hypot(start.X - End.X, start.Y - End.Y) / Math.Max(Math.Abs(start.X - End.X), Math.Abs(start.Y - End.Y));
 
             }
@@ -443,7 +443,7 @@ namespace Torriro.Common.Project.DesignEngine
                     speed = lineSpeed;
                 }
 
-                if (!usingPen)
+                if (!usingPen && Math.Max(Math.Abs(start.X - End.X), Math.Abs(start.Y - End.Y)) > 0)
                     speed = speed * MathUtil.Hypot(start.X - End.X, start.Y - End.Y) / Math.Max(Math.Abs(start.X - End.X), Math.Abs(start.Y - End.Y));
 
             }
@@ -981,6 +981,15 @@ namespace Torriro.Common.Project.DesignEngine
 
         public override void TrimEnd(PointD point)
         {
+            // The mid point is moved halfway along the trimmed sweep, so it lies between the new
+            // start and end and the circle stays the same.
+            double t = Math.Atan2(point.Y - center.Y, point.X - center.X);
+            if (direction == CircuitEntityDirection.CounterClockwise && t > startT)
+                t -= 2 * Math.PI;
+            if (direction == CircuitEntityDirection.Clockwise && t < startT)
+                t += 2 * Math.PI;
+            double m = (startT + t) / 2;
+            points[0] = new PointD(center.X + radius * Math.Cos(m), center.Y + radius * Math.Sin(m));
             this.End = point;
             Finish();
         }
@@ -1044,17 +1053,22 @@ namespace Torriro.Common.Project.DesignEngine
 
         /// <summary>
         /// The distance from the center must be within tolerance of the radius. The point must also
-        /// lie inside the box spanned by the two endpoints, padded by tolerance. Bulges beyond the
-        /// endpoints are not counted.
+        /// lie inside the box spanned by the endpoints and the quadrant points inside the sweep,
+        /// padded by tolerance, so bulges beyond the endpoints are counted.
         /// </summary>
         public override bool ContainsPoint(PointD point, double tolerance)
         {
             double radius = MathUtil.Hypot(point.X - center.X, point.Y - center.Y);
 
-            double minX = Math.Min(start.X, End.X);
-            double maxX = Math.Max(start.X, End.X);
-            double minY = Math.Min(start.Y, End.Y);
-            double maxY = Math.Max(start.Y, End.Y);
+            PointD[] boundsPts = GetBoundsPoints();
+            double minX = boundsPts[0].X, maxX = boundsPts[0].X, minY = boundsPts[0].Y, maxY = boundsPts[0].Y;
+            foreach (PointD p in boundsPts)
+            {
+                minX = Math.Min(minX, p.X);
+                maxX = Math.Max(maxX, p.X);
+                minY = Math.Min(minY, p.Y);
+                maxY = Math.Max(maxY, p.Y);
+            }
 
             return (radius >= (this.radius - tolerance) && radius <= (this.radius + tolerance) && point.X >= minX - tolerance && point.X <= maxX + tolerance && point.Y >= minY - tolerance && point.Y <= maxY + tolerance);
         }
