@@ -163,9 +163,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
         public static CMCTool ToolFromBevelType( BevelType bevelType )
         {
-           // A pen number of -1 is passed on unchanged. For Pen it gives the token "P-1", because
-           // the CMCPenTool constructor only replaces a 0.
-           return ToolFromBevelType( bevelType, -1 );
+           // Pen number 1 matches the pen-number default of the single-argument CMCPenTool
+           // constructor.
+           return ToolFromBevelType( bevelType, 1 );
         }
 
         /// <summary>
