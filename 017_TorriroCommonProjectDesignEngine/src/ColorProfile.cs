@@ -217,7 +217,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 			//calc equation array
 			//R = Rt/Rs
-			for (int cnt = 0; cnt < sampleRGB.Length; cnt++)
+			for (int cnt = 0; cnt < Math.Min(sampleRGB.Length, targetRGB.Length); cnt++)
 			{
 				// The term order v[0..10] fixes the meaning of coeff[0..10]. TransformImage
 				// repeats the same order (1, R, G, B, RG, RB, GB, RR, GG, BB, RGB), so the two
