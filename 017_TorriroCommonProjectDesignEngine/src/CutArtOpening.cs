@@ -183,6 +183,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						case "MinHeight":
 							minHeight = childNode.InnerXml.ToFloat();
 							break;
+						case "ForceKAR":
+							forceKAR = (childNode.InnerXml == "1" || childNode.InnerXml.ToLower() == "true");
+							break;
 					}
 				}
 		}
@@ -1059,8 +1062,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		public void ForceMinSize()
 		{
-			if (Height < baseHeight)
-				Height = baseHeight;
+			if (Height < minHeight)
+				Height = minHeight;
 			if (Width < minWidth)
 				Width = minWidth;
 		}
