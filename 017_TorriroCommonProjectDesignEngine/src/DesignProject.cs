@@ -613,10 +613,10 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming {
                     return false;
                 }
 
-                // For a group, the answer depends on its openings only. The elements after it are
-                // not checked.
-                if (grouped != null) {
-                    return IsContentComplete(grouped.Openings);
+                // An incomplete group makes the content incomplete. The elements after it are
+                // still checked.
+                if (grouped != null && !IsContentComplete(grouped.Openings)) {
+                    return false;
                 }
             }
 
@@ -746,7 +746,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming {
 
         private void AddElementToUndo(MatElement element, UndoType undoType) {
             // Pushes the element and closes the group, so it forms one undo step on its own.
-            undoStack.Push(new UndoElements(undoType) { Elements = { element }});
+            undoStack.Push(new UndoElements(undoType) { Elements = { element.Clone() }});
             undoStack.CloseGroup();
         }
 
@@ -1000,7 +1000,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming {
                 to = e as TemplateOpening;
                 if (to != null && layerIndex < to.Layers.Count) {
                     float revealTotal = GetRevealWidthFromLayer(to, layerIndex) * 2;
-                    footage = ProductGlobals.CalcFootageNeeded(to.Width + revealTotal, to.Height + revealTotal, revealTotal, 0);
+                    footage += ProductGlobals.CalcFootageNeeded(to.Width + revealTotal, to.Height + revealTotal, revealTotal, 0);
                 }
             }
 
@@ -1154,6 +1154,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming {
 
         public void UpdateVGrooveAttachedToIndexes() {
             Elements attachable = GetAttachableElements();
+            attachable.Sort(new ElementSizeComparer());
 
             // Tags start at 1 and the stored value is tag + 1, so the first attachable opening is
             // stored as 2. This matches the minus-2 offset used when reading the index.
@@ -1336,7 +1337,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming {
                 return null;
             }
 
-            foreach (OpeningElement opening in elements) {
+            foreach (OpeningElement opening in elements.OfType<OpeningElement>()) {
                 if (opening != null && opening.Region != null && opening.Region == region) {
                     return opening;
                 }
@@ -1431,7 +1432,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming {
         }
 
         public FrameLayer AddFillet(float width, Texture texture) {
-            FrameLayer fillet = new FrameLayer(frameLayers.Count);
+            FrameLayer fillet = new FrameLayer(matLayers.Count);
             fillet.Texture = texture;
             fillet.FrameWidth = width;
             matLayers.Add(fillet);
