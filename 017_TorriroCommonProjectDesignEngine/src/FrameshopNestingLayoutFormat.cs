@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using System.Xml;
 using System.Drawing;
 using System.Linq;
@@ -55,7 +56,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			sb.AppendLine("[SHEETS]");
 
 			foreach (var sheet in sheets)
-				sb.AppendLine(sheet.ID.ToString() + "," + sheet.SheetSize.Width.ToString() + "," + sheet.SheetSize.Height.ToString() + "," + sheet.ProductID.ToString() + "," + sheet.AutoCutOrder.ToInt());
+				sb.AppendLine(sheet.ID.ToString() + "," + sheet.SheetSize.Width.ToString(CultureInfo.InvariantCulture) + "," + sheet.SheetSize.Height.ToString(CultureInfo.InvariantCulture) + "," + sheet.ProductID.ToString() + "," + sheet.AutoCutOrder.ToInt());
 		}
 
 		void SaveLayers(List<Sheet> sheets, StringBuilder sb)
@@ -65,7 +66,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			foreach (var sheet in sheets)
 				foreach (var layer in sheet)
 					if (layer.Sheet != null)
-						sb.AppendLine(layer.ID.ToString() + "," + layer.ProjectID.ToString() + "," + layer.LayerNum.ToString() + "," + sheet.ID.ToString() + "," + layer.Location.X.ToString() + "," + layer.Location.Y.ToString() + "," + layer.Rotation.ToString() + "," + layer.CutIndex.ToString());
+						sb.AppendLine(layer.ID.ToString() + "," + layer.ProjectID.ToString() + "," + layer.LayerNum.ToString() + "," + sheet.ID.ToString() + "," + layer.Location.X.ToString(CultureInfo.InvariantCulture) + "," + layer.Location.Y.ToString(CultureInfo.InvariantCulture) + "," + layer.Rotation.ToString(CultureInfo.InvariantCulture) + "," + layer.CutIndex.ToString());
 		}
 
 		/// <summary>
@@ -81,10 +82,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 			try
 			{
-				var headerData = data[0].Split(",".ToCharArray());
+				var headerData = SplitCsvLine(data[0]);
 
 				layout.ID = headerData[0].ToGuid();
 				layout.FileName = fileName;
+				if (headerData.Length >= 3)
+					layout.Notes = headerData[2];
 				layout.AutoCutOrder = headerData.Length >= 4 ? headerData[3].ToBoolean() : true;
 				layout.UnitOfMeasure = (headerData.Length >= 5 ? Types.TypeFromIDNoAssert(headerData[4]) : Types.UnitOfMeasure.Inches.instance);
 
@@ -109,6 +112,53 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			}
 
 			return layout;
+		}
+
+		private static string[] SplitCsvLine(string line)
+		{
+			var fields = new List<string>();
+			var field = new StringBuilder();
+			bool inQuotes = false;
+
+			for (int i = 0; i < line.Length; i++)
+			{
+				char c = line[i];
+				if (inQuotes)
+				{
+					if (c == '"')
+					{
+						if (i + 1 < line.Length && line[i + 1] == '"')
+						{
+							field.Append('"');
+							i++;
+						}
+						else
+							inQuotes = false;
+					}
+					else
+						field.Append(c);
+				}
+				else if (c == '"')
+					inQuotes = true;
+				else if (c == ',')
+				{
+					fields.Add(field.ToString());
+					field.Length = 0;
+				}
+				else
+					field.Append(c);
+			}
+
+			fields.Add(field.ToString());
+			return fields.ToArray();
+		}
+
+		// Sizes, locations and rotations are written with the invariant culture, so they are read
+		// back with it; text that does not parse gives 0.
+		private static float InvariantFloat(string value)
+		{
+			float result;
+			return float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
 		}
 
 		void LoadProjects(string[] data, ref int rowIndex, NestingLayout layout)
@@ -279,7 +329,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					{
 						Sheet sheet = new Sheet();
 						sheet.ID = sheetData[0].ToGuid();
-						sheet.SheetSize = new SizeF(sheetData[1].ToFloat(), sheetData[2].ToFloat());
+						sheet.SheetSize = new SizeF(InvariantFloat(sheetData[1]), InvariantFloat(sheetData[2]));
 						sheet.AutoCutOrder = sheetData.Length >= 5 ? sheetData[4].ToBoolean() : true;
 						sheet.Parent = layout;
 
@@ -343,11 +393,11 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 									layer.ProjectID = projID;
 									layer.LayerNum = layerData[2].ToInt();
-									layer.Location = new PointF(layerData[4].ToFloat(), layerData[5].ToFloat());
+									layer.Location = new PointF(InvariantFloat(layerData[4]), InvariantFloat(layerData[5]));
 									layer.Description = System.IO.Path.GetFileName(item.FilePath);
 
 									if (layerData.Length >= 7)
-										layer.Rotation = layerData[6].ToFloat();
+										layer.Rotation = InvariantFloat(layerData[6]);
 
 									if (layerData.Length >= 8)
 										layer.CutIndex = layerData[7].ToInt();
