@@ -197,7 +197,10 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 			using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
-				var image = new Bitmap(fs);
+				var ms = new MemoryStream();
+				fs.CopyTo(ms);
+				ms.Position = 0;
+				var image = new Bitmap(ms);
 
 				// Indexed and unrecognised pixel formats are redrawn into a 32bpp ARGB bitmap, and
 				// the original is disposed.
