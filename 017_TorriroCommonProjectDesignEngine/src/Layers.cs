@@ -259,9 +259,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         {
             get
             {
-                // When unrotated, location is the stored origin. Otherwise the rotated origin is
-                // location offset by the X and Y that AdjustSourceRect gives.
-                if (RotationDegrees == 0 || RotationDegrees == 180)
+                // When unrotated or without a design, location is the stored origin. Otherwise the
+                // rotated origin is location offset by the X and Y that AdjustSourceRect gives.
+                if (RotationDegrees == 0 || RotationDegrees == 180 || Design == null)
                     return location;
 
                 RectangleF sizeRect = new RectangleF(0, 0, Design.OutsideWidth, Design.OutsideHeight);
@@ -271,7 +271,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             }
             set
             {
-                if (RotationDegrees == 0 || RotationDegrees == 180)
+                if (RotationDegrees == 0 || RotationDegrees == 180 || Design == null)
                     location = value;
                 else
                 {
