@@ -471,7 +471,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					xmlWriter.WriteElementString("ContentID", drm.PackageNum.ToString());
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Limits");
-					xmlWriter.WriteElementString("MinHeight", MinHeight.ToString());
+					xmlWriter.WriteElementString("MinHeight", (MinHeight / CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches).ToString());
 					xmlWriter.WriteElementString("ForceKAR", maintainRatio ? "1" : "0");
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Data");
