@@ -1521,7 +1521,9 @@ private Circuits Template315()
                 }
                 for (int j = 0; j < m; ++j)
                 {
-                    circuit.PathLine(xs[2 * j + 2 * m + 1], ys[3 * m - 3 * j]);
+                    // Mirrors the left side: the connecting line is skipped when it would run backward.
+                    if (j == 0 || ys[3 * m - 3 * j + 1] > ys[3 * m - 3 * j])
+                        circuit.PathLine(xs[2 * j + 2 * m + 1], ys[3 * m - 3 * j]);
                     circuit.PathArc(xs[2 * j + 2 * m + 2], ys[3 * m - 3 * j - 1], xs[2 * j + 2 * m + 3], ys[3 * m - 3 * j - 2]);
                 }
                 circuit.PathLine(xs[4 * m + 1], ys[0]);
