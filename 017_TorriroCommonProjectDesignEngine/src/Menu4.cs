@@ -1227,7 +1227,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						// half-width at R[3]. A negative difference gives NaN.
 						R[5] = xc + sqrt(r - dy * dy);  // take +ve root for convex
 					}
-					else if (slope > 2.4)
+					else if (slope > 2.4f)
 					{
 						// centre of arc is at intersection of perpendicular bisectors of
 						// vertical line of knot and triangle on radial line through lower
@@ -1243,7 +1243,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						dy = yc - R[3];
 						R[5] = xc + sqrt(r - dy * dy);  // take +ve root for convex
 					}
-					else if (slope == 2.4)
+					else if (slope == 2.4f)
 					{
 						// radial line through lower point of knot and vertical tangent at triangle apex
 						mirryx = true;
@@ -1310,7 +1310,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						dy = yc - R[3];
 						R[8] = R[7] - sqrt(dx * dx - dy * dy); // take -ve root for concave
 					}
-					else if (slope > 2.4)
+					else if (slope > 2.4f)
 					{
 						// centre of arc is at intersection of perpendicular bisectors of
 						// vertical line of knot and triangle on radial line through lower
@@ -1333,7 +1333,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						dy = yc - R[3];
 						R[8] = xc - sqrt(r - dy * dy); // take -ve root for concave
 					}
-					else if (slope == 2.4)
+					else if (slope == 2.4f)
 					{
 						mirryy = true;
 						R[8] = (R[7] + R[9]) / 2;
@@ -1595,7 +1595,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						dy = yc - R[3];
 						R[5] = R[6] + sqrt(r - dy * dy);
 					}
-					else if (slope > 2.4)
+					else if (slope > 2.4f)
 					{
 						// centre of arc is at intersection of perpendicular bisectors of
 						// vertical line of knot and triangle on radial line through lower
@@ -1611,7 +1611,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						dy = yc - R[3];
 						R[5] = xc + sqrt(r - dy * dy); // take +ve root for concave
 					}
-					else if (slope == 2.4)
+					else if (slope == 2.4f)
 					{
 						// radial line through lower point of knot and vertical tangent at triangle apex
 						mirryx = true;
@@ -1687,7 +1687,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						dy = yc - R[3];
 						R[8] = R[9] - sqrt(dx * dx - dy * dy); // take -ve root for concave
 					}
-					else if (slope > 2.4)
+					else if (slope > 2.4f)
 					{
 						// centre of arc is at intersection of perpendicular bisectors of
 						// vertical line of knot and triangle on radial line through lower
@@ -1708,7 +1708,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						dy = yc - R[3];
 						R[8] = xc - sqrt(r - dy * dy); // take -ve root for concave
 					}
-					else if (slope == 2.4)
+					else if (slope == 2.4f)
 					{
 						mirryy = true;
 						R[8] = (R[7] + R[9]) / 2;
