@@ -17,6 +17,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             // info is stored on the instance because every template method reads it; a template
             // method returns null if info is null.
             this.info = info;
+            if (info == null)
+                return null;
 
             switch (info.CurrentButton)
             {
