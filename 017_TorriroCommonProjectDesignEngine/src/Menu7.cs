@@ -918,6 +918,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
                 // Setup for next layer
                 fGap += NextReveal(nLayerNum);
+                fKeyGap += NextKeyReveal(nLayerNum);
             }
             return circuits;
         }
