@@ -483,7 +483,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 circuit.PathLine(xStart, yStart);
 				yStart=info.BorderYBottom - info.Var[2] - info.Var[1] + info.Var[3] - 0.4142f * keyOffset;
                 circuit.PathLine(xStart, yStart);
-				xStart -= info.Var[3] + 0.4142f * keyOffset;
+				xStart -= info.Var[3] + /*2 - 1.4142*/ 0.5858f * keyOffset;
 				yStart -= info.Var[3] + /*2 - 1.4142*/ 0.5858f * keyOffset;
                 circuit.PathLine(xStart, yStart);
 				xStart=info.BorderX + (info.InsideX - info.Var[0]) / 2 + info.Var[3] - 0.4142f * keyOffset;
