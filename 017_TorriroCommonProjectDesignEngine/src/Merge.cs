@@ -183,14 +183,14 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                     }
                 }
 
-                // The loop stops early if the first remaining circuit uses a NormalOutside bevel
-                // tool. The inner scan also skips such circuits, so they are never traced.
-                while (circuits.Count > 0 && !ToolUtil.IsBevel(circuits[0].Tool, BevelToolType.NormalOutside))
+                // The loop runs while any remaining circuit uses a tool other than a NormalOutside
+                // bevel tool. The inner scan skips such circuits, so they are never traced.
+                while (HasTraceableCircuit(circuits))
                 {
                     // Guards against a runaway trace: once more than 1000 output circuits exist,
-                    // the unmerged working list is returned instead.
+                    // tracing stops.
                     if (finalCircuits.Count > 1000)
-                        return circuits;
+                        break;
                     Circuit minCircuit = null;
                     CircuitEntity minEntity = null;
                     // Sentinel larger than any expected scaled X, so that the first entity always
@@ -361,6 +361,16 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 CoreGlobals.LogException(ex);
                 return circuits;
             }
+        }
+
+        private static bool HasTraceableCircuit(Circuits circuits)
+        {
+            foreach (Circuit c in circuits)
+            {
+                if (!ToolUtil.IsBevel(c.Tool, BevelToolType.NormalOutside))
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>
