@@ -268,6 +268,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
                 this.unitOfMeasure = layout.unitOfMeasure;
                 this.autoCutOrder = layout.autoCutOrder;
+                this.notes = layout.notes;
 
                 this.sheets.Clear();
                 this.sheets.AddRange(layout.sheets);
@@ -533,7 +534,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                     if (setupInfo.Parameters.Count > i)
                         setupInfo.Parameters[i] *= conversion;
                     else
-                        setupInfo.Parameters.Insert(i, plugin.ParameterDefaults(CoreGlobals.CurrentUnitOfMeasure.Guid)[i]);
+                    {
+                        var defaults = plugin.ParameterDefaults(CoreGlobals.CurrentUnitOfMeasure.Guid);
+                        while (setupInfo.Parameters.Count < i)
+                            setupInfo.Parameters.Add(defaults[setupInfo.Parameters.Count]);
+                        setupInfo.Parameters.Insert(i, defaults[i]);
+                    }
                 }
             }
 
