@@ -113,7 +113,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			{
 				// With no circuits there is nothing to measure, so the extents come straight from
 				// Width and Height.
-				if (circuits.Count == 0)
+				if (circuits == null || circuits.Count == 0)
 					return new LayerExtents()
 					{
 						BottomMost = new PointF(this.Width, 0),
