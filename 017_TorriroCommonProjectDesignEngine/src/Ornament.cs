@@ -862,6 +862,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             height *= scaleY;
             KAR = kar;
             Padding = padding;
+            Baseline = baseline;
             Mirror = mirror;
             Flip = flip;
         }
@@ -1610,12 +1611,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                             }
                             else
                             {
-                                if (side == OrnamentSide.Left && start3.Y < start.Value.Y)
+                                if (side == OrnamentSide.Top && start3.Y < start.Value.Y)
                                 {
                                     start = start3;
                                 }
 
-                                if (side == OrnamentSide.Right && start3.Y > start.Value.Y)
+                                if (side == OrnamentSide.Bottom && start3.Y > start.Value.Y)
                                 {
                                     start = start3;
                                 }
@@ -1627,12 +1628,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                             }
                             else
                             {
-                                if (side == OrnamentSide.Left && end3.Y < end.Value.Y)
+                                if (side == OrnamentSide.Top && end3.Y < end.Value.Y)
                                 {
                                     end = end3;
                                 }
 
-                                if (side == OrnamentSide.Right && end3.Y > end.Value.Y)
+                                if (side == OrnamentSide.Bottom && end3.Y > end.Value.Y)
                                 {
                                     end = end3;
                                 }
@@ -2020,7 +2021,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
         /// <summary>
         /// Converts the path and all sizes into the current unit and marks UOM as current, so
-        /// repeated calls do nothing. BaselineH and the cached offsets are not rescaled.
+        /// repeated calls do nothing. The cached offsets are not rescaled.
         /// </summary>
         public void ConvertToCurrentUOM()
         {
@@ -2041,6 +2042,10 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             height = height * factor;
             minWidth = minWidth * factor;
             minHeight = minHeight * factor;
+            if (BaselineH != -1)
+            {
+                BaselineH = BaselineH * factor;
+            }
             if (Baseline != -1)
             {
                 Baseline = Baseline * factor;
