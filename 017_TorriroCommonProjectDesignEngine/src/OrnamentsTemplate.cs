@@ -369,11 +369,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
             // Ornaments are converted before DataXML is built, and UOM is then set to match, so
             // the stored values and the stored unit always agree.
-            foreach (Ornament ornament in this)
-            {
-                ornament.ConvertToCurrentUOM();
-            }
-            UOM = CoreGlobals.CurrentUnitOfMeasure.Guid;
+            ConvertToCurrentUOM();
 
             // Prepare data
             var strXml = DataXML;
