@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -76,10 +77,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					{
 						writer.WriteStartElement("Guide");
 						writer.WriteElementString("Direction", Enum.GetName(typeof(GuideDirection), guide.Direction));
-						// Coordinates are written with the current culture. ParsePoint splits on a
-						// comma, so a culture whose decimal mark is a comma writes values that do
-						// not read back.
-						writer.WriteElementString("Location", guide.Location.X.ToString() + "," + guide.Location.Y.ToString());
+						// Coordinates are written with the invariant culture, so ParsePoint, which
+						// splits on a comma, reads them back under any culture.
+						writer.WriteElementString("Location", guide.Location.X.ToString(CultureInfo.InvariantCulture) + "," + guide.Location.Y.ToString(CultureInfo.InvariantCulture));
 						writer.WriteEndElement();
 					}
 					writer.WriteEndElement();
@@ -185,7 +185,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				return default(PointF);
 
 			float X, Y;
-			if (!(float.TryParse(split[0], out X) && float.TryParse(split[1], out Y)))
+			if (!(float.TryParse(split[0], NumberStyles.Float, CultureInfo.InvariantCulture, out X) && float.TryParse(split[1], NumberStyles.Float, CultureInfo.InvariantCulture, out Y)))
 				return default(PointF);
 
 			return new PointF(X, Y);
