@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 using Torriro.Common;
 using Torriro.Common.Business;
@@ -1017,11 +1018,11 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                     }
                     break;
                 // Writes a start at top centre and an ellipse with centre and half extents both at
-                // half size, offset by the origin.
+                // half size, with the centre offset by the origin.
                 case 102: // v-groove outside paths
                     sb.Append("S:" + FTSF(outsideWidth / 2, x) + "," + FTSF(y, 0) + ";");
                     sb.Append("O:" + FTSF(outsideWidth / 2, x) + "," + FTSF(outsideHeight / 2, y) + ",");
-                    sb.Append(FTSF(outsideWidth / 2, x) + "," + FTSF(outsideHeight / 2, y) + ";");
+                    sb.Append(FTSF(outsideWidth / 2, 0) + "," + FTSF(outsideHeight / 2, 0) + ";");
                     break;
             }
 
@@ -1369,9 +1370,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                         bounds.Width = ParseNextValue(path, ref i);
                         bounds.Height = ParseNextValue(path, ref i);
 
-                        // A half turn keeps the mat size. Width and height are still written
-                        // swapped here.
-                        sb.Append(Util.FloatToSafeString(bounds.Height, 0) + "," + Util.FloatToSafeString(bounds.Width, 0) + ";");
+                        // A half turn keeps the mat size, so width and height are written in
+                        // their original order.
+                        sb.Append(Util.FloatToSafeString(bounds.Width, 0) + "," + Util.FloatToSafeString(bounds.Height, 0) + ";");
 
                         break;
                     case '(':
@@ -1680,12 +1681,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                         sb.Append(Util.FloatToSafeString(point.X, 0) + "," +
                             Util.FloatToSafeString(point.Y, 0) + ",");
 
-                        // The circle radius is copied unscaled.
-                        while (path[i] != ';')
-                            sb.Append(path[i++]);
-
-                        sb.Append(';');
-                        i++;
+                        // The circle radius is scaled like the points.
+                        sb.Append(Util.FloatToSafeString(ParseNextValue(path, ref i) * scaleAmount, 0) + ";");
                         break;
                     case 'Z':
                         sb.Append("Z:");
@@ -1968,9 +1965,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         public static string ReplacePathScales(string path, float newScale)
         {
             string newPath = path;
-            // Uses the current culture's float formatting, unlike the safe formatters used
+            // Uses invariant float formatting, like the safe formatters used
             // elsewhere.
-            string replacerScale = "U:" + newScale + ";";
+            string replacerScale = "U:" + newScale.ToString(CultureInfo.InvariantCulture) + ";";
             int startIdx = 0;
             int endIdx = 0;
 
