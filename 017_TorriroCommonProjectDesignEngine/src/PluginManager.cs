@@ -23,8 +23,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         private List<TemplatePluginBase> templatePlugins;
         /// <summary>
         /// Static and keyed by plug-in ID, so boxes and templates share one map. A box and a
-        /// template with the same ID would collide, and in a non-package repository that makes
-        /// Dictionary.Add throw.
+        /// template with the same ID would collide, and in a non-package repository the later
+        /// entry replaces the earlier one.
         /// </summary>
         private static Dictionary<Guid, RepositoryRec> pluginRepos = new Dictionary<Guid, RepositoryRec>();
 
@@ -41,8 +41,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
         /// <summary>
         /// Clears the repository map before reloading. It must run before AvailableBoxes and
-        /// AvailableTemplates, because both add to the map and Add throws on a key left from an
-        /// earlier load.
+        /// AvailableTemplates, because both add to the map and a key left from an earlier load
+        /// would otherwise stay.
         /// </summary>
         public void InitPlugins()
         {
@@ -221,8 +221,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// <summary>
         /// Builds the box list from every repository. Boxes from ordinary repositories come first
         /// and are kept on an ID clash. Package boxes are gathered separately and only fill in IDs
-        /// still missing. Any exception stops the scan, is logged, and whatever was gathered so far
-        /// is returned.
+        /// still missing. A box file that fails to load is logged and skipped. Any other exception
+        /// stops the scan, is logged, and whatever was gathered so far is returned.
         /// </summary>
         private static List<BoxPluginBase> AvailableBoxes()
         {
@@ -245,17 +245,25 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                             // iterate over boxes
                             foreach (var asset in AssetList.LoadAssetsByRepositoryAndAssetType(repo.Id, CutContent.Box.instance as MasterType))
                             {
-                                box = LoadBox(asset.GetFullFilePath());
+                                try
+                                {
+                                    box = LoadBox(asset.GetFullFilePath());
+                                }
+                                catch (Exception e)
+                                {
+                                    EventLogger.LogException(e);
+                                    box = null;
+                                }
                                 if (box != null)
                                 {
                                     if (boxes.Find(t => t.ID == box.ID) == null)
                                     {
                                         boxes.Add(box);
                                         // The first ordinary repository to supply an ID wins,
-                                        // because later duplicates fail the Find check above. Add
-                                        // throws if a package already recorded this ID, and that
-                                        // aborts the rest of the scan.
-                                        pluginRepos.Add(box.ID, repo);
+                                        // because later duplicates fail the Find check above. An
+                                        // entry a package already recorded for this ID is
+                                        // replaced.
+                                        pluginRepos[box.ID] = repo;
                                     }
                                 }
                             }
@@ -437,9 +445,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                                     {
                                         templates.Add(template);
                                         // The same rules apply as for boxes: the first ordinary
-                                        // repository wins, and Add throws if a package already
-                                        // recorded this ID.
-                                        pluginRepos.Add(template.ID, repo);
+                                        // repository wins, and an entry already recorded for
+                                        // this ID is replaced.
+                                        pluginRepos[template.ID] = repo;
                                     }
                                 }
                             }
@@ -501,9 +509,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             }
             try
             {
-                // Unlike LoadBox, this opens with the default read/write access, so a read-only
-                // file fails here and gives null.
-                using (var inputStream = File.Open(fileName, FileMode.Open))
+                // Opens for reading only and lets other readers share the file.
+                using (var inputStream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     using (var memoryStream = new System.IO.MemoryStream())
                     {
