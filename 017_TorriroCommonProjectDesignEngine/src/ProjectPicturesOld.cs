@@ -84,7 +84,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				// is clamped, which keeps both rectangles the same size. For example, sz.X = -4
 				// gives copyTo.X = 4 and copyFrom.X = 0.
 				copyTo.Location = new PointF(sz.X < 0 ? -sz.X : 0, sz.Y < 0 ? -sz.Y : 0);
-				copyTo.Size = new SizeF(lg.X > parent.Source.Width ? rotated.Width - (lg.X - parent.Source.Width) - copyTo.Left : rotated.Width, lg.Y > parent.Source.Height ? rotated.Height - (lg.Y - parent.Source.Height) - copyTo.Top : rotated.Height);
+				copyTo.Size = new SizeF(lg.X > parent.Source.Width ? rotated.Width - (lg.X - parent.Source.Width) - copyTo.Left : rotated.Width - copyTo.Left, lg.Y > parent.Source.Height ? rotated.Height - (lg.Y - parent.Source.Height) - copyTo.Top : rotated.Height - copyTo.Top);
 				
 				RectangleF copyFrom = Rectangle.Empty;
 				
