@@ -93,6 +93,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             maxX = svgDoc.ViewBox.Width != 0 || svgDoc.ViewBox.Height != 0 ? svgDoc.ViewBox.Width : width;
             maxY = svgDoc.ViewBox.Width != 0 || svgDoc.ViewBox.Height != 0 ? svgDoc.ViewBox.Height : height;
 
+            definitions.Clear();
             ReadNodes(svgDoc.Children, transforms, sb);
 
             // The output always starts with the unit token and the overall size. For example, with
@@ -681,6 +682,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                             }
                             // The arc is written as its own path element, starting at the arc's
                             // start point.
+                            sb.Append("\" stroke=\"black\" stroke-width=\"3\" fill=\"none\" />");
                             sb.Append(" <path d=\"M " + subArc.Start.X.ToSafeString() + " " + subArc.Start.Y.ToSafeString()
                                 + " " + arcSeg.ToString());
                             pcounter += 3;
@@ -690,12 +692,13 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                             // The second point is used as the centre and the third as the x and y
                             // radii. Only the centre's Y is flipped.
                             points[pcounter + 1].Y = height - points[pcounter + 1].Y;
+                            sb.Append("\" stroke=\"black\" stroke-width=\"3\" fill=\"none\" />");
                             sb.Append(" <ellipse cx=\"" + points[pcounter + 1].X.ToSafeString() + "\" cy=\"" + points[pcounter + 1].Y.ToSafeString()
                                 + "\" rx=\"" + points[pcounter + 2].X.ToSafeString() + "\" ry=\"" + points[pcounter + 2].Y.ToSafeString());
                             pcounter += 3;
                         }
                     }
-                    // Closes the d or ellipse attribute and the element opened for this segment.
+                    // Closes the d or ellipse attribute and the element last opened for this segment.
                     sb.Append("\" stroke=\"black\" stroke-width=\"3\" fill=\"none\" />");
                 }
             }
