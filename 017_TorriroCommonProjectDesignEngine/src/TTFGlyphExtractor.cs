@@ -91,7 +91,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 			// Fixed 16.16 value: integer part plus fract/65536, e.g. value 2, fract 32768 gives
 			// 2.5.
-			return f.value + f.fract / 65536f;
+			return f.value + (ushort)f.fract / 65536f;
 		}
 
 		private static PointD FixedPtToReal(FIXED fx, FIXED fy)
