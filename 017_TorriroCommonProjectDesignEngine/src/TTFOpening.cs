@@ -385,7 +385,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			}
 			// Letters are walked from the last character back, so offset accumulates from the
 			// right edge.
-			for (int i = text.Length - 1; i >= 0; i--)
+			for (int i = (text?.Length ?? 0) - 1; i >= 0; i--)
 			{
 				if (text[i] == ' ')
 				{
