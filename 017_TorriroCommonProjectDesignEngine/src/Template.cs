@@ -210,7 +210,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             var result = new float[parameters.Count];
             for (int i = 0; i < parameters.Count; i++)
             {
-                result[i] = parameters[i].Parameter;
+                result[i] = (float)parameters[i].Type;
             }
             return (result);
         }
