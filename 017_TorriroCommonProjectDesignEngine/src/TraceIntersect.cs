@@ -683,7 +683,13 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					if (circuits[i] != circuit && circuits[i].IsOverlapping(circuit, overlapTolerance))
 					{
 						list.Add(circuit);
+						flag = false;
+						break;
 					}
+				}
+				if (!flag)
+				{
+					continue;
 				}
 				if (circuit.Closed)
 				{
