@@ -56,8 +56,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				return null;
 			}
 			UndoItemGroup result = groups[groups.Count - 1];
-			// Pop does not reset currentGroup, so a later push can still add to a popped group
-			// that is no longer in the list.
+			// Pop closes the current group, so a later push starts a new group in the list.
+			currentGroup = null;
 			groups.RemoveAt(groups.Count - 1);
 			OnUndoChange();
 			return result;
@@ -70,7 +70,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		public void Clear()
 		{
-			// currentGroup is kept, so a push after Clear adds to a group no longer in the list.
+			// currentGroup is reset, so a push after Clear starts a new group in the list.
+			currentGroup = null;
 			groups.Clear();
 			OnUndoChange();
 		}
