@@ -1334,7 +1334,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			// clear the old pictures out of the current picture list
 			for (int i = 0; i < this.pictureList.Count; i++)
 			{
-				this.pictureList[i].Source.Dispose();
+				this.pictureList[i].Source?.Dispose();
 			}
 			this.pictureList.Clear();
 
@@ -1933,7 +1933,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					if (this.project.MatLayers.Count <= i || !(this.project.MatLayers[i] is FrameLayer))
 					{				
 						this.project.MatLayers.Insert(i, new FrameLayer(i));
-						(this.project.MatLayers[this.project.MatLayers.Count - 1] as FrameLayer).FrameWidth = templateOpening.Reveals[i - 1];
+						(this.project.MatLayers[i] as FrameLayer).FrameWidth = templateOpening.Reveals[i - 1];
 					}
 				}
 			}
