@@ -118,9 +118,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		public static bool ValidTemplateID(Guid id)
 		{
-			// This goes through IDToInt, which maps an unresolved Guid to 101, a key InitData
-			// registers.
-			if (ValidTemplateID(IDToInt(id)))
+			// IDToInt maps an unresolved Guid to 101, a key InitData registers, so the Guid must
+			// resolve in the catalog before its ordinal is checked.
+			if (Types.TypeFromIDNoAssert(id.ToString()) != null && ValidTemplateID(IDToInt(id)))
 			{
 				return true;
 			}
@@ -281,8 +281,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				{
 					throw new ArgumentOutOfRangeException("invalid template id");
 				}
-				// An unresolved Guid reaches this line as 101, so the lookup returns template
-				// 101's data.
+				// Only a Guid the catalog resolves reaches this line, so the key is its ordinal.
 				int key = IDToInt(id);
 				return templateData[key];
 			}
