@@ -143,22 +143,22 @@ namespace Torriro.Common.Project.RenderEngine
                     b.Update(b.Left, outH - b.Bottom, b.Right, b.Bottom);
                     break;
                 case HandleLocation.TopLeft:
-                    b.Update(outW - b.Right, outH - b.Bottom, b.Right, b.Bottom);
+                    b.Update(b.TotalHorz > outW ? outW - b.Right : b.Left, b.TotalVert > outH ? outH - b.Bottom : b.Top, b.Right, b.Bottom);
                     break;
                 case HandleLocation.Left:
                     b.Update(outW - b.Right, b.Top, b.Right, b.Bottom);
                     break;
                 case HandleLocation.BottomLeft:
-                    b.Update(outW - b.Right, b.Top, b.Right, outH - b.Top);
+                    b.Update(b.TotalHorz > outW ? outW - b.Right : b.Left, b.Top, b.Right, b.TotalVert > outH ? outH - b.Top : b.Bottom);
                     break;
                 case HandleLocation.TopRight:
-                    b.Update(b.Left, outH - b.Bottom, outW - b.Left, b.Bottom);
+                    b.Update(b.Left, b.TotalVert > outH ? outH - b.Bottom : b.Top, b.TotalHorz > outW ? outW - b.Left : b.Right, b.Bottom);
                     break;
                 case HandleLocation.Right:
                     b.Update(b.Left, b.Top, outW - b.Left, b.Bottom);
                     break;
                 case HandleLocation.BottomRight:
-                    b.Update(b.Left, b.Top, outW - b.Left, outH - b.Top);
+                    b.Update(b.Left, b.Top, b.TotalHorz > outW ? outW - b.Left : b.Right, b.TotalVert > outH ? outH - b.Top : b.Bottom);
                     break;
                 case HandleLocation.Bottom:
                     b.Update(b.Left, b.Top, b.Right, outH - b.Top);
