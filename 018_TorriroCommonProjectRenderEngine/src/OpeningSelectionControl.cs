@@ -926,6 +926,8 @@ namespace Torriro.Common.Project.RenderEngine
 
 		private void PaintDimensions(Graphics g)
 		{
+			if (this.Parent == null)
+				return;
 			ProjectViewer viewer = this.Parent.Parent as ProjectViewer;
 			if (viewer == null)
 				return;
