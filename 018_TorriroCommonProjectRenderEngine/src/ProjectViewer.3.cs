@@ -614,7 +614,7 @@ namespace Torriro.Common.Project.RenderEngine
                                 cutArt.CutAs = CutAsBevel.DropLeft;
                                 break;
                             case CutAsBevel.RightSquareA15LeftDrop:
-                                cutArt.CutAs = CutAsBevel.DropRight;
+                                cutArt.CutAs = CutAsBevel.DropLeft;
                                 break;
                         }
 
