@@ -135,10 +135,10 @@ namespace Torriro.Common.Project.RenderEngine
                         sprite.UpdatePosition();
 
                         vGroove = GetAttachedVGroove(designSprites, sprite);
-                        if (vGroove != null)
+                        if (vGroove != null && !selectionControl.Items.Cast<BaseSprite>().Contains(vGroove))
                         {
-                            // If the V-groove is also selected, it moves twice: once as its own
-                            // item and once here.
+                            // A V-groove that is also selected moves as its own item, so it is
+                            // not moved again here.
                             vGroove.Opening.X += sprite.Opening.X - start.X;
                             vGroove.Opening.Y += sprite.Opening.Y - start.Y;
                             vGroove.UpdatePosition();
@@ -215,11 +215,10 @@ namespace Torriro.Common.Project.RenderEngine
                     {
                         start = new SizeF(sprite.Opening.Width, sprite.Opening.Height);
                         // With Ctrl held, amount is replaced by the step that reaches the next
-                        // multiple of the Ctrl increment. Because amount is reassigned on each
-                        // loop pass, the next sprite is snapped using the previous sprite's step
-                        // as its grid size.
+                        // multiple of the Ctrl increment. Each sprite is snapped against the Ctrl
+                        // increment itself, not against the previous sprite's step.
                         if (ctrl) // use whatever is needed to conform to the next multiple of amount
-                            amount = AdjustSizeChange(direction, sprite.Opening.Width, sprite.Opening.Height, amount);
+                            amount = AdjustSizeChange(direction, sprite.Opening.Width, sprite.Opening.Height, CoreGlobals.CurrentUnitOfMeasureCtrlIncrement);
                         if (direction == Keys.Right)
                             sprite.Opening.Width += amount;
                         else if (direction == Keys.Left)
@@ -232,10 +231,10 @@ namespace Torriro.Common.Project.RenderEngine
                         sprite.UpdatePosition();
 
                         vGroove = GetAttachedVGroove(designSprites, sprite);
-                        if (vGroove != null)
+                        if (vGroove != null && !selectionControl.Items.Cast<BaseSprite>().Contains(vGroove))
                         {
-                            // The attached V-groove grows by the same width and height delta as
-                            // its opening. The V-groove's X and Y are not changed.
+                            // An attached V-groove that is not selected itself grows by the same
+                            // width and height delta as its opening. Its X and Y are not changed.
                             vGroove.Opening.Width += sprite.Opening.Width - start.Width;
                             vGroove.Opening.Height += sprite.Opening.Height - start.Height;
                             vGroove.UpdatePosition();
@@ -564,8 +563,8 @@ namespace Torriro.Common.Project.RenderEngine
         /// </summary>
         public RectangleF GetClipboardBoundsRect()
         {
-            PointF rectPt1 = new PointF(0, 0);
-            PointF rectPt2 = new PointF(0, 0);
+            PointF rectPt1 = new PointF(float.MaxValue, float.MaxValue);
+            PointF rectPt2 = new PointF(float.MinValue, float.MinValue);
 
             foreach (BaseSprite sprite in clipboard)
             {
@@ -575,28 +574,25 @@ namespace Torriro.Common.Project.RenderEngine
                     if (os.Opening is OpeningElement)
                     {
                         OpeningElement openingPE = os.Opening as OpeningElement;
-                        // A coordinate of 0 means the point has not been set yet. A real extent at
-                        // exactly 0 is therefore overwritten by the next item. A negative current
-                        // value is never replaced, because the test requires a value greater than
-                        // 0.
-                        if (rectPt1.X == 0 || (rectPt1.X > 0 && openingPE.X < rectPt1.X))
+                        // The bounds start empty, so the first item sets each extent, and any
+                        // value, zero or negative included, can widen them.
+                        if (openingPE.X - openingPE.TotalReveal < rectPt1.X)
                         {
                             rectPt1.X = openingPE.X;
-                            // Note that the comparison uses the opening's edge without the reveal,
-                            // while the stored value includes it.
+                            // The comparison and the stored value both include the reveal.
                             rectPt1.X -= openingPE.TotalReveal;
                         }
-                        if (rectPt1.Y == 0 || (rectPt1.Y > 0 && openingPE.Y < rectPt1.Y))
+                        if (openingPE.Y - openingPE.TotalReveal < rectPt1.Y)
                         {
                             rectPt1.Y = openingPE.Y;
                             rectPt1.Y -= openingPE.TotalReveal;
                         }
-                        if (rectPt2.X == 0 || (rectPt2.X > 0 && openingPE.X + openingPE.Width > rectPt2.X))
+                        if (openingPE.X + openingPE.Width + openingPE.TotalReveal > rectPt2.X)
                         {
                             rectPt2.X = openingPE.X + openingPE.Width;
                             rectPt2.X += openingPE.TotalReveal;
                         }
-                        if (rectPt2.Y == 0 || (rectPt2.Y > 0 && openingPE.Y + openingPE.Height > rectPt2.Y))
+                        if (openingPE.Y + openingPE.Height + openingPE.TotalReveal > rectPt2.Y)
                         {
                             rectPt2.Y = openingPE.Y + openingPE.Height;
                             rectPt2.Y += openingPE.TotalReveal;
@@ -608,41 +604,51 @@ namespace Torriro.Common.Project.RenderEngine
                     Guide guide = (sprite as GuideSprite).Guide;
                     if (guide.Direction == GuideDirection.Horizontal)
                     {
-                        if (rectPt1.Y == 0 || (rectPt1.Y > 0 && guide.Location.Y < rectPt1.Y))
+                        if (guide.Location.Y < rectPt1.Y)
                             rectPt1.Y = guide.Location.Y;
-                        if (rectPt2.Y == 0 || (rectPt2.Y > 0 && guide.Location.Y > rectPt2.Y))
+                        if (guide.Location.Y > rectPt2.Y)
                             rectPt2.Y = guide.Location.Y;
                     }
                     else
                     {
-                        if (rectPt1.X == 0 || (rectPt1.X > 0 && guide.Location.X < rectPt1.X))
+                        if (guide.Location.X < rectPt1.X)
                             rectPt1.X = guide.Location.X;
-                        if (rectPt2.X == 0 || (rectPt2.X > 0 && guide.Location.X > rectPt2.X))
+                        if (guide.Location.X > rectPt2.X)
                             rectPt2.X = guide.Location.X;
                     }
                 }
                 else if (sprite is TapeMeasureSprite)
                 {
                     TapeMeasure measure = (sprite as TapeMeasureSprite).TapeMeasure;
-                    if (rectPt1.X == 0 || (rectPt1.X > 0 && measure.Location1.X < rectPt1.X))
+                    if (measure.Location1.X < rectPt1.X)
                         rectPt1.X = measure.Location1.X;
-                    if (rectPt1.Y == 0 || (rectPt1.Y > 0 && measure.Location1.Y < rectPt1.Y))
+                    if (measure.Location1.Y < rectPt1.Y)
                         rectPt1.Y = measure.Location1.Y;
-                    if (rectPt2.X == 0 || (rectPt2.X > 0 && measure.Location1.X > rectPt2.X))
+                    if (measure.Location1.X > rectPt2.X)
                         rectPt2.X = measure.Location1.X;
-                    if (rectPt2.Y == 0 || (rectPt2.Y > 0 && measure.Location1.Y > rectPt2.Y))
+                    if (measure.Location1.Y > rectPt2.Y)
                         rectPt2.Y = measure.Location1.Y;
-                    if (rectPt1.X == 0 || (rectPt1.X > 0 && measure.Location2.X < rectPt1.X))
+                    if (measure.Location2.X < rectPt1.X)
                         rectPt1.X = measure.Location2.X;
-                    if (rectPt1.Y == 0 || (rectPt1.Y > 0 && measure.Location2.Y < rectPt1.Y))
+                    if (measure.Location2.Y < rectPt1.Y)
                         rectPt1.Y = measure.Location2.Y;
-                    if (rectPt2.X == 0 || (rectPt2.X > 0 && measure.Location2.X > rectPt2.X))
+                    if (measure.Location2.X > rectPt2.X)
                         rectPt2.X = measure.Location2.X;
-                    if (rectPt2.Y == 0 || (rectPt2.Y > 0 && measure.Location2.Y > rectPt2.Y))
+                    if (measure.Location2.Y > rectPt2.Y)
                         rectPt2.Y = measure.Location2.Y;
                 }
             }
 
+            if (rectPt1.X > rectPt2.X)
+            {
+                rectPt1.X = 0;
+                rectPt2.X = 0;
+            }
+            if (rectPt1.Y > rectPt2.Y)
+            {
+                rectPt1.Y = 0;
+                rectPt2.Y = 0;
+            }
             // With an empty clipboard this returns an empty rectangle at the origin.
             return new RectangleF(rectPt1.X, rectPt1.Y, rectPt2.X - rectPt1.X, rectPt2.Y - rectPt1.Y);
         }
