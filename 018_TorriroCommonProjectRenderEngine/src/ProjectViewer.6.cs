@@ -429,10 +429,9 @@ namespace Torriro.Common.Project.RenderEngine
                 if (o.Style != TemplateStyle.Fillet && o.Style != TemplateStyle.Mixed)
                     continue;
                 
-                // Only the first matching template opening other than the given one is checked,
-                // and its answer is returned whether true or false; later openings are never
-                // looked at.
-                return o.ExtendedIDs[layer] == id;
+                // Every matching template opening other than the given one is checked until one
+                // has a fillet on the layer.
+                if (o.ExtendedIDs[layer] == id) return true;
             }
             return false;
         }
