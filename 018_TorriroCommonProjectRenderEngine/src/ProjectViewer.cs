@@ -187,9 +187,9 @@ namespace Torriro.Common.Project.RenderEngine
 				viewer.renderedLayers.Add(new RenderedMatLayer(layer.Layer.Clone()));
 			foreach (BaseSprite sprite in designSprites)
 				viewer.designSprites.Add(sprite.Clone());
-			// Throws when there is no background. Only the design, the rendered layers, the
+			// A missing background stays null in the copy. Only the design, the rendered layers, the
 			// sprites and the background are copied; every setting keeps its default value.
-			viewer.background = (Bitmap)background.Clone();
+			viewer.background = background == null ? null : (Bitmap)background.Clone();
 			return viewer;
 		}
 
