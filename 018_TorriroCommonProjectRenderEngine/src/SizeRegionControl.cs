@@ -17,7 +17,7 @@ namespace Torriro.Common.Project.RenderEngine
         protected HandleLocation currentHitState;
         protected PointF[] handlePoints = new PointF[10];
         protected double rotation = 0.0;
-        private double previousRotation = 0.0;
+        private double previousRotation = double.NaN;
         protected bool allowRotation = true;
         protected bool allowResizing = true;
         protected bool showHandles = true;
@@ -284,7 +284,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             // The search runs from index 8 down to 0, so the rotate handle wins over overlapping
             // resize handles. The center point (9) is never hit-tested here.
-            for (int i = 8; i >= 0; i--)
+            for (int i = allowRotation ? 8 : 7; i >= 0; i--)
             {
                 if (Math.Abs(handlePoints[i].X - p.X) <= checkDistance && Math.Abs(handlePoints[i].Y - p.Y) <= checkDistance)
                 {
@@ -496,7 +496,7 @@ namespace Torriro.Common.Project.RenderEngine
 
         public void Resize(HandleLocation handle, PointF newPoint)
         {
-            UpdateHandlePoints(currentHitState, newPoint);
+            UpdateHandlePoints(handle, newPoint);
             screenPosition = BoundsFromHandlePoints();
         }
 
