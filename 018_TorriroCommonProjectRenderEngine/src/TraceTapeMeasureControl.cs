@@ -56,9 +56,10 @@ namespace Torriro.Common.Project.RenderEngine
                     if (this.attached[i].Index == element.Index)
                     {
                         this.attached.RemoveAt(i);
-                        return true;
+                        break;
                     }
                 }
+                return true;
             }
             return false;
         }
