@@ -399,9 +399,8 @@ namespace Torriro.Common.Project.RenderEngine
                 {
                     for (int i = 0; i < targets.Count; i++)
                     {
-                        // Targets are shifted by borderPadding whether or not an outside exists,
-                        // unlike circuits, which use sidePadding.
-                        RegistrationTarget newTarget = new RegistrationTarget(targets[i].CenterPt.Translate(-origin.X - borderPadding, -origin.Y - borderPadding), targets[i].Radius);
+                        // Targets are shifted by sidePadding, the same as circuits.
+                        RegistrationTarget newTarget = new RegistrationTarget(targets[i].CenterPt.Translate(-origin.X + sidePadding, -origin.Y + sidePadding), targets[i].Radius);
                         targets[i] = newTarget;
                     }
                 }
