@@ -512,9 +512,9 @@ namespace Torriro.Common.Project.RenderEngine
                 // don't allow vertical/horizontal resize
                 resizeHandle = circuitControl.BoundsHitTest(e.Location);
                 RectangleF bounds2 = circuitControl.GetResizeCircuits().GetBoundsRec(true);
-                // Unlike the hover check, only the bottom and left handles are ruled out here.
-                if ((bounds2.Height == 0) && (resizeHandle == HandleLocation.Bottom)
-                  || (bounds2.Width == 0) && (resizeHandle == HandleLocation.Left))
+                // As in the hover check, edge handles on a zero dimension are ruled out here.
+                if ((bounds2.Height == 0) && ((resizeHandle == HandleLocation.Bottom) || (resizeHandle == HandleLocation.Top))
+                  || (bounds2.Width == 0) && ((resizeHandle == HandleLocation.Left) || (resizeHandle == HandleLocation.Right)))
                     resizeHandle = HandleLocation.None;
 
                 if ((closestObject.Circuit != null) && IsObjectEditable(closestObject.Circuit))
