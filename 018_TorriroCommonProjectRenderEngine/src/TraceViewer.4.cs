@@ -84,12 +84,14 @@ namespace Torriro.Common.Project.RenderEngine
 						if (this.drawingMode == DrawingMode.DrawArc)
 						{
 							Arc arc = this.tempCircuit.Circuit.Entities.Last() as Arc;
-							arc.Finish();
+							if (arc != null)
+								arc.Finish();
 						}
 						else
 						{
 							Spline spline = this.tempCircuit.Circuit.Entities.Last() as Spline;
-							spline.Finish();
+							if (spline != null)
+								spline.Finish();
 						}
 
 						this.drawCircuit.Circuit.Entities.AddRange(this.tempCircuit.Circuit.Entities);
@@ -342,8 +344,11 @@ namespace Torriro.Common.Project.RenderEngine
 						if (dx != 0 || dy != 0)
 						{
 							polygon = this.GetPolygon(this.startPoint, new PointD(point.X + dx, point.Y + dy), this.polygonSides);
-							this.tempCircuit.Circuit.Entities.Clear();
-							this.tempCircuit.Circuit.Entities.AddRange(polygon);
+							if (polygon != null)
+							{
+								this.tempCircuit.Circuit.Entities.Clear();
+								this.tempCircuit.Circuit.Entities.AddRange(polygon);
+							}
 						}
 						this.UpdateTangentStates(this.tempCircuit.Circuit.Entities);
 						break;
@@ -386,8 +391,11 @@ namespace Torriro.Common.Project.RenderEngine
 						if (dx != 0 || dy != 0)
 						{
 							star = this.GetStar(this.startPoint, new PointD(point.X + dx, point.Y + dy), this.starPoints);
-							this.tempCircuit.Circuit.Entities.Clear();
-							this.tempCircuit.Circuit.Entities.AddRange(star);
+							if (star != null)
+							{
+								this.tempCircuit.Circuit.Entities.Clear();
+								this.tempCircuit.Circuit.Entities.AddRange(star);
+							}
 						}
 						this.UpdateTangentStates(this.tempCircuit.Circuit.Entities);
 						break;
