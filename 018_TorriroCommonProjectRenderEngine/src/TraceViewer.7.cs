@@ -105,8 +105,8 @@ namespace Torriro.Common.Project.RenderEngine
                 else
                 {
                     circuit.Entities.Remove(lastArc);
-                    firstArc.End = lastArc.End;
-                    // Finish is called after End changes so the arc's derived values are
+                    firstArc.Start = lastArc.Start;
+                    // Finish is called after Start changes so the arc's derived values are
                     // recomputed from the new endpoint.
                     firstArc.Finish();
                 }
@@ -262,7 +262,18 @@ namespace Torriro.Common.Project.RenderEngine
             // The used flags are sized before duplicates are removed. Indices after removal are
             // therefore still in range, but some slots are never set.
             var entitiesUsed = new bool[entities.Count];
+            var allEntities = new List<CircuitEntity>(entities);
+            var allTools = new List<Tool>(tools);
+            var allCutOrders = new List<int>(cutOrders);
             DeleteDuplicateEntities(entities);
+            tools.Clear();
+            cutOrders.Clear();
+            foreach (var entity in entities)
+            {
+                var k = allEntities.IndexOf(entity);
+                tools.Add(allTools[k]);
+                cutOrders.Add(allCutOrders[k]);
+            }
             var points = GetEntityPoints(entities);
             var tolerance = 0.0001 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
 
@@ -528,7 +539,8 @@ namespace Torriro.Common.Project.RenderEngine
             // their original order.
             for (int i = circuitControl.Elements.Count - 1; i >= 0; i--)
             {
-                this.undoStack.Push(new TraceUndoElement(circuitControl.Elements[i], TraceUndoType.ElementDelete, groupID));
+                if (!circuitControl.Elements[i].Temporary)
+                    this.undoStack.Push(new TraceUndoElement(circuitControl.Elements[i], TraceUndoType.ElementDelete, groupID));
             }
             this.redoStack.Clear();
             
@@ -596,8 +608,8 @@ namespace Torriro.Common.Project.RenderEngine
             var groupID = Guid.NewGuid();
             AddSelectionUndo(groupID);
 
-            // Only non-temporary elements get delete undo entries. Temporary ones are never
-            // removed below, so there is nothing to restore for them.
+            // Only non-temporary elements get delete undo entries. Temporary ones are only moved
+            // to the end below, so there is nothing to restore for them.
             for (var i = elements.Count - 1; i >= 0; i--)
             {
                 if (!((TraceCircuit)elements[i]).Temporary)
@@ -664,6 +676,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             foreach (var circuit in temporaryCircuits)
             {
+                circuitControl.RemoveElement(circuit);
                 circuitControl.AddElement(circuit);
             }
 
