@@ -63,6 +63,7 @@ namespace Torriro.Common.Project.RenderEngine
                 {
                     zoomAdjustment = (float)Width / (float)image.Width;
                 }
+                UpdateViewer();
                 Invalidate();
             }
         }
@@ -267,6 +268,8 @@ namespace Torriro.Common.Project.RenderEngine
         {
             // Recreated at least 1x1, because Bitmap rejects zero sizes when the control
             // collapses.
+            backgroundGraphics?.Dispose();
+            background?.Dispose();
             background = new Bitmap(Math.Max(Width, 1), Math.Max(Height, 1));
             backgroundGraphics = Graphics.FromImage(background);
             backgroundGraphics.InterpolationMode = InterpolationMode.Low;
@@ -280,7 +283,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             UpdateViewer();
 
-            if (IsMinimized)
+            if (!IsMinimized)
             {
                 oldScrollSize = oldMinSize;
                 oldScrollPos = oldPos;
