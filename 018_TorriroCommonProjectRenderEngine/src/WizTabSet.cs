@@ -276,8 +276,7 @@ namespace Torriro.Common.Project.RenderEngine
         }
 
         /// <summary>
-        /// Changing orientation only repaints. Bounds are recomputed on the next resize or tab
-        /// change.
+        /// Changing orientation recomputes the tab bounds and repaints.
         /// </summary>
         public TabOrientation Orientation
         {
@@ -288,6 +287,7 @@ namespace Torriro.Common.Project.RenderEngine
             set
             {
                 orientation = value;
+                ResetTabBounds();
                 Invalidate();
             }
         }
@@ -445,7 +445,7 @@ namespace Torriro.Common.Project.RenderEngine
         /// </summary>
         private void ShowLastTab()
         {
-            while (HasUnseenItems(true))
+            while (firstVisibleItemIndex < items.Count - 1 && HasUnseenItems(true))
                 firstVisibleItemIndex++;
         }
 
@@ -456,7 +456,7 @@ namespace Torriro.Common.Project.RenderEngine
         private void EnsureTabVisible(int index)
         {
             firstVisibleItemIndex = 0;
-            while (!IsTabVisible(items[index]))
+            while (firstVisibleItemIndex < index && !IsTabVisible(items[index]))
                 firstVisibleItemIndex++;
         }
 
