@@ -100,10 +100,13 @@ namespace Torriro.Common.UI
 					lineEnd = lineStart + (int)Math.Floor(scale*lblMessage.Text.Length);
 					if( lineEnd < lblMessage.Text.Length-1 )
 					{
-						while( lblMessage.Text[lineEnd] != ' ')
+						int breakAt = lineEnd;
+						while( lineEnd > lineStart && lblMessage.Text[lineEnd] != ' ')
 							--lineEnd;
+						if( lineEnd == lineStart )
+							lineEnd = breakAt;
 						lines.Add( lblMessage.Text.Substring(lineStart, lineEnd-lineStart) );
-						lineStart = lineEnd + 1;
+						lineStart = lineEnd + (lblMessage.Text[lineEnd] == ' ' ? 1 : 0);
 					}
 					else
 						lines.Add( lblMessage.Text.Substring(lineStart) );
@@ -116,6 +119,7 @@ namespace Torriro.Common.UI
 				for( int i = 1; i<lines.Count; ++i )
 				{
 					Label newLabel = new Label();
+					newLabel.AutoSize = true;
 					newLabel.Text = lines[i];
 					newLabel.Location = new Point(lblMessage.Location.X, lblMessage.Location.Y + (i*lblMessage.Height)+1);
 					this.pnlMain.Controls.Add(newLabel);
