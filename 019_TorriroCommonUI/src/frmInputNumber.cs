@@ -100,7 +100,7 @@ namespace Torriro.Common.UI
 
 		private void edValue_KeyDown(object sender, KeyEventArgs e)
 		{
-			if( e.KeyCode == Keys.Return )
+			if( e.KeyCode == Keys.Return && btnOK.Enabled )
 				btnOK_Click(sender, new EventArgs());
 		}
 
