@@ -41,7 +41,7 @@ namespace Torriro.Common.UI
         {
             // The background bitmap bakes in size and focus state, so it is rebuilt on load,
             // activation, deactivation and resize.
-            this.BackgroundImage = (Bitmap)GetBackgroundImg();
+            RefreshBackgroundImg();
 
             UpdateTitleBarButtons();
 
@@ -54,14 +54,14 @@ namespace Torriro.Common.UI
         {
             activeFocus = true;
 
-            this.BackgroundImage = (Bitmap)GetBackgroundImg();
+            RefreshBackgroundImg();
         }
 
         private void frmWizBaseForm_Deactivate(object sender, System.EventArgs e)
         {
             activeFocus = false;
 
-            this.BackgroundImage = (Bitmap)GetBackgroundImg();
+            RefreshBackgroundImg();
         }
 
         private void frmWizBaseForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -128,7 +128,7 @@ namespace Torriro.Common.UI
 
         private void frmWizBaseForm_Resize(object sender, EventArgs e)
         {
-            this.BackgroundImage = (Bitmap)GetBackgroundImg();
+            RefreshBackgroundImg();
 
             UpdateTitleBarButtons();
         }
@@ -520,9 +520,23 @@ namespace Torriro.Common.UI
         // Force paint of our background
         public void DoInvalidate()
         {
-            this.BackgroundImage = (Bitmap)GetBackgroundImg();
+            RefreshBackgroundImg();
 
             Invalidate();
+        }
+
+        // Last background bitmap built by this form, released when replaced.
+        private Bitmap ownedBackground;
+
+        private void RefreshBackgroundImg()
+        {
+            Bitmap old = ownedBackground;
+            ownedBackground = GetBackgroundImg();
+            this.BackgroundImage = ownedBackground;
+            if (old != null)
+            {
+                old.Dispose();
+            }
         }
 
         // Window message utility
@@ -537,7 +551,14 @@ namespace Torriro.Common.UI
                 x -= 65536;
             }
 
-            return PointToClient(new Point(x, Win32Api.HiWrd((uint)m.LParam)));
+            int y = Win32Api.HiWrd((uint)m.LParam);
+
+            if (y > 0x7FFF)
+            {
+                y -= 65536;
+            }
+
+            return PointToClient(new Point(x, y));
         }
 
         private void btnSysClose_Click(object sender, System.EventArgs e)
