@@ -112,6 +112,7 @@ namespace Torriro.CutEngine.Business
 
             horizontalClamps = null;
             verticalClamps = null;
+            disabledClamps = new List<int>();
             this.spi = spi;
 
             string fileName = string.Empty;
