@@ -491,6 +491,8 @@ namespace Torriro.CutEngine.Business
                 headPos.x = endX.ToInt();
                 headPos.y = endY.ToInt();
                 mpPU(headPos, depth);
+                headPos.pen = CMCPenPosition.Up;
+                cutDist = 0;
             }
 
             writer.WriteCommand("OCBU,0," + tool.PathStartToken + "," + (line.ExteriorBU ? "1" : "0") +
