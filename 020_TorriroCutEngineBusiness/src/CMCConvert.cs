@@ -909,6 +909,7 @@ namespace Torriro.CutEngine.Business
                     // Turns sharper than 3 rad are capped at ±3 so that tan(|d|/2) stays finite.
                     // The excess stays in diff2: a turn of 3.1 gives diff2 = 0.1 and difference =
                     // 3.
+                    diff2 = 0;
                     if (Math.Abs(difference) > 3)
                     {
                         diff2 = difference < 0 ? difference + 3 : difference - 3;
@@ -929,9 +930,8 @@ namespace Torriro.CutEngine.Business
                         ToolUtil.IsBevel(circuit.Tool, BevelToolType.VDrop)
                         )
                     {
-                        // diff2 is declared outside the loop and is only reassigned when a turn
-                        // exceeds 3 rad. A joint that does not exceed 3 rad applies whatever diff2
-                        // holds at that point.
+                        // diff2 is cleared at each joint and is only set when a turn exceeds
+                        // 3 rad. A joint that does not exceed 3 rad applies no shift.
                         if (entity.EntityType == CircuitEntityType.Spline)
                         {
                             if(prev.EntityType == CircuitEntityType.Spline) 
@@ -2021,14 +2021,14 @@ namespace Torriro.CutEngine.Business
                 if ((circuit.Layer == layer) && !ToolUtil.IsPen(circuit.Tool) && !ToolUtil.IsVinyl(circuit.Tool) && !ToolUtil.IsDeboss(circuit.Tool) && !ToolUtil.IsVGroove(circuit.Tool) && !ToolUtil.IsHinge(circuit.Tool) && !ToolUtil.IsCrease(circuit.Tool))
                 {
                     // Consecutive ninety circuits produce one entry. A ninety circuit that follows
-                    // another ninety falls into the else branch.
+                    // another ninety adds nothing.
                     if (ToolUtil.IsNinety(circuit.Tool) && (previousType != ToolType.Ninety)) // park head
                     {
                         toolsNeeded.Add(new ValueTuple<ToolType, int>(ToolType.Ninety, -1));
                         previousType = ToolType.Ninety;
                         previousBevel = null;
                     }
-                    else
+                    else if (!ToolUtil.IsNinety(circuit.Tool))
                     {
                         CMCBevelTool bevel = circuit.Tool as CMCBevelTool;
 
