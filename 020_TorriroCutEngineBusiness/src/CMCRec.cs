@@ -408,8 +408,8 @@ namespace Torriro.CutEngine.Business
         zone.AdjustConfigMatSize();
         convert.Convert(circs, zone.Configs, x, cmcLayer.Commands, zone.State);
         zone.CmcLayers.Add(cmcLayer);
-        // Every layer takes the first layer's front-cut flag.
-        cmcLayer.ForceFrontCuts = cutFromFront[0];
+        // Each layer takes its own front-cut flag.
+        cmcLayer.ForceFrontCuts = cutFromFront[x];
         WriteLayerData(cmcLayer, convert, zone.Side.Name, x);
 
         cmcLayer.LayerSetup = ToolUtil.GetFlexInitialToolConfig(circs, spooler.HardwareFlavor);
