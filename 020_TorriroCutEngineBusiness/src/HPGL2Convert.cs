@@ -260,7 +260,7 @@ namespace Torriro.CutEngine.Business
 								// The tangent overcut reruns copies of the start entities until
 								// DebossTanOvercut is covered. Each pass appends a copy, so the
 								// list grows, and the index wraps over the enlarged list.
-								while (this.cutDist < boardIni.DebossTanOvercut)
+								while (this.cutDist < boardIni.DebossTanOvercut && headPos.pen == CMCPenPosition.Down)
 								{
 									temp = circuit.Entities[tanIndex];
 									circuit.Entities.Add((CircuitEntity)Activator.CreateInstance(temp.GetType(), temp));
@@ -399,6 +399,7 @@ namespace Torriro.CutEngine.Business
 				}
 			}
 			headPos.foot = CMCPenPosition.Up;
+			configs.matHeight = originalMatHeight;
 			boardIni.ArcMinStep = oldArcMinStep;
 			boardIni.DisRotate = oldDisRotate;
 			this.writer.DoWiggle = true;
@@ -982,7 +983,7 @@ namespace Torriro.CutEngine.Business
 			{
 				if ((!configs.cutFromFront[layer]) && (!(ToolUtil.IsPen(circuit.Tool))) && 
 					(!(ToolUtil.IsDeboss(circuit.Tool))) && (!(ToolUtil.IsVinyl(circuit.Tool))) && (!(ToolUtil.IsVGroove(circuit.Tool)))
-					&& (!(ToolUtil.IsCrease(circuit.Tool))) && (circuit.GetLength() != 0.0))
+					&& (!(ToolUtil.IsHinge(circuit.Tool))) && (!(ToolUtil.IsCrease(circuit.Tool))) && (circuit.GetLength() != 0.0))
 				{
 					OnConvertProgress();
 					CircuitEntity temp = circuit.Entities[0];
@@ -1345,8 +1346,7 @@ namespace Torriro.CutEngine.Business
 			{
 				// The plunge point is offset sideways by nudge, scaled by a factor that stays at
 				// nudge until PlungeDist and then ramps to zero at the midpoint between PlungeDist
-				// and TanOvercut. Counterclockwise lines mirror the side. The factor is multiplied
-				// by nudge again here, so the offset grows with the square of nudge.
+				// and TanOvercut. Counterclockwise lines mirror the side.
 				if (movingPlunge || (!movingPlunge && headState.pen == CMCPenPosition.Up))
 				{
 					// If TanOvercut does not exceed PlungeDist there is no ramp zone, which also
@@ -1372,8 +1372,8 @@ namespace Torriro.CutEngine.Business
 					{
 						nudgeFactor = -nudgeFactor;
 					}
-					x1 += nudgeFactor * nudge * cosang;
-					y1 += nudgeFactor * nudge * sinang;
+					x1 += nudgeFactor * cosang;
+					y1 += nudgeFactor * sinang;
 				}
 				else if (line.NudgeUnplunge)
 				{
@@ -1622,7 +1622,7 @@ namespace Torriro.CutEngine.Business
 			{
 				double offset;
 				// Vinyl uses set 0 for every vinyl index, matching its converter.
-				if (ToolUtil.IsDeboss(tool) && configs.deboss[ToolUtil.DebossIndex(tool)].plunge)
+				if (ToolUtil.IsDeboss(tool) && !configs.deboss[ToolUtil.DebossIndex(tool)].plunge)
 				{
 					offset = this.configs.debossMaster.overshoot + this.configs.deboss[ToolUtil.DebossIndex(tool)].overshoot;
 				}
