@@ -1,6 +1,7 @@
 namespace Torriro.CutEngine.Business
 {
   using System.Drawing;
+  using System.Globalization;
   using Torriro.CutEngine.Business;
   using Torriro.Common.Core;
   using Torriro.Common.Business;
@@ -150,10 +151,10 @@ namespace Torriro.CutEngine.Business
         case ToolType.Gluing:
         case ToolType.Trimmer:
         case ToolType.HingeCutter:
-          WriteCommand("#PO" + configs.xHome + "," + (boardIni.BevelVertOffset + configs.yHome) + "," + rAngle);
+          WriteCommand(string.Format(CultureInfo.InvariantCulture, "#PO{0},{1},{2}", configs.xHome, (boardIni.BevelVertOffset + configs.yHome), rAngle));
           break;
         case ToolType.RightCutter:
-          WriteCommand("#PO" + configs.xHome + "," + (boardIni.NinetyVertOffset + configs.yHome) + "," + rAngle);
+          WriteCommand(string.Format(CultureInfo.InvariantCulture, "#PO{0},{1},{2}", configs.xHome, (boardIni.NinetyVertOffset + configs.yHome), rAngle));
           break;
         case ToolType.Pen:
           // The master X offset is subtracted from home while the master Y offset is added.
@@ -167,7 +168,7 @@ namespace Torriro.CutEngine.Business
             xAdj += penDebossSet.xAdj;
             yAdj += penDebossSet.yAdj;
           }
-          WriteCommand("#PO" + xAdj + "," + yAdj + "," + rAngle);
+          WriteCommand(string.Format(CultureInfo.InvariantCulture, "#PO{0},{1},{2}", xAdj, yAdj, rAngle));
           break;
         case ToolType.Deboss:
           xAdj = (configs.xHome) - configs.debossMaster.xAdj;
@@ -179,7 +180,7 @@ namespace Torriro.CutEngine.Business
             xAdj += debossSet.xAdj;
             yAdj += debossSet.yAdj;
           }
-          WriteCommand("#PO" + xAdj + "," + yAdj + "," + rAngle);
+          WriteCommand(string.Format(CultureInfo.InvariantCulture, "#PO{0},{1},{2}", xAdj, yAdj, rAngle));
           break;
       }
       // Stored even when the tool type matches no case and no #PO is written.
