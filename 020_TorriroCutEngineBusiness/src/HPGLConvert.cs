@@ -340,12 +340,12 @@ namespace Torriro.CutEngine.Business
                         if (lastEntity.StartTan) // circle cut case, continue beyond original end position to nudge large round shapes
                         {
                             // cutDist is reset so the overcut distance counts only the appended
-                            // pass. ConvertLine and ConvertSpline add to it, which is what ends
-                            // the loop.
+                            // pass. ConvertLine and ConvertSpline add to it, which ends the loop,
+                            // as does a lifted pen.
                             cutDist = 0;
                             int i = 0;
                             headPos.pen = CMCPenPosition.Down;
-                            while (cutDist < boardIni.DebossTanOvercut)
+                            while (cutDist < boardIni.DebossTanOvercut && headPos.pen == CMCPenPosition.Down)
                             {
                                 lastEntity = circuit.Entities[i];
                                 // Each copy is appended to the circuit, so the modulo below runs
@@ -1426,7 +1426,7 @@ namespace Torriro.CutEngine.Business
         }
 
         /// <summary>
-        /// Cuts the bevel circuits with the board back up. Hinge circuits are not excluded here, as
+        /// Cuts the bevel circuits with the board back up. Hinge circuits are excluded here, as
         /// they are in the front pass.
         /// </summary>
         protected override int ConvertBackCircuits(Circuits circuits, int layer, CMCHeadState headPos, ref int offsetX, ref int offsetY)
@@ -1460,6 +1460,7 @@ namespace Torriro.CutEngine.Business
                             !ToolUtil.IsDeboss(circuit.Tool) &&
                             !ToolUtil.IsVinyl(circuit.Tool) &&
                             !ToolUtil.IsVGroove(circuit.Tool) &&
+                            !ToolUtil.IsHinge(circuit.Tool) &&
                             circuit.GetLength() != 0)
                 {
                     OnConvertProgress();
@@ -2132,8 +2133,8 @@ namespace Torriro.CutEngine.Business
                     if (line.Direction == CircuitEntityDirection.Reverse)
                         nudgeFactor = -nudgeFactor;
 
-                    startX = startX + nudgeFactor * nudge * c;
-                    startY = startY + nudgeFactor * nudge * s;
+                    startX = startX + nudgeFactor * c;
+                    startY = startY + nudgeFactor * s;
                     rotation = rotation + nudgeFactor * boardIni.NudgeRot;
                 }
                 else if (line.NudgeUnplunge)
@@ -2420,9 +2421,10 @@ namespace Torriro.CutEngine.Business
 
                 if (ToolUtil.IsDeboss(tool))
                 {
-                    // A deboss tool set to plunge backs out by its total overshoot along the end
-                    // angle before lifting. The tool's delay is loaded for its next plunge.
-                    if (configs.deboss[ToolUtil.DebossIndex(tool)].plunge)
+                    // A deboss tool not set to plunge backs out by its total overshoot along the
+                    // end angle and stays down; set to plunge, it lifts with its delay loaded for
+                    // its next plunge.
+                    if (!configs.deboss[ToolUtil.DebossIndex(tool)].plunge)
                     {
                         writer.DELAY(0);
                         headPos.x -= (int)((configs.debossMaster.overshoot + configs.deboss[ToolUtil.DebossIndex(tool)].overshoot) * Math.Cos(line.EndAngle));
@@ -2430,6 +2432,9 @@ namespace Torriro.CutEngine.Business
                         writer.BEG();
                         writer.POS(headPos.x, headPos.y, headPos.r);
                         writer.END();
+                    }
+                    else
+                    {
                         writer.SET13(configs.deboss[ToolUtil.DebossIndex(tool)].delay);
 
                         writer.PU(0);
