@@ -287,6 +287,10 @@ namespace Torriro.CutEngine.Business {
 					}
 				}
 
+				for (int i = 0; i < ninetyCircuits.Count && !inside; i++) {
+					inside = circuit.IsInside(ninetyCircuits[i].GetBoundsRec());
+				}
+
 				if (!inside) {
 					ninetyCircuits.Add(circuit);
 					allCircuits.Remove(circuit);
@@ -668,7 +672,7 @@ namespace Torriro.CutEngine.Business {
 						trimLine = new Line(new PointD(zoneState.SheetSize.Width * ppi, maxXPoint.Y));
 						trimLine.Start = maxXPoint;
 						trimLine.SetAngles();
-						trimCircuit = new Circuit(new CMCBevelTool(BevelToolType.Bevel45OutsideBoxCutMDF), maxYCircuit.Layer);
+						trimCircuit = new Circuit(new CMCBevelTool(BevelToolType.Bevel45OutsideBoxCutMDF), (maxYCircuit ?? maxXCircuit).Layer);
 						trimCircuit.Entities.Add(trimLine);
 						ninetyCircuits.Add(trimCircuit);
 					}
@@ -677,23 +681,28 @@ namespace Torriro.CutEngine.Business {
 						trimLine = new Line(new PointD(maxYPoint.X, zoneState.SheetSize.Height * ppi));
 						trimLine.Start = maxYPoint;
 						trimLine.SetAngles();
-						trimCircuit = new Circuit(new CMCBevelTool(BevelToolType.Bevel45OutsideBoxCutMDF), maxYCircuit.Layer);
+						trimCircuit = new Circuit(new CMCBevelTool(BevelToolType.Bevel45OutsideBoxCutMDF), (maxYCircuit ?? maxXCircuit).Layer);
 						trimCircuit.Entities.Add(trimLine);
 						ninetyCircuits.Add(trimCircuit);
 					}
 				} else {
-					CircuitEntity entity = maxYCircuit.Entities[0];
-					if (entity.End.Y > entity.Start.Y) {
-						entity.End = new PointD(entity.End.X, zoneState.SheetSize.Height * ppi);
-					} else {
-						entity.Start = new PointD(entity.Start.X, zoneState.SheetSize.Height * ppi);
+					CircuitEntity entity;
+					if (maxYCircuit != null) {
+						entity = maxYCircuit.Entities[0];
+						if (entity.End.Y > entity.Start.Y) {
+							entity.End = new PointD(entity.End.X, zoneState.SheetSize.Height * ppi);
+						} else {
+							entity.Start = new PointD(entity.Start.X, zoneState.SheetSize.Height * ppi);
+						}
 					}
 
-					entity = maxXCircuit.Entities[0];
-					if (entity.End.X > entity.Start.X) {
-						entity.End = new PointD(zoneState.SheetSize.Width * ppi, entity.End.Y);
-					} else {
-						entity.Start = new PointD(zoneState.SheetSize.Width * ppi, entity.Start.Y);
+					if (maxXCircuit != null) {
+						entity = maxXCircuit.Entities[0];
+						if (entity.End.X > entity.Start.X) {
+							entity.End = new PointD(zoneState.SheetSize.Width * ppi, entity.End.Y);
+						} else {
+							entity.Start = new PointD(zoneState.SheetSize.Width * ppi, entity.Start.Y);
+						}
 					}
 				}
 			}
