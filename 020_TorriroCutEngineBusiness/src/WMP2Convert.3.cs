@@ -244,7 +244,7 @@ namespace Torriro.CutEngine.Business
                                 headPos.z = boardIni.ZOffset - boardIni.MoveHeight;
                                 headPos.foot = CMCPenPosition.Down;
                             }
-                            mpPU(headPos, plungeDepth);
+                            mpPD(headPos, plungeDepth);
                             headPos.pen = CMCPenPosition.Down;
                         }
                     }
