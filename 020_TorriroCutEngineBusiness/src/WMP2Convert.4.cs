@@ -110,7 +110,7 @@ namespace Torriro.CutEngine.Business
                     nudgeFactor /= (double)((boardIni.TanOvercut - boardIni.PlungeDist) / 2.0);
                 }
                 // Cutting from the front mirrors the nudge to the other side of the path.
-                if (configs.cutFromFront[layer])
+                if (configs.cutFromFront[layer] || tool.FrontCutsRequired())
                     nudgeFactor = -nudgeFactor;
                 // These bevel tool types mirror the nudge again, so combined with a front cut they
                 // cancel.
