@@ -145,7 +145,7 @@ namespace Torriro.CutEngine.Business
                 }
 
                 //Reverse unplung direction for cuts out of the front
-                if (configs.cutFromFront[layer])
+                if ((configs.cutFromFront[layer]) || (ToolUtil.FrontCutsRequired(tool)))
                     nudgeFactor = -nudgeFactor;
 
                 //Check to see if this is a flush tool since they need this adjustment as well
