@@ -44,7 +44,7 @@ namespace Torriro.CutEngine.Business {
 						this.writer.PSY(headPos.y + boardIni.HeadSeparation1);
 						this.writer.PSR(headPos.r);
 						this.writer.PSZ(0);
-						headPos.x = num;
+						headPos.x = num2 + offsetX;
 						this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 						this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome).ToInt());
 						headPos.y = num2 + offsetY;
