@@ -102,7 +102,7 @@ namespace Torriro.CutEngine.Business
                     // The overflow adds to the remainder rather than replacing it, so carried
                     // steps from earlier packets are kept. The remainder lives across calls and is
                     // also set directly by POS when only rotation changes.
-                    this.rStepRemainder += (Framework.ToInt(dR) - rate);
+                    this.rStepRemainder += (Framework.ToInt(dR) - (dR > 0 ? rate : -rate));
                     if (dR > 0) dR = rate;
                     else dR = -rate;
                 }
@@ -300,10 +300,10 @@ namespace Torriro.CutEngine.Business
                 return;
 
             // A rotation-only change sends no packets. The steps are queued in rStepRemainder and
-            // fed into later cut packets one step each. This replaces any remainder not yet sent.
+            // fed into later cut packets one step each. This adds to any remainder not yet sent.
             if ((curLoc.x == x) && (curLoc.y == y))
             {
-                this.rStepRemainder = Framework.ToInt(r - curLoc.r);
+                this.rStepRemainder += Framework.ToInt(r - curLoc.r);
                 this.curLoc.r = r;
                 return;
             }
@@ -330,15 +330,14 @@ namespace Torriro.CutEngine.Business
             steps[2] = r - curLoc.r;
             steps[3] = z - curLoc.z;
 
-            // The long cast on the first product only covers the X term. The Y, R and Z squares
-            // are still computed as int.
-            double xySteps = Math.Sqrt((long)steps[0] * steps[0] + steps[1] * steps[1]);
+            // Each square is widened to long, so long moves do not overflow.
+            double xySteps = Math.Sqrt((long)steps[0] * steps[0] + (long)steps[1] * steps[1]);
             // When X and Y do not change, the move is dropped entirely, so Z-only or R-only
             // changes here do not update curLoc.
             if (xySteps == 0)
                 return;
 
-            double fullSteps = Math.Sqrt((long)steps[0] * steps[0] + steps[1] * steps[1] + steps[2] * steps[2] + steps[3] * steps[3]);
+            double fullSteps = Math.Sqrt((long)steps[0] * steps[0] + (long)steps[1] * steps[1] + (long)steps[2] * steps[2] + (long)steps[3] * steps[3]);
 
             // Speeds are given for the XY plane. Scaling by full/XY length turns them into path
             // speed over all four axes, so the XY part keeps the asked-for speed. For example,
@@ -492,7 +491,7 @@ namespace Torriro.CutEngine.Business
         {
             // Foot packets carry a fixed 12.5 ms dwell, which gives the foot time to move before
             // the next packet.
-            this.WritePacket("MP-FU", 0, 0, 0, 0, Framework.ToInt(12.5 * TICKRATE), 0 | (3 << 18), 0);
+            this.WritePacket("MP-FU", 0, 0, 0, 0, Framework.ToInt(TICKRATE * 12.5 / 1000.0), 0 | (3 << 18), 0);
         }
 
         public override void FD(ToolType currentTool)
@@ -501,11 +500,11 @@ namespace Torriro.CutEngine.Business
             // separate outputs.
             if (currentTool == ToolType.Spindle)
             {
-                this.WritePacket("MP-FD", 0, 0, 0, 0, Framework.ToInt(12.5 * TICKRATE), 0 | (1 << 3), 0);
+                this.WritePacket("MP-FD", 0, 0, 0, 0, Framework.ToInt(TICKRATE * 12.5 / 1000.0), 0 | (1 << 3), 0);
             }
             else
             {
-                this.WritePacket("MP-FD", 0, 0, 0, 0, Framework.ToInt(12.5 * TICKRATE), 0 | (1 << 2), 0);
+                this.WritePacket("MP-FD", 0, 0, 0, 0, Framework.ToInt(TICKRATE * 12.5 / 1000.0), 0 | (1 << 2), 0);
             }
         }
 
@@ -861,10 +860,10 @@ namespace Torriro.CutEngine.Business
                 xAmt = startSpeed * xRatio;
                 yAmt = startSpeed * yRatio;
                 CalcPositionAdjustment(xAmt, yAmt, 0, 0, out xAdjustment, out yAdjustment);
-                // The first half is rounded down and the second is (n+1)/2. For positive odd
-                // counts this adds up to n, for example 7 gives 3 + 4.
+                // The first half is truncated and the second takes the rest, so the two add up
+                // to n, for example 7 gives 3 + 4. The correction is sent once, with the first half.
                 this.WritePacket("MP-Cut", Steps[0] / 2 + xAdjustment, Steps[1] / 2 + yAdjustment, Steps[2] / 2, Steps[3] / 2, Framework.ToInt(TICKRATE * packetSecs + 0.5), 0, startSpeed);
-                this.WritePacket("MP-Cut", ((Steps[0] + 1) / 2) + xAdjustment, ((Steps[1] + 1) / 2) + yAdjustment, ((Steps[2] + 1) / 2), ((Steps[3] + 1) / 2), Framework.ToInt(TICKRATE * packetSecs + 0.5), 0, startSpeed);
+                this.WritePacket("MP-Cut", (Steps[0] - Steps[0] / 2), (Steps[1] - Steps[1] / 2), (Steps[2] - Steps[2] / 2), (Steps[3] - Steps[3] / 2), Framework.ToInt(TICKRATE * packetSecs + 0.5), 0, startSpeed);
             }
             else
             {
@@ -1222,9 +1221,9 @@ namespace Torriro.CutEngine.Business
             int masterAxis;
             double curSteps;
 
-            // These squares are computed in int with no long widening, unlike the callers, so very
-            // long moves can overflow here.
-            fullSteps = Math.Sqrt(Steps[0] * Steps[0] + Steps[1] * Steps[1] + Steps[2] * Steps[2] + Steps[3] * Steps[3]);
+            // These squares are widened to long, as in the callers, so very long moves do not
+            // overflow here.
+            fullSteps = Math.Sqrt((long)Steps[0] * Steps[0] + (long)Steps[1] * Steps[1] + (long)Steps[2] * Steps[2] + (long)Steps[3] * Steps[3]);
 
             if (Math.Abs(Steps[0]) >= Math.Abs(Steps[1]) && Math.Abs(Steps[0]) >= Math.Abs(Steps[2]) && Math.Abs(Steps[0]) >= Math.Abs(Steps[3]))
                 masterAxis = 0;
@@ -1560,11 +1559,10 @@ namespace Torriro.CutEngine.Business
                 yPartial = Framework.ToInt(ySteps - yPartial);
                 rPartial = Framework.ToInt(rSteps - rPartial);
 
-                // The second packet is also timed with startSpeed, even though it is sent with
-                // endSpeed.
-                if (maxAxis_X == true) packetSecs = xPartial * fullSteps / (xSteps * startSpeed);
-                else if (maxAxis_Y == true) packetSecs = yPartial * fullSteps / (ySteps * startSpeed);
-                else packetSecs = rPartial * fullSteps / (rSteps * startSpeed);
+                // The second packet is timed with endSpeed, the speed it is sent with.
+                if (maxAxis_X == true) packetSecs = xPartial * fullSteps / (xSteps * endSpeed);
+                else if (maxAxis_Y == true) packetSecs = yPartial * fullSteps / (ySteps * endSpeed);
+                else packetSecs = rPartial * fullSteps / (rSteps * endSpeed);
 
                 if (xPartial != 0 || yPartial != 0 || rPartial != 0)
                     this.WritePacket("MP-Cut", xPartial, yPartial, rPartial, 0, Framework.ToInt(TICKRATE * packetSecs + 0.5), 0, endSpeed);
