@@ -1260,7 +1260,7 @@ namespace Torriro.CutEngine.Business
 
       /// <summary>
       /// Back blade pass. It has the same structure as the front pass, using the back nudge sizes,
-      /// with v-grooves, marking and crease excluded. Hinges are not excluded here.
+      /// with v-grooves, hinges, marking and crease excluded.
       /// </summary>
       protected override int ConvertBackCircuits(Circuits circuits, int layer, CMCHeadState headPos, ref int offsetX, ref int offsetY)
       {
@@ -1291,7 +1291,7 @@ namespace Torriro.CutEngine.Business
             // Process all circuits
             foreach (var circuit in circuits)
                 if (!configs.cutFromFront[layer] && !circuit.Tool.IsPen() && !circuit.Tool.IsDeboss() && !circuit.Tool.IsVinyl() && !circuit.Tool.IsVGroove() &&
-                    !circuit.Tool.IsCrease() && circuit.GetLength() != 0)
+                    !circuit.Tool.IsHinge() && !circuit.Tool.IsCrease() && circuit.GetLength() != 0)
                 {
                     OnConvertProgress();
                     var circuitEntity = circuit.Entities[0];
@@ -2372,7 +2372,7 @@ namespace Torriro.CutEngine.Business
                                     thisSpeed = cutSpeed;
                                 }
                                 else if (progress > length2 - accelDistNeeded)
-                                    thisSpeed = Math.Sqrt(cutSpeed * cutSpeed -
+                                    thisSpeed = Math.Sqrt(line.EndSpeed * line.EndSpeed +
                                                           2 * (length2 - progress) * boardIni.LineAccelSpeed);
 
                                 posZ = plungeFactor * boardIni.ZOffset;
@@ -2440,7 +2440,7 @@ namespace Torriro.CutEngine.Business
                                     thisSpeed = cutSpeed;
                                 }
                                 else if (progress > length2 - accelDistNeeded)
-                                    thisSpeed = Math.Sqrt(cutSpeed * cutSpeed -
+                                    thisSpeed = Math.Sqrt(line.EndSpeed * line.EndSpeed +
                                                           2 * (length2 - progress) * boardIni.LineAccelSpeed);
 
                                 posZ = plungeFactor * boardIni.ZOffset;
@@ -2531,7 +2531,7 @@ namespace Torriro.CutEngine.Business
                             thisSpeed = cutSpeed;
                         }
                         else if (progress > length2 - accelDistNeeded)
-                            thisSpeed = Math.Sqrt(cutSpeed * cutSpeed -
+                            thisSpeed = Math.Sqrt(line.EndSpeed * line.EndSpeed +
                                                   2 * (length2 - progress) * boardIni.LineAccelSpeed);
 
                         posZ = plungeFactor * boardIni.ZOffset;
@@ -2651,7 +2651,7 @@ namespace Torriro.CutEngine.Business
                                   Math.Cos(lineAngle)).ToInt();
                     headPos.y -= ((configs.pen[tool.PenIndex()].overshoot + configs.penMaster.overshoot) *
                                   Math.Sin(lineAngle)).ToInt();
-                    mpPOS(ex.ToInt(), ey.ToInt(), headPos.r, headPos.z,
+                    mpPOS(headPos.x, headPos.y, headPos.r, headPos.z,
                         boardIni.BaseSpeed, boardIni.BaseSpeed, boardIni.BaseSpeed, true);
                 }
                 else if (tool.IsDeboss())
