@@ -87,7 +87,7 @@ namespace Torriro.CutEngine.Business
                 {
                     // Only the part of dR beyond the packet time is carried into rStepRemainder,
                     // so one packet never asks for more rotation steps than it has ticks.
-                    rStepRemainder += (int)((int)dR - myTime);
+                    rStepRemainder += (int)((int)dR - Math.Sign(dR) * myTime);
                     if (dR > 0)
                         dR = myTime;
                     else
@@ -300,8 +300,8 @@ namespace Torriro.CutEngine.Business
                 return;
             if (curLoc.x == x && curLoc.y == y)
             {
-                // This overwrites any remainder still pending, so it is not added to it.
-                rStepRemainder = (int)(r - curLoc.r);
+                // This is added to any remainder still pending, so no earlier steps are lost.
+                rStepRemainder += (int)(r - curLoc.r);
                 curLoc.r = r;
                 return;
             }
