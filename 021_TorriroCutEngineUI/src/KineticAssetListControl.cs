@@ -518,8 +518,8 @@ namespace Torriro.CutEngine.UI
 			// Offset is kept between zero and the content length minus the control size, so the
 			// scrollbar value stays in its range.
 			offset = (this.LayoutStyle == KineticListLayout.Vertical) ?
-				Math.Min((items.Count * this.itemHeight) - Height, Math.Max(0, offset)) :
-				Math.Min((items.Count * this.itemWidth) - Width, Math.Max(0, offset));
+				Math.Max(0, Math.Min((items.Count * this.itemHeight) - Height, offset)) :
+				Math.Max(0, Math.Min((items.Count * this.itemWidth) - Width, offset));
 
 			if (scrollbar != null)
 				scrollbar.Value = offset;
