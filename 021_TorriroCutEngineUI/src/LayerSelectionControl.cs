@@ -535,7 +535,7 @@ namespace Torriro.CutEngine.UI
         /// </summary>
         private void AddOutsideSnap(Snaps snaps, NestLayerSprite sprite, SizeF screenSize, PointF origin, PointF scrollPosition)
         {
-            AddOutsideSnap(snaps, (sprite.LeftMostPoints[0].X - origin.X - scrollPosition.X), SnapLocation.Left, origin.Y, origin.Y, origin.X + scrollPosition.X, screenSize.Height);
+            AddOutsideSnap(snaps, (sprite.LeftMostPoints[0].X - origin.X - scrollPosition.X), SnapLocation.Left, origin.X, origin.Y, origin.X + scrollPosition.X, screenSize.Height);
             AddOutsideSnap(snaps, (sprite.RightMostPoints[0].X - screenSize.Width - scrollPosition.X), SnapLocation.Right, screenSize.Width, origin.Y, screenSize.Width + scrollPosition.X, screenSize.Height);
             AddOutsideSnap(snaps, (sprite.TopMostPoints[0].Y - screenSize.Height - scrollPosition.Y), SnapLocation.Top, origin.X, screenSize.Height, screenSize.Width, screenSize.Height + scrollPosition.Y);
             AddOutsideSnap(snaps, (sprite.BottomMostPoints[0].Y - origin.Y - scrollPosition.Y), SnapLocation.Bottom, origin.X, origin.Y, screenSize.Width, origin.Y + scrollPosition.Y);
