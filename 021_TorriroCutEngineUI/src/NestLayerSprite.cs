@@ -171,10 +171,10 @@ namespace Torriro.CutEngine.UI
             if (rectB.Contains(new PointF(rectA.X, rectA.Y)))
                 return true;
 
-            if (rectB.Contains(new PointF(rectA.X, rectA.Top)))
+            if (rectB.Contains(new PointF(rectA.X, rectA.Bottom)))
                 return true;
 
-            if (rectB.Contains(new PointF(rectA.Right, rectA.Top)))
+            if (rectB.Contains(new PointF(rectA.Right, rectA.Bottom)))
                 return true;
 
             if (rectB.Contains(new PointF(rectA.Right, rectA.Y)))
