@@ -453,8 +453,8 @@ namespace Torriro.CutEngine.UI {
 			// A standard wheel notch of 120 moves 15 px.
 			offset -= e.Delta / 8;
 			// The offset is kept between 0 and the content size minus the visible size.
-			offset = (LayoutStyle == KineticListLayout.Vertical ? Math.Min(items.Count * itemHeight - Height, Math.Max(0, offset)) : Math.Min(
-				items.Count * itemWidth - Width, Math.Max(0, offset)));
+			offset = Math.Max(0, LayoutStyle == KineticListLayout.Vertical ? Math.Min(items.Count * itemHeight - Height, offset) : Math.Min(
+				items.Count * itemWidth - Width, offset));
 			if (scrollbar != null)
 				scrollbar.Value = offset;
 			Invalidate();
