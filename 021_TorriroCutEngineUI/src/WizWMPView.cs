@@ -809,10 +809,10 @@ namespace Torriro.CutEngine.UI {
                             Double ra = MathUtil.Hypot(x - cx, y - cy);
 
                             // One segment is made per 8 degrees, plus one. For a 90 degree arc
-                            // that gives 90/8 + 1 = 12 points, but the loop adds only i = 1 to 11,
-                            // so the arc is not carried to the full angle.
+                            // that gives 90/8 + 1 = 12 points, and the loop adds i = 1 to 12,
+                            // so the last point lands at the full angle.
                             Int32 points = Math.Abs(ang) / 8 + 1;
-                            for(Int32 i = 1; i < points; ++i) {
+                            for(Int32 i = 1; i <= points; ++i) {
                                 Double aa = dir + i * ang * Math.PI / (180 * points);
 
                                 x = ((Int32)(ra * Math.Cos(aa))) + cx;
@@ -1046,7 +1046,8 @@ namespace Torriro.CutEngine.UI {
         protected override void OnKeyDown(KeyEventArgs e) {
             base.OnKeyDown(e);
 
-            Single spu = zone.SPU;
+            if(zone == null && e.KeyCode != Keys.Escape) { return; }
+            Single spu = zone != null ? zone.SPU : 0;
             Single xKeyMove = 0;
             Single yKeyMove = 0;
 
