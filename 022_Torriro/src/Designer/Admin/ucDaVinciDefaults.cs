@@ -17,6 +17,7 @@ namespace Torriro.Designer.Admin
 	{
 		private DesignerSettings settings;
 		private bool isLoading;
+		private int captionColor;
 		private IContainer components;
 		private WizGroupBox gbDavinciPrinting;
 		private WizCheckBox cbPrintingCutFromFront;
@@ -80,11 +81,13 @@ namespace Torriro.Designer.Admin
 			edDaVinciPanelDistance.Value = this.settings.DaVinciPanelDistance;
 			edDaVinciPanelAttachDistance.Value = this.settings.DaVinciPanelAttachDist;
 			UIUtil.SelectValue(cbDavinciCaptionFont, this.settings.DaVinciCaptionFont);
-			this.pnlDavinciCaptionColor.BackColor = ColorUtil.FromInt(this.settings.DaVinciCaptionColor, false);
+			this.captionColor = this.settings.DaVinciCaptionColor;
+			this.pnlDavinciCaptionColor.BackColor = ColorUtil.FromInt(this.captionColor, false);
 			// This relies on the alignment items added in LoadOptions being in CaptionAlignment
 			// order. A value past the third item throws.
 			this.cbDavinciCaptionAlignment.SelectedIndex = (int)this.settings.DaVinciCaptionAlignment;
 			this.edDavinciCaptionHeight.Value = this.settings.DaVinciCaptionHeight;
+			this.sbDPI.Value = Math.Max(this.sbDPI.Minimum, Math.Min(this.sbDPI.Maximum, this.settings.PrintingDPI / 10));
 			this.edPrintingOverlapOut.Value = this.settings.PrintingOverlapOut;
 			this.edPrintingOverlapIn.Value = this.settings.PrintingOverlapIn;
 			this.cbPrintCropMarks.Checked = this.settings.PrintCropMarks;
@@ -215,10 +218,9 @@ namespace Torriro.Designer.Admin
 			// cast as it stands.
 			this.settings.DaVinciCaptionAlignment = (CaptionAlignment)this.cbDavinciCaptionAlignment.SelectedIndex;
 			this.settings.DaVinciCaptionHeight = this.edDavinciCaptionHeight.Value;
-			// The scroll bar holds the resolution in steps of ten, and integer division turns that
-			// into the stored value: 30 saves as 3. A Value between steps is truncated, so 35 also
-			// saves as 3.
-			this.settings.PrintingDPI = this.sbDPI.Value / 10;
+			this.settings.DaVinciCaptionColor = this.captionColor;
+			// The scroll bar holds the resolution in tens: 30 saves as 300.
+			this.settings.PrintingDPI = this.sbDPI.Value * 10;
 			this.settings.PrintingOverlapOut = this.edPrintingOverlapOut.Value;
 			this.settings.PrintingOverlapIn = this.edPrintingOverlapIn.Value;
 			this.settings.PrintCropMarks = this.cbPrintCropMarks.Checked;
@@ -267,16 +269,16 @@ namespace Torriro.Designer.Admin
 
 		private void pnlDavinciCaptionColor_Click(object sender, EventArgs e)
 		{
-			// The dialog opens on the stored colour rather than the swatch, and it shares the
+			// The dialog opens on the colour picked so far, and it shares the
 			// custom colour slots with the other pen colour pickers.
-			this.colorDialog.Color = ColorUtil.FromInt(this.settings.DaVinciCaptionColor, false);
+			this.colorDialog.Color = ColorUtil.FromInt(this.captionColor, false);
 			this.colorDialog.CustomColors = this.settings.CustomPenColors;
 			if (this.colorDialog.ShowDialog() == DialogResult.OK)
 			{
 				// The colour is kept as a packed ARGB int, and the swatch is refreshed from that
 				// stored value.
-				this.settings.DaVinciCaptionColor = this.colorDialog.Color.ToArgb();
-				this.pnlDavinciCaptionColor.BackColor = ColorUtil.FromInt(this.settings.DaVinciCaptionColor, false);
+				this.captionColor = this.colorDialog.Color.ToArgb();
+				this.pnlDavinciCaptionColor.BackColor = ColorUtil.FromInt(this.captionColor, false);
 				this.settings.CustomPenColors = this.colorDialog.CustomColors;
 				// A panel raises no value event of its own, so the edit flag is set here by hand.
 				ValueChanged(sender, e);
