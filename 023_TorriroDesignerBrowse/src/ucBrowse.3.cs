@@ -220,6 +220,10 @@ namespace Torriro.Designer.Browse
                     {
                         throw new IOException();
                     }
+                    if (!string.Equals(Path.GetExtension(filePath), ".pdf", StringComparison.OrdinalIgnoreCase))
+                    {
+                        throw new IOException();
+                    }
                     // The document name may contain subfolders, so the full parent chain is
                     // created before writing.
                     Directory.CreateDirectory(Path.GetDirectoryName(filePath));
@@ -652,7 +656,8 @@ namespace Torriro.Designer.Browse
             }
 
             // Opens the folder of the first selected asset, assumed to hold the rendered images.
-            Process.Start(Path.GetDirectoryName(SelectedAssets[0].GetFullFilePath()));
+            if (SelectedAssets.Count > 0)
+                Process.Start(Path.GetDirectoryName(SelectedAssets[0].GetFullFilePath()));
         }
 
         private void cmsComputerDirOptions_Opening(object sender, System.ComponentModel.CancelEventArgs e)
