@@ -344,6 +344,8 @@ namespace Torriro.Designer.Business
                     break;
             }
 
+            if (project == null) return null;
+
             // The image is cloned so that disposing the project's image does not also dispose the
             // source asset's image.
             if (asset.Image != null) project.Image = asset.Image.Clone() as Image;
