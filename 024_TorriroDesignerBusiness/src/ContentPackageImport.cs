@@ -74,12 +74,10 @@ namespace Torriro.Designer.Business
                 {
                     AssetList.DeleteAssetFiles(existingContent[0].Id);
 
-                    if (string.Compare(Path.GetFileNameWithoutExtension(existingContent[0].DirectoryPath),
-                        package.Name, true) != 0)
+                    if (string.Compare(existingContent[0].DirectoryPath,
+                        userPackageFolderPath, true) != 0)
                     {
-                        existingContent[0].DirectoryPath = Localization.GetWizPath() + Path.DirectorySeparatorChar +
-                                                           "Packages" + Path.DirectorySeparatorChar + package.Name +
-                                                           ".wizpkg";
+                        existingContent[0].DirectoryPath = userPackageFolderPath;
                         existingContent[0].Save();
                     }
 
