@@ -71,6 +71,9 @@ namespace Torriro.Designer.Business
                    {
                         smallestSheetsCount = sheets[i].Count;
                         smallestExtrasCount = sheets[i][0].MappedImages.Count;
+                        sheets.RemoveRange(0, i);
+                        count -= i;
+                        i = 0;
                    }
                    else if (sheets[i].Count == smallestSheetsCount)
                    {
@@ -291,6 +294,8 @@ namespace Torriro.Designer.Business
                 if (spriteList.Count < spriteCount && spriteList.Count != 0)
                 {
                     spriteCount = spriteList.Count;
+                    ultimateExtraCount = intermediateExtraCount;
+                    spriteArea = intermediateSpriteArea;
                     result.Clear();
                     result.Add(spriteList);
                 }
@@ -299,6 +304,7 @@ namespace Torriro.Designer.Business
                     if (ultimateExtraCount > intermediateExtraCount)
                     {
                         ultimateExtraCount = intermediateExtraCount;
+                        spriteArea = intermediateSpriteArea;
                         result.Clear();
                         result.Add(spriteList);
                     }
