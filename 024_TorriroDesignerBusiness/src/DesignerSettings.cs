@@ -1420,6 +1420,7 @@ namespace Torriro.Designer.Business
 		/// </summary>
 		private void AddNewTempFiles(AssetRec asset)
 		{
+			AssetRec sourceAsset = asset;
 			if (!Directory.Exists(RecentFolderPath))
 			{
 				Directory.CreateDirectory(RecentFolderPath);
@@ -1454,8 +1455,10 @@ namespace Torriro.Designer.Business
 					break;
 			}
 
-			// The thumbnail is written for every type. A resolve that returned null is never
-			// reached here only when the asset itself is not null.
+			// The thumbnail is written for every type. A resolve that returned null falls back
+			// to the asset that was passed in.
+			if (asset == null)
+				asset = sourceAsset;
 			if (asset.Image != null)
 				asset.Image.Save(RecentFolderPath + asset.ID.Value.ToString() + ".PNG");
 			ManageTempFiles();
