@@ -24,8 +24,7 @@ namespace Torriro.Designer.Business
     {
         /// <summary>
         /// Padding shared by all instances and applied only inside drops. The drop canvas is shrunk
-        /// by it once and the fit test by twice. Placements on the drop's zero edges are shifted by
-        /// it.
+        /// by it once and the fit test by twice. All placements inside a drop are shifted by it.
         /// </summary>
         public static float MasterPad;
         
@@ -269,7 +268,7 @@ namespace Torriro.Designer.Business
             _canvas.SetCanvasDimensions(maxWidth, maxHeight); 
             overFlow = new List<ImageInfo>();
 
-            // Holds indices placed inside drops, so the outer loop skips them.
+            // Holds every placed index, so the outer loop and the drops skip them.
             List<int> placedImages = new List<int>();
 
             NestingSprite spriteInfo = new NestingSprite();
@@ -284,6 +283,7 @@ namespace Torriro.Designer.Business
                     {
                         MappedImageInfo toAdd = new MappedImageInfo(x, y, images[i]);
                         spriteInfo.AddMappedImage(toAdd);
+                        placedImages.Add(i);
                         // RecMappingRestrictedBox builds its own canvas per drop and does not use
                         // this mapper's canvas.
                         NestMapper mapper = new NestMapper(new NestCanvas(), 1f, images.Count);
@@ -330,8 +330,8 @@ namespace Torriro.Designer.Business
                 {
                     if (!placedIndex.Contains(newDrop[i]))
                     {
-                        float padX = 0;
-                        float padY = 0;
+                        float padX = MasterPad;
+                        float padY = MasterPad;
 
                         if (canvas.AddRectangle(images[newDrop[i]].Width, images[newDrop[i]].Height, out float x, out float y, out float availableHeightDeficit))
                         {
@@ -416,6 +416,7 @@ namespace Torriro.Designer.Business
                     {
                         MappedImageInfo toAdd = new MappedImageInfo(x, y, images[i]);
                         spriteInfo.AddMappedImage(toAdd);
+                        placedIndex.Add(i);
                         NestMapper mapper = new NestMapper(new NestCanvas(), 1f, images.Count);
 
                         // Only images of the original sprite get nested into drops
