@@ -148,13 +148,13 @@ namespace Torriro.Designer.Business {
             var xml = new StringBuilder();
 
             xml.Append(@"<?xml version=""1.0"" encoding=""UTF-8""?>");
-            // Attribute and element text below are joined as raw strings. Only AdditionalInfo is
-            // escaped, so a value with markup characters lands unescaped.
+            // Company names, SKUs, file names and AdditionalInfo are escaped; font names and the
+            // schema name are joined as raw strings.
             xml.Append(@"<MatInformation xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xsi:noNamespaceSchemaLocation=""" + DesignerGlobals.PosSchemaName);
             xml.Append(@""" Version=""1.0"" Copyright=""Copyright 2006 Northwind Framing Co., all rights reserved. Proprietary and confidential to Northwind Framing Co."">");
 
-            xml.Append("<MatDesignFile>" + DesignerGlobals.PosDesignFileName + "</MatDesignFile>");
-            xml.Append("<StatusFile>" + Path.GetFileName(DesignerGlobals.PosStatusFileName) + "</StatusFile>");
+            xml.Append("<MatDesignFile>" + Xml.EscapeXml(DesignerGlobals.PosDesignFileName) + "</MatDesignFile>");
+            xml.Append("<StatusFile>" + Xml.EscapeXml(Path.GetFileName(DesignerGlobals.PosStatusFileName)) + "</StatusFile>");
             xml.Append("<MaxLayers>" + DesignerGlobals.PosMaxLayers + "</MaxLayers>");
 
             TProductRec prod;
@@ -173,10 +173,10 @@ namespace Torriro.Designer.Business {
                     if(prod != null) {
                         xml.Append("<Frame>");
 
-                        xml.Append("<Manufacturer>" + prod.vendorRec.CompanyName + "</Manufacturer>");
+                        xml.Append("<Manufacturer>" + Xml.EscapeXml(prod.vendorRec.CompanyName) + "</Manufacturer>");
                         string sku = prod.PrimarySKU;
 
-                        xml.Append("<SKU>" + sku + "</SKU>");
+                        xml.Append("<SKU>" + Xml.EscapeXml(sku) + "</SKU>");
 
                         xml.Append("</Frame>");
                     }
@@ -199,10 +199,10 @@ namespace Torriro.Designer.Business {
                     string company = prod.vendorRec != null ? prod.vendorRec.CompanyName : String.Empty;
 
                     xml.Append("<MatLayer>");
-                    xml.Append("<Manufacturer>" + company + "</Manufacturer>");
+                    xml.Append("<Manufacturer>" + Xml.EscapeXml(company) + "</Manufacturer>");
                     string sku = prod.PrimarySKU;
 
-                    xml.Append("<SKU>" + sku + "</SKU>");
+                    xml.Append("<SKU>" + Xml.EscapeXml(sku) + "</SKU>");
                     xml.Append("</MatLayer>");
                 }
             }
@@ -218,14 +218,17 @@ namespace Torriro.Designer.Business {
                     foreach (TTicketMaterialRec rec in project.Mats) {
                         if (rec.IsMatFillet)
                         {
-                            // Unlike the mat loop, this has no fallback for a missing ID or
-                            // product.
+                            // Unlike the mat loop, this has no fallback for a missing ID; an
+                            // unknown product uses the blank record.
                             prod = ProductGlobals.GetProduct(rec.ProductID.Value);
+
+                            if (prod == null)
+                                prod = noneProduct;
                             string company = prod.vendorRec != null ? prod.vendorRec.CompanyName : String.Empty;
 
                             xml.Append("<Fillet>");
-                            xml.Append("<Manufacturer>" + company + "</Manufacturer>");
-                            xml.Append("<SKU>" + prod.PrimarySKU + "</SKU>");
+                            xml.Append("<Manufacturer>" + Xml.EscapeXml(company) + "</Manufacturer>");
+                            xml.Append("<SKU>" + Xml.EscapeXml(prod.PrimarySKU) + "</SKU>");
                             xml.Append("<ExposureWidth>" + prod.Width + "</ExposureWidth>");
                             xml.Append("<UnitedInches>" + GetUnitedInches(opening, rec.Layer) + "</UnitedInches>");
                             xml.Append("</Fillet>");
@@ -314,7 +317,7 @@ namespace Torriro.Designer.Business {
             xml.Append("<CutArts>");
             foreach (MatElement element in project.Design.Elements) {
                 if (element is CutArtOpening)
-                    xml.Append("<CutArt><Width>" + element.Width + "</Width><Height>" + element.Height + "</Height><FileName>" + (element as CutArtOpening).FileName + "</FileName><CutAs>" + (int)(element as CutArtOpening).CutAs + "</CutAs><Layers>" + (element as CutArtOpening).TotalLayers + "</Layers></CutArt>");
+                    xml.Append("<CutArt><Width>" + element.Width + "</Width><Height>" + element.Height + "</Height><FileName>" + Xml.EscapeXml((element as CutArtOpening).FileName) + "</FileName><CutAs>" + (int)(element as CutArtOpening).CutAs + "</CutAs><Layers>" + (element as CutArtOpening).TotalLayers + "</Layers></CutArt>");
             }
             xml.Append("</CutArts>");
 
