@@ -17,6 +17,7 @@ namespace Torriro.Designer.Business
         private PackageImportError error;
         private string errorMessage;
         private List<DownloadInfo> downloads;
+        private readonly object syncRoot = new object();
 
         public List<DownloadInfo> Downloads
         {
@@ -103,6 +104,18 @@ namespace Torriro.Designer.Business
             if (downloadCompleteHandler != null)
                 downloadCompleteHandler(this, new DownloadCompleteEventArgs(result.Task.Id));
 
+            if (e.Error != null || e.Cancelled)
+            {
+                string message = Localization.GetLocaleString((int) Localization.wrMsg.eDownloadFailureMsg)
+                    .Replace("%1", info.Package.FileUrl) + (e.Error != null ? "\n\n" + e.Error.Message : "");
+                CoreGlobals.LogMessage(message);
+                downloads.Remove(info);
+                // The install still completes, with the error, so callers counting completions go on.
+                if (installCompleteHandler != null)
+                    installCompleteHandler(this, new InstallCompleteEventArgs(info.TaskId, info.Index, PackageImportError.PackageEmpty, message));
+                return;
+            }
+
             CoreGlobals.LogMessage("Download of " + info.Package.FileUrl + " succeeded");
 
             ImportPackage(result.Task.Id, info);
@@ -129,27 +142,36 @@ namespace Torriro.Designer.Business
             }
 
 
-            error = ContentPackageImport.ImportPackage(info.Package);
+            var importError = ContentPackageImport.ImportPackage(info.Package);
+            string importMessage;
 
-            if (error != PackageImportError.None)
+            lock (syncRoot)
             {
+                error = importError;
                 DisplayErrorMessage();
-                CoreGlobals.LogMessage("Package install error " + errorMessage);
+                importMessage = errorMessage;
             }
 
-            e.Result = info;
+            if (importError != PackageImportError.None)
+                CoreGlobals.LogMessage("Package install error " + importMessage);
+
+            e.Result = new InstallCompleteEventArgs(info.TaskId, info.Index, importError, importMessage);
         }
 
         private void workerImport_WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            DisplayErrorMessage();
-
-            var info = e.Result as DownloadInfo;
-            if (info == null)
+            var args = e.Result as InstallCompleteEventArgs;
+            if (args == null)
                 return;
 
+            lock (syncRoot)
+            {
+                error = args.Error;
+                errorMessage = args.ErrorMessage;
+            }
+
             if (installCompleteHandler != null)
-                installCompleteHandler(this, new InstallCompleteEventArgs(info.TaskId, info.Index, error, errorMessage));
+                installCompleteHandler(this, args);
 
             CoreGlobals.LogMessage("Package install succeeded");
         }
