@@ -365,9 +365,12 @@ namespace Torriro.Designer.Business
         System.Drawing.Image[] images = new System.Drawing.Image[this.stampList.Count];
         for (int index = 0; index < this.stampList.Count; index++)
         {
-          // Each stamp must have an icon; a null Icon makes the Bitmap constructor throw. The
+          // A stamp without an icon leaves a null entry in the array. The
           // array is parallel to the stamp list, index for index.
-          images[index] = new Bitmap(this.stampList[index].Icon);
+          if (this.stampList[index].Icon != null)
+          {
+            images[index] = new Bitmap(this.stampList[index].Icon);
+          }
         }
         return images;
       }
