@@ -861,7 +861,7 @@ namespace Torriro.Designer.Business
 					// without an image.
 					if (!textureImage.Save(textureBitmap)) return;
 
-					((ProductCacheItem) productList.Cache.Find(c=>string.Compare((c as ProductCacheItem).Sku, material.DefaultSKU, true) == 0))
+					((ProductCacheItem) productList.Cache.Find(c=>string.Compare((c as ProductCacheItem).Sku, material.DefaultSKU?.Trim(), true) == 0))
 						.ImageID = textureImage.Id;
 					product.imageID = textureImage.Id;
 					ProductGlobals.SaveLocalProduct(product);
@@ -901,8 +901,8 @@ namespace Torriro.Designer.Business
 			Image[] imageListSmall = ProjectRender.RenderOrnamentTemplatesSmall(templates, true);
 			for (int index = 0; index < templates.Count; index++)
 			{
-				DesignerGlobals.TemplateBitmaps.Add(templates[index].Id, imageList[0]);
-				DesignerGlobals.TemplateBitmapsSmall.Add(templates[index].Id, imageListSmall[0]);
+				DesignerGlobals.TemplateBitmaps.Add(templates[index].Id, imageList[index]);
+				DesignerGlobals.TemplateBitmapsSmall.Add(templates[index].Id, imageListSmall[index]);
 			}
 		}
 
