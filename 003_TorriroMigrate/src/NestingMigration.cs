@@ -244,7 +244,7 @@ namespace Torriro.Migrate
                 width = !string.IsNullOrEmpty(sheetRow[2].ToString()) ? Framework.ToFloat(sheetRow[2].ToString()) : 0.0f;
                 height = !string.IsNullOrEmpty(sheetRow[3].ToString()) ? Framework.ToFloat(sheetRow[3].ToString()) : 0.0f;
                 sheet.SheetSize = new SizeF(width, height);
-                sheet.ProductID = sheetRow[4] != null ? new Guid(sheetRow[4].ToString()) : Guid.Empty;
+                sheet.ProductID = sheetRow[4] != null && !(sheetRow[4] is DBNull) ? new Guid(sheetRow[4].ToString()) : Guid.Empty;
                 sheet.AddRange(GetSheetLayers(connectionString, sheet));
                 sheets.Add(sheet);
             }
@@ -265,10 +265,8 @@ namespace Torriro.Migrate
 
             foreach (object[] item in layerList)
             {
-                // Database nulls come through as DBNull rather than null, so these null checks do
-                // not catch an empty column.
                 layerItem = (item[0] != null) ? new Guid(item[0].ToString()) : Guid.Empty;
-                layoutItem = (item[1] != null) ? new Guid(item[1].ToString()) : Guid.Empty;
+                layoutItem = (item[1] != null && !(item[1] is DBNull)) ? new Guid(item[1].ToString()) : Guid.Empty;
                 // A non-empty layer type means a project-backed layer, so the NestingProject row
                 // is looked up to get the real ProjectID. A friction-fit path uses the nesting
                 // project ID directly.

@@ -45,10 +45,12 @@ namespace Torriro.Migrate
             ProductGlobals.GetCloudSubscribedVendors(license?.CustomerID ?? string.Empty);
 
 
-            // Without an open local database the method returns false without calling
-            // completeHandler, unlike the query-failure path.
             var vendorCollection = CommonGlobals.DB?.GetCollection<VendorPoco>("Vendor");
-            if (vendorCollection == null) return false;
+            if (vendorCollection == null)
+            {
+                if (completeHandler != null) completeHandler(null, EventArgs.Empty);
+                return false;
+            }
 
             // The count runs as a second query, so it must use the same filter as the row query or
             // Value can exceed Maximum and throw.
