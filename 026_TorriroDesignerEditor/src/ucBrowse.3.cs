@@ -745,7 +745,15 @@ namespace Torriro.Designer.Editor
                         this.sortFolder = this.currentSubFolder;
                     }
                     // The old view is emptied and redrawn before the slow file scan so stale
-                    // thumbnails do not linger.
+                    // thumbnails do not linger; the worker that fills it is stopped first.
+                    if (this.workerImageLoader.IsBusy)
+                    {
+                        this.workerImageLoader.CancelAsync();
+                        while (this.workerImageLoader.IsBusy)
+                        {
+                            Application.DoEvents();
+                        }
+                    }
                     this.lvPreview.VirtualListSize = 0;
                     this.imageListPreview.Images.Clear();
                     this.lvPreview.Refresh();
