@@ -535,9 +535,11 @@ namespace Torriro.Designer.Editor
                     // The file is written only if its resolved path lies inside the temp "Torriro"
                     // folder. Comparing against the folder plus a trailing separator keeps a
                     // sibling such as "TorriroX" from passing. A name like "..\x.pdf" resolves
-                    // outside the folder and is refused with the cannot-view message.
+                    // outside the folder and is refused with the cannot-view message, as is a
+                    // document that is not a .pdf.
                     string filePath = Path.GetFullPath(Path.Combine(baseDir, fileName));
-                    if (!filePath.StartsWith(baseDir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                    if (!filePath.StartsWith(baseDir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)
+                        || !string.Equals(Path.GetExtension(filePath), ".pdf", StringComparison.OrdinalIgnoreCase))
                     {
                         MessageBox.Show(Localization.GetLocaleString(18890), Localization.GetLocaleString(18888));
                         return;
