@@ -234,8 +234,9 @@ namespace Torriro.Designer.Editor
 				}
 			}
 			// Opens the folder of the first selected asset, even when its own image was not
-			// written.
-			Process.Start(Path.GetDirectoryName(SelectedAssets[0].GetFullFilePath()));
+			// written; an empty view has none.
+			if (SelectedAssets.Count > 0)
+				Process.Start(Path.GetDirectoryName(SelectedAssets[0].GetFullFilePath()));
 		}
 
 		private void cmsComputerDirOptions_Opening(object sender, CancelEventArgs e)
