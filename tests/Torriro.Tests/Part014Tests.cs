@@ -4,7 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using Torriro.Common.Core;
 using Xunit;
@@ -26,16 +28,36 @@ namespace Torriro.Tests
 	{
 		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part014-" + Guid.NewGuid());
 		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
+		private static readonly FieldInfo monoInvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+		private readonly object otherInvokeControl;
 
+		/// <summary>
+		/// Background workers report back to the thread that started them, as to the program's
+		/// window thread: through its message queue. Mono's context posts through one control for
+		/// the whole process, made on the first thread that used it (another test's), so while a
+		/// test runs that control is one of the test's thread. Making it leaves the thread's own
+		/// context in place, which a test that waits without a message loop needs.
+		/// </summary>
 		protected Part014DataFolderTest()
 		{
 			Environment.SetEnvironmentVariable(Localization.WizPathVariable, folder);
+			if (monoInvokeControl != null)
+			{
+				SynchronizationContext context = SynchronizationContext.Current;
+				otherInvokeControl = monoInvokeControl.GetValue(null);
+				var control = new Control();
+				control.CreateControl();
+				monoInvokeControl.SetValue(null, control);
+				SynchronizationContext.SetSynchronizationContext(context);
+			}
 		}
 
 		public void Dispose()
 		{
 			Localization.CurrentLocale = "ENU";
 			Environment.SetEnvironmentVariable(Localization.WizPathVariable, runFolder);
+			if (monoInvokeControl != null)
+				monoInvokeControl.SetValue(null, otherInvokeControl);
 			if (Directory.Exists(folder))
 				Directory.Delete(folder, true);
 		}

@@ -25,33 +25,20 @@ namespace Torriro.Tests
 		private frmControlPage page;
 		private ucBrowse browse;
 		private readonly SynchronizationContext testContext = SynchronizationContext.Current;
-		private static readonly FieldInfo monoInvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-		private readonly object otherInvokeControl;
 
 		/// <summary>
 		/// The thumbnail loader reports back to the thread that started it, as to the program's
-		/// window thread: through this thread's message queue. Mono's context posts through one
-		/// control for the whole process, made on the first thread that used it (another test's),
-		/// so while this test runs that control is one of this thread's.
+		/// window thread (see Part014DataFolderTest).
 		/// </summary>
 		public Part026BrowseTests()
 		{
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-			if (monoInvokeControl != null)
-			{
-				otherInvokeControl = monoInvokeControl.GetValue(null);
-				var control = new Control();
-				control.CreateControl();
-				monoInvokeControl.SetValue(null, control);
-			}
 		}
 
 		public new void Dispose()
 		{
 			page?.Dispose();
 			SynchronizationContext.SetSynchronizationContext(testContext);
-			if (monoInvokeControl != null)
-				monoInvokeControl.SetValue(null, otherInvokeControl);
 			BrowseUtil.DefaultSearchPath = null;
 			PluginManager.GetPluginsHelper().BoxPlugins = null;
 			PluginManager.GetPluginsHelper().TemplatePlugins = null;
