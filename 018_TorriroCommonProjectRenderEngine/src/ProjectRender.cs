@@ -257,8 +257,8 @@ namespace Torriro.Common.Project.RenderEngine
 
             viewer.DesignSprites.Clear();
 
-            // Default sizes in inches, scaled to the current unit of measure: a 2x2 opening inside
-            // a 4x6 outline. The small-opening and key-opening rules below adjust these.
+            // Default sizes in inches, scaled to the current unit of measure: a 4x6 opening 2 in
+            // from the left and bottom. The small-opening and key-opening rules below adjust these.
             float inwidth = 2 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
             float inheight = 2 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
             float width = 4 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;

@@ -155,22 +155,19 @@ namespace Torriro.Common.Project.RenderEngine
         }
 
         /// <summary>
-        /// Adds a template opening of the given size, centred on an outside of outsideWidth by
-        /// outsideHeight (the current outside where these are 0), with its layers and reveals.
+        /// Adds a template opening of width by height with its lower left corner at x, y on the
+        /// current outside, with its layers and reveals. The outside is left as it is.
         /// </summary>
-        public OpeningSprite AddTemplateOpening(Guid id, float width, float height, float outsideWidth, float outsideHeight, float rotation, int totalLayers, float[] reveals)
+        public OpeningSprite AddTemplateOpening(Guid id, float x, float y, float width, float height, float rotation, int totalLayers, float[] reveals)
         {
-            if (outsideWidth > 0 && outsideHeight > 0)
-                OutsideSize = new SizeF(outsideWidth, outsideHeight);
-
             TemplateOpening opening = design.AddTemplateOpening(id, width, height);
             opening.TotalLayers = totalLayers;
             if (reveals != null)
                 for (int i = 0; i < reveals.Length && i < opening.Reveals.Length; i++)
                     opening.Reveals[i] = reveals[i];
             opening.Rotation = rotation;
-            opening.X = (design.OutsideWidth - width) / 2;
-            opening.Y = (design.OutsideHeight - height) / 2;
+            opening.X = x;
+            opening.Y = y;
             opening.BuildElement();
             design.DoUpdateMatLayers();
 

@@ -81,6 +81,15 @@ namespace Torriro.Tests
 			// Beside an opening the mat shows again.
 			Assert.Equal(mat, at(6.5f, 5.5f));
 		}
+		[Fact]
+		public void ATemplatePictureShowsItsOpeningOnTheEightByTenMat()
+		{
+			ProjectViewer viewer = Part018Designs.Viewer(new DesignProject(8, 10));
+			ProjectRender.RenderTemplateBitmap(viewer, 101);
+			TemplateOpening opening = Assert.Single(viewer.Design.Elements.OfType<TemplateOpening>());
+			Assert.Equal(new SizeF(8, 10), new SizeF(viewer.Design.OutsideWidth, viewer.Design.OutsideHeight));
+			Assert.Equal(new RectangleF(2, 2, 4, 6), new RectangleF(opening.X, opening.Y, opening.Width, opening.Height));
+		}
 	}
 
 	public class Part018ProjectViewerTests
