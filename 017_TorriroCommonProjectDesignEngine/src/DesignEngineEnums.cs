@@ -364,6 +364,6 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
       Front = Top,
       PreverseRoot = Top,
       Mat1 = Top,
-      Outside = 2
+      Outside = Top
    }
 }

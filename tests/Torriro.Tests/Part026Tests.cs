@@ -301,6 +301,7 @@ namespace Torriro.Tests
 				TemplateOpening opening = Assert.Single(newDesign.Design.Elements.OfType<TemplateOpening>());
 				Assert.Equal(WizTemplates.IDToGuid(901), opening.ID);
 				Assert.Equal(2, opening.Circuits.ByLayer(0).Count);
+				Assert.Equal(4 + opening.Reveals[0], opening.X, 3);
 				string file = Path.Combine(repository.DirectoryPath, "accent.wzx");
 				ProjectExport.SaveWZX(newDesign.Design, file, Guid.NewGuid());
 				Assert.True(AssetFactory.CreateAssetFromFile(file, RepositoryRec.FindRepositoryByPath(file)).SaveAsset());
