@@ -345,12 +345,7 @@ namespace Torriro.Designer.Browse
                 if (String.IsNullOrEmpty(sortFolder))
                     sortFolder = currentSubFolder;
 
-                if (workerImageLoader.IsBusy)
-                {
-                    workerImageLoader.CancelAsync();
-                    while (workerImageLoader.IsBusy)
-                        Application.DoEvents();
-                }
+                CancelWorkerThreads();
                 lvPreview.Items.Clear();
                 // The virtual size is set to zero before the image list is cleared, so no repaint
                 // asks for items that no longer exist.
@@ -364,12 +359,7 @@ namespace Torriro.Designer.Browse
                 // after sorting, so the thumbnails follow the sorted order.
                 LoadLocalFiles();
 
-                if (workerImageLoader.IsBusy)
-                {
-                    workerImageLoader.CancelAsync();
-                    while (workerImageLoader.IsBusy)
-                        Application.DoEvents();
-                }
+                CancelWorkerThreads();
                 assets.Sort(sortComparer);
 
                 DisplaySortType();

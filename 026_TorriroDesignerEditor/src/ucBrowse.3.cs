@@ -746,14 +746,7 @@ namespace Torriro.Designer.Editor
                     }
                     // The old view is emptied and redrawn before the slow file scan so stale
                     // thumbnails do not linger; the worker that fills it is stopped first.
-                    if (this.workerImageLoader.IsBusy)
-                    {
-                        this.workerImageLoader.CancelAsync();
-                        while (this.workerImageLoader.IsBusy)
-                        {
-                            Application.DoEvents();
-                        }
-                    }
+                    this.CancelWorkerThreads();
                     this.lvPreview.VirtualListSize = 0;
                     this.imageListPreview.Images.Clear();
                     this.lvPreview.Refresh();
