@@ -344,6 +344,8 @@ namespace Torriro.Designer.Business
                 designSnapshot.Clear();
                 tempPictureList.Clear();
                 tempRegions.Clear();
+                frames = new TicketMaterialList();
+                mats = new TicketMaterialList();
 
                 xDocument.LoadXml(snapshot.Xml);
                 // Only the designer node, Frames and Mats are read. Other child nodes are ignored.
