@@ -1030,6 +1030,7 @@ namespace Torriro.Designer.CutPreview
             try
             {
                 FindMyDevice();
+                if (myWinUsbDevice == null || !ControllerGlobals.Spooler.IsDeviceAttached) return;
                 lblFirmware.Text = "Firmware: " + Framework.ToStringHex((int)myWinUsbDevice.GetDeviceFirmwareVersion());
 
             }
@@ -1647,14 +1648,15 @@ namespace Torriro.Designer.CutPreview
 
         private void btnDepthJogPlus_Click(object sender, EventArgs e)
         {
-            // NumericUpDown rejects values outside 0–31 with ArgumentOutOfRangeException, so a jog
-            // past either end stops before any command goes out.
+            // A jog past either end of the 0–31 range is ignored, so no command goes out.
+            if (numDepth.Value >= numDepth.Maximum) return;
             numDepth.Value++;
             SetDepth((float)numDepth.Value);
         }
 
         private void btnDepthJogMinus_Click(object sender, EventArgs e)
         {
+            if (numDepth.Value <= numDepth.Minimum) return;
             numDepth.Value--;
             SetDepth((float)numDepth.Value);
         }
@@ -2036,7 +2038,7 @@ namespace Torriro.Designer.CutPreview
                 while (CMCStatus.availBuf == 0)
                 {
                     Application.DoEvents();
-                    ReadStatus();
+                    if (!ReadStatus()) return;
                 }
                 SendUSBPacket(Packet, Axis);
             }
@@ -2231,7 +2233,7 @@ namespace Torriro.Designer.CutPreview
                 {
                     ControllerGlobals.Spooler.QuickSpool(Lines);
                     // With "Run until Reset" checked, the count is left unchanged.
-                    if (!cbUnlimited.Checked) udBurnCount.Value--;
+                    if (!cbUnlimited.Checked && udBurnCount.Value > udBurnCount.Minimum) udBurnCount.Value--;
                     if (udBurnCount.Value == 0) break;
                     if(!isBurning) return;
                     Application.DoEvents();
