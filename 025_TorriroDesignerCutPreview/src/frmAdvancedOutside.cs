@@ -49,7 +49,10 @@ namespace Torriro.Designer.CutPreview
             this.cbTrim.SelectedIndex = (int)state.OutsideTrim;
 
             this.cbMode.SelectedIndex = (int)state.OutsideMode;
-            this.lastOutsideMode = state.OutsideMode;
+            if (state.OutsideMode != OutsideCutMode.Off)
+            {
+                this.lastOutsideMode = state.OutsideMode;
+            }
 
             isLoading = false;
         }
