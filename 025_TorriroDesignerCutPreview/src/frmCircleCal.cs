@@ -799,8 +799,8 @@ namespace Torriro.Designer.CutPreview
                             return;
                     }
                 }
-                else
-                    CheckAlignment();
+                else if (!CheckAlignment())
+                    return;
             }
 
             // Settings are saved to file before cutting, so a cut also persists the current
