@@ -436,7 +436,7 @@ namespace Torriro.Designer.CutPreview
 			PenDebossSet configSet;
 
 			if (cfgType == ConfigType.Deboss)
-				configSet = userConfigs.deboss[cbDebossCartridge.SelectedIndex];
+				configSet = userConfigs.deboss[cbDebossCartridge.SelectedIndex != -1 ? cbDebossCartridge.SelectedIndex : 0];
 			else if (cfgType == ConfigType.Pen)
 			{
 				// Pen falls back to the first cartridge when none is selected.
@@ -446,7 +446,7 @@ namespace Torriro.Designer.CutPreview
 					configSet = userConfigs.pen[0];
 			}
 			else // Vinyl
-				configSet = userConfigs.vinyl[cbDebossCartridge.SelectedIndex];
+				configSet = userConfigs.vinyl[cbDebossCartridge.SelectedIndex != -1 ? cbDebossCartridge.SelectedIndex : 0];
 
 			edHorizontalAdjustment.Value = (configSet.xAdj / edFactoryStepsPerUnit.Value).ToFloat();
 			edVerticalAdjustment.Value = (configSet.yAdj / edFactoryStepsPerUnit.Value).ToFloat();
