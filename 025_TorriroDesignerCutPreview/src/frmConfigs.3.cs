@@ -321,6 +321,7 @@ namespace Torriro.Designer.CutPreview
             foreach (BevelType bevel in bevels.List)
             {
                 string configSetName = GetConfigSetName(tool, bevel);
+                int vGrooveAdjAmt = adjAmt;
 
                 switch (bevel)
                 {
@@ -329,18 +330,18 @@ namespace Torriro.Designer.CutPreview
                         ModifyToolSetInsideRotation(configSetName, ref toolSet, oval, adjAmt);
 
                         // When the V-groove entry is selected, the straight outside rotation is
-                        // applied with the opposite sign. The negated amount is then kept for
-                        // later bevels in this loop.
+                        // applied with the opposite sign. Other bevels in this loop keep the
+                        // original amount.
                         if (cbBevelType.SelectedIndex == 10 && !oval)
-                            adjAmt = -adjAmt;
+                            vGrooveAdjAmt = -adjAmt;
 
-                        ModifyConfigSetRotation(configSetName, ref toolSet.vGroove, oval, adjAmt);
+                        ModifyConfigSetRotation(configSetName, ref toolSet.vGroove, oval, vGrooveAdjAmt);
                         break;
                     case BevelType.O:
                         if (cbBevelType.SelectedIndex == 10 && !oval)
-                            adjAmt = -adjAmt;
+                            vGrooveAdjAmt = -adjAmt;
 
-                        ModifyConfigSetRotation(configSetName, ref toolSet.vGroove, oval, adjAmt);
+                        ModifyConfigSetRotation(configSetName, ref toolSet.vGroove, oval, vGrooveAdjAmt);
                         break;
                     case BevelType.L:
                         ModifyToolSetInsideRotation(configSetName, ref toolSet, oval, adjAmt);
