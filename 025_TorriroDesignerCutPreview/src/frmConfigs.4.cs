@@ -484,6 +484,11 @@ namespace Torriro.Designer.CutPreview
             // covers.
             if (!btnNav.Enabled)
             {
+                if (!btnNavNormal.Enabled && !btnNavDeep.Enabled && !btnNav45Front.Enabled &&
+                    !btnNavIntricate.Enabled && !btnNavNinety.Enabled && !btnNavDeboss.Enabled &&
+                    !btnNavPen.Enabled && !btnNavVinyl.Enabled && !btnNavCrease.Enabled)
+                    return;
+
                 ConfigType nextConfigType = (ConfigType)((((int)configType < ((int)ConfigType.Crease)) ? (int)configType + 1 : (int)ConfigType.Normal));
                 ActivateToolAndBevelControls(nextConfigType,
                     bevelNum,
