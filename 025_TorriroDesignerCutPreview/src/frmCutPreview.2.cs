@@ -275,12 +275,11 @@ namespace Torriro.Designer.CutPreview
                 CartridgeChangeEventHandler del = new CartridgeChangeEventHandler(ChangeCartridge);
                 try
                 {
-                    Invoke(del, new object[] { sender, e });
+                    return (DialogResult)Invoke(del, new object[] { sender, e });
                 }
                 catch (ObjectDisposedException) { }
-                // The answer is read from isCutPrepOKed after the UI-thread call returns, because
-                // the invoked call's own return value is dropped. If the form was disposed, the
-                // last flag value decides.
+                // The answer is the invoked call's own return value. If the form was disposed, the
+                // last isCutPrepOKed value decides.
                 if (!isCutPrepOKed) // User hit cancel during a cut
                     return DialogResult.Cancel;
                 else
