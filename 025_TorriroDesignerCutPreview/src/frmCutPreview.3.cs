@@ -303,9 +303,9 @@ namespace Torriro.Designer.CutPreview
 			for (int i = 0; i < zone.LayerCount; i++)
 			{
 				array[i] = zone.CutFromFront[i];
-				// Overwritten on every pass, so after the loop it holds only whether the last
-				// layer's path contains a "V"; the match ignores case.
-				zone.Configs.vGrooves = sheetPaths[i].IndexOf("V", StringComparison.CurrentCultureIgnoreCase) != -1;
+				// Accumulated over the passes, so after the loop it holds whether any layer's
+				// path contains a "V"; the match ignores case.
+				zone.Configs.vGrooves = (i > 0 && zone.Configs.vGrooves) || sheetPaths[i].IndexOf("V", StringComparison.CurrentCultureIgnoreCase) != -1;
 				if (registration != null || PathStringUtil.IsCutFromFront(sheetPaths[i]))
 				{
 					array[i] = true;
