@@ -41,6 +41,9 @@ namespace Torriro.Designer.CutPreview
         lblSizeNeededShort.Text = string.Empty;
         InitMatThickness();
 
+        if (layout == null)
+          return;
+
         layout.AddSheet(new SizeF(edBoardWidth.Value, edBoardHeight.Value));
       }
 
