@@ -546,8 +546,9 @@ namespace Torriro.Designer.CutPreview
             }
             else if (edNumMats.Value < sheetCapacity * edSheetCount.Value && edSheetCount.Value > 1)
             {
-                edSheetCount.Value = (int)Math.Floor(edNumMats.Value / sheetCapacity);
-                edNumMats.Value = sheetCapacity * edSheetCount.Value;
+                edSheetCount.Value = Math.Max(1, (int)Math.Floor(edNumMats.Value / sheetCapacity));
+                if (edNumMats.Value >= sheetCapacity)
+                    edNumMats.Value = sheetCapacity * edSheetCount.Value;
             }
             isLoading = false;
 
