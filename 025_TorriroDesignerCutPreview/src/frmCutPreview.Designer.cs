@@ -3417,7 +3417,7 @@ namespace Torriro.Designer.CutPreview
             this.lblConfig.BackColor = System.Drawing.Color.Transparent;
             this.lblConfig.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblConfig.ForeColor = System.Drawing.Color.White;
-            this.lblConfig.Location = new System.Drawing.Point(362, 919);
+            this.lblConfig.Location = new System.Drawing.Point(362, 815);
             this.lblConfig.Name = "lblConfig";
             this.lblConfig.Size = new System.Drawing.Size(223, 16);
             this.lblConfig.TabIndex = 120;
