@@ -1333,11 +1333,13 @@ namespace Torriro.Designer.CutPreview
                     packet[jj] = MovementPacket[ii];
                     ii++;
                 }
-                ReadStatus();
+                if (!ReadStatus())
+                    return;
                 while (CMCStatus.availBuf == 0)
                 {
                     System.Windows.Forms.Application.DoEvents();
-                    ReadStatus();
+                    if (!ReadStatus())
+                        return;
                 }
                 SendUSBPacket(packet, Axis, Dir);
             }
