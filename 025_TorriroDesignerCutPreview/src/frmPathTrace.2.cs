@@ -606,7 +606,7 @@ namespace Torriro.Designer.CutPreview
                 if (pathElements[i].Contains("Z:"))
                 {
                     pathElement = pathElements[i];
-                    pathElement = pathElement.Substring(pathElement.IndexOf('F'), pathElement.IndexOf(';'));
+                    pathElement = pathElement.Substring(pathElement.IndexOf('F'), pathElement.IndexOf(';', pathElement.IndexOf('F')) - pathElement.IndexOf('F'));
 
                     for (int c2 = 0; c2 < 2; ++c2)
                     {
