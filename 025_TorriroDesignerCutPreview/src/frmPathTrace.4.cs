@@ -577,9 +577,8 @@ namespace Torriro.Designer.CutPreview
 
             circuitsBoundsRec = circuits.GetBoundsRec();
             circuits.Mirror(circuitsBoundsRec.Width);
-            // The baseline uses temporaryCircuits[0], which is the first temporary circuit and not
-            // necessarily the visible one found above.
-            float xBaseline = (float)temporaryCircuits[0].Circuit.Entities[0].Start.X - x;
+            // The baseline uses the visible temporary circuit found above.
+            float xBaseline = (float)temporaryCircuits[visibleBaselineIndex].Circuit.Entities[0].Start.X - x;
             if (Math.Abs(Ornament.FindEndPoint(circuitsToSave, OrnamentSide.Left).X - xBaseline) > 0.01 && MessageBox.Show(Localization.GetLocaleString(22227), Localization.GetLocaleString(22176), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 this.SetOrnamentBaseline();
@@ -601,7 +600,7 @@ namespace Torriro.Designer.CutPreview
                 MinHeight = circuitsBoundsRec.Height,
                 Width = circuitsBoundsRec.Width,
                 Height = circuitsBoundsRec.Height,
-                Baseline = (float)temporaryCircuits[0].Circuit.Entities[0].Start.X - x,
+                Baseline = (float)temporaryCircuits[visibleBaselineIndex].Circuit.Entities[0].Start.X - x,
                 UOM = CoreGlobals.CurrentUnitOfMeasure.Guid
             };
             ornament.Save(fileName);
@@ -761,8 +760,8 @@ namespace Torriro.Designer.CutPreview
         }
 
         /// <summary>
-        /// Returns false only when the user cancels. Choosing Yes saves first; choosing No discards
-        /// the changes and continues.
+        /// Returns false when the user cancels or the save does not complete. Choosing Yes saves
+        /// first; choosing No discards the changes and continues.
         /// </summary>
         private bool PromptForSave()
         {
@@ -772,6 +771,7 @@ namespace Torriro.Designer.CutPreview
                 if (result == DialogResult.Yes)
                 {
                     DoSave();
+                    return !traceViewer.NeedSave;
                 }
                 else if (result == DialogResult.Cancel)
                 {
