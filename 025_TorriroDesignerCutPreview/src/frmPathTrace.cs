@@ -377,9 +377,9 @@ namespace Torriro.Designer.CutPreview
             switch (e.KeyCode)
             {
                 case Keys.P:
-                    // Ctrl+P pastes at the mouse: the screen cursor position is turned into this
-                    // form's client coordinates and then into world coordinates.
-                    if (e.Control) PasteCorelDrawClipboard(traceViewer.ScreenToWorld((PointF)PointToClient(Cursor.Position)));
+                    // Ctrl+P pastes at the mouse: the screen cursor position is turned into the
+                    // trace viewer's client coordinates and then into world coordinates.
+                    if (e.Control) PasteCorelDrawClipboard(traceViewer.ScreenToWorld((PointF)traceViewer.PointToClient(Cursor.Position)));
                     break;
                 case Keys.E:
                     // Ctrl+E and F6 both toggle between drawing and editing.
