@@ -509,8 +509,8 @@ namespace Torriro.Designer.CutPreview {
                         // offsetT2 was computed as an offset from that same corner.
                         currentLoc = new PointF(overheadT1.X + edToolOffsetX.Value + offsetT2.X, overheadT1.Y + edToolOffsetY.Value + offsetT2.Y);
                     }
-                    edCurPtX.Value = currentLoc.X;
-                    edCurPtY.Value = currentLoc.Y;
+                    edCurPtX.Value = currentLoc.X - edToolOffsetX.Value;
+                    edCurPtY.Value = currentLoc.Y - edToolOffsetY.Value;
                     ControllerGlobals.Spooler.MoveFlex(currentLoc);
 
                     Delay(DesignerGlobals.Defaults.TargetingDelay);
@@ -659,15 +659,15 @@ namespace Torriro.Designer.CutPreview {
                 double lineAngle = MathUtil.LineAngle(overheadT1, overheadT2);
 
                 // Each design target is shifted by the left and bottom margins, then rotated about
-                // the origin by its own polar angle plus the sheet's edge angle. The resulting
+                // the origin by the sheet's edge angle. The resulting
                 // offsetT1 and offsetT2 are relative to overheadT1, and CaptureTarget adds them to
                 // it.
                 angle = Math.Atan2(currentT1.Y + bottom, currentT1.X + left);
                 offsetT1 = new PointF(left + currentT1.X, bottom + currentT1.Y);
-                Geometry.Rotate(ref offsetT1, angle + lineAngle, new PointF(0, 0));
+                Geometry.Rotate(ref offsetT1, lineAngle, new PointF(0, 0));
                 angle = Math.Atan2(currentT2.Y + bottom, currentT2.X + left);
                 offsetT2 = new PointF(left + currentT2.X, bottom + currentT2.Y);
-                Geometry.Rotate(ref offsetT2, angle + lineAngle, new PointF(0, 0));
+                Geometry.Rotate(ref offsetT2, lineAngle, new PointF(0, 0));
 
                 // This reverses the pixel-to-world mapping used for overheadT1, so the red marker
                 // lands at the predicted target: multiply by scale, add origin, then flip Y
