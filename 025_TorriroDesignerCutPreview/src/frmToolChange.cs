@@ -135,15 +135,15 @@ namespace Torriro.Designer.CutPreview
                             // Emboss tools map to consecutive string ids starting at 3053. For
                             // example, tool number 2 gives 3053 + 2 - 1 = 3054.
                             lblInsertCartridge.Text = Localization.GetLocaleString(3053 + num - 1);
-                            if (toolUpperNum.Value == 1)
+                            if (num == 1)
                             {
                                 pbTool.Image = Properties.Resources.ConfigsDeboss;
                             }
-                            else if (toolUpperNum.Value == 2)
+                            else if (num == 2)
                             {
                                 pbTool.Image = Properties.Resources.ConfigsDebossMed;
                             }
-                            else if (toolUpperNum.Value == 3)
+                            else if (num == 3)
                             {
                                 pbTool.Image = Properties.Resources.ConfigsDebossThin;
                             }
