@@ -61,9 +61,10 @@ namespace Torriro.Designer.Editor
         public void ChangeUserControl(UserControl control)
         {
             // This throws when panel1 is empty, so it needs a panel already hosted. The old panel
-            // is disposed before it is removed, which means it must not be reused by the caller.
-            panel1.Controls[panel1.Controls.Count - 1].Dispose();
+            // is removed and then disposed, which means it must not be reused by the caller.
+            Control oldControl = panel1.Controls[panel1.Controls.Count - 1];
             panel1.Controls.RemoveAt(panel1.Controls.Count - 1);
+            oldControl.Dispose();
             panel1.Controls.Add(control);
 
             control.Tag = 1;
