@@ -372,12 +372,11 @@ namespace Torriro.Designer.Editor
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
+            // Pending edits are committed before validation, so the checks see the current sizes.
+            UpdateFields();
             if (!ValidInput())
                 return;
 
-            // Pending edits are committed only after validation passes, and before the mat layers
-            // are updated and the dialog closes.
-            UpdateFields();
             projectViewer.UpdateMatLayers();
             DialogResult = DialogResult.OK;
             // Runs after DialogResult is set. A failure to store recent sizes is logged and does
@@ -723,9 +722,8 @@ namespace Torriro.Designer.Editor
                 return false;
             }
 
-            // Width and depth must be nonzero even when their fields are hidden. Only height is
-            // skipped when it is not visible.
-            if (edBoxWidth.Value == 0.0f || edBoxDepth.Value == 0.0f)
+            // Width and depth, like height, are skipped when their fields are not visible.
+            if ((edBoxWidth.Visible && edBoxWidth.Value == 0.0f) || (edBoxDepth.Visible && edBoxDepth.Value == 0.0f))
             {
                 return false;
             }
