@@ -346,7 +346,7 @@ namespace Torriro.Designer.Editor
                 var node = BrowseUtil.GetRepoNode(repo);
 
                 // Package repositories not yet viewed in the browser show in bold.
-                if(repo.Type != RepositoryType.FileSystem.instance && !repo.ViewedInBrowse)
+                if(node is not null && repo.Type != RepositoryType.FileSystem.instance && !repo.ViewedInBrowse)
                 {
                     node.NodeFont = new System.Drawing.Font(this.tvDirectory.Font, FontStyle.Bold);
                 }
