@@ -494,10 +494,10 @@ namespace Torriro.Designer.Editor
                 }
                 else
                 {
-                    // Assumes the selected node's Tag is a RepositoryRec; a top-level node without
-                    // one would fail here.
+                    // A node whose Tag is not a RepositoryRec, such as a top-level node, yields no
+                    // default.
                     RepositoryRec repositoryRec = this.tvDirectory.SelectedNode.Tag as RepositoryRec;
-                    result = new ValueTuple<Guid?, string>?(new ValueTuple<Guid?, string>(new Guid?(repositoryRec.Id), this.tvDirectory.SelectedNode.Name));
+                    result = (repositoryRec == null) ? null : new ValueTuple<Guid?, string>?(new ValueTuple<Guid?, string>(new Guid?(repositoryRec.Id), this.tvDirectory.SelectedNode.Name));
                 }
             }
             else
