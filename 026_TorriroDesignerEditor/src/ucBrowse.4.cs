@@ -131,7 +131,7 @@ namespace Torriro.Designer.Editor
                 // ignores case. If nothing matches, the double-click has no effect.
                 string dir = Path.GetDirectoryName(assets[item.Index].FilePath);
                 string folder = (dir != string.Empty ? assets[item.Index].FilePath.Replace(dir, string.Empty) : assets[item.Index].FilePath);
-                folder = Path.GetFileNameWithoutExtension(folder.TrimStart('\\'));
+                folder = Path.GetFileName(folder.TrimStart('\\'));
 
                 foreach (TreeNode node in tv.SelectedNode.Nodes)
                 {
