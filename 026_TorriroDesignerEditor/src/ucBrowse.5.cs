@@ -322,7 +322,7 @@ namespace Torriro.Designer.Editor
 			{
 				return;
 			}
-			TreeNode nodeAt = treeView.GetNodeAt(treeView.PointToClient(Cursor.Position));
+			TreeNode nodeAt = treeView.GetNodeAt(treeView.PointToClient(toolStripMenuItem.Owner.Location));
 			if (nodeAt != null)
 			{
 				string text = nodeAt.FullPath;
