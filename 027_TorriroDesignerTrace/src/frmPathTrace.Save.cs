@@ -99,7 +99,7 @@ namespace Torriro.Designer.Trace
                         try
                         {
                             CutArtOpening dummy1 = new CutArtOpening();
-                            dummy1.ImportCutArtFile(asset.FilePath);
+                            dummy1.ImportCutArtFile(asset.GetFullFilePath());
                             pathData = dummy1.PathStr;
                         }
                         catch
@@ -730,10 +730,10 @@ namespace Torriro.Designer.Trace
                     SetOrnamentBaseline();
             }
 
-            if (currentUIMode == TraceForceMode.CornerOrnament)
+            if (currentUIMode == TraceForceMode.CornerOrnament && selectedCircuits.Count > 1)
             {
                 // Corner ornaments take the horizontal baseline from the second temporary circuit,
-                // so this step assumes there are at least two of them in corner mode.
+                // so this step runs only when there are at least two of them in corner mode.
                 float tempBaselineH = (float)selectedCircuits[1].Circuit.Entities[0].Start.Y - (float)(yAdjust);
                 if (Math.Abs(designXYH.Y - tempBaselineH) > 0.01)
                 {
