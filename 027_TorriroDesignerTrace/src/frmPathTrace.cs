@@ -431,9 +431,9 @@ namespace Torriro.Designer.Trace
                         if (e.Control)
                         {
                             // The paste point is the cursor's current screen position, converted
-                            // to form client coordinates and then to design space, so the shapes
+                            // to the viewer's client coordinates and then to design space, so the shapes
                             // land under the mouse pointer.
-                            PasteCorelDrawClipboard(traceViewer.ScreenToWorld(PointToClient(Cursor.Position)));
+                            PasteCorelDrawClipboard(traceViewer.ScreenToWorld(traceViewer.PointToClient(Cursor.Position)));
                         }
                         break;
                     }
