@@ -348,8 +348,12 @@ namespace Torriro.Designer.Trace
 		private void btnSetCircuits_Click(object sender, EventArgs e)
 		{
 			// The "no selection" message shows only when a character is picked. With no character
-			// picked and an empty selection, the method goes on to the code that reads
-			// currentInfo.
+			// picked, the method returns without a message.
+			if (currentInfo == null)
+			{
+				return;
+			}
+
 			if (traceViewer.SelectedCircuits.Count == 0 && currentInfo != null)
 			{
 				MessageBox.Show("No circuits are selected", "Set From Selected");
