@@ -38,11 +38,12 @@ namespace Torriro.Designer.Trace
 
         internal override void UpdatePanel()
         {
-            circuit = traceViewer.SelectedCircuits.Count > 0 ?
+            Circuit selected = traceViewer.SelectedCircuits.Count > 0 ?
                     (traceViewer.SelectedCircuits[0] as TraceCircuit).Circuit : null;
             // Only the first selected circuit is used, and only if its first entity is a spline.
             // Otherwise the fields keep the previous spline's values.
-            if (traceViewer.SelectedCircuits.Count == 0 || circuit.Entities[0].EntityType != CircuitEntityType.Spline) return;
+            if (traceViewer.SelectedCircuits.Count == 0 || selected.Entities[0].EntityType != CircuitEntityType.Spline) return;
+            circuit = selected;
             this.spline = circuit.Entities[0] as Spline;
 
             SetVisibleFields();
