@@ -794,9 +794,9 @@ namespace Torriro.Designer.UI
 
 
          FramingSample f;
-         // Any layer that is not a MatLayer is cast to FrameLayer here, so callers must pass a
-         // MatLayer or a FrameLayer.
-         if (layer is MatLayer)
+         // Any layer other than a MatLayer or null is cast to FrameLayer here, so callers must
+         // pass a MatLayer, a FrameLayer or null.
+         if (layer is MatLayer || layer == null)
          {
             f = new FramingSample(SampleStyle.Mat, Color.Silver, img, 0f, string.Empty);
          }
@@ -837,7 +837,7 @@ namespace Torriro.Designer.UI
 
 
          FramingSample f;
-         if (layer is MatLayer)
+         if (layer is MatLayer || layer == null)
          {
             f = new FramingSample(SampleStyle.Mat, Color.Silver, img, 0f, string.Empty);
          }
@@ -1038,10 +1038,16 @@ namespace Torriro.Designer.UI
 
          PrepareNavThumbsControls(Math.Min(maxProjectsShown, projects.Count));
 
-         // The start index is moved only when the current project lies past the visible window.
+         // The start index is moved only when the current project lies outside the visible window.
          // With 5 slots, start 0 and project 7, the start becomes 3 and the highlight goes to slot
          // 4.
          navIndex = projectIndex - navStartIndex;
+
+         if (navIndex < 0)
+         {
+            navStartIndex = projectIndex;
+            navIndex = 0;
+         }
 
          if (navIndex >= navThumbs.Length)
          {
