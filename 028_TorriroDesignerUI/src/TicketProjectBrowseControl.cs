@@ -195,6 +195,10 @@ public class TicketProjectBrowseControl : WizRecordList
             return;
         }
         WizRecordListItem item = items[index];
+        if (item.DataItem == null || item.DataItem.Length == 0)
+        {
+            return;
+        }
         format.Alignment = columns[columnIndex].Alignment;
         Rectangle r = item.Bounds;
         // Item bounds are in content coordinates. Shifting by the scroll offsets brings them into
