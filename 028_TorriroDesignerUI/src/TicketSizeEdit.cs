@@ -459,8 +459,14 @@ public class TicketSizeEdit
                     }
                     else
                     {
-                        ChangeYInside();
-                        ChangeXInside();
+                        if (edOutHeight.Value != 0)
+                        {
+                            ChangeYInside();
+                        }
+                        if (edOutWidth.Value != 0)
+                        {
+                            ChangeXInside();
+                        }
                     }
                 }
                 else if (applyEvenBorders && edBorTop.Value == 0 && edBorLeft.Value == 0 && edBorRight.Value == 0 && edBorBottom.Value != 0 && borderOrder == 0 && edOutHeight.Value != 0 && edOutWidth.Value != 0)
