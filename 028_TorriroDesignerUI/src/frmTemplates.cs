@@ -134,9 +134,17 @@ namespace Torriro.Designer.UI
 
 			// Saving offsets for servicing the _Shown event.
 			initTemplateIndex = FindTemplateIndex(templateID);
-			// Group tags hold a TemplateTab value, which is used as the tab index. With an empty
-			// list this falls back to page 0.
+			// Group tags hold a TemplateTab value, which is mapped to the position of the tab
+			// carrying that value. With an empty list this falls back to page 0.
 			initPageIndex = initTemplateIndex < lvTemplates.Items.Count ? Framework.ToInt(lvTemplates.Items[initTemplateIndex].Group.Tag) : 0;
+			for(int i = 0; i < tabsMenu.Items.Count; i++)
+			{
+				if(Framework.ToInt(tabsMenu.Items[i].Tag) == initPageIndex)
+				{
+					initPageIndex = i;
+					break;
+				}
+			}
 		}
 
 		private void frmTemplates_Shown(object sender, EventArgs e)
@@ -338,8 +346,8 @@ namespace Torriro.Designer.UI
 			{
 				if(DesignerGlobals.TemplateBitmaps.ContainsKey(templates[i].Item1.Id) && (DesignerGlobals.TemplateBitmaps[templates[i].Item1.Id] != null))
 				{
-					// An ornament with no repository joins the previous group, or no group if none
-					// has been opened yet.
+					// An ornament with no repository joins the previous group, or an unnamed group if
+					// none has been opened yet.
 					if(templates[i].Item2 != null)
 					{
 						//  Create repository list group node for each repository.
@@ -352,6 +360,13 @@ namespace Torriro.Designer.UI
 
 							lvTemplates.Groups[origGroup].Tag = TemplateTab.Ornamental;
 						}
+					}
+					else if(lvgGroup == null)
+					{
+						lvgGroup = new ListViewGroup(string.Empty);
+						origGroup = lvTemplates.Groups.Add(lvgGroup);
+
+						lvTemplates.Groups[origGroup].Tag = TemplateTab.Ornamental;
 					}
 
 					origIndex = imageList.Images.Add(DesignerGlobals.TemplateBitmaps[templates[i].Item1.Id], backgroundColor);
