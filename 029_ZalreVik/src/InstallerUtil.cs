@@ -88,7 +88,7 @@ namespace ZalreVik
 			{
 				throw new ArgumentNullException("version");
 			}
-			return version.Major.ToString() + "." + version.Minor.ToString() + "." + version.Revision.ToString() + ((version.Build > 0) ? ("." + version.Build.ToString()) : string.Empty);
+			return version.Major.ToString() + "." + version.Minor.ToString() + "." + Math.Max(version.Revision, 0).ToString() + ((version.Build > 0) ? ("." + version.Build.ToString()) : string.Empty);
 		}
 
 		private static string currentLocale = "ENU";
