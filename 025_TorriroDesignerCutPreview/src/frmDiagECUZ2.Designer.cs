@@ -841,12 +841,14 @@ namespace Torriro.Designer.CutPreview
 
         private void btnDepthJogPlus_Click(object sender, EventArgs e)
         {
+            if (numDepth.Value >= numDepth.Maximum) return;
             numDepth.Value++;
             SetDepth();
         }
 
         private void btnDepthJogMinus_Click(object sender, EventArgs e)
         {
+            if (numDepth.Value <= numDepth.Minimum) return;
             numDepth.Value--;
             SetDepth();
         }
