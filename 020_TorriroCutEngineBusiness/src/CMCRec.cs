@@ -350,8 +350,9 @@ namespace Torriro.CutEngine.Business
       for (int x = 0; x < zone.LayerCount; x++)
       {
         cutFromFront[x] = zone.CutFromFront[x];
-        // Overwritten each pass, so after the loop it reflects only the last layer's path string.
-        zone.Configs.vGrooves = paths[x].IndexOf("V", StringComparison.CurrentCultureIgnoreCase) != -1;
+        // Accumulated over the passes, so after the loop it reflects whether any layer's path
+        // string has a "V".
+        zone.Configs.vGrooves = (x > 0 && zone.Configs.vGrooves) || paths[x].IndexOf("V", StringComparison.CurrentCultureIgnoreCase) != -1;
       }
       zone.Configs.use90Outside = zone.State.NinetyOutside;
       // This hardware always uses the ninety outside setting, whatever the zone state says.
