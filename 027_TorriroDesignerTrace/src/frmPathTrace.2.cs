@@ -526,9 +526,8 @@ namespace Torriro.Designer.Trace
 					if (paths[j].Contains("Z:"))
 					{
 						text3 = paths[j];
-						// Substring takes the index of ';' as a length, not an end position. The
-						// extract therefore runs from 'F' for that many characters.
-						text3 = text3.Substring(text3.IndexOf('F'), text3.IndexOf(';'));
+						// The extract runs from 'F' up to the first ';' after it.
+						text3 = text3.Substring(text3.IndexOf('F'), text3.IndexOf(';', text3.IndexOf('F')) - text3.IndexOf('F'));
 						for (int k = 0; k < 2; k++)
 						{
 							array[k] = Framework.ToFloat(text3.Split(new char[]
