@@ -816,7 +816,8 @@ namespace Torriro.Designer.Trace
         }
 
         /// <summary>
-        /// Returns false only when the user cancels; "No" discards the changes and continues.
+        /// Returns false when the user cancels or the save does not complete; "No" discards the
+        /// changes and continues.
         /// </summary>
         private bool PromptForSave()
         {
@@ -825,9 +826,8 @@ namespace Torriro.Designer.Trace
                 DialogResult dlgResult = MessageBox.Show(Localization.GetLocaleString(16111), Localization.GetLocaleString(16112), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
                 if (dlgResult == DialogResult.Yes)
                 {
-                    // The result of the save is not checked, so the caller goes on even if the
-                    // save failed.
                     DoSave();
+                    return !traceViewer.NeedSave;
                 }
                 else if (dlgResult == DialogResult.Cancel)
                 {
