@@ -718,11 +718,11 @@ namespace Torriro.Designer.Trace
             }
 
 
-            // Baseline offset example: a first temporary circuit starting at X = 2.50 with bounds
+            // Baseline offset example: the visible baseline circuit starting at X = 2.50 with bounds
             // X = 0.75 gives 1.75, the baseline in the translated frame. It is compared with the
             // end point found on the untranslated circuits, and a gap over 0.01 offers to reset
             // the baseline.
-            float tempBaseline = (float)selectedCircuits[0].Circuit.Entities[0].Start.X - (float)(xAdjust);
+            float tempBaseline = (float)selectedCircuits[selectedRow].Circuit.Entities[0].Start.X - (float)(xAdjust);
 
             if (Math.Abs(designXY.X - tempBaseline) > 0.01)
             {
@@ -760,7 +760,7 @@ namespace Torriro.Designer.Trace
                 MinHeight = circuitsBounds.Height,
                 Width = circuitsBounds.Width,
                 Height = circuitsBounds.Height,
-                Baseline = (float)selectedCircuits[0].Circuit.Entities[0].Start.X,
+                Baseline = (float)selectedCircuits[selectedRow].Circuit.Entities[0].Start.X,
                 BaselineH = selectedCircuits.Count == 2 ? (float)selectedCircuits[1].Circuit.Entities[0].Start.Y : -1,
                 UOM = CoreGlobals.CurrentUnitOfMeasure.Guid,
             };
