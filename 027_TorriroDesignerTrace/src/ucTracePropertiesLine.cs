@@ -67,14 +67,15 @@ namespace Torriro.Designer.Trace
 
 		internal override void UpdatePanel()
 		{
-			circuit = traceViewer.SelectedCircuits.Count > 0 ? 
+			Circuit selected = traceViewer.SelectedCircuits.Count > 0 ? 
                 (traceViewer.SelectedCircuits[0] as TraceCircuit).Circuit : null;
 
-            // The count check comes first and short-circuits, so circuit is never dereferenced
+            // The count check comes first and short-circuits, so selected is never dereferenced
             // while it is null.
-            if (traceViewer.SelectedCircuits.Count == 0 || circuit.Entities[0].EntityType != CircuitEntityType.Line)
+            if (traceViewer.SelectedCircuits.Count == 0 || selected.Entities[0].EntityType != CircuitEntityType.Line)
                 return;
 
+            circuit = selected;
             line = circuit.Entities[0] as Line;
             LoadLine();
 		}
