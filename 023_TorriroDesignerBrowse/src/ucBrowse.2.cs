@@ -80,10 +80,13 @@ namespace Torriro.Designer.Browse
                 if (tvDirectory.SelectedNode == null)
                     return null;
 
-                // This assumes the selected node's Tag is a RepositoryRec; any other tag makes the
-                // "as" cast null and the Id access throws.
+                // A node whose Tag is not a RepositoryRec, such as a top-level node, yields no
+                // default.
+                if (!(tvDirectory.SelectedNode.Tag is RepositoryRec rec))
+                    return null;
+
                 return (
-                    (tvDirectory.SelectedNode.Tag as RepositoryRec).Id,
+                    rec.Id,
                     tvDirectory.SelectedNode.Name);
             }
             else
