@@ -563,7 +563,7 @@ namespace Torriro.Designer.Browse
                 // The folder name is taken from the last path segment and matched against child
                 // nodes without regard to case.
                 string name = (path != String.Empty ? assets[lvi.Index].FilePath.Replace(path, String.Empty) : assets[lvi.Index].FilePath);
-                name = System.IO.Path.GetFileNameWithoutExtension(name.TrimStart('\\'));
+                name = System.IO.Path.GetFileName(name.TrimStart('\\'));
                 foreach (TreeNode node in tv.SelectedNode.Nodes)
                 {
                     if (String.Compare(name, node.Text, true) == 0)
