@@ -18,7 +18,7 @@ namespace Torriro.Designer.Browse
                 return;
             if (sourceControl == (System.Windows.Forms.TreeView)this.tvDirectory)
                 return;
-            System.Windows.Forms.TreeNode nodeAt = sourceControl.GetNodeAt(sourceControl.PointToClient(System.Windows.Forms.Cursor.Position));
+            System.Windows.Forms.TreeNode nodeAt = sourceControl.GetNodeAt(sourceControl.PointToClient(toolStripMenuItem.Owner.Location));
             if (nodeAt == null)
                 return;
             string path = nodeAt.FullPath;
