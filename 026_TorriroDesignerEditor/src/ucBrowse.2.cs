@@ -115,7 +115,8 @@ namespace Torriro.Designer.Editor
                     }
                     else if (assets[e.ItemIndex].AssetTypeID == Guid.Empty)
                     {
-                        filename = Path.GetFileNameWithoutExtension(assets[e.ItemIndex].FilePath);
+                        // A package file shows without its extension, a folder with its whole name.
+                        filename = File.Exists(assets[e.ItemIndex].FilePath) ? Path.GetFileNameWithoutExtension(assets[e.ItemIndex].FilePath) : Path.GetFileName(assets[e.ItemIndex].FilePath);
                     }
                     else
                     {
