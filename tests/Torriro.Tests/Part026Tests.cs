@@ -200,10 +200,12 @@ namespace Torriro.Tests
 			Assert.False(DesignerGlobals.Defaults.BrowseSortAscending);
 		}
 
-		[Fact]
-		public void DoubleClickingASubFolderInTheComputerTabOpensIt()
+		[Theory]
+		[InlineData("Roses")]
+		[InlineData("Roses.2021")]
+		public void DoubleClickingASubFolderInTheComputerTabOpensIt(string name)
 		{
-			Directory.CreateDirectory(Path.Combine(repository.DirectoryPath, "Roses"));
+			Directory.CreateDirectory(Path.Combine(repository.DirectoryPath, name));
 			ShowBrowser();
 			WizButton computerTab = Find<WizButton>("btnNav2");
 			computerTab.TabDown = true;
@@ -218,12 +220,22 @@ namespace Torriro.Tests
 			// The double-click's first click selects the entry; its picture is painted only once
 			// the double-click is being handled.
 			ListView list = Find<ListView>("lvPreview");
-			int roses = Array.IndexOf(Listed(), "Roses");
+			int roses = Array.IndexOf(Listed(), name);
 			list.SelectedIndices.Add(roses);
 			Rectangle entry = list.Items[roses].Bounds;
 			typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, entry.X + entry.Width / 2, entry.Y + entry.Height / 2, 0) });
 			Settle();
-			Assert.Equal(Path.Combine(repository.DirectoryPath, "Roses") + Path.DirectorySeparatorChar, tree.SelectedNode.Name);
+			Assert.Equal(Path.Combine(repository.DirectoryPath, name) + Path.DirectorySeparatorChar, tree.SelectedNode.Name);
+		}
+
+		[Fact]
+		public void TheBrowserOpensBesideAPackageThatDoesNotLoad()
+		{
+			string file = Path.Combine(folder, "broken.wpk");
+			File.WriteAllText(file, "not a package");
+			new RepositoryRec { Id = Guid.NewGuid(), DirectoryPath = file, Type = Types.RepositoryType.Package.instance }.Save();
+			ShowBrowser();
+			Assert.Equal(repository.DirectoryPath, Find<TreeView>("tvDirectory").SelectedNode.Name);
 		}
 
 		[Fact]
@@ -321,6 +333,44 @@ namespace Torriro.Tests
 				ClickAndAnswer(Find<WizButton>(newDesign, "btnOK"), box => box.DialogResult = DialogResult.OK);
 				Assert.NotEqual(DialogResult.OK, newDesign.DialogResult);
 				Assert.True(newDesign.Visible);
+			}
+		}
+
+		[Fact]
+		public void OkTakesAnOpeningStillBeingTypedAndTheOutsideItGrows()
+		{
+			DesignerGlobals.Defaults.OpeningSizeFirst = true;
+			using (frmNewDesign newDesign = ShowNewDesign())
+			{
+				foreach (string name in new[] { "edBordersLeft", "edBordersRight", "edBordersTop", "edBordersBottom" })
+					Find<WizUpDown2>(newDesign, name).Value = 2;
+				Find<WizUpDown2>(newDesign, "edOpeningWidth").Value = 8;
+				Find<WizUpDown2>(newDesign, "edOpeningHeight").Value = 10;
+				WizUpDown2 outsideWidth = Find<WizUpDown2>(newDesign, "edOutsideWidth");
+				outsideWidth.Value = 12;
+				Find<WizUpDown2>(newDesign, "edOutsideHeight").Value = 14;
+				WizUpDown2 openingWidth = Find<WizUpDown2>(newDesign, "edOpeningWidth");
+				openingWidth.Focus();
+				openingWidth.Value = 14;
+
+				// A refusal shows a message box, which is closed.
+				ClickAndAnswer(Find<WizButton>(newDesign, "btnOK"), box => box.Close());
+				Assert.Equal(DialogResult.OK, newDesign.DialogResult);
+				Assert.True(outsideWidth.Value >= 18);
+			}
+		}
+
+		[Fact]
+		public void ABottomBorderEnteredFirstLeavesAnEmptyOpeningEmpty()
+		{
+			using (frmNewDesign newDesign = ShowNewDesign())
+			{
+				WizUpDown2 bottom = Find<WizUpDown2>(newDesign, "edBordersBottom");
+				bottom.Value = 2;
+				typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bottom, new object[] { EventArgs.Empty });
+				Assert.Equal(2, Find<WizUpDown2>(newDesign, "edBordersTop").Value);
+				Assert.Equal(0, Find<WizUpDown2>(newDesign, "edOpeningWidth").Value);
+				Assert.Equal(0, Find<WizUpDown2>(newDesign, "edOpeningHeight").Value);
 			}
 		}
 	}
