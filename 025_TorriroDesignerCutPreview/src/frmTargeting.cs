@@ -655,17 +655,13 @@ namespace Torriro.Designer.CutPreview {
 
                 float left = edMarginL.Value, bottom = edMarginB.Value;
 
-                double angle;
                 double lineAngle = MathUtil.LineAngle(overheadT1, overheadT2);
 
                 // Each design target is shifted by the left and bottom margins, then rotated about
-                // the origin by the sheet's edge angle. The resulting
-                // offsetT1 and offsetT2 are relative to overheadT1, and CaptureTarget adds them to
-                // it.
-                angle = Math.Atan2(currentT1.Y + bottom, currentT1.X + left);
+                // the origin by the sheet's edge angle. The resulting offsetT1 and offsetT2 are
+                // relative to overheadT1, and CaptureTarget adds them to it.
                 offsetT1 = new PointF(left + currentT1.X, bottom + currentT1.Y);
                 Geometry.Rotate(ref offsetT1, lineAngle, new PointF(0, 0));
-                angle = Math.Atan2(currentT2.Y + bottom, currentT2.X + left);
                 offsetT2 = new PointF(left + currentT2.X, bottom + currentT2.Y);
                 Geometry.Rotate(ref offsetT2, lineAngle, new PointF(0, 0));
 
