@@ -249,10 +249,10 @@ namespace Torriro.Designer.CutPreview
 
             if (sheetViewer.GetSelectedLayers().Count > 0)
             {
-                // With no new sheets, the next line is
-                // ChangeLayer(LayerCount + 1). With new sheets it jumps back by that many. For
-                // example, 3 sheets before and 5 after gives ChangeLayer(LayerCount - 2 + 1).
-                if (sheetViewer.SheetCount - sheetCount == 0) sheetCount = sheetViewer.SheetCount; // there were no new sheets, dont move
+                // With no new sheets, the next line is ChangeLayer(LayerCount + 1), which
+                // ChangeLayer ignores, so the view does not move. With new sheets it jumps back by
+                // that many. For example, 3 sheets before and 5 after gives
+                // ChangeLayer(LayerCount - 2 + 1).
                 ChangeLayer(zone.LayerCount - (sheetViewer.SheetCount - sheetCount) + 1);
             }
 
