@@ -116,7 +116,7 @@ namespace Torriro.Designer.Editor
                     else if (assets[e.ItemIndex].AssetTypeID == Guid.Empty)
                     {
                         // A package file shows without its extension, a folder with its whole name.
-                        filename = File.Exists(assets[e.ItemIndex].FilePath) ? Path.GetFileNameWithoutExtension(assets[e.ItemIndex].FilePath) : Path.GetFileName(assets[e.ItemIndex].FilePath);
+                        filename = assets[e.ItemIndex].FilePath.ToLower().EndsWith(".wizpkg") ? Path.GetFileNameWithoutExtension(assets[e.ItemIndex].FilePath) : Path.GetFileName(assets[e.ItemIndex].FilePath);
                     }
                     else
                     {
