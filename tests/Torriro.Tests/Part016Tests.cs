@@ -180,7 +180,7 @@ namespace Torriro.Tests
 			Assert.False(ConvertConfig.RecreateFromBaseline(BimType.Net532));
 			Assert.False(File.Exists(configs));
 
-			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../016_TorriroCommonProjectDesignEngine/data/Configs/baseline8000.dat");
+			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../Torriro.Common.Project.DesignEngine/data/Configs/baseline8000.dat");
 			Directory.CreateDirectory(Path.Combine(folder, "Configs"));
 			File.Copy(shipped, Path.Combine(folder, "Configs", "baseline8000.dat"));
 			Assert.True(ConvertConfig.RecreateFromBaseline(BimType.Net532));

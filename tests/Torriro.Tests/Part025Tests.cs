@@ -452,7 +452,7 @@ namespace Torriro.Tests
 		public void ThePenSetupButtonOpensPenSetupWhoseAlignmentPromptTakesClicksAndWhichDrawsTheSpiral()
 		{
 			Directory.CreateDirectory(Path.Combine(folder, "WMP"));
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../020_TorriroCutEngineBusiness/data/WMP/Spiral.dat"), Path.Combine(folder, "WMP", "Spiral.dat"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../Torriro.CutEngine.Business/data/WMP/Spiral.dat"), Path.Combine(folder, "WMP", "Spiral.dat"));
 			ControllerGlobals.ConnectToHardware();
 			bool? promptTakesClicks = null;
 			bool drawing = false;
