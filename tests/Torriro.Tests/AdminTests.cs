@@ -49,8 +49,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part010SettingsLocaleTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part010SettingsLocaleTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void TheUnitOfMeasureChosenIsSavedToTheStoreAndReadBackAtStart()

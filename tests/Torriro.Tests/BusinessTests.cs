@@ -12,18 +12,18 @@ namespace Torriro.Tests
 	/// <summary>
 	/// The local database and the data folder are process-wide, so tests that open one run alone.
 	/// </summary>
-	[CollectionDefinition("Part011LocalDatabase", DisableParallelization = true)]
-	public class Part011LocalDatabaseCollection { }
+	[CollectionDefinition("LocalDatabase", DisableParallelization = true)]
+	public class LocalDatabaseCollection { }
 
 	/// <summary>
 	/// Opens the local database in a data folder of the test's own, as the programs do at start.
 	/// </summary>
-	public abstract class Part011LocalDatabase : IDisposable
+	public abstract class LocalDatabaseTest : IDisposable
 	{
 		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part011-" + Guid.NewGuid());
 		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
 
-		protected Part011LocalDatabase()
+		protected LocalDatabaseTest()
 		{
 			Environment.SetEnvironmentVariable(Localization.WizPathVariable, folder);
 			CommonGlobals.InitializeLocalDb();
@@ -39,8 +39,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part011SettingsTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part011SettingsTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void EachMasterTypeAndEntityKeepsItsOwnSettings()
@@ -97,8 +97,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part011CustomerTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part011CustomerTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void ACustomerIsStoredAndFoundAgain()
@@ -117,8 +117,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part011AssetTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part011AssetTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void AnAssetIsStoredInItsRepositoryAndFoundAgain()

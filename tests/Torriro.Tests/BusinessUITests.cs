@@ -12,8 +12,8 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	[Collection("Part011LocalDatabase")]
-	public class Part012LoginTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part012LoginTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void TheLoginPanelRefusesAWrongPasswordAndSignsInTheStoredUser()
@@ -33,8 +33,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part012EditAndSaveTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part012EditAndSaveTests : LocalDatabaseTest
 	{
 		static void Click(WizButton button)
 		{

@@ -11,10 +11,10 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	[CollectionDefinition("Part019Dialogs", DisableParallelization = true)]
-	public class Part019DialogsCollection { }
+	[CollectionDefinition("Dialogs", DisableParallelization = true)]
+	public class DialogsCollection { }
 
-	internal static class Part019Dialogs
+	internal static class Dialogs
 	{
 		/// <summary>
 		/// Runs the action and counts the dialogs of type T it shows, closing each one when it
@@ -47,7 +47,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part019Dialogs")]
+	[Collection("Dialogs")]
 	public class Part019LicenseVerificationTests
 	{
 		[Fact]
@@ -57,15 +57,15 @@ namespace Torriro.Tests
 			Assert.Null(TWizLicense.ReadProductLicenseDetails(product));
 
 			bool licensed = true;
-			Assert.Equal(1, Part019Dialogs.Count<frmDemo>(() => licensed = LicenseVerification.IsLicensed(product, TimeoutCheckEvent.Startup)));
+			Assert.Equal(1, Dialogs.Count<frmDemo>(() => licensed = LicenseVerification.IsLicensed(product, TimeoutCheckEvent.Startup)));
 			Assert.False(licensed);
 
-			Assert.Equal(0, Part019Dialogs.Count<frmDemo>(() => licensed = LicenseVerification.IsLicensed(product, TimeoutCheckEvent.Startup, false)));
+			Assert.Equal(0, Dialogs.Count<frmDemo>(() => licensed = LicenseVerification.IsLicensed(product, TimeoutCheckEvent.Startup, false)));
 			Assert.False(licensed);
 		}
 	}
 
-	[Collection("Part019Dialogs")]
+	[Collection("Dialogs")]
 	public class Part019LicenseExpireTests
 	{
 		// Code 63 ("L3") names no product of the program.
@@ -82,7 +82,7 @@ namespace Torriro.Tests
 		private static Tuple<bool, int> Check(LicenseDetails licence, TimeoutCheckEvent timeoutEvent)
 		{
 			bool result = false;
-			int shown = Part019Dialogs.Count<frmLicenseExpire>(() => result = frmLicenseExpire.CheckLicenseTimeout(timeoutEvent, licence, "Design"));
+			int shown = Dialogs.Count<frmLicenseExpire>(() => result = frmLicenseExpire.CheckLicenseTimeout(timeoutEvent, licence, "Design"));
 			return Tuple.Create(result, shown);
 		}
 
@@ -102,7 +102,7 @@ namespace Torriro.Tests
 			Assert.Equal(Tuple.Create(true, 0), Check(Licence(WizLicenseMode.SingleUser, -1), TimeoutCheckEvent.Startup));
 			Assert.Equal(Tuple.Create(false, 0), Check(null, TimeoutCheckEvent.Startup));
 
-			using (var registry = new Part014LicenceRegistry())
+			using (var registry = new LicenceRegistry())
 			{
 				registry.WriteDemoEntry("L3", L3);
 				// The caller's licence says 100 days; the notice and the result follow the stored one.

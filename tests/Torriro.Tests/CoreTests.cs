@@ -16,15 +16,15 @@ namespace Torriro.Tests
 	/// <summary>
 	/// Tests that move the data folder or the locale run alone, since both are process-wide.
 	/// </summary>
-	[CollectionDefinition("Part014DataFolder", DisableParallelization = true)]
-	public class Part014DataFolderCollection { }
+	[CollectionDefinition("DataFolder", DisableParallelization = true)]
+	public class DataFolderCollection { }
 
 	/// <summary>
 	/// Points Localization.GetWizPath() at a new temporary folder for one test, then back at the
 	/// run's own, and removes it.
 	/// </summary>
-	[Collection("Part014DataFolder")]
-	public abstract class Part014DataFolderTest : IDisposable
+	[Collection("DataFolder")]
+	public abstract class DataFolderTest : IDisposable
 	{
 		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part014-" + Guid.NewGuid());
 		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
@@ -38,7 +38,7 @@ namespace Torriro.Tests
 		/// test runs that control is one of the test's thread. Making it leaves the thread's own
 		/// context in place, which a test that waits without a message loop needs.
 		/// </summary>
-		protected Part014DataFolderTest()
+		protected DataFolderTest()
 		{
 			Environment.SetEnvironmentVariable(Localization.WizPathVariable, folder);
 			if (monoInvokeControl != null)
@@ -75,7 +75,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014LocalizationTests : Part014DataFolderTest
+	public class Part014LocalizationTests : DataFolderTest
 	{
 		[Fact]
 		public void TextComesFromTheLocaleFileAndIsTheIdOtherwise()
@@ -95,7 +95,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014FileHistoryTests : Part014DataFolderTest
+	public class Part014FileHistoryTests : DataFolderTest
 	{
 		[Fact]
 		public void AFolderIsRememberedPerExtensionAndPerDirection()
@@ -172,7 +172,7 @@ namespace Torriro.Tests
 	/// each on a product code and licence number of its own, and what it wrote is removed after,
 	/// the licence root too when the test made it.
 	/// </summary>
-	public sealed class Part014LicenceRegistry : IDisposable
+	public sealed class LicenceRegistry : IDisposable
 	{
 		private static readonly string Root = (Environment.Is64BitOperatingSystem ? @"Wow6432Node\" : string.Empty) + @"CLSID\{8f46d3cf-1214-4db5-bb5b-c9c464be05ea}";
 		private readonly MachineStateLock machineLock = new MachineStateLock("licence-registry");
@@ -183,7 +183,7 @@ namespace Torriro.Tests
 		private bool customerWritten;
 		public readonly uint LicenseNum = (uint)new Random().Next(250000, 259999);
 
-		public Part014LicenceRegistry()
+		public LicenceRegistry()
 		{
 			try
 			{
@@ -275,7 +275,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void AnAbsentOrDemoLicenceIsNotLicensed()
 		{
-			using (var registry = new Part014LicenceRegistry())
+			using (var registry = new LicenceRegistry())
 			{
 				Assert.Null(TWizLicense.ReadProductLicenseDetails(L3));
 				Assert.False(TWizLicense.IsProductLicensed(L3));
@@ -294,7 +294,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void RemovingALicenceDropsItsBundleWithTheLastProductInIt()
 		{
-			using (var registry = new Part014LicenceRegistry())
+			using (var registry = new LicenceRegistry())
 			{
 				registry.WriteDemoEntry(new string('0', 62) + "11", K3, L3);
 				Assert.NotNull(TWizLicense.ReadProductLicenseDetails(K3));

@@ -21,15 +21,15 @@ namespace Torriro.Tests
 	/// The cutter tests share the spooler, the device log setting and the data folder, which are
 	/// process-wide, so they run alone.
 	/// </summary>
-	[CollectionDefinition("Part020Cutter", DisableParallelization = true)]
-	public class Part020CutterCollection { }
+	[CollectionDefinition("Cutter", DisableParallelization = true)]
+	public class CutterCollection { }
 
 	/// <summary>
 	/// Points the data folder at a new empty folder (so the board runs on the code's defaults) and
 	/// the stand-in device's log at a new file, for one test.
 	/// </summary>
-	[Collection("Part020Cutter")]
-	public abstract class Part020CutterTest : IDisposable
+	[Collection("Cutter")]
+	public abstract class CutterTest : IDisposable
 	{
 		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part020-" + Guid.NewGuid());
 		protected readonly string deviceLog;
@@ -41,7 +41,7 @@ namespace Torriro.Tests
 		/// </summary>
 		protected const string Design = "F0:846.5,846.5;L:846.5,3386;L:4232.5,3386;L:4232.5,846.5;L:846.5,846.5;P1:1693,4232.5;L:3386,4232.5;";
 
-		protected Part020CutterTest()
+		protected CutterTest()
 		{
 			Directory.CreateDirectory(folder);
 			deviceLog = Path.Combine(folder, "device.log");
@@ -86,7 +86,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part020ConvertTests : Part020CutterTest
+	public class Part020ConvertTests : CutterTest
 	{
 		/// <summary>
 		/// On a machine with no tool licence the rectangle is cut with the plain blade: one tool
@@ -131,7 +131,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part020SpoolerTests : Part020CutterTest
+	public class Part020SpoolerTests : CutterTest
 	{
 		/// <summary>
 		/// Runs a job on a UI thread of its own, closing each message box it raises and keeping
@@ -225,7 +225,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part020BoardTests : Part020CutterTest
+	public class Part020BoardTests : CutterTest
 	{
 		[Fact]
 		public void TheBoardFileSectionFollowsTheMachineAndItsSpeedsAreScaledAndFloored()
@@ -259,7 +259,7 @@ namespace Torriro.Tests
 	/// The cut log's file is fixed when it is first written, under the data folder of that moment;
 	/// this test runs with the cutter tests so no other test has moved the folder then.
 	/// </summary>
-	[Collection("Part020Cutter")]
+	[Collection("Cutter")]
 	public class Part020CutLoggerTests
 	{
 		private static string ReadShared(string path)

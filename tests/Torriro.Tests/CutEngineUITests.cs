@@ -30,8 +30,8 @@ namespace Torriro.Tests
 			{
 				viewer.SetBounds(0, 0, 420, 520);
 				viewer.AddSheet(Guid.Empty);
-				TProjectRec rose = Part024DataFolderTest.NewDesign("rose.wzx", Guid.Empty);
-				TProjectRec tulip = Part024DataFolderTest.NewDesign("tulip.wzx", Guid.Empty);
+				TProjectRec rose = DesignerDataFolderTest.NewDesign("rose.wzx", Guid.Empty);
+				TProjectRec tulip = DesignerDataFolderTest.NewDesign("tulip.wzx", Guid.Empty);
 				viewer.AddProjectSource(new NestSource(rose, rose.Design));
 				viewer.AddDesignToSheet(rose.ID.Value, "rose", new PointF(1, 1));
 				viewer.AddProjectSource(new NestSource(tulip, tulip.Design));

@@ -34,13 +34,13 @@ namespace Torriro.Tests
 	/// The local database and the cutter's files in the test's own data folder, the stand-in
 	/// device logging to a file there. The cut screens share the spooler with the part 020 tests.
 	/// </summary>
-	[Collection("Part020Cutter")]
-	public abstract class Part025FormTest : Part024DataFolderTest, IDisposable
+	[Collection("Cutter")]
+	public abstract class CutPreviewFormTest : DesignerDataFolderTest, IDisposable
 	{
 		protected readonly string deviceLog;
 		protected readonly string configFile;
 
-		protected Part025FormTest()
+		protected CutPreviewFormTest()
 		{
 			configFile = Localization.GetWizPath() + @"\Configs\configs.dat";
 			deviceLog = Path.Combine(folder, "device.log");
@@ -130,7 +130,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025CutPreviewTests : Part025FormTest
+	public class Part025CutPreviewTests : CutPreviewFormTest
 	{
 		[Fact]
 		public void OpenedOnASavedDesignItListsItsLayersEachOnASheetOfTheBoard()
@@ -155,7 +155,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025CutTests : Part025FormTest
+	public class Part025CutTests : CutPreviewFormTest
 	{
 		private frmCutPreview OpenConverted(out Torriro.CutEngine.Business.Zone zone)
 		{
@@ -196,7 +196,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void OnAMachineWithoutALicenceTheCutButtonRefusesAndSendsNothing()
 		{
-			using (new Part014LicenceRegistry())
+			using (new LicenceRegistry())
 			{
 				Assert.Null(TWizLicense.ReadProductLicenseDetails(TWizLicense.DesignProductCode));
 				frmCutPreview form = OpenConverted(out var zone);
@@ -215,7 +215,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025PushToCutTests : Part025FormTest
+	public class Part025PushToCutTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// The pause prompt's Blade button opens the blade change prompt over it; each push of the
@@ -257,7 +257,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025NestingTests : Part025FormTest
+	public class Part025NestingTests : CutPreviewFormTest
 	{
 		private static RectangleF Rounded(RectangleF r)
 		{
@@ -390,7 +390,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025ConfigsTests : Part025FormTest
+	public class Part025ConfigsTests : CutPreviewFormTest
 	{
 		[Fact]
 		public void AToolDepthChangedInTheConfigsWindowIsSavedToTheConfigFile()
@@ -496,7 +496,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025DiagnosticTests : Part025FormTest
+	public class Part025DiagnosticTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// This cutter's board is neither a Z2 nor an IOIF one: the configs window's Diag button
@@ -540,7 +540,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025CircleCalTests : Part025FormTest
+	public class Part025CircleCalTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// A fine increase moves every size that is not locked by the fine step; OK writes them to

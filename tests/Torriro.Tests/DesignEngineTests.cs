@@ -171,7 +171,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part016BaselineTests : Part014DataFolderTest
+	public class Part016BaselineTests : DataFolderTest
 	{
 		[Fact]
 		public void RecreateFromBaselineNeedsTheBaselineAndWritesTheConfigs()

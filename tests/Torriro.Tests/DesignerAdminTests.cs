@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part022AdminTests : Part008ProgramTest
+	public class Part022AdminTests : ProgramTest
 	{
 		private static void Change<T>(frmAdmin admin, string name, string text) where T : BaseAdmin
 		{

@@ -51,11 +51,11 @@ namespace Torriro.Tests
 	/// <summary>
 	/// The local database in the test's own data folder, with a repository folder for the files.
 	/// </summary>
-	public abstract class Part024DataFolderTest : Part014DataFolderTest, IDisposable
+	public abstract class DesignerDataFolderTest : DataFolderTest, IDisposable
 	{
 		protected readonly RepositoryRec repository;
 
-		protected Part024DataFolderTest()
+		protected DesignerDataFolderTest()
 		{
 			CommonGlobals.InitializeLocalDb();
 			repository = new RepositoryRec { Id = Guid.NewGuid(), DirectoryPath = Path.Combine(folder, "Designs") + Path.DirectorySeparatorChar };
@@ -89,7 +89,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part024ProjectTests : Part024DataFolderTest
+	public class Part024ProjectTests : DesignerDataFolderTest
 	{
 		[Fact]
 		public void ADesignIsSavedAsAnAssetAndLoadedBackWithItsSnapshot()

@@ -19,8 +19,8 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	[Collection("Part011LocalDatabase")]
-	public class Part026BrowseTests : Part024DataFolderTest, IDisposable
+	[Collection("LocalDatabase")]
+	public class Part026BrowseTests : DesignerDataFolderTest, IDisposable
 	{
 		private frmControlPage page;
 		private ucBrowse browse;
@@ -28,7 +28,7 @@ namespace Torriro.Tests
 
 		/// <summary>
 		/// The thumbnail loader reports back to the thread that started it, as to the program's
-		/// window thread (see Part014DataFolderTest).
+		/// window thread (see DataFolderTest).
 		/// </summary>
 		public Part026BrowseTests()
 		{

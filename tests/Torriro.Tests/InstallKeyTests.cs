@@ -14,13 +14,13 @@ namespace Torriro.Tests
 	/// The window's tests run alone: the confirmation box is answered from a timer that looks
 	/// through the process's open forms, which tests on other threads would change meanwhile.
 	/// </summary>
-	[CollectionDefinition("Part002Window", DisableParallelization = true)]
-	public class Part002WindowCollection { }
+	[CollectionDefinition("InstallKeyWindow", DisableParallelization = true)]
+	public class InstallKeyWindowCollection { }
 
-	[Collection("Part002Window")]
+	[Collection("InstallKeyWindow")]
 	public class Part002RemoveLicensesTests : IDisposable
 	{
-		private readonly Part014LicenceRegistry registry = new Part014LicenceRegistry();
+		private readonly LicenceRegistry registry = new LicenceRegistry();
 		private frmRemoveLicenses form;
 
 		public void Dispose()

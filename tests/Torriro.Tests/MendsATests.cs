@@ -29,18 +29,18 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class MendsAMigrateTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class MendsAMigrateTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void ASettingAndAnImageWithNullColumnsAreCopied()
 		{
 			Guid setting = Guid.NewGuid(), image = Guid.NewGuid();
-			using (var server = new Part003StoreServer(Part003Store.Version("4.0.5.0")
+			using (var server = new StoreServer(OldStore.Version("4.0.5.0")
 				+ "insert into Settings values ('" + setting + "', null, '" + Types.SettingDefault.Store.guid + "', '<Store />', '2019-03-01', null);\n"
 				+ "insert into Image (ImageID, EntityID, DescriptionTxt, ImageTypeID, ScaleFloat, InsertByID) values ('" + image
 				+ "', null, 'Logo', '7dabd841-eaec-4046-813c-001ad68c3453', 96, '0e0e0e0e-0000-4000-8000-000000000001');\n"))
-			using (var form = new frmMigrate(server.Server, Part003StoreServer.Database))
+			using (var form = new frmMigrate(server.Server, StoreServer.Database))
 			{
 				form.Show();
 				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Controls.Find("btnMigrate", true)[0], new object[] { EventArgs.Empty });
@@ -53,12 +53,12 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class MendsAAdminTests : Part008ProgramTest
+	public class MendsAAdminTests : ProgramTest
 	{
 		[Fact]
 		public void AVendorTheCloudFailsToSubscribeStaysUnsubscribed()
 		{
-			using (var registry = new Part014LicenceRegistry())
+			using (var registry = new LicenceRegistry())
 			{
 				registry.WriteIdentity(7);
 				registry.WriteCustomer("CW7D2Q");

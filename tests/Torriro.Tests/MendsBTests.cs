@@ -11,8 +11,8 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	[Collection("Part011LocalDatabase")]
-	public class MendsBTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class MendsBTests : LocalDatabaseTest
 	{
 		static void Click(WizButton button)
 		{

@@ -18,8 +18,8 @@ namespace Torriro.Tests
 		[Fact]
 		public void CtrlShiftArrowTakesEachSelectedOpeningToTheNextCtrlStep()
 		{
-			DesignProject design = Part018Designs.Design(new RectangleF(1, 2, 3.9f, 4), new RectangleF(8, 2, 4.6f, 4));
-			KeyViewer viewer = (KeyViewer)Part018Designs.Viewer(design);
+			DesignProject design = ViewerDesigns.Design(new RectangleF(1, 2, 3.9f, 4), new RectangleF(8, 2, 4.6f, 4));
+			KeyViewer viewer = (KeyViewer)ViewerDesigns.Viewer(design);
 			viewer.SelectAllObjects(ProjectViewer.ControlLayerStyle.Selection);
 			float step = CoreGlobals.CurrentUnitOfMeasureCtrlIncrement;
 

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class MendsGToolTests : Part020CutterTest
+	public class MendsGToolTests : CutterTest
 	{
 		/// <summary>
 		/// Two ninety circuits in a row on one layer park the head for the ninety tool once and

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class MendsHAdminTests : Part008ProgramTest
+	public class MendsHAdminTests : ProgramTest
 	{
 		[Fact]
 		public void TheDaVinciPageKeepsTheStoredResolutionWhenAnotherValueIsSaved()

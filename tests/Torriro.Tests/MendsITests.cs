@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class MendsIToolChangeTests : Part025FormTest
+	public class MendsIToolChangeTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// An emboss tool without a number opens as tool 1, the first emboss cartridge.
@@ -25,7 +25,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class MendsIAdvancedOutsideTests : Part025FormTest
+	public class MendsIAdvancedOutsideTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// Opened on a zone whose outside cut is off, picking a trim turns the outside cut on with

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class MendsJTicketDesignTests : Part024DataFolderTest
+	public class MendsJTicketDesignTests : DesignerDataFolderTest
 	{
 		/// <summary>
 		/// A design's first snapshot has a frame and its second none (an empty list is saved as no
@@ -34,7 +34,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class MendsJCutPreviewTests : Part025FormTest
+	public class MendsJCutPreviewTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// With three sheets set, fewer mats than one sheet holds leave one sheet of that many

@@ -16,8 +16,8 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	[Collection("Part011LocalDatabase")]
-	public class MendsKTests : Part027TraceScreen
+	[Collection("LocalDatabase")]
+	public class MendsKTests : TraceScreenTest
 	{
 		[Fact]
 		public void SetFromSelectedWithNoCharacterPickedLeavesTheLetterMatAsItWas()

@@ -24,13 +24,13 @@ namespace Torriro.Tests
 	/// <summary>
 	/// PostgreSQL and the SQL Server stand-in on free ports, holding the rows of the store given.
 	/// </summary>
-	public class Part003StoreServer : IDisposable
+	public class StoreServer : IDisposable
 	{
-		public const string Database = "Part003Store";
+		public const string Database = "OldStore";
 		public readonly string Server;
 		private readonly string root, folder;
 
-		public Part003StoreServer(string storeSql)
+		public StoreServer(string storeSql)
 		{
 			root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!File.Exists(Path.Combine(root, "Torriro.sln")))
@@ -78,7 +78,7 @@ namespace Torriro.Tests
 	/// The old store: two rows of each table Migrate copies (with the rows they point at), one cut
 	/// art row without a category, and the store's database version.
 	/// </summary>
-	public class Part003Store : Part003StoreServer
+	public class OldStore : StoreServer
 	{
 		public static readonly Guid Setting1 = new Guid("5e771a00-0000-4000-8000-000000000001"), Setting2 = new Guid("5e771a00-0000-4000-8000-000000000002");
 		public static readonly Guid Customer1 = new Guid("c0570000-0000-4000-8000-000000000001"), Customer2 = new Guid("c0570000-0000-4000-8000-000000000002");
@@ -92,7 +92,7 @@ namespace Torriro.Tests
 		private const string User = "'0e0e0e0e-0000-4000-8000-000000000001'", CloudSubscription = "'9838ea8a-5135-4573-9cb0-b22520bf7e4d'";
 		private const string DesignType = "'69eda3d7-1aa2-4bbf-8fbf-140d77a5a512'", BoxType = "'73b57357-3053-4a9d-92e4-b796572a86c4'";
 
-		public Part003Store() : base(Sql()) { }
+		public OldStore() : base(Sql()) { }
 
 		private static string Q(object value)
 		{
@@ -157,12 +157,12 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part003MigrateTests : Part011LocalDatabase, IClassFixture<Part003Store>
+	[Collection("LocalDatabase")]
+	public class Part003MigrateTests : LocalDatabaseTest, IClassFixture<OldStore>
 	{
-		private readonly Part003Store store;
+		private readonly OldStore store;
 
-		public Part003MigrateTests(Part003Store store)
+		public Part003MigrateTests(OldStore store)
 		{
 			this.store = store;
 		}
@@ -184,10 +184,10 @@ namespace Torriro.Tests
 		[Fact]
 		public void CopiesEachTableIntoAnEmptyLocalDatabaseSkippingARowWithABadGuid()
 		{
-			string rawImage = Localization.GetWizPath() + "\\RMSImages\\" + Part003Store.Image1 + ".png";
+			string rawImage = Localization.GetWizPath() + "\\RMSImages\\" + OldStore.Image1 + ".png";
 			using (var picture = new System.Drawing.Bitmap(3, 2))
 				picture.Save(rawImage);
-			using (var form = Migrate(store.Server, Part003StoreServer.Database))
+			using (var form = Migrate(store.Server, StoreServer.Database))
 			{
 				Assert.Equal("Migration Complete - Click to Close", Find<Control>(form, "btnMigrate").Text);
 				Assert.Equal(new[] { "[2]", "[2]", "[2]", "[2]", "[2]", "[2]", "[2]", "[1]", "[2]" },
@@ -195,8 +195,8 @@ namespace Torriro.Tests
 			}
 
 			var settings = CommonGlobals.DB.GetCollection<SettingsPoco>("Settings");
-			Assert.Equal("<Store>Frame Corner</Store>", settings.FindById(Part003Store.Setting1).Xml);
-			Assert.Equal(new DateTime(2019, 4, 1), settings.FindById(Part003Store.Setting2).UpdateDt);
+			Assert.Equal("<Store>Frame Corner</Store>", settings.FindById(OldStore.Setting1).Xml);
+			Assert.Equal(new DateTime(2019, 4, 1), settings.FindById(OldStore.Setting2).UpdateDt);
 			var customers = CommonGlobals.DB.GetCollection<Customer>("Customers").FindAll().OrderBy(c => c.FirstName).ToList();
 			Assert.Equal(new[] { "Ada", "Alan" }, customers.Select(c => c.FirstName));
 			Assert.Equal(new[] { "1 Mill Lane", "3 New Road" }, customers.Select(c => c.Address1));
@@ -215,37 +215,37 @@ namespace Torriro.Tests
 			Assert.Equal(new[] { "Crescent", "Larson" }, vendors.Cast<TVendorRec>().Select(v => v.CompanyName).OrderBy(n => n));
 
 			var assets = CommonGlobals.DB.GetCollection<AssetRec>("Assets").FindAll().ToList();
-			Assert.Equal(new[] { Part003Store.Rose, Part003Store.Tulip, Part003Store.Design, Part003Store.Box, Part003Store.Layout1, Part003Store.Layout2 }.OrderBy(g => g),
+			Assert.Equal(new[] { OldStore.Rose, OldStore.Tulip, OldStore.Design, OldStore.Box, OldStore.Layout1, OldStore.Layout2 }.OrderBy(g => g),
 				assets.Where(a => !a.FilePath.EndsWith(".path")).Select(a => a.ID.Value).OrderBy(g => g));
 			Assert.All(assets, a => Assert.True(File.Exists(a.GetFullFilePath()), a.GetFullFilePath()));
 			var rose = new CutArtOpening();
-			rose.ImportCutArtFile(assets.Single(a => a.ID == Part003Store.Rose).GetFullFilePath());
-			Assert.Equal(Part003Store.RosePath, rose.PathStr);
+			rose.ImportCutArtFile(assets.Single(a => a.ID == OldStore.Rose).GetFullFilePath());
+			Assert.Equal(OldStore.RosePath, rose.PathStr);
 			var design = new TProjectRec();
-			design.LoadWZX(assets.Single(a => a.ID == Part003Store.Design).GetFullFilePath());
-			Assert.Equal(Part003Store.Design, design.ID);
+			design.LoadWZX(assets.Single(a => a.ID == OldStore.Design).GetFullFilePath());
+			Assert.Equal(OldStore.Design, design.ID);
 			var layout = new NestingLayout();
-			Assert.True(layout.Load(assets.Single(a => a.ID == Part003Store.Layout1).GetFullFilePath()));
+			Assert.True(layout.Load(assets.Single(a => a.ID == OldStore.Layout1).GetFullFilePath()));
 			Assert.Single(layout.Sheets);
 
 			var images = CommonGlobals.DB.GetCollection<ImageRec>("Images");
 			Assert.Equal(2, images.Count());
-			Assert.Equal(3, ImageRec.Load(Part003Store.Image1).GetImageData().Width);
+			Assert.Equal(3, ImageRec.Load(OldStore.Image1).GetImageData().Width);
 		}
 
 		[Fact]
 		public void ASecondRunAddsNothing()
 		{
-			Migrate(store.Server, Part003StoreServer.Database).Dispose();
+			Migrate(store.Server, StoreServer.Database).Dispose();
 			string[] collections = { "Settings", "Customers", "Product", "SkuCache", "Assets", "Vendor", "Images" };
 			int[] counts = collections.Select(c => CommonGlobals.DB.GetCollection(c).Count()).ToArray();
-			Migrate(store.Server, Part003StoreServer.Database).Dispose();
+			Migrate(store.Server, StoreServer.Database).Dispose();
 			Assert.Equal(counts, collections.Select(c => CommonGlobals.DB.GetCollection(c).Count()));
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part003StartTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part003StartTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void RefusesAStoreOlderThanItsNestingLayoutsNeed()
@@ -262,10 +262,10 @@ namespace Torriro.Tests
 					box.Close();
 				}
 			};
-			using (var server = new Part003StoreServer(Part003Store.Version("4.0.4.0") + "insert into NestingLayout (NestingLayoutID) values (gen_random_uuid());"))
+			using (var server = new StoreServer(OldStore.Version("4.0.4.0") + "insert into NestingLayout (NestingLayoutID) values (gen_random_uuid());"))
 			{
 				timer.Start();
-				var form = new frmMigrate(server.Server, Part003StoreServer.Database);
+				var form = new frmMigrate(server.Server, StoreServer.Database);
 				timer.Dispose();
 				Assert.Equal("The store must be version 4.0.5 or later", message);
 				Assert.True(form.IsDisposed);

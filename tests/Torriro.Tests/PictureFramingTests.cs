@@ -263,8 +263,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part017PluginTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part017PluginTests : LocalDatabaseTest
 	{
 		/// <summary>
 		/// Puts the example plug-in into a repository as an asset under the plug-in's ID, as the

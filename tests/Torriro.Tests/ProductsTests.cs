@@ -12,8 +12,8 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	[Collection("Part011LocalDatabase")]
-	public class Part015VendorAndProductTests : Part011LocalDatabase
+	[Collection("LocalDatabase")]
+	public class Part015VendorAndProductTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void AVendorAndAProductWithItsSkusAreStoredAndFoundAgain()

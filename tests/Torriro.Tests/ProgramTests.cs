@@ -33,7 +33,7 @@ namespace Torriro.Tests
 	/// Runs Torriro.exe's own start in a new data folder and hands the first window of type T it
 	/// shows to a script, then closes that window so the start returns.
 	/// </summary>
-	public abstract class Part008ProgramTest : Part014DataFolderTest, IDisposable
+	public abstract class ProgramTest : DataFolderTest, IDisposable
 	{
 		public new void Dispose()
 		{
@@ -160,14 +160,14 @@ namespace Torriro.Tests
 	/// The web services stand-in (stubs/WebServices) on a free local port, with its own records and
 	/// the requests it prints.
 	/// </summary>
-	public sealed class Part008WebServices : IDisposable
+	public sealed class WebServicesStandIn : IDisposable
 	{
 		public readonly string Records = Path.Combine(Path.GetTempPath(), "part008-records-" + Guid.NewGuid());
 		public readonly string Url;
 		public readonly System.Collections.Concurrent.ConcurrentQueue<string> Requests = new System.Collections.Concurrent.ConcurrentQueue<string>();
 		private readonly System.Diagnostics.Process process;
 
-		public Part008WebServices(string data = null)
+		public WebServicesStandIn(string data = null)
 		{
 			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			listener.Start();
@@ -194,12 +194,12 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part008StartTests : Part008ProgramTest
+	public class Part008StartTests : ProgramTest
 	{
 		[Fact]
 		public void TheStartOnACleanMachineReachesTheBrowserAndInstallsTheContentPackageTheServerLists()
 		{
-			TProjectRec design = Part024DataFolderTest.NewDesign("rose.wzx", Guid.Empty);
+			TProjectRec design = DesignerDataFolderTest.NewDesign("rose.wzx", Guid.Empty);
 			string wzx = Path.Combine(Directory.CreateDirectory(folder).FullName, "rose.wzx");
 			ProjectExport.SaveWZX(design.Design, wzx, design.ID.Value);
 			var package = new Package { Name = "Roses", ID = Guid.NewGuid(), PackageType = Types.PackageType.Content.guid, Version = "2" };
@@ -212,8 +212,8 @@ namespace Torriro.Tests
 
 			InstallCompleteEventArgs installed = null;
 			DesignerGlobals.CustomerPackages.InstallComplete = (sender, e) => installed = e;
-			using (new Part014LicenceRegistry())
-			using (var server = new Part008WebServices(Path.Combine(folder, "server")))
+			using (new LicenceRegistry())
+			using (var server = new WebServicesStandIn(Path.Combine(folder, "server")))
 			{
 				webServicesUrl = server.Url;
 				try
@@ -243,8 +243,8 @@ namespace Torriro.Tests
 		[Fact]
 		public void TheStartTakesTheSkusOfTheVendorsTheCustomerSubscribesToFromTheProductServer()
 		{
-			using (var registry = new Part014LicenceRegistry())
-			using (var server = new Part008WebServices())
+			using (var registry = new LicenceRegistry())
+			using (var server = new WebServicesStandIn())
 			{
 				registry.WriteIdentity(7);
 				registry.WriteCustomer("CW7D2Q");
@@ -259,7 +259,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part008BrowseTests : Part008ProgramTest
+	public class Part008BrowseTests : ProgramTest
 	{
 		private static ucBrowse Browser(Form page)
 		{
@@ -280,7 +280,7 @@ namespace Torriro.Tests
 			CommonGlobals.InitializeLocalDb();
 			var designs = new RepositoryRec { Id = Guid.NewGuid(), DirectoryPath = Directory.CreateDirectory(Path.Combine(folder, "Designs")).FullName + Path.DirectorySeparatorChar };
 			designs.Save();
-			TProjectRec design = Part024DataFolderTest.NewDesign("rose.wzx", designs.Id);
+			TProjectRec design = DesignerDataFolderTest.NewDesign("rose.wzx", designs.Id);
 			ProjectExport.SaveWZX(design.Design, design.GetFullFilePath(), design.ID.Value);
 			return design.GetFullFilePath();
 		}
@@ -353,7 +353,7 @@ namespace Torriro.Tests
 		{
 			CommonGlobals.InitializeLocalDb();
 			string rose = Path.Combine(Directory.CreateDirectory(Path.Combine(RepositoryRec.TorriroRootPath, "Mats")).FullName, "rose.wzx");
-			ProjectExport.SaveWZX(Part024DataFolderTest.NewDesign("rose.wzx", Guid.Empty).Design, rose, Guid.NewGuid());
+			ProjectExport.SaveWZX(DesignerDataFolderTest.NewDesign("rose.wzx", Guid.Empty).Design, rose, Guid.NewGuid());
 			Run(new string[0], page =>
 			{
 				OpenMats(page).SelectedIndices.Add(0);
@@ -421,8 +421,8 @@ namespace Torriro.Tests
 		public void TheLicenceWindowOfTheCutScreenShowsNoCornersLogWhenTheServiceRefuses()
 		{
 			SaveDesign();
-			using (var registry = new Part014LicenceRegistry())
-			using (var server = new Part008WebServices())
+			using (var registry = new LicenceRegistry())
+			using (var server = new WebServicesStandIn())
 			{
 				registry.WriteIdentity(7);
 				registry.WriteCustomer("CW7D2Q");
@@ -447,7 +447,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part008AdminTests : Part008ProgramTest
+	public class Part008AdminTests : ProgramTest
 	{
 		private static readonly string[] Admin = { "/Admin" };
 
@@ -563,8 +563,8 @@ namespace Torriro.Tests
 		[Fact]
 		public void SubscribingToAVendorOnTheSubscriptionPageCachesItsSkus()
 		{
-			using (var registry = new Part014LicenceRegistry())
-			using (var server = new Part008WebServices())
+			using (var registry = new LicenceRegistry())
+			using (var server = new WebServicesStandIn())
 			{
 				registry.WriteIdentity(7);
 				registry.WriteCustomer("CW7D2Q");

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	internal static class Part018Designs
+	internal static class ViewerDesigns
 	{
 		/// <summary>
 		/// A 16 x 20 design with rectangular one-layer openings at the given places and sizes.
@@ -67,7 +67,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void ADesignRendersWithItsOpeningsShowingWhatLiesUnderTheMat()
 		{
-			DesignProject design = Part018Designs.Design(new RectangleF(2, 3, 4, 5), new RectangleF(8, 12, 6, 4));
+			DesignProject design = ViewerDesigns.Design(new RectangleF(2, 3, 4, 5), new RectangleF(8, 12, 6, 4));
 			Bitmap image = (Bitmap)ProjectRender.RenderProject(design, "two openings", 320, 400, Guid.Empty, null, Color.White, false, false);
 			float scale = (float)image.Tag;
 			float left = (image.Width - 16 * scale) / 2, top = (image.Height - 20 * scale) / 2;
@@ -84,7 +84,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void ATemplatePictureShowsItsOpeningOnTheEightByTenMat()
 		{
-			ProjectViewer viewer = Part018Designs.Viewer(new DesignProject(8, 10));
+			ProjectViewer viewer = ViewerDesigns.Viewer(new DesignProject(8, 10));
 			ProjectRender.RenderTemplateBitmap(viewer, 101);
 			TemplateOpening opening = Assert.Single(viewer.Design.Elements.OfType<TemplateOpening>());
 			Assert.Equal(new SizeF(8, 10), new SizeF(viewer.Design.OutsideWidth, viewer.Design.OutsideHeight));
@@ -97,9 +97,9 @@ namespace Torriro.Tests
 		[Fact]
 		public void ArrowKeysMoveAndResizeTheSelectedOpeningAndUndoPutsItBack()
 		{
-			DesignProject design = Part018Designs.Design(new RectangleF(2, 3, 4, 5));
-			KeyViewer viewer = (KeyViewer)Part018Designs.Viewer(design);
-			OpeningSprite sprite = Part018Designs.Sprite(viewer, 0);
+			DesignProject design = ViewerDesigns.Design(new RectangleF(2, 3, 4, 5));
+			KeyViewer viewer = (KeyViewer)ViewerDesigns.Viewer(design);
+			OpeningSprite sprite = ViewerDesigns.Sprite(viewer, 0);
 			viewer.SelectSprite(ProjectViewer.ControlLayerStyle.Selection, sprite);
 			float step = CoreGlobals.CurrentUnitOfMeasureIncrement;
 			RectangleF screenBefore = sprite.ScreenBounds;
@@ -128,8 +128,8 @@ namespace Torriro.Tests
 		[Fact]
 		public void ThreeOpeningsAlignAtTheTopAndSpaceEvenlyAndUndoRestoresThem()
 		{
-			DesignProject design = Part018Designs.Design(new RectangleF(1, 2, 3, 4), new RectangleF(5, 6, 2, 2), new RectangleF(11, 4, 3, 3));
-			ProjectViewer viewer = Part018Designs.Viewer(design);
+			DesignProject design = ViewerDesigns.Design(new RectangleF(1, 2, 3, 4), new RectangleF(5, 6, 2, 2), new RectangleF(11, 4, 3, 3));
+			ProjectViewer viewer = ViewerDesigns.Viewer(design);
 			viewer.SelectAllObjects(ProjectViewer.ControlLayerStyle.Selection);
 			List<MatElement> e = design.Elements;
 
@@ -153,10 +153,10 @@ namespace Torriro.Tests
 		[Fact]
 		public void AnOpeningDraggedNearAGuideSnapsOntoIt()
 		{
-			DesignProject design = Part018Designs.Design(new RectangleF(2, 3, 4, 5));
-			ProjectViewer viewer = Part018Designs.Viewer(design);
+			DesignProject design = ViewerDesigns.Design(new RectangleF(2, 3, 4, 5));
+			ProjectViewer viewer = ViewerDesigns.Viewer(design);
 			viewer.AddGuide(GuideDirection.Vertical, new PointF(7, 10));
-			OpeningSprite sprite = Part018Designs.Sprite(viewer, 0);
+			OpeningSprite sprite = ViewerDesigns.Sprite(viewer, 0);
 			viewer.SelectSprite(ProjectViewer.ControlLayerStyle.Selection, sprite);
 
 			// A drag of the body that leaves the outer left edge (the top layer's, with its

@@ -30,7 +30,7 @@ namespace Torriro.Tests
 	/// <summary>
 	/// The trace screen on a data folder of the test's own, with the administrator signed in.
 	/// </summary>
-	public abstract class Part027TraceScreen : Part011LocalDatabase, IDisposable
+	public abstract class TraceScreenTest : LocalDatabaseTest, IDisposable
 	{
 		protected frmPathTrace form;
 		protected TraceViewer viewer;
@@ -40,7 +40,7 @@ namespace Torriro.Tests
 		/// </summary>
 		protected readonly string content;
 
-		protected Part027TraceScreen()
+		protected TraceScreenTest()
 		{
 			new ucLoginPanel().LoginUser(Types.Employee.Administrator.name, string.Empty);
 			content = Path.Combine(folder, "Content") + Path.DirectorySeparatorChar;
@@ -135,8 +135,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part027DrawSaveAndReloadTests : Part027TraceScreen
+	[Collection("LocalDatabase")]
+	public class Part027DrawSaveAndReloadTests : TraceScreenTest
 	{
 		[Fact]
 		public void ARectangleAndACircleWithABevelAndACutOrderSaveAsAPathAssetAndReloadEqual()
@@ -184,8 +184,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part027SendToCutTests : Part027TraceScreen
+	[Collection("LocalDatabase")]
+	public class Part027SendToCutTests : TraceScreenTest
 	{
 		[Fact]
 		public void SendToCutOpensTheCutScreenAndShowsTheTraceWindowAgainAfterIt()
@@ -207,8 +207,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part027DemoTests : Part027TraceScreen
+	[Collection("LocalDatabase")]
+	public class Part027DemoTests : TraceScreenTest
 	{
 		[Fact]
 		public void SavingInDemoModeShowsTheDemoScreenAndWritesNothing()
@@ -216,15 +216,15 @@ namespace Torriro.Tests
 			Assert.True(TWizLicense.IsDemo(TWizLicense.DesignProductCode));
 			Open();
 			DrawRectangleAndCircle();
-			Assert.Equal(1, Part019Dialogs.Count<frmDemo>(() => Call("DoSave")));
-			Assert.Equal(1, Part019Dialogs.Count<frmDemo>(() => Call("SaveLetterMat")));
+			Assert.Equal(1, Dialogs.Count<frmDemo>(() => Call("DoSave")));
+			Assert.Equal(1, Dialogs.Count<frmDemo>(() => Call("SaveLetterMat")));
 			Assert.True(viewer.NeedSave);
 			Assert.Empty(Directory.GetFiles(folder, "*.wpx", SearchOption.AllDirectories));
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part027PictureAndCutArtTests : Part027TraceScreen
+	[Collection("LocalDatabase")]
+	public class Part027PictureAndCutArtTests : TraceScreenTest
 	{
 		[Fact]
 		public void APictureDroppedOnTheViewerShowsUnderTheDrawing()
@@ -254,8 +254,8 @@ namespace Torriro.Tests
 		}
 	}
 
-	[Collection("Part011LocalDatabase")]
-	public class Part027LetterMatAndSvgTests : Part027TraceScreen
+	[Collection("LocalDatabase")]
+	public class Part027LetterMatAndSvgTests : TraceScreenTest
 	{
 		private static void Invoke(object target, string method, params object[] args)
 		{
