@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part010RequiredFieldTests
+	public class AdminRequiredFieldTests
 	{
 		[Fact]
 		public void AnEmptyRequiredFieldBlocksTheSaveAndIsMarkedUntilCleared()
@@ -50,7 +50,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part010SettingsLocaleTests : LocalDatabaseTest
+	public class AdminSettingsLocaleTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void TheUnitOfMeasureChosenIsSavedToTheStoreAndReadBackAtStart()

@@ -40,7 +40,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part011SettingsTests : LocalDatabaseTest
+	public class BusinessSettingsTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void EachMasterTypeAndEntityKeepsItsOwnSettings()
@@ -98,7 +98,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part011CustomerTests : LocalDatabaseTest
+	public class BusinessCustomerTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void ACustomerIsStoredAndFoundAgain()
@@ -118,7 +118,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part011AssetTests : LocalDatabaseTest
+	public class BusinessAssetTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void AnAssetIsStoredInItsRepositoryAndFoundAgain()

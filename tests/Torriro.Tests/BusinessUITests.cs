@@ -13,7 +13,7 @@ using Xunit;
 namespace Torriro.Tests
 {
 	[Collection("LocalDatabase")]
-	public class Part012LoginTests : LocalDatabaseTest
+	public class BusinessUILoginTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void TheLoginPanelRefusesAWrongPasswordAndSignsInTheStoredUser()
@@ -34,7 +34,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part012EditAndSaveTests : LocalDatabaseTest
+	public class BusinessUIEditAndSaveTests : LocalDatabaseTest
 	{
 		static void Click(WizButton button)
 		{

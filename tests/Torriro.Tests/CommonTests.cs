@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part009FrameworkTests
+	public class CommonFrameworkTests
 	{
 		private enum Side { Left, Right }
 
@@ -45,7 +45,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part009GeometryTests
+	public class CommonGeometryTests
 	{
 		[Fact]
 		public void ArcThroughThreePointsHasItsCenterRadiusAndSignedSweep()
@@ -99,7 +99,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part009XmlTests
+	public class CommonXmlTests
 	{
 		[Fact]
 		public void EscapedTextComesBackAndNodesAreRead()
@@ -112,7 +112,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part009IniFileTests
+	public class CommonIniFileTests
 	{
 		[Fact]
 		public void StagedWritesReachTheFileOnSaveAndSectionsRoundTrip()
@@ -147,7 +147,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part009FileFormatTests
+	public class CommonFileFormatTests
 	{
 		[Fact]
 		public void EncryptedTextRoundTripsUnderTheKeyItsReaderUses()

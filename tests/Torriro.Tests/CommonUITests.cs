@@ -48,7 +48,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("Dialogs")]
-	public class Part019LicenseVerificationTests
+	public class CommonUILicenseVerificationTests
 	{
 		[Fact]
 		public void ACleanMachineShowsTheDemoScreenAndIsNotLicensed()
@@ -66,7 +66,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("Dialogs")]
-	public class Part019LicenseExpireTests
+	public class CommonUILicenseExpireTests
 	{
 		// Code 63 ("L3") names no product of the program.
 		private const WizProductCode L3 = (WizProductCode)63;

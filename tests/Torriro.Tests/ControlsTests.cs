@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part013RecordListTests
+	public class ControlsRecordListTests
 	{
 		private static WizRecordList ListOf(params int?[] values)
 		{
@@ -89,7 +89,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part013UpDownTests
+	public class ControlsUpDownTests
 	{
 		private static void Key(WizUpDown2 box, Keys key)
 		{
@@ -157,7 +157,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part013GroupBoxTests
+	public class ControlsGroupBoxTests
 	{
 		[Fact]
 		public void AHeaderStyleBoxDrawsItsCaptionAndLine()

@@ -63,7 +63,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014TypesTests
+	public class CoreTypesTests
 	{
 		[Fact]
 		public void TypeFromIDFindsAnEntryByItsGuidInAnyCaseOnly()
@@ -75,7 +75,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014LocalizationTests : DataFolderTest
+	public class CoreLocalizationTests : DataFolderTest
 	{
 		[Fact]
 		public void TextComesFromTheLocaleFileAndIsTheIdOtherwise()
@@ -95,7 +95,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014FileHistoryTests : DataFolderTest
+	public class CoreFileHistoryTests : DataFolderTest
 	{
 		[Fact]
 		public void AFolderIsRememberedPerExtensionAndPerDirection()
@@ -110,7 +110,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014PackageTests : IDisposable
+	public class CorePackageTests : IDisposable
 	{
 		private readonly string fileName = Path.Combine(Path.GetTempPath(), "part014-" + Guid.NewGuid() + ".wizpkg");
 
@@ -150,7 +150,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014CoreGlobalsTests
+	public class CoreGlobalsTests
 	{
 		[Fact]
 		public void UnitFactorsConvertBetweenInchesCentimetresAndMillimetres()
@@ -266,7 +266,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part014LicenceTests
+	public class CoreLicenceTests
 	{
 		// Codes 62 and 63 ("K3", "L3") name no product of the program.
 		private const WizProductCode K3 = (WizProductCode)62;

@@ -86,7 +86,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part020ConvertTests : CutterTest
+	public class CutEngineConvertTests : CutterTest
 	{
 		/// <summary>
 		/// On a machine with no tool licence the rectangle is cut with the plain blade: one tool
@@ -131,7 +131,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part020SpoolerTests : CutterTest
+	public class CutEngineSpoolerTests : CutterTest
 	{
 		/// <summary>
 		/// Runs a job on a UI thread of its own, closing each message box it raises and keeping
@@ -225,7 +225,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part020BoardTests : CutterTest
+	public class CutEngineBoardTests : CutterTest
 	{
 		[Fact]
 		public void TheBoardFileSectionFollowsTheMachineAndItsSpeedsAreScaledAndFloored()
@@ -260,7 +260,7 @@ namespace Torriro.Tests
 	/// this test runs with the cutter tests so no other test has moved the folder then.
 	/// </summary>
 	[Collection("Cutter")]
-	public class Part020CutLoggerTests
+	public class CutEngineCutLoggerTests
 	{
 		private static string ReadShared(string path)
 		{

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part021NestViewerTests
+	public class CutEngineUINestViewerTests
 	{
 		private class DraggableNestViewer : NestViewer
 		{

@@ -130,7 +130,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025CutPreviewTests : CutPreviewFormTest
+	public class CutPreviewTests : CutPreviewFormTest
 	{
 		[Fact]
 		public void OpenedOnASavedDesignItListsItsLayersEachOnASheetOfTheBoard()
@@ -155,7 +155,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025CutTests : CutPreviewFormTest
+	public class CutPreviewCutTests : CutPreviewFormTest
 	{
 		private frmCutPreview OpenConverted(out Torriro.CutEngine.Business.Zone zone)
 		{
@@ -215,7 +215,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025PushToCutTests : CutPreviewFormTest
+	public class CutPreviewPushToCutTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// The pause prompt's Blade button opens the blade change prompt over it; each push of the
@@ -257,7 +257,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025NestingTests : CutPreviewFormTest
+	public class CutPreviewNestingTests : CutPreviewFormTest
 	{
 		private static RectangleF Rounded(RectangleF r)
 		{
@@ -390,7 +390,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025ConfigsTests : CutPreviewFormTest
+	public class CutPreviewConfigsTests : CutPreviewFormTest
 	{
 		[Fact]
 		public void AToolDepthChangedInTheConfigsWindowIsSavedToTheConfigFile()
@@ -496,7 +496,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025DiagnosticTests : CutPreviewFormTest
+	public class CutPreviewDiagnosticTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// This cutter's board is neither a Z2 nor an IOIF one: the configs window's Diag button
@@ -540,7 +540,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part025CircleCalTests : CutPreviewFormTest
+	public class CutPreviewCircleCalTests : CutPreviewFormTest
 	{
 		/// <summary>
 		/// A fine increase moves every size that is not locked by the fine step; OK writes them to

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part016CircuitsTests
+	public class DesignEngineCircuitsTests
 	{
 		private static Circuit Rect(Tool tool, float x1, float y1, float x2, float y2)
 		{
@@ -64,7 +64,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part016GeometryTests
+	public class DesignEngineGeometryTests
 	{
 		[Fact]
 		public void LinesOffsetToTheRightOfTravelAndSplitAtAnIntersect()
@@ -103,7 +103,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part016ConvertConfigTests
+	public class DesignEngineConvertConfigTests
 	{
 		private static string NewFolder()
 		{
@@ -171,7 +171,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part016BaselineTests : DataFolderTest
+	public class DesignEngineBaselineTests : DataFolderTest
 	{
 		[Fact]
 		public void RecreateFromBaselineNeedsTheBaselineAndWritesTheConfigs()

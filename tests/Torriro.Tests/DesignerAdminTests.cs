@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part022AdminTests : ProgramTest
+	public class DesignerAdminTests : ProgramTest
 	{
 		private static void Change<T>(frmAdmin admin, string name, string text) where T : BaseAdmin
 		{

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part024AutoPackTests
+	public class DesignerBusinessAutoPackTests
 	{
 		private static void AssertInsideAndApart(List<MappedImageInfo> placed, float sheetWidth, float sheetHeight)
 		{
@@ -89,7 +89,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part024ProjectTests : DesignerDataFolderTest
+	public class DesignerBusinessProjectTests : DesignerDataFolderTest
 	{
 		[Fact]
 		public void ADesignIsSavedAsAnAssetAndLoadedBackWithItsSnapshot()

@@ -20,7 +20,7 @@ using Xunit;
 namespace Torriro.Tests
 {
 	[Collection("LocalDatabase")]
-	public class Part026BrowseTests : DesignerDataFolderTest, IDisposable
+	public class EditorBrowseTests : DesignerDataFolderTest, IDisposable
 	{
 		private frmControlPage page;
 		private ucBrowse browse;
@@ -30,7 +30,7 @@ namespace Torriro.Tests
 		/// The thumbnail loader reports back to the thread that started it, as to the program's
 		/// window thread (see DataFolderTest).
 		/// </summary>
-		public Part026BrowseTests()
+		public EditorBrowseTests()
 		{
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 		}

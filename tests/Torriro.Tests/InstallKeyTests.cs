@@ -18,7 +18,7 @@ namespace Torriro.Tests
 	public class InstallKeyWindowCollection { }
 
 	[Collection("InstallKeyWindow")]
-	public class Part002RemoveLicensesTests : IDisposable
+	public class InstallKeyRemoveLicensesTests : IDisposable
 	{
 		private readonly LicenceRegistry registry = new LicenceRegistry();
 		private frmRemoveLicenses form;

@@ -158,11 +158,11 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part003MigrateTests : LocalDatabaseTest, IClassFixture<OldStore>
+	public class MigrateTests : LocalDatabaseTest, IClassFixture<OldStore>
 	{
 		private readonly OldStore store;
 
-		public Part003MigrateTests(OldStore store)
+		public MigrateTests(OldStore store)
 		{
 			this.store = store;
 		}
@@ -245,7 +245,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part003StartTests : LocalDatabaseTest
+	public class MigrateStartTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void RefusesAStoreOlderThanItsNestingLayoutsNeed()

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Torriro.Tests
 {
-	public class Part017DesignTests
+	public class PictureFramingDesignTests
 	{
 		private static RectangleF Bounds(Circuits circuits, int layer)
 		{
@@ -264,7 +264,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part017PluginTests : LocalDatabaseTest
+	public class PictureFramingPluginTests : LocalDatabaseTest
 	{
 		/// <summary>
 		/// Puts the example plug-in into a repository as an asset under the plug-in's ID, as the

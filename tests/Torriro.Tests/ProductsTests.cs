@@ -13,7 +13,7 @@ using Xunit;
 namespace Torriro.Tests
 {
 	[Collection("LocalDatabase")]
-	public class Part015VendorAndProductTests : LocalDatabaseTest
+	public class ProductsVendorAndProductTests : LocalDatabaseTest
 	{
 		[Fact]
 		public void AVendorAndAProductWithItsSkusAreStoredAndFoundAgain()
@@ -65,7 +65,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part015TicketMaterialTests
+	public class ProductsTicketMaterialTests
 	{
 		[Fact]
 		public void TicketMaterialsAreWrittenToXmlAndReadBack()

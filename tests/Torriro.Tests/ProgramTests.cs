@@ -194,7 +194,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part008StartTests : ProgramTest
+	public class ProgramStartTests : ProgramTest
 	{
 		[Fact]
 		public void TheStartOnACleanMachineReachesTheBrowserAndInstallsTheContentPackageTheServerLists()
@@ -259,7 +259,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part008BrowseTests : ProgramTest
+	public class ProgramBrowseTests : ProgramTest
 	{
 		private static ucBrowse Browser(Form page)
 		{
@@ -447,7 +447,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part008AdminTests : ProgramTest
+	public class ProgramAdminTests : ProgramTest
 	{
 		private static readonly string[] Admin = { "/Admin" };
 

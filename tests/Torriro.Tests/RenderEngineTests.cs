@@ -62,7 +62,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part018RenderTests
+	public class RenderEngineRenderTests
 	{
 		[Fact]
 		public void ADesignRendersWithItsOpeningsShowingWhatLiesUnderTheMat()
@@ -92,7 +92,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part018ProjectViewerTests
+	public class RenderEngineProjectViewerTests
 	{
 		[Fact]
 		public void ArrowKeysMoveAndResizeTheSelectedOpeningAndUndoPutsItBack()
@@ -179,7 +179,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part018TraceViewerTests
+	public class RenderEngineTraceViewerTests
 	{
 		/// <summary>
 		/// A trace viewer that a test can click, as a user draws.

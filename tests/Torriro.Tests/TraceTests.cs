@@ -136,7 +136,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part027DrawSaveAndReloadTests : TraceScreenTest
+	public class TraceDrawSaveAndReloadTests : TraceScreenTest
 	{
 		[Fact]
 		public void ARectangleAndACircleWithABevelAndACutOrderSaveAsAPathAssetAndReloadEqual()
@@ -185,7 +185,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part027SendToCutTests : TraceScreenTest
+	public class TraceSendToCutTests : TraceScreenTest
 	{
 		[Fact]
 		public void SendToCutOpensTheCutScreenAndShowsTheTraceWindowAgainAfterIt()
@@ -208,7 +208,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part027DemoTests : TraceScreenTest
+	public class TraceDemoTests : TraceScreenTest
 	{
 		[Fact]
 		public void SavingInDemoModeShowsTheDemoScreenAndWritesNothing()
@@ -224,7 +224,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part027PictureAndCutArtTests : TraceScreenTest
+	public class TracePictureAndCutArtTests : TraceScreenTest
 	{
 		[Fact]
 		public void APictureDroppedOnTheViewerShowsUnderTheDrawing()
@@ -255,7 +255,7 @@ namespace Torriro.Tests
 	}
 
 	[Collection("LocalDatabase")]
-	public class Part027LetterMatAndSvgTests : TraceScreenTest
+	public class TraceLetterMatAndSvgTests : TraceScreenTest
 	{
 		private static void Invoke(object target, string method, params object[] args)
 		{

@@ -58,7 +58,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part006WinUSBFlashTests : IDisposable
+	public class WinUSBFlashTests : IDisposable
 	{
 		private static readonly string hexPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Torriro", "WizUSB.hex");
 		private readonly MachineStateLock machineLock = new MachineStateLock("WizUSB.hex");

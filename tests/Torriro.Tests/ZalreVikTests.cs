@@ -10,7 +10,7 @@ using ZalreVik;
 
 namespace Torriro.Tests
 {
-	public class Part029ZalreVikTests : IDisposable
+	public class ZalreVikTests : IDisposable
 	{
 		private const string uninstallKeyPath = "SOFTWARE\\\\WOW6432Node\\\\Microsoft\\\\Windows\\\\CurrentVersion\\\\Uninstall\\\\{0177080D-AC55-4572-A4D1-8D17464405E0}";
 		private readonly MachineStateLock machineLock = new MachineStateLock("ZalreVik-uninstall-key");
@@ -81,7 +81,7 @@ namespace Torriro.Tests
 		}
 	}
 
-	public class Part029VersionRuleTests
+	public class ZalreVikVersionRuleTests
 	{
 		private static object Call(string method, params object[] args)
 		{
