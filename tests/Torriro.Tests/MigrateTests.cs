@@ -293,4 +293,31 @@ namespace Torriro.Tests
 			Assert.Empty(Directory.GetFileSystemEntries(templates));
 		}
 	}
+
+	/// <summary>
+	/// Settings and image rows whose columns are SQL NULL, copied by Migrate.
+	/// </summary>
+	[Collection("LocalDatabase")]
+	public class MigrateNullColumnTests : LocalDatabaseTest
+	{
+		[Fact]
+		public void ASettingAndAnImageWithNullColumnsAreCopied()
+		{
+			Guid setting = Guid.NewGuid(), image = Guid.NewGuid();
+			using (var server = new StoreServer(OldStore.Version("4.0.5.0")
+				+ "insert into Settings values ('" + setting + "', null, '" + Types.SettingDefault.Store.guid + "', '<Store />', '2019-03-01', null);\n"
+				+ "insert into Image (ImageID, EntityID, DescriptionTxt, ImageTypeID, ScaleFloat, InsertByID) values ('" + image
+				+ "', null, 'Logo', '7dabd841-eaec-4046-813c-001ad68c3453', 96, '0e0e0e0e-0000-4000-8000-000000000001');\n"))
+			using (var form = new frmMigrate(server.Server, StoreServer.Database))
+			{
+				form.Show();
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Controls.Find("btnMigrate", true)[0], new object[] { EventArgs.Empty });
+			}
+
+			SettingsPoco stored = CommonGlobals.DB.GetCollection<SettingsPoco>("Settings").FindById(setting);
+			Assert.Equal(Guid.Empty, stored.EntityId);
+			Assert.Equal(new DateTime(2019, 3, 1), stored.UpdateDt);
+			Assert.Equal(Guid.Empty, CommonGlobals.DB.GetCollection<ImageRec>("Images").FindById(image).EntityID);
+		}
+	}
 }

@@ -621,4 +621,38 @@ namespace Torriro.Tests
 			});
 		}
 	}
+
+	/// <summary>
+	/// A vendor subscription the cloud refuses, on the admin window's subscription page.
+	/// </summary>
+	public class ProgramAdminSubscriptionTests : ProgramTest
+	{
+		[Fact]
+		public void AVendorTheCloudFailsToSubscribeStaysUnsubscribed()
+		{
+			using (var registry = new LicenceRegistry())
+			{
+				registry.WriteIdentity(7);
+				registry.WriteCustomer("CW7D2Q");
+				Run<frmAdmin>(new[] { "/Admin" }, admin =>
+				{
+					VendorDetails details = Open<VendorDetails>(admin);
+					Click(admin, "btnAdd");
+					Find(details, "edName").Text = "Acme Mouldings";
+					Find(details, "edPrefix").Text = "AC";
+					((CheckBox)Find(details, "chkSubscribed")).Checked = false;
+					Save(admin);
+
+					VendorSubscription page = Open<VendorSubscription>(admin);
+					var all = (ListBox)Find(page, "lbVenAll");
+					var vendor = all.Items.Cast<TVendorRec>().Single(v => v.CompanyName == "Acme Mouldings");
+					all.SelectedItem = vendor;
+					Click(page, "btnAddSub");
+					Assert.Empty(((ListBox)Find(page, "lbVenSub")).Items);
+					Assert.False(vendor.IsSubscribed);
+					Assert.False(ProductGlobals.Vendors.Single(v => v.ID == vendor.ID).IsSubscribed);
+				});
+			}
+		}
+	}
 }
