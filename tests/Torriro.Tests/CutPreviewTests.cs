@@ -567,4 +567,76 @@ namespace Torriro.Tests
 			Assert.Equal(before.Rot20 + step, after.Rot20);
 		}
 	}
+
+	/// <summary>
+	/// The cutter's tool change form.
+	/// </summary>
+	public class CutPreviewToolChangeTests : CutPreviewFormTest
+	{
+		/// <summary>
+		/// An emboss tool without a number opens as tool 1, the first emboss cartridge.
+		/// </summary>
+		[Fact]
+		public void AnEmbossToolWithoutANumberOpensAsTheFirstCartridge()
+		{
+			using (var form = new frmToolChange(new FlexLayerSetup { BevelTool = ToolType.Emboss }))
+			{
+				form.Show();
+				Assert.True(Field<CheckBox>(form, "cb45").Checked);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The cutter's advanced outside cut form.
+	/// </summary>
+	public class CutPreviewAdvancedOutsideTests : CutPreviewFormTest
+	{
+		/// <summary>
+		/// Opened on a zone whose outside cut is off, picking a trim turns the outside cut on with
+		/// the shared edge mode.
+		/// </summary>
+		[Fact]
+		public void PickingATrimWithTheOutsideCutOffTurnsItOnWithTheSharedEdge()
+		{
+			var state = new ZoneState(ControllerGlobals.CMC.LeftZone) { OutsideMode = OutsideCutMode.Off };
+			using (var form = new frmAdvancedOutside(state))
+			{
+				Field<ComboBox>(form, "cbTrim").SelectedIndex = 1;
+				Assert.Equal((int)OutsideCutMode.SharedEdge, Field<ComboBox>(form, "cbMode").SelectedIndex);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The cut preview's mat and sheet counts.
+	/// </summary>
+	public class CutPreviewSheetCountTests : CutPreviewFormTest
+	{
+		/// <summary>
+		/// With three sheets set, fewer mats than one sheet holds leave one sheet of that many
+		/// mats, as on one sheet.
+		/// </summary>
+		[Fact]
+		public void FewerMatsThanASheetHoldsAfterThreeSheetsKeepTheCountOnOneSheet()
+		{
+			frmCutPreview form = frmCutPreview.CreateSingleton(SavedDesign("rose.wzx"));
+			try
+			{
+				form.Show();
+				Application.DoEvents();
+				WizUpDown2 mats = Field<WizUpDown2>(form, "edNumMats"), sheets = Field<WizUpDown2>(form, "edSheetCount");
+				sheets.Value = 3;
+				Assert.True(mats.Value > 6);
+
+				mats.Value = 2;
+				Assert.Equal(1, sheets.Value);
+				Assert.Equal(2, mats.Value);
+			}
+			finally
+			{
+				form.Close();
+			}
+		}
+	}
 }

@@ -47,4 +47,27 @@ namespace Torriro.Tests
 			});
 		}
 	}
+
+	/// <summary>
+	/// The DaVinci page keeps the stored print resolution.
+	/// </summary>
+	public class DesignerAdminDaVinciTests : ProgramTest
+	{
+		[Fact]
+		public void TheDaVinciPageKeepsTheStoredResolutionWhenAnotherValueIsSaved()
+		{
+			Run<frmAdmin>(new[] { "/Admin" }, admin =>
+			{
+				DesignerGlobals.Defaults.PrintingDPI = 300;
+				DesignerGlobals.Defaults.SaveDesignerSettings();
+				var page = Open<ucDaVinciDefaults>(admin);
+				var cropMarks = (System.Windows.Forms.CheckBox)Find(page, "cbPrintCropMarks");
+				cropMarks.Checked = !cropMarks.Checked;
+				Save(admin);
+
+				DesignerGlobals.Defaults = null;
+				Assert.Equal(300, DesignerGlobals.Defaults.PrintingDPI);
+			});
+		}
+	}
 }

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Xml;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
 using Torriro.Common.Products;
@@ -203,6 +204,61 @@ namespace Torriro.Tests
 			AssetRec asset = AssetRec.LoadAsset(design.ID.Value);
 			Assert.True(asset.IsPackageFile());
 			Assert.Equal(16, ((TProjectRec)AssetFactory.ResolveProjectFromAsset(asset)).OutsideWidth);
+		}
+	}
+
+	/// <summary>
+	/// Designs nested side by side in a drop are placed apart.
+	/// </summary>
+	public class DesignerBusinessAutoPackDropTests
+	{
+		[Fact]
+		public void DesignsNestedSideBySideInADropWithAPadDoNotOverlap()
+		{
+			float pad = NestMapper.MasterPad;
+			NestMapper.MasterPad = 1;
+			try
+			{
+				var frame = new ImageInfo(30, 30, 0, new ImageDrop { X = 2, Y = 2, Width = 26, Height = 26 });
+				var designs = new List<ImageInfo> { frame, new ImageInfo(10, 10, 1), new ImageInfo(10, 10, 2) };
+				List<NestingSprite> sheets = DesignPacker.PackDesigns(false, 40, 40, designs, 1f);
+				MappedImageInfo[] inDrop = Assert.Single(sheets).MappedImages.Where(m => m.ImageInfo.id != 0).ToArray();
+				Assert.Equal(2, inDrop.Length);
+				MappedImageInfo a = inDrop[0], b = inDrop[1];
+				Assert.True(a.X + a.ImageInfo.Width <= b.X || b.X + b.ImageInfo.Width <= a.X ||
+					a.Y + a.ImageInfo.Height <= b.Y || b.Y + b.ImageInfo.Height <= a.Y);
+			}
+			finally
+			{
+				NestMapper.MasterPad = pad;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The ticket design's job snapshots.
+	/// </summary>
+	public class DesignerBusinessTicketDesignTests : DesignerDataFolderTest
+	{
+		/// <summary>
+		/// A design's first snapshot has a frame and its second none (an empty list is saved as no
+		/// Frames node): the second job snapshot lists no frame.
+		/// </summary>
+		[Fact]
+		public void ASnapshotWithoutFramesDoesNotTakeThePreviousSnapshotsFrames()
+		{
+			TProjectRec project = NewDesign("rose.wzx", repository.Id);
+			string design = new WZXSaveFormat().ProjectToXML(project.Design, project.ID.Value);
+			project.Design.Snapshots.Add(new DesignSnapshot("<ProjectSnapshot>" + design + "<Frames><TicketProduct /></Frames></ProjectSnapshot>", "framed", Types.UnitOfMeasure.Inches.guid, 16, 20));
+			project.Design.Snapshots.Add(new DesignSnapshot("<ProjectSnapshot>" + design + "</ProjectSnapshot>", "plain", Types.UnitOfMeasure.Inches.guid, 16, 20));
+
+			TicketDesign.UpdateProjectSnapshotsFromDesign(project, project.Design, DesignerGlobals.Defaults.Pens);
+
+			var xml = new XmlDocument();
+			xml.LoadXml(project.Snapshots[0].SnapshotXML);
+			Assert.NotNull(xml.DocumentElement.SelectSingleNode("Frames/TicketProduct"));
+			xml.LoadXml(project.Snapshots[1].SnapshotXML);
+			Assert.Null(xml.DocumentElement.SelectSingleNode("Frames"));
 		}
 	}
 }
