@@ -1,6 +1,6 @@
-// Tests of 019's licence screens: a clean machine reads as unlicensed after the demo screen, and
-// the trial and subscription day thresholds of the expiry notice. The modal dialogs are closed by
-// the test itself once shown. Forms need a display: run under xvfb-run.
+// Tests of Torriro.Common.UI's licence screens: a clean machine reads as unlicensed after the demo
+// screen, and the trial and subscription day thresholds of the expiry notice. The modal dialogs are
+// closed by the test itself once shown. Forms need a display: run under xvfb-run.
 using System;
 using System.Linq;
 using System.Threading;

@@ -1,5 +1,6 @@
-// Tests of part 020, the cut engine: the four converters on one small design, the spooler cutting
-// it on the WinUSB.Net stand-in device, the ECU firmware load, the board file and the cut log.
+// Tests of Torriro.CutEngine.Business, the cut engine: the four converters on one small design, the
+// spooler cutting it on the WinUSB.Net stand-in device, the ECU firmware load, the board file and
+// the cut log.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,11 +1,11 @@
-// Tests of part 025, the cut screens: the cut screen opened on a saved design; a cut past the
-// licence check sent to the stand-in cutter, and the Cut button refused without a licence; two
-// designs saved as the program saves them and picked in the browser for nesting, packed on the
-// nesting screen, saved as a layout and loaded back, and a design sent on to the cut screen; the
-// configs window saving an edited tool depth, showing and hiding its troubleshooting panel, opening
-// pen setup, which draws its spiral, and the cutter's diagnostic form; the circle calibration
-// shifting the sizes left unlocked; the cutter's button answering the push-to-cut prompts. Forms
-// need a display: run under xvfb-run.
+// Tests of Torriro.Designer.CutPreview, the cut screens: the cut screen opened on a saved design; a
+// cut past the licence check sent to the stand-in cutter, and the Cut button refused without a
+// licence; two designs saved as the program saves them and picked in the browser for nesting,
+// packed on the nesting screen, saved as a layout and loaded back, and a design sent on to the cut
+// screen; the configs window saving an edited tool depth, showing and hiding its troubleshooting
+// panel, opening pen setup, which draws its spiral, and the cutter's diagnostic form; the circle
+// calibration shifting the sizes left unlocked; the cutter's button answering the push-to-cut
+// prompts. Forms need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,7 +32,7 @@ namespace Torriro.Tests
 {
 	/// <summary>
 	/// The local database and the cutter's files in the test's own data folder, the stand-in
-	/// device logging to a file there. The cut screens share the spooler with the part 020 tests.
+	/// device logging to a file there. The cut screens share the spooler with the cut engine tests.
 	/// </summary>
 	[Collection("Cutter")]
 	public abstract class CutPreviewFormTest : DesignerDataFolderTest, IDisposable

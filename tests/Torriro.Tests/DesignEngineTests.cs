@@ -1,5 +1,6 @@
-// Tests of part 016: the cut order and outside paths of Circuits, entity offset and intersects,
-// and the cutter config files ConvertConfig reads, writes and recreates from the shipped baseline.
+// Tests of Torriro.Common.Project.DesignEngine: the cut order and outside paths of Circuits, entity
+// offset and intersects, and the cutter config files ConvertConfig reads, writes and recreates from
+// the shipped baseline.
 using System;
 using System.Drawing;
 using System.IO;

@@ -1,5 +1,5 @@
-// Tests of 022, the designer's admin pages in Torriro.exe's admin window: each saves a changed value
-// to the stored designer settings, and the page opened again reads it back.
+// Tests of Torriro.Designer.Admin, the designer's admin pages in Torriro.exe's admin window: each
+// saves a changed value to the stored designer settings, and the page opened again reads it back.
 using System.Windows.Forms;
 using Torriro.Common.Admin;
 using Torriro.Designer.Admin;

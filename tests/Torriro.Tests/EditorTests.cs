@@ -1,6 +1,6 @@
-// Tests of 026's design browser in the control page (listing, thumbnails, search, date sort, move,
-// delete, the Cut pick) and its new-design window (a two-opening mat from a template, saved as an
-// asset the browser lists; the Box tab refusing OK with no box plug-in taken in).
+// Tests of the editor's design browser in the control page (listing, thumbnails, search, date sort,
+// move, delete, the Cut pick) and its new-design window (a two-opening mat from a template, saved
+// as an asset the browser lists; the Box tab refusing OK with no box plug-in taken in).
 using System;
 using System.Drawing;
 using System.IO;

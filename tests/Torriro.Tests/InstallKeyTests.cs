@@ -1,5 +1,5 @@
-// Tests of 002 InstallKey: its window lists the product and content licences found, and removes the
-// selected ones, or all of them with the identity, once the confirmation box is answered Yes.
+// Tests of Torriro.InstallKey: its window lists the product and content licences found, and removes
+// the selected ones, or all of them with the identity, once the confirmation box is answered Yes.
 using System;
 using System.Linq;
 using System.Reflection;

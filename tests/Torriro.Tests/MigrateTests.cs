@@ -1,5 +1,5 @@
-// Tests of 003 Migrate: an old store served by the SQL Server stand-in (stubs/SqlServer) copied by
-// frmMigrate's one button into an empty local database and files; the version check; the reset
+// Tests of Torriro.Migrate: an old store served by the SQL Server stand-in (stubs/SqlServer) copied
+// by frmMigrate's one button into an empty local database and files; the version check; the reset
 // offered when no server answers.
 using System;
 using System.Diagnostics;

@@ -1,5 +1,6 @@
-// Tests of part 017, the design model: a design saved as WZX and read back, built-in and plug-in
-// templates building their openings, path strings per tool, undo and redo, tool licences.
+// Tests of DesignEngine.PictureFraming, the design model: a design saved as WZX and read back,
+// built-in and plug-in templates building their openings, path strings per tool, undo and redo,
+// tool licences.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

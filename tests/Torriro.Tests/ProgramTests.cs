@@ -1,8 +1,8 @@
-// Tests of 008, the main program: its start run as a user starts it (the demo screen closed, the
-// login dialog answered as the Administrator with no password) against the web services stand-in
-// (content packages installed, subscribed SKUs taken in), the windows the browser's picks open (a
-// new design saved and listed, a box saved as a box, the cut screen with its trace, nesting and
-// licence windows, the Explorer Action), and the admin window's pages driven through their
+// Tests of Torriro, the main program: its start run as a user starts it (the demo screen closed,
+// the login dialog answered as the Administrator with no password) against the web services
+// stand-in (content packages installed, subscribed SKUs taken in), the windows the browser's picks
+// open (a new design saved and listed, a box saved as a box, the cut screen with its trace, nesting
+// and licence windows, the Explorer Action), and the admin window's pages driven through their
 // controls: vendors added and edited, frame and mat products with a SKU added, found by search and
 // deleted, a vendor subscribed to, and the connection and locale pages saving a changed value.
 using System;

@@ -1,5 +1,6 @@
-// Tests of part 018: the off-screen render of a design, the design viewer's moves, resizes,
-// layout actions, undo and guide snapping, and the trace viewer's drawing, joining and undo.
+// Tests of Torriro.Common.Project.RenderEngine: the off-screen render of a design, the design
+// viewer's moves, resizes, layout actions, undo and guide snapping, and the trace viewer's drawing,
+// joining and undo.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

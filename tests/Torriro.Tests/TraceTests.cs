@@ -1,9 +1,9 @@
-// Tests of 027's trace screen, frmPathTrace, opened as the program opens it (CreateSingleton) and
-// drawn on with the mouse: shapes drawn, a bevel and a cut order set, saved as a path file and
-// reloaded as an asset; a picture dropped on the viewer; saved as cut art; sent to the cut screen;
-// a letter mat made from drawn letters and typed as text; SVG written and read back; saving
-// refused in demo mode. Saving is reached behind the demo check, which a clean machine does not
-// pass. Forms need a display: run under xvfb-run.
+// Tests of Torriro.Designer.Trace's trace screen, frmPathTrace, opened as the program opens it
+// (CreateSingleton) and drawn on with the mouse: shapes drawn, a bevel and a cut order set, saved
+// as a path file and reloaded as an asset; a picture dropped on the viewer; saved as cut art; sent
+// to the cut screen; a letter mat made from drawn letters and typed as text; SVG written and read
+// back; saving refused in demo mode. Saving is reached behind the demo check, which a clean machine
+// does not pass. Forms need a display: run under xvfb-run.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

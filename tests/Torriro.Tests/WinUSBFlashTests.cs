@@ -1,4 +1,4 @@
-// Tests of 006 WinUSBFlash: `mono WinUSBFlash.exe` loading the Intel HEX file it reads into the
+// Tests of WinUSBFlash: `mono WinUSBFlash.exe` loading the Intel HEX file it reads into the
 // WinUSB.Net stand-in device, read back from the stand-in's log.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Tests of 029 ZalreVik, the setup launcher: its window showing the installed program (read from
+// Tests of ZalreVik, the setup launcher: its window showing the installed program (read from
 // the uninstall key) or none, its Advanced and Drivers panels, and the version rules it installs by.
 using System;
 using System.IO;
