@@ -20,7 +20,7 @@ namespace Torriro.Tests
 	/// </summary>
 	public abstract class LocalDatabaseTest : IDisposable
 	{
-		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part011-" + Guid.NewGuid());
+		protected readonly string folder = Path.Combine(Path.GetTempPath(), "business-" + Guid.NewGuid());
 		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
 
 		protected LocalDatabaseTest()

@@ -117,7 +117,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void StagedWritesReachTheFileOnSaveAndSectionsRoundTrip()
 		{
-			string path = Path.Combine(Path.GetTempPath(), "part009-" + Guid.NewGuid() + ".dat");
+			string path = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid() + ".dat");
 			try
 			{
 				var ini = new IniFile(path);

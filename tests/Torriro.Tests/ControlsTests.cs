@@ -223,7 +223,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void RemovingAPackageFolderRemovesItsFiles()
 		{
-			string fileName = Path.Combine(Path.GetTempPath(), "mendsC-" + Guid.NewGuid() + ".wizpkg");
+			string fileName = Path.Combine(Path.GetTempPath(), "core-" + Guid.NewGuid() + ".wizpkg");
 			try
 			{
 				var package = new Package { Name = "Sample", ID = Guid.NewGuid() };

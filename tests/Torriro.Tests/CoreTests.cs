@@ -26,7 +26,7 @@ namespace Torriro.Tests
 	[Collection("DataFolder")]
 	public abstract class DataFolderTest : IDisposable
 	{
-		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part014-" + Guid.NewGuid());
+		protected readonly string folder = Path.Combine(Path.GetTempPath(), "core-" + Guid.NewGuid());
 		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
 		private static readonly FieldInfo monoInvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
 		private readonly object otherInvokeControl;
@@ -112,7 +112,7 @@ namespace Torriro.Tests
 
 	public class CorePackageTests : IDisposable
 	{
-		private readonly string fileName = Path.Combine(Path.GetTempPath(), "part014-" + Guid.NewGuid() + ".wizpkg");
+		private readonly string fileName = Path.Combine(Path.GetTempPath(), "core-" + Guid.NewGuid() + ".wizpkg");
 
 		public void Dispose()
 		{

@@ -32,7 +32,7 @@ namespace Torriro.Tests
 	[Collection("Cutter")]
 	public abstract class CutterTest : IDisposable
 	{
-		protected readonly string folder = Path.Combine(Path.GetTempPath(), "part020-" + Guid.NewGuid());
+		protected readonly string folder = Path.Combine(Path.GetTempPath(), "cutengine-" + Guid.NewGuid());
 		protected readonly string deviceLog;
 		private readonly string runFolder = Environment.GetEnvironmentVariable(Localization.WizPathVariable);
 

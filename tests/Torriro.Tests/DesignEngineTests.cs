@@ -108,7 +108,7 @@ namespace Torriro.Tests
 	{
 		private static string NewFolder()
 		{
-			string dir = Path.Combine(Path.GetTempPath(), "part016-" + Guid.NewGuid());
+			string dir = Path.Combine(Path.GetTempPath(), "designengine-" + Guid.NewGuid());
 			Directory.CreateDirectory(dir);
 			return dir;
 		}

@@ -45,7 +45,7 @@ namespace Torriro.Tests
 			design.BuildElements();
 			Guid id = Guid.NewGuid();
 			string xml = new WZXSaveFormat().ProjectToXML(design, null, null, null, id);
-			string file = Path.Combine(Path.GetTempPath(), "part017-" + Guid.NewGuid() + ".wzx");
+			string file = Path.Combine(Path.GetTempPath(), "pictureframing-" + Guid.NewGuid() + ".wzx");
 			ProjectExport.SaveWZX(design, file, id);
 			try
 			{
@@ -83,7 +83,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void EachFileFormatReadsBackWhatItWrites()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "part017-" + Guid.NewGuid());
+			string folder = Path.Combine(Path.GetTempPath(), "pictureframing-" + Guid.NewGuid());
 			Directory.CreateDirectory(folder);
 			try
 			{
@@ -324,7 +324,7 @@ namespace Torriro.Tests
 		[Fact]
 		public void ALayoutSavedWhereTheDecimalMarkIsACommaKeepsItsNotesAndSheetSize()
 		{
-			string file = Path.Combine(Path.GetTempPath(), "mendsE-" + Guid.NewGuid() + ".wlf");
+			string file = Path.Combine(Path.GetTempPath(), "pictureframing-" + Guid.NewGuid() + ".wlf");
 			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
 			try

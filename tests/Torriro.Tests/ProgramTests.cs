@@ -162,7 +162,7 @@ namespace Torriro.Tests
 	/// </summary>
 	public sealed class WebServicesStandIn : IDisposable
 	{
-		public readonly string Records = Path.Combine(Path.GetTempPath(), "part008-records-" + Guid.NewGuid());
+		public readonly string Records = Path.Combine(Path.GetTempPath(), "webservices-records-" + Guid.NewGuid());
 		public readonly string Url;
 		public readonly System.Collections.Concurrent.ConcurrentQueue<string> Requests = new System.Collections.Concurrent.ConcurrentQueue<string>();
 		private readonly System.Diagnostics.Process process;

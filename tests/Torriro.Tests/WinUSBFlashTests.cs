@@ -62,7 +62,7 @@ namespace Torriro.Tests
 	{
 		private static readonly string hexPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Torriro", "WizUSB.hex");
 		private readonly MachineStateLock machineLock = new MachineStateLock("WizUSB.hex");
-		private readonly string logPath = Path.Combine(Path.GetTempPath(), "part006-" + Guid.NewGuid() + ".log");
+		private readonly string logPath = Path.Combine(Path.GetTempPath(), "winusbflash-" + Guid.NewGuid() + ".log");
 
 		public void Dispose()
 		{

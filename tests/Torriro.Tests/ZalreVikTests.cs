@@ -14,7 +14,7 @@ namespace Torriro.Tests
 	{
 		private const string uninstallKeyPath = "SOFTWARE\\\\WOW6432Node\\\\Microsoft\\\\Windows\\\\CurrentVersion\\\\Uninstall\\\\{0177080D-AC55-4572-A4D1-8D17464405E0}";
 		private readonly MachineStateLock machineLock = new MachineStateLock("ZalreVik-uninstall-key");
-		private readonly string enterpriseDir = Path.Combine(Path.GetTempPath(), "part029-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+		private readonly string enterpriseDir = Path.Combine(Path.GetTempPath(), "zalrevik-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
 		private Form1 form;
 
 		public void Dispose()
