@@ -345,11 +345,11 @@ namespace Torriro.Designer.Admin
             {
                 // The width is truncated to whole steps. For example, at 1000 steps per inch,
                 // 60.75 in becomes 60750 steps.
-                sp.BoardIni.UpdateBoardSize(Math.Truncate(60.75d * stepsPerInch), sp.BoardIni.BoardHeight);
+                sp.BoardIni.UpdateBoardSize(Math.Truncate(BoardIni.FullSizeWidth * stepsPerInch), sp.BoardIni.BoardHeight);
             }
             else
             {
-                sp.BoardIni.UpdateBoardSize(Math.Truncate(31.75d * stepsPerInch), sp.BoardIni.BoardHeight);
+                sp.BoardIni.UpdateBoardSize(Math.Truncate(BoardIni.SpaceSaverWidth * stepsPerInch), sp.BoardIni.BoardHeight);
             }
             // The board file is reloaded again so that the spooler's in-memory copy reflects the
             // width just written.
