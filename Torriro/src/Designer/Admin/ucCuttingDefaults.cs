@@ -221,7 +221,7 @@ namespace Torriro.Designer.Admin
         public override void SaveChanges()
         {
             // Thickness editors show the current unit, but settings keep inches.
-            float isAdjust = CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
+            float unitFactor = CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
             //Save the values
             settings.RemPrevCutSettings = rbRemPrevCutSettings.Checked;
             settings.UseAutoOffset = cbUseAutoOffset.Checked;
@@ -237,8 +237,8 @@ namespace Torriro.Designer.Admin
             settings.StartVGBladeDepth = cbDefaultVGDepth.SelectedIndex + 1;
             // Dividing by the unit factor converts the display back to inches. For example, with a
             // factor of 25.4, a shown 3.175 saves as 0.125.
-            settings.StartMatThickness = edDefaultThickness.Value / isAdjust;
-            settings.StartVGThickness = edDefaultVGThickness.Value / isAdjust;
+            settings.StartMatThickness = edDefaultThickness.Value / unitFactor;
+            settings.StartVGThickness = edDefaultVGThickness.Value / unitFactor;
             settings.BoardWidth = edBoardWidth.Value;
             settings.BoardHeight = edBoardHeight.Value;
             settings.TileSpacing = edTileSpacing.Value;
@@ -336,20 +336,20 @@ namespace Torriro.Designer.Admin
         /// </summary>
         private void SetBoardDATSize()
         {
-            CMCSpooler sp = ControllerGlobals.Spooler;
+            CMCSpooler spooler = ControllerGlobals.Spooler;
             // The board file is reloaded first, so the current steps per inch and height are used
             // rather than cached values.
-            sp.BoardIni.Load(ControllerGlobals.HardwareFlavor, sp.BimTarget);
-            double stepsPerInch = sp.BoardIni.StepsPerInch;
+            spooler.BoardIni.Load(ControllerGlobals.HardwareFlavor, spooler.BimTarget);
+            double stepsPerInch = spooler.BoardIni.StepsPerInch;
             if (settings.BoardSize == Torriro.Designer.Business.CMCBoardSize.FullSize)
             {
                 // The width is truncated to whole steps. For example, at 1000 steps per inch,
                 // 60.75 in becomes 60750 steps.
-                sp.BoardIni.UpdateBoardSize(Math.Truncate(BoardIni.FullSizeWidth * stepsPerInch), sp.BoardIni.BoardHeight);
+                spooler.BoardIni.UpdateBoardSize(Math.Truncate(BoardIni.FullSizeWidth * stepsPerInch), spooler.BoardIni.BoardHeight);
             }
             else
             {
-                sp.BoardIni.UpdateBoardSize(Math.Truncate(BoardIni.SpaceSaverWidth * stepsPerInch), sp.BoardIni.BoardHeight);
+                spooler.BoardIni.UpdateBoardSize(Math.Truncate(BoardIni.SpaceSaverWidth * stepsPerInch), spooler.BoardIni.BoardHeight);
             }
             // The board file is reloaded again so that the spooler's in-memory copy reflects the
             // width just written.
@@ -368,7 +368,7 @@ namespace Torriro.Designer.Admin
         {
             IsLoading = true;
             // Settings hold inches, and multiplying by the factor gives the unit shown.
-            float isAdjust = CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
+            float unitFactor = CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
             //Load the values
             rbRemPrevCutSettings.Checked = settings.RemPrevCutSettings;
             rbStartWithCutSettings.Checked = !settings.RemPrevCutSettings;
@@ -400,8 +400,8 @@ namespace Torriro.Designer.Admin
             }
             else
             {
-                edDefaultThickness.Value = settings.StartMatThickness * isAdjust;
-                edDefaultVGThickness.Value = settings.StartVGThickness * isAdjust;
+                edDefaultThickness.Value = settings.StartMatThickness * unitFactor;
+                edDefaultVGThickness.Value = settings.StartVGThickness * unitFactor;
             }
             edBoardWidth.Value = settings.BoardWidth;
             edBoardHeight.Value = settings.BoardHeight;
@@ -573,7 +573,7 @@ namespace Torriro.Designer.Admin
             cbCuttingFromFront.Enabled = enable;
             cb90DegOutsideCuts.Enabled = enable;
         }
-        private void cbUseRailDodge_CheckedChanged(object sender, EventArgs e)
+        private void cbUseAutoOffset_CheckedChanged(object sender, EventArgs e)
         {
             edAutoOffset.Enabled = cbUseAutoOffset.Checked;
             ValueChanged(sender, e);
@@ -1035,7 +1035,7 @@ namespace Torriro.Designer.Admin
             this.cbUseAutoOffset.Tag = "53";
             this.cbUseAutoOffset.Text = "Auto Offset?";
             this.cbUseAutoOffset.UseVisualStyleBackColor = true;
-            this.cbUseAutoOffset.CheckStateChanged += new System.EventHandler(this.cbUseRailDodge_CheckedChanged);
+            this.cbUseAutoOffset.CheckStateChanged += new System.EventHandler(this.cbUseAutoOffset_CheckedChanged);
             // 
             // rbStartWithCutSettings
             // 
