@@ -113,47 +113,47 @@ namespace Torriro.Migrate
             RepositoryRec repository = RepositoryRec.FindOrCreateTorriroRoot();
             List<object[]> projectInfo = null, layerInfo = null;
             TTicketMaterialRec product;
-            string projectItem;
+            string projectID;
             // This numbering is per layout and shared by all of the layout's shapes, so the file
             // names come out as Name_Path1, Name_Path2 and so on without repeats.
             int pathCount = 0;
             foreach (object[] project in projectList)
             {
-                projectItem = project[1].ToString();
+                projectID = project[1].ToString();
                 // An empty ProjectID marks a friction-fit shape. It has no project, so each of its
                 // layers becomes a standalone .path asset.
-                if (projectItem == Guid.Empty.ToString())
+                if (projectID == Guid.Empty.ToString())
                 {
                     //insert friction fit shapes into database as assets and add to Project list
                     List<object[]> layerList = DatabaseUtil.GetQueryResults(connectionString,
                          "select NestingLayerID, PathStringTxt, LayerTypeID from NestingLayer where NestingProjectID = '" + project[0].ToString().Replace("'", "''") + "'");
                     foreach (object[] layer in layerList)
                     {
-                        AssetRec obj = new AssetRec() { ID = new Guid(layer[0].ToString()) };
-                        obj.FilePath = Path.Combine("Layouts", "Paths", layoutName + @"_Path" + (++pathCount) + ".path");
-                        obj.AssetTypeID = AssetUtil.AssetFileExtensions[".path"];
-                        obj.RepositoryID = repository.Id;
-                        if (!string.IsNullOrEmpty(project[4].ToString())) obj.InsertDT = Framework.ToDateTime(project[4].ToString());
+                        AssetRec pathAsset = new AssetRec() { ID = new Guid(layer[0].ToString()) };
+                        pathAsset.FilePath = Path.Combine("Layouts", "Paths", layoutName + @"_Path" + (++pathCount) + ".path");
+                        pathAsset.AssetTypeID = AssetUtil.AssetFileExtensions[".path"];
+                        pathAsset.RepositoryID = repository.Id;
+                        if (!string.IsNullOrEmpty(project[4].ToString())) pathAsset.InsertDT = Framework.ToDateTime(project[4].ToString());
                         // The asset is saved first because GetFullFilePath resolves the file
                         // location from the saved record.
-                        obj.SaveAsset();
-                        File.WriteAllText(obj.GetFullFilePath(), layer[1].ToString());
+                        pathAsset.SaveAsset();
+                        File.WriteAllText(pathAsset.GetFullFilePath(), layer[1].ToString());
                         // The NestingLayer ID becomes the dictionary key, and it also becomes the
                         // path asset's ID.
-                        projects.Add(obj.ID.Value, new NestSource(obj, layer[1].ToString()));
+                        projects.Add(pathAsset.ID.Value, new NestSource(pathAsset, layer[1].ToString()));
                     }
                     continue;
                 }
 
                 //insert project into database as asset and add to Project list
                 projectInfo = DatabaseUtil.GetQueryResults(connectionString, "select DescriptionTxt, FileContents, ProjectTypeID, UnitOfMeasureID, OutsideWidthFloat, OutsideHeightFloat, OutsideShapeID" +
-                    " from Project where ProjectID = '" + projectItem.Replace("'", "''") + "'");
+                    " from Project where ProjectID = '" + projectID.Replace("'", "''") + "'");
                 if (projectInfo != null && projectInfo.Count > 0)
                 {
                     TProjectRec ticket = new TProjectRec()
                     {
                         ProjectXML = projectInfo[0][1].ToString(),
-                        ID = new Guid(projectItem),
+                        ID = new Guid(projectID),
                         ProjectType = Types.TypeFromID(new Guid(projectInfo[0][2].ToString())),
                         UnitOfMeasure = Types.TypeFromID(new Guid(projectInfo[0][3].ToString())),
                         OutsideWidth = Framework.ToFloat(projectInfo[0][4].ToString()),
@@ -162,7 +162,7 @@ namespace Torriro.Migrate
                     };
                     layerInfo = DatabaseUtil.GetQueryResults(connectionString,
                         "select ProductID, LayerInt, CategoryID, RegionID, LayerColorInt" +
-                        " from TicketProduct where TicketID = '" + projectItem.Replace("'", "''") + "'");
+                        " from TicketProduct where TicketID = '" + projectID.Replace("'", "''") + "'");
                     if (layerInfo != null)
                     {
                         foreach (object[] layer in layerInfo)
@@ -207,19 +207,19 @@ namespace Torriro.Migrate
                         }
 
                         //create asset
-                        AssetRec obj = new AssetRec()
+                        AssetRec projectAsset = new AssetRec()
                         {
                             ID = ticket.ID,
                             FilePath = "Mats" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(projectInfo[0][0].ToString()) + ".wzx",
                             AssetTypeID = AssetUtil.AssetFileExtensions[".wzx"],
                             RepositoryID = repository.Id
                         };
-                        if (!string.IsNullOrEmpty(project[4].ToString())) obj.InsertDT = Framework.ToDateTime(project[4].ToString());
-                        obj.SaveAsset();
+                        if (!string.IsNullOrEmpty(project[4].ToString())) projectAsset.InsertDT = Framework.ToDateTime(project[4].ToString());
+                        projectAsset.SaveAsset();
                         // The file is written to wherever the saved asset resolves under Mats, the
                         // same folder that ProjectMigration uses.
-                        ProjectExport.SaveWZX(ticket.Design, obj.GetFullFilePath(), ticket.ID.Value);
-                        projects.Add(ticket.ID.Value, new NestSource(obj, ticket));
+                        ProjectExport.SaveWZX(ticket.Design, projectAsset.GetFullFilePath(), ticket.ID.Value);
+                        projects.Add(ticket.ID.Value, new NestSource(projectAsset, ticket));
                     }
                 }
             }
@@ -260,26 +260,26 @@ namespace Torriro.Migrate
             if (layerList == null) return layers;
             List<object[]> projectInfo;
             NestLayer newLayer = null;
-            Guid layerItem; Guid layoutItem; Guid projectItem;
+            Guid layerID; Guid nestingProjectID; Guid projectID;
             float x = 0.0f, y = 0.0f;
 
-            foreach (object[] item in layerList)
+            foreach (object[] layerRow in layerList)
             {
-                layerItem = (item[0] != null) ? new Guid(item[0].ToString()) : Guid.Empty;
-                layoutItem = (item[1] != null && !(item[1] is DBNull)) ? new Guid(item[1].ToString()) : Guid.Empty;
+                layerID = (layerRow[0] != null) ? new Guid(layerRow[0].ToString()) : Guid.Empty;
+                nestingProjectID = (layerRow[1] != null && !(layerRow[1] is DBNull)) ? new Guid(layerRow[1].ToString()) : Guid.Empty;
                 // A non-empty layer type means a project-backed layer, so the NestingProject row
                 // is looked up to get the real ProjectID. A friction-fit path uses the nesting
                 // project ID directly.
-                if (item[2].ToString() != Guid.Empty.ToString())
+                if (layerRow[2].ToString() != Guid.Empty.ToString())
                 {
-                    projectInfo = DatabaseUtil.GetQueryResults(connectionString, "select ProjectID from NestingProject where NestingProjectID = '" + layoutItem.ToString() + "'");
-                    projectItem = (projectInfo != null && projectInfo.Count > 0) ? new Guid(projectInfo[0][0].ToString()) : Guid.Empty;
+                    projectInfo = DatabaseUtil.GetQueryResults(connectionString, "select ProjectID from NestingProject where NestingProjectID = '" + nestingProjectID.ToString() + "'");
+                    projectID = (projectInfo != null && projectInfo.Count > 0) ? new Guid(projectInfo[0][0].ToString()) : Guid.Empty;
                 }
-                else projectItem = layoutItem;
+                else projectID = nestingProjectID;
 
                 // The layer type picks the layer class. Design and box types use the same IDs as
                 // project types, and anything else, including empty, is a raw path.
-                switch (item[2].ToString())
+                switch (layerRow[2].ToString())
                 {
                     case "69eda3d7-1aa2-4bbf-8fbf-140d77a5a512":
                         newLayer = new DesignLayer();
@@ -287,28 +287,28 @@ namespace Torriro.Migrate
                     case "73b57357-3053-4a9d-92e4-b796572a86c4":
                         newLayer = new BoxLayer();
                         TBoxProjectRec box = new TBoxProjectRec();
-                        box.Load(projectItem);
+                        box.Load(projectID);
                         (newLayer as BoxLayer).BoxInfo = box.SetupInfo;
                         break;
                     default:
                         newLayer = new PathLayer();
-                        (newLayer as PathLayer).FullPath = item[3] != null ? item[3].ToString() : string.Empty;
+                        (newLayer as PathLayer).FullPath = layerRow[3] != null ? layerRow[3].ToString() : string.Empty;
                         break;
                 }
 
-                newLayer.ID = layerItem;
-                // ProjectID is set to the layer ID, not to projectItem, which matches the keys
+                newLayer.ID = layerID;
+                // ProjectID is set to the layer ID, not to projectID, which matches the keys
                 // used for path shapes in GetLayoutProjects.
-                newLayer.ProjectID = layerItem;
+                newLayer.ProjectID = layerID;
                 // Missing indexes become -1 and missing positions or rotation become 0. For
                 // example, an empty CutIndexInt gives CutIndex -1.
-                newLayer.LayerNum = !string.IsNullOrEmpty(item[4].ToString()) ? int.Parse(item[4].ToString()) : -1;
-                x = !string.IsNullOrEmpty(item[5].ToString()) ? Framework.ToFloat(item[5].ToString()) : 0.0f;
-                y = !string.IsNullOrEmpty(item[6].ToString()) ? Framework.ToFloat(item[6].ToString()) : 0.0f;
+                newLayer.LayerNum = !string.IsNullOrEmpty(layerRow[4].ToString()) ? int.Parse(layerRow[4].ToString()) : -1;
+                x = !string.IsNullOrEmpty(layerRow[5].ToString()) ? Framework.ToFloat(layerRow[5].ToString()) : 0.0f;
+                y = !string.IsNullOrEmpty(layerRow[6].ToString()) ? Framework.ToFloat(layerRow[6].ToString()) : 0.0f;
                 newLayer.Location = new PointF(x, y);
-                newLayer.Rotation = !string.IsNullOrEmpty(item[7].ToString()) ? Framework.ToFloat(item[7].ToString()) : 0.0f;
-                newLayer.CutIndex = !string.IsNullOrEmpty(item[8].ToString()) ? int.Parse(item[8].ToString()) : -1;
-                newLayer.CopyIndex = !string.IsNullOrEmpty(item[9].ToString()) ? int.Parse(item[9].ToString()) : -1;
+                newLayer.Rotation = !string.IsNullOrEmpty(layerRow[7].ToString()) ? Framework.ToFloat(layerRow[7].ToString()) : 0.0f;
+                newLayer.CutIndex = !string.IsNullOrEmpty(layerRow[8].ToString()) ? int.Parse(layerRow[8].ToString()) : -1;
+                newLayer.CopyIndex = !string.IsNullOrEmpty(layerRow[9].ToString()) ? int.Parse(layerRow[9].ToString()) : -1;
                 newLayer.Sheet = sheet;
                 layers.Add(newLayer);
             }
