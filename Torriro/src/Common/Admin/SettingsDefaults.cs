@@ -164,58 +164,58 @@ namespace Torriro.Common.Admin
 			outside = new System.Collections.Specialized.StringCollection();
 			sheet = new System.Collections.Specialized.StringCollection();
 
-			List<string> so = new List<string>();
-			List<string> ld = new List<string>();
+			List<string> borderOrderCaptions = new List<string>();
+			List<string> layerDirectionCaptions = new List<string>();
 
 			// The position of each caption must match the enum's numeric value. SelectedIndex is
 			// converted straight to and from BordersOrdering and LayerDir here and in
 			// SaveSettings.
-			foreach (BordersOrder bo in Enum.GetValues(typeof(BordersOrder)))
+			foreach (BordersOrder order in Enum.GetValues(typeof(BordersOrder)))
 			{
-				if (bo == BordersOrder.BottomTopSides)
+				if (order == BordersOrder.BottomTopSides)
 				{
-					so.Add(Localization.GetLocaleString(18684));
+					borderOrderCaptions.Add(Localization.GetLocaleString(18684));
 				}
 				else
 				{
-					so.Add(Localization.GetLocaleString(18685));
+					borderOrderCaptions.Add(Localization.GetLocaleString(18685));
 				}
 			}
 
-			cboBorderOrder.DataSource = so;
+			cboBorderOrder.DataSource = borderOrderCaptions;
 
-			foreach (LayerDirection ldirection in Enum.GetValues(typeof(LayerDirection)))
+			foreach (LayerDirection direction in Enum.GetValues(typeof(LayerDirection)))
 			{
-				if (ldirection == LayerDirection.TopDown)
+				if (direction == LayerDirection.TopDown)
 				{
-					ld.Add(Localization.GetLocaleString(18557));
+					layerDirectionCaptions.Add(Localization.GetLocaleString(18557));
 				}
 				else
 				{
-					ld.Add(Localization.GetLocaleString(18558));
+					layerDirectionCaptions.Add(Localization.GetLocaleString(18558));
 				}
 			}
 
-			cbLayerDirection.DataSource = ld;
+			cbLayerDirection.DataSource = layerDirectionCaptions;
 
 			// The list box is filled with opening sizes here because category 0, Opening, is
 			// selected below.
 			this.lbxSizes.Items.Clear();
 
-			foreach (string i in CommonGlobals.Store.Settings.Sizes.OpeningSizes)
+			foreach (string size in CommonGlobals.Store.Settings.Sizes.OpeningSizes)
 			{
-				openings.Add(i);
-				lbxSizes.Items.Add(i);
+				openings.Add(size);
+				lbxSizes.Items.Add(size);
 			}
 
-			foreach (string j in CommonGlobals.Store.Settings.Sizes.OuterSizes)
+			foreach (string size in CommonGlobals.Store.Settings.Sizes.OuterSizes)
 			{
-				outside.Add(j);
+				outside.Add(size);
 			}
 
-			foreach (string k in CommonGlobals.Store.Settings.Sizes.SheetSizes)
+			foreach (string size in CommonGlobals.Store.Settings.Sizes.SheetSizes)
 			{
-				sheet.Add(k);
+				sheet.Add(size);
 			}
 
 			cboSizeCategory.SelectedIndex = 0;
@@ -521,7 +521,7 @@ namespace Torriro.Common.Admin
 			}
 
 			Pair[] list = new Pair[activeSizeList.Count];
-			int i, h;
+			int i, usedCount;
 			
 			for (i = 0; i < activeSizeList.Count; i++)
 			{
@@ -559,20 +559,20 @@ namespace Torriro.Common.Admin
 			}
 
 			// Removes adjacent duplicate pairs
-			h = list.Length;
+			usedCount = list.Length;
 
-			for (i = 0; i < h - 1; )
+			for (i = 0; i < usedCount - 1; )
 			{
 				if (list[i + 1] == list[i])
 				{
-					for (int j = i + 1; j < h - 1; j++)
+					for (int j = i + 1; j < usedCount - 1; j++)
 					{
 						list[j] = list[j + 1];
 					}
 
-					// h is the count of entries still in use. Entries at index h and above are
-					// left over from the shifts and are never written back.
-					h--;
+					// usedCount is the count of entries still in use. Entries at index usedCount and
+					// above are left over from the shifts and are never written back.
+					usedCount--;
 				}
 				else
 				{
@@ -587,7 +587,7 @@ namespace Torriro.Common.Admin
 			// Add the sorted into it.
 			lbxSizes.BeginUpdate();
 			
-			for (i = 0; i < h; i++)
+			for (i = 0; i < usedCount; i++)
 			{
 				string s = Localization.SizeToString((decimal)list[i].w, (decimal)list[i].h);
                 
