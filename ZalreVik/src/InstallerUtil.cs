@@ -84,7 +84,7 @@ namespace ZalreVik
 
 		internal static string VersionString(Version version)
 		{
-			if (version == (Version)null)
+			if (version == null)
 			{
 				throw new ArgumentNullException("version");
 			}

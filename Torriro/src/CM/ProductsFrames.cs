@@ -229,7 +229,7 @@ namespace Torriro.CM
 				//check for are there any item in cloud product that have updatedt not updated
 				//if updatedt for cloud product was not updated then take commonworks product
 				//else take cloud product.
-				if (product == null || (cloudProd != null && (Nullable<DateTime>)(cloudProd.UpdateDT) > product.UpdateDT))
+				if (product == null || (cloudProd != null && cloudProd.UpdateDT > product.UpdateDT))
 				{
 					// The local-only fields (user SKU, location, quantity on hand, minimum order
 					// quantity) are copied onto the cloud record before it replaces the local one.

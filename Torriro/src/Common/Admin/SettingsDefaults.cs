@@ -607,8 +607,8 @@ namespace Torriro.Common.Admin
 			lbxSizes.SelectedIndex = sel;
 			if (sel > -1)
 			{
-				wudWidth.Value = (float)selW;
-				wudHeight.Value = (float)selH;
+				wudWidth.Value = selW;
+				wudHeight.Value = selH;
 			}
 		}
 
