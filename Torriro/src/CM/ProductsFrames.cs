@@ -287,11 +287,11 @@ namespace Torriro.CM
 
 			// The record is removed from both FramesFull and Frames caches. Removing it from only
 			// one would leave it visible in whichever list reads the other cache.
-			DBCacheItem dbCacheItem = ProductGlobals.FramesFull.Cache.Find(ci => { Guid? id = frame.ID; return (id.HasValue && ci.ID == id.GetValueOrDefault()); });
+			DBCacheItem dbCacheItem = ProductGlobals.FramesFull.Cache.Find(ci => ci.ID == frame.ID);
 			if (dbCacheItem != null)
 				ProductGlobals.FramesFull.Cache.Remove(dbCacheItem);
 
-			dbCacheItem = ProductGlobals.Frames.Cache.Find(ci => { Guid? id = frame.ID; return (id.HasValue && ci.ID == id.GetValueOrDefault()); });
+			dbCacheItem = ProductGlobals.Frames.Cache.Find(ci => ci.ID == frame.ID);
 			if (dbCacheItem != null)
 				ProductGlobals.Frames.Cache.Remove(dbCacheItem);
 
