@@ -136,12 +136,12 @@ namespace Torriro.CM
 
 		private void FillFrames()
 		{
-			ProductCacheItem cItem = null;
+			ProductCacheItem selectedItem = null;
 
 			// The current selection is captured before the list is rebuilt, so the same record can
 			// be reselected afterwards.
 			if (this.lvRecords.SelectedIndices.Count > 0 && this.lvRecords.SelectedItems[0] != null)
-				cItem = this.lvRecords.SelectedItems[0].CacheItem as ProductCacheItem;
+				selectedItem = this.lvRecords.SelectedItems[0].CacheItem as ProductCacheItem;
 
 			List<WizRecordListItem> frames = new List<WizRecordListItem>();
 			if (ProductGlobals.FramesFull.Cache != null)
@@ -163,7 +163,7 @@ namespace Torriro.CM
 			this.lvRecords.Sort();
 
 			//Select the item in the list that was being edited before the grid was cleared
-			int selIndex = (cItem == null) ? 0 : this.lvRecords.IndexOfCacheItem(cItem);
+			int selIndex = (selectedItem == null) ? 0 : this.lvRecords.IndexOfCacheItem(selectedItem);
 			this.lvRecords.SelectedIndices.Add(selIndex);
 			this.lvRecords.EnsureVisible(selIndex);
 		}
@@ -221,10 +221,10 @@ namespace Torriro.CM
 
 			if (item.Record == null)
 			{
-				ProductCacheItem cItem = item.CacheItem as ProductCacheItem;
+				ProductCacheItem cacheItem = item.CacheItem as ProductCacheItem;
 				ProductPocoList list = new ProductPocoList();
-				ProductPoco product = list.FindProduct(cItem.ID);
-				TProductRec cloudProd = ProductGlobals.GetCloudProduct(cItem.ID);
+				ProductPoco product = list.FindProduct(cacheItem.ID);
+				TProductRec cloudProd = ProductGlobals.GetCloudProduct(cacheItem.ID);
 
 				//check for are there any item in cloud product that have updatedt not updated
 				//if updatedt for cloud product was not updated then take commonworks product
@@ -256,8 +256,8 @@ namespace Torriro.CM
 		{
 			if (item.Record == null)
 			{
-				ProductCacheItem cItem = item.CacheItem as ProductCacheItem;
-				item.Record = ProductGlobals.GetProduct(cItem.ID);
+				ProductCacheItem cacheItem = item.CacheItem as ProductCacheItem;
+				item.Record = ProductGlobals.GetProduct(cacheItem.ID);
 			}
 
 			TFrameRec frame = item.Record as TFrameRec;

@@ -489,17 +489,17 @@ namespace Torriro.CM
                 existingCategory.deletePending = true;
             foreach (int index in lbTypes.CheckedIndices)
             {
-                TProductCategoryRec lhc = matRec.GetCategoryFromType((Torriro.Common.Core.MasterType)lbTypes.Items[index]);
+                TProductCategoryRec category = matRec.GetCategoryFromType((Torriro.Common.Core.MasterType)lbTypes.Items[index]);
 
-                if (lhc == null) //category doesnt exist
+                if (category == null) //category doesnt exist
                 {
-                    lhc = new TProductCategoryRec();
-                    lhc.categoryType = (Torriro.Common.Core.MasterType)lbTypes.Items[index];
-                    matRec.Categories.Add(lhc);
+                    category = new TProductCategoryRec();
+                    category.categoryType = (Torriro.Common.Core.MasterType)lbTypes.Items[index];
+                    matRec.Categories.Add(category);
                 }
                 else
                 {
-                    lhc.deletePending = false;
+                    category.deletePending = false;
                 }
             }
 
