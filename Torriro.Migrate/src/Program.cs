@@ -157,7 +157,7 @@ namespace Torriro.Migrate
             // read, not from the number of rows fetched.
             progressControl.Maximum = GetCount(connectionString);
             int count = 0;
-            object dt;
+            object updateValue;
 
             foreach (var item in results)
             {
@@ -186,9 +186,9 @@ namespace Torriro.Migrate
                     setting.Xml = item[3].ToString();
                     // UpdateDt takes UpdateDT when it is present and falls back to InsertDT, so a
                     // never-updated setting keeps its creation time.
-                    dt = item[5] != null && !(item[5] is DBNull) ? item[5] : item[4];
-                    if (!string.IsNullOrEmpty(dt.ToString()))
-                        setting.UpdateDt = Framework.ToDateTime(dt.ToString());
+                    updateValue = item[5] != null && !(item[5] is DBNull) ? item[5] : item[4];
+                    if (!string.IsNullOrEmpty(updateValue.ToString()))
+                        setting.UpdateDt = Framework.ToDateTime(updateValue.ToString());
                     // Existing Ids are not overwritten. Running the migration again adds only
                     // settings that are new, and a row whose Id is already stored keeps its old
                     // XML.
@@ -552,8 +552,8 @@ namespace Torriro.Migrate
 
                     // The SKU cache record is built only when the product is newly inserted.
                     // Products already present keep their existing cache entry.
-                    var productFirst = collection.FindOne(p => p.ID == product.ID);
-                    if (productFirst == null)
+                    var existingProduct = collection.FindOne(p => p.ID == product.ID);
+                    if (existingProduct == null)
                     {
                         collection.Insert(product);
 
