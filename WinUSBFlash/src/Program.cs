@@ -40,28 +40,28 @@ namespace WinUSBFlash
         {
             WinUsbDevice.WINUSB_SETUP_PACKET SetupPkt;
             DeviceManagement DeviceMgmt = new DeviceManagement();
-            WinUsbDevice TestDevice = new WinUsbDevice();
+            WinUsbDevice UsbDevice = new WinUsbDevice();
             string DevicePath = string.Empty;
             System.Guid TorriroGuid = new System.Guid("{E55FC104-4725-4924-8454-A8488F07AA43}");
             string HexLine;
             UInt16 LineLength, LineType;
             UInt32 LengthTransferred = 0;
-            int anIntValue = 0;
+            int address = 0;
             byte[] Buffer = new byte[16];
             IntPtr winusbHandle = IntPtr.Zero;
 
             if (DeviceMgmt.FindDeviceFromGuid(TorriroGuid, ref DevicePath) == false) {
                 return;
             }
-            if (TestDevice.GetDeviceHandle(DevicePath) == false) {
+            if (UsbDevice.GetDeviceHandle(DevicePath) == false) {
                 return;
             }
 
             //NativeMethods.Win32 function WinUsb_Initialize obtains a WinUSB interface handle for a USB device. The call must be made for each new device prior to any I/O calls.
-            WinUsbDevice.WinUsb_Initialize(TestDevice.myDevInfo.deviceHandle, ref winusbHandle);
+            WinUsbDevice.WinUsb_Initialize(UsbDevice.myDevInfo.deviceHandle, ref winusbHandle);
 
-            StreamReader oStreamReader = new StreamReader(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Torriro", "WizUSB.hex"));
-            while ((HexLine = oStreamReader.ReadLine()) != null)
+            StreamReader hexReader = new StreamReader(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Torriro", "WizUSB.hex"));
+            while ((HexLine = hexReader.ReadLine()) != null)
             {
                 // Record layout is ":LLAAAATT" then LL data bytes; lines not starting with ':' are
                 // skipped.
@@ -70,7 +70,7 @@ namespace WinUSBFlash
                     LineLength = HexDigitsToInt(HexLine[1], HexLine[2]);
                     // Address is big-endian in the record; for example "1A00" gives 0x1A00, which
                     // becomes the request's Value field.
-                    anIntValue = (HexDigitsToInt(HexLine[3], HexLine[4]) << 8) + HexDigitsToInt(HexLine[5], HexLine[6]);
+                    address = (HexDigitsToInt(HexLine[3], HexLine[4]) << 8) + HexDigitsToInt(HexLine[5], HexLine[6]);
                     LineType = HexDigitsToInt(HexLine[7], HexLine[8]);
                     // Type 01 is the end-of-file record, so nothing after it is written.
                     if (LineType == 0x01)
@@ -90,7 +90,7 @@ namespace WinUSBFlash
                         SetupPkt.Request = 0xA0;
                         SetupPkt.RequestType = 0x40;
                         SetupPkt.Index = 0;
-                        SetupPkt.Value = (UInt16)anIntValue;
+                        SetupPkt.Value = (UInt16)address;
                         SetupPkt.Length = LineLength;
                         WinUsbDevice.WinUsb_ControlTransfer(winusbHandle, SetupPkt, Buffer, LineLength, ref LengthTransferred, IntPtr.Zero);
                     }
@@ -108,7 +108,7 @@ namespace WinUSBFlash
             Buffer[0] = 0x00;
             WinUsbDevice.WinUsb_ControlTransfer(winusbHandle, SetupPkt, Buffer, LineLength, ref LengthTransferred, IntPtr.Zero);
             // close device handle
-            TestDevice.CloseDeviceHandle();
+            UsbDevice.CloseDeviceHandle();
 
             // delay to give device a chance to boot
             System.Threading.Thread.Sleep(2000);
