@@ -85,12 +85,12 @@ namespace Torriro.Designer.Admin
             // Turn these controls back on if Remember Previous is checked
             if (!disable)
             {
-                // Re-enabling turns the toggles back on. DisableToggleSwitches(false) then
+                // Re-enabling turns the toggles back on. EnableToggleSwitches(false) then
                 // disables them again while Remember Previous is checked, because the previous
                 // editor state is used instead of these toggles.
                 if (rbRemPrevEditorSettings.Checked)
                 {
-                    DisableToggleSwitches(disable);
+                    EnableToggleSwitches(disable);
                 }
             }
         }
@@ -298,15 +298,14 @@ namespace Torriro.Designer.Admin
             IsLoading = loading;
         }
 
-        private void DisableToggleSwitches(bool disable)
+        private void EnableToggleSwitches(bool enable)
         {
-            // The parameter is used as the enabled state, not the disabled state. A value of true
-            // enables the four toggles, which matches the call with
+            // A value of true enables the four toggles, which matches the call with
             // rbStartWithEditorSettings.Checked.
-            toggleDynamicOutsides.Enabled = disable;
-            toggleBorders.Enabled = disable;
-            toggleGuides.Enabled = disable;
-            togglePositioning.Enabled = disable;
+            toggleDynamicOutsides.Enabled = enable;
+            toggleBorders.Enabled = enable;
+            toggleGuides.Enabled = enable;
+            togglePositioning.Enabled = enable;
         }
 
         private void DoCancel(object sender, EventArgs e)
@@ -512,7 +511,7 @@ namespace Torriro.Designer.Admin
             ValueChanged(sender, e);
             // Enabled toggles follow this radio button. When Remember Previous is chosen, the
             // toggles are disabled.
-            DisableToggleSwitches(rbStartWithEditorSettings.Checked);
+            EnableToggleSwitches(rbStartWithEditorSettings.Checked);
         }
 
         private void SelectFirstComboBoxItem(ComboBox cbControl)
