@@ -166,7 +166,7 @@ namespace Torriro.Migrate
 
         public string GetSQLMinimumVersion()
         {
-            bool exists = false;
+            bool hasNests = false;
             // Null when SQL was not found, because the list is then empty; the 4.0.3 minimum
             // applies.
             TableMigration nestingTable = migrations.Find(m => m.Table == MigrationTable.Nesting);
@@ -175,9 +175,9 @@ namespace Torriro.Migrate
                 // Any nest row raises the minimum, e.g. 1 nest gives "4.0.5", 0 nests give
                 // "4.0.3".
                 if (nestingTable.GetCount(connectionString) > 0)
-                    exists = true;
+                    hasNests = true;
             }
-            if (!exists)
+            if (!hasNests)
                 return "4.0.3";
             else
                 return "4.0.5";
