@@ -228,16 +228,16 @@ namespace Torriro.CM
 
             for (int i = 0; i < this.lvRecords.Items.Count; i++)
             {
-                TVendorRec tempVendor = lvRecords.Items[i].Record as TVendorRec;
+                TVendorRec listedVendor = lvRecords.Items[i].Record as TVendorRec;
 
-                if (tempVendor != null)
+                if (listedVendor != null)
                 {
                     // A new record (empty ID) is compared against every row, including its own
                     // placeholder; an existing record skips its own row. Names match
                     // case-insensitively, so "Acme" and "ACME" collide.
-                    if (vendor.ID == Guid.Empty || (tempVendor.ID != vendor.ID))
+                    if (vendor.ID == Guid.Empty || (listedVendor.ID != vendor.ID))
                     {
-                        if (tempVendor.CompanyName.ToLower() == edName.Text.ToLower())
+                        if (listedVendor.CompanyName.ToLower() == edName.Text.ToLower())
                         {
                             MessageBox.Show(Localization.GetLocaleString(15140), Localization.GetLocaleString(15443));
                             // On a duplicate name the currently selected row is dropped from the
@@ -255,13 +255,13 @@ namespace Torriro.CM
             // Captured before UpdateVendor overwrites SubscriptionLevel from the checkbox, so the
             // comparison below sees the old and new state. Moving this after UpdateVendor would
             // make every save look like no change and skip the catalogue calls.
-            bool current = vendor.SubscriptionLevel == Types.SubscriptionLevel.Subscribed.instance;
+            bool wasSubscribed = vendor.SubscriptionLevel == Types.SubscriptionLevel.Subscribed.instance;
             UpdateVendor(vendor);
             // Only a transition of a stored vendor (a new one has no ID yet) is registered with the
             // online catalogue service. Unsubscribed to subscribed adds the subscription and pulls
             // that vendor's SKUs into the local cache; subscribed to unsubscribed removes it and
             // drops the vendor's SKUs. A save that keeps the same state touches neither.
-            if(vendor.HasValidID && !current && vendor.SubscriptionLevel == Types.SubscriptionLevel.Subscribed.instance)
+            if(vendor.HasValidID && !wasSubscribed && vendor.SubscriptionLevel == Types.SubscriptionLevel.Subscribed.instance)
             {
                 if(ProductGlobals.AddCustomerSubscription(customerID, (Guid)vendor.ID))
                 {
@@ -284,7 +284,7 @@ namespace Torriro.CM
                     MessageBox.Show(Localization.GetLocaleString(18323).Replace("%1", vendor.CompanyName), Localization.GetLocaleString(16159));
                 }
             }
-            else if(vendor.HasValidID && current && vendor.SubscriptionLevel != Types.SubscriptionLevel.Subscribed.instance)
+            else if(vendor.HasValidID && wasSubscribed && vendor.SubscriptionLevel != Types.SubscriptionLevel.Subscribed.instance)
             {
                 if(ProductGlobals.RemoveCustomerSubscription(customerID, (Guid)vendor.ID))
                 {
@@ -403,7 +403,7 @@ namespace Torriro.CM
         {
             // A vendor inserted by TORRIRO is not deleted; it is only marked Unsubscribed and
             // saved, and the user is told so.
-            if (vendor.InsertByID.HasValue && IsSubscribedVendor((Guid)vendor.InsertByID))
+            if (vendor.InsertByID.HasValue && IsInsertedByTorriro((Guid)vendor.InsertByID))
             {
                 vendor.SubscriptionLevel = Types.SubscriptionLevel.Unsubscribed.instance;
                 bool retVal = vendor.Save();
@@ -414,7 +414,7 @@ namespace Torriro.CM
                 return vendor.Delete();
         }
 
-        private bool IsSubscribedVendor(Guid ownerID)
+        private bool IsInsertedByTorriro(Guid ownerID)
         {
             return ownerID == Types.TORRIRO.guid;
         }
