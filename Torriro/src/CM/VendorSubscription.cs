@@ -193,7 +193,7 @@ namespace Torriro.CM
                     }
                 }
 
-                // Load the updated information from SQLite into the cache and execute rules.
+                // Load the updated information from the local database into the cache and execute rules.
                 updateSkuCache.LoadAll();
                 ProductGlobals.ProcessProductSkus(updateSkuCache.List);
             }
@@ -254,7 +254,7 @@ namespace Torriro.CM
                     }
                 }
 
-                // Load the updated information from SQLite into the cache and execute rules.
+                // Load the updated information from the local database into the cache and execute rules.
                 updateSkuCache.LoadAll();
                 ProductGlobals.ProcessProductSkus(updateSkuCache.List);
             }
@@ -329,17 +329,17 @@ namespace Torriro.CM
                 // Without a customer ID or an answer from the service there is nothing to compare.
                 if (vendorListCloud == null)
                     return;
-                TVendorList vendorListSQLite = new TVendorList();
-                vendorListSQLite.LoadSubscribed(this.customerID);
+                TVendorList vendorListLocal = new TVendorList();
+                vendorListLocal.LoadSubscribed(this.customerID);
                 bool isCacheUpdateNeeded = false;
                 SkuCache updateSkuCache = new SkuCache();
 
-                // Find cloud vendors that are not in SQLite and remove them from the cloud.
+                // Find cloud vendors that are not in the local database and remove them from the cloud.
                 foreach (VendorPoco cloudVendor in vendorListCloud)
                 {
                     // Vendors are matched by name, ignoring case, not by ID. A cloud subscription
                     // with no local subscribed vendor of that name is removed from the cloud.
-                    if (vendorListSQLite.FindIndex(v => v.CompanyName.ToLower() == cloudVendor.Name.ToLower()) == -1)
+                    if (vendorListLocal.FindIndex(v => v.CompanyName.ToLower() == cloudVendor.Name.ToLower()) == -1)
                     {
                         // Remove the subscription from the cloud.
                         if (!ProductGlobals.RemoveCustomerSubscription(this.customerID, cloudVendor.ID))
@@ -355,8 +355,8 @@ namespace Torriro.CM
                     }
                 }
 
-                // Find SQLite vendors that are not in the cloud and add them to the cloud.
-                foreach (TVendorRec localVendor in vendorListSQLite)
+                // Find local vendors that are not in the cloud and add them to the cloud.
+                foreach (TVendorRec localVendor in vendorListLocal)
                 {
                     if (vendorListCloud.FindIndex(v => v.Name.ToLower() == localVendor.CompanyName.ToLower()) == -1)
                     {
@@ -398,7 +398,7 @@ namespace Torriro.CM
                 // or refreshed.
                 if (isCacheUpdateNeeded == true)
                 {
-                    // Load the updated information from SQLite into the cache and execute rules.
+                    // Load the updated information from the local database into the cache and execute rules.
                     updateSkuCache.LoadAll();
                     ProductGlobals.ProcessProductSkus(updateSkuCache.List);
                 }
