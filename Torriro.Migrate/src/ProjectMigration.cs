@@ -56,29 +56,29 @@ namespace Torriro.Migrate
             // two only agree while the filters match.
             this.progressControl.Maximum = GetCount(connectionString);
             RepositoryRec repository = RepositoryRec.FindOrCreateTorriroRoot();
-            foreach (object[] item in projectList)
+            foreach (object[] projectRow in projectList)
             {
                 try
                 {
                     // Only these two project types are migrated. Rows of any other type are
                     // skipped without moving the progress bar, so count ends up below Maximum.
-                    if (item[5].ToString() == "69eda3d7-1aa2-4bbf-8fbf-140d77a5a512")
+                    if (projectRow[5].ToString() == "69eda3d7-1aa2-4bbf-8fbf-140d77a5a512")
                     {
                         //load database info
                         string directory = RepositoryRec.TorriroPath(@"C:\Torriro\Mats\");
                         if (!Directory.Exists(directory)) Directory.CreateDirectory(directory);
                         TProjectRec project = new TProjectRec()
                         {
-                            ProjectXML = item[2].ToString(),
-                            ID = new Guid(item[0].ToString()),
-                            ProjectType = Types.TypeFromID(new Guid(item[5].ToString())),
+                            ProjectXML = projectRow[2].ToString(),
+                            ID = new Guid(projectRow[0].ToString()),
+                            ProjectType = Types.TypeFromID(new Guid(projectRow[5].ToString())),
                             Design =
                             {
-                                UnitOfMeasureID = new Guid(item[6].ToString()),
-                                OutsideWidth = !string.IsNullOrEmpty(item[7].ToString()) ? Framework.ToFloat(item[7].ToString()) : 0f,
-                                OutsideHeight = !string.IsNullOrEmpty(item[8].ToString()) ? Framework.ToFloat(item[8].ToString()) : 0f
+                                UnitOfMeasureID = new Guid(projectRow[6].ToString()),
+                                OutsideWidth = !string.IsNullOrEmpty(projectRow[7].ToString()) ? Framework.ToFloat(projectRow[7].ToString()) : 0f,
+                                OutsideHeight = !string.IsNullOrEmpty(projectRow[8].ToString()) ? Framework.ToFloat(projectRow[8].ToString()) : 0f
                             },
-                            OutsideShape = Types.TypeFromID(new Guid(item[9].ToString()))
+                            OutsideShape = Types.TypeFromID(new Guid(projectRow[9].ToString()))
                         };
                         // Products have to be loaded before they can be linked to the texture
                         // regions that come from the project XML, which is set in the initializer
@@ -88,11 +88,11 @@ namespace Torriro.Migrate
                         LinkTicketProductsToRegions(project.Mats, project.TextureRegions);
                         LinkTicketProductsToRegions(project.Frames, project.TextureRegions);
                         project.Snapshots = GetProjectSnapshots(connectionString, project.ID.Value);
-                        if (!string.IsNullOrEmpty(item[3].ToString())) project.InsertDT = Framework.ToDateTime(item[3].ToString());
-                        if (!string.IsNullOrEmpty(item[4].ToString())) project.UpdateDT = Framework.ToDateTime(item[4].ToString());
+                        if (!string.IsNullOrEmpty(projectRow[3].ToString())) project.InsertDT = Framework.ToDateTime(projectRow[3].ToString());
+                        if (!string.IsNullOrEmpty(projectRow[4].ToString())) project.UpdateDT = Framework.ToDateTime(projectRow[4].ToString());
 
                         //create asset
-                        project.FilePath = "Mats" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(item[1].ToString()) + ".wzx";
+                        project.FilePath = "Mats" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(projectRow[1].ToString()) + ".wzx";
                         project.AssetTypeID = AssetUtil.AssetFileExtensions[".wzx"];
                         project.RepositoryID = repository.Id;
                         // The project details and design layers are refreshed from the design
@@ -107,7 +107,7 @@ namespace Torriro.Migrate
                         // write throws, no record is left pointing at a missing file.
                         project.SaveAsset();
                     }
-                    else if (item[5].ToString() == "73b57357-3053-4a9d-92e4-b796572a86c4")
+                    else if (projectRow[5].ToString() == "73b57357-3053-4a9d-92e4-b796572a86c4")
                     {
                         //load database info
                         string directory = RepositoryRec.TorriroPath(@"C:\Torriro\Boxes\");
@@ -116,13 +116,13 @@ namespace Torriro.Migrate
                         // measure are set afterwards so that they override whatever the XML
                         // contained.
                         TBoxProjectRec project = new TBoxProjectRec();
-                        project.SetXML(item[2].ToString());
-                        project.ID = new Guid(item[0].ToString());
-                        project.SetupInfo.UnitOfMeasure = new Guid(item[6].ToString());
-                        if (!string.IsNullOrEmpty(item[3].ToString())) project.InsertDT = Framework.ToDateTime(item[3].ToString());
+                        project.SetXML(projectRow[2].ToString());
+                        project.ID = new Guid(projectRow[0].ToString());
+                        project.SetupInfo.UnitOfMeasure = new Guid(projectRow[6].ToString());
+                        if (!string.IsNullOrEmpty(projectRow[3].ToString())) project.InsertDT = Framework.ToDateTime(projectRow[3].ToString());
 
                         //create asset
-                        project.FilePath = "Boxes" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(item[1].ToString()) + ".wbx";
+                        project.FilePath = "Boxes" + Path.DirectorySeparatorChar + AssetUtil.SafeFileName(projectRow[1].ToString()) + ".wbx";
                         project.AssetTypeID = AssetUtil.AssetFileExtensions[".wbx"];
                         project.RepositoryID = repository.Id;
 
