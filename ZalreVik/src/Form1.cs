@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using Torriro.Common;
 
 namespace ZalreVik
 {
@@ -93,11 +94,11 @@ namespace ZalreVik
             // Only the client-area result of this hit test is turned into a caption hit. Base
             // processing must run first so m.Result holds the real answer, and other results such
             // as the close button pass through unchanged.
-            if (m.Msg == 0x84)
+            if (m.Msg == Win32Api.WM_NCHITTEST)
             {
                 base.WndProc(ref m);
-                if ((int)m.Result == 0x1)
-                    m.Result = (IntPtr)0x2;
+                if ((int)m.Result == Win32Api.HTCLIENT)
+                    m.Result = (IntPtr)Win32Api.HTCAPTION;
                 return;
             }
 
