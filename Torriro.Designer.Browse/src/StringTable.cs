@@ -1,5 +1,5 @@
 // StringTable: the locale string ids the design browser's messages use (Localization.GetLocaleString).
-// The ids are those 026's browser passes for the same messages; STR_BROWSE is the program's
+// The ids are those the editor's browser passes for the same messages; STR_BROWSE is the program's
 // "Browse" caption and STR_FILE_UNAVAILABLE the id next to the location messages.
 namespace Torriro.Designer.Browse
 {
