@@ -48,8 +48,7 @@ namespace Torriro.Designer.Editor
                     // The subfolder is taken from the node name only if none is set yet and the
                     // node is not the repository's own root folder, which ends with "\<node
                     // text>\".
-                    bool flag5 = this.currentSubFolder == string.Empty && !this.currentRoot.DirectoryPath.EndsWith("\\" + this.tvDirectory.SelectedNode.Text + "\\");
-                    if (flag5)
+                    if (this.currentSubFolder == string.Empty && !this.currentRoot.DirectoryPath.EndsWith("\\" + this.tvDirectory.SelectedNode.Text + "\\"))
                     {
                         this.currentSubFolder = this.tvDirectory.SelectedNode.Name;
                     }
@@ -77,8 +76,7 @@ namespace Torriro.Designer.Editor
                     // lower-case extension is a key in filter stay.
                     for (int i = this.assets.Count - 1; i >= 0; i--)
                     {
-                        bool flag6 = !this.filter.ContainsKey(Path.GetExtension(this.assets[i].FilePath).ToLower());
-                        if (flag6)
+                        if (!this.filter.ContainsKey(Path.GetExtension(this.assets[i].FilePath).ToLower()))
                         {
                             this.assets.RemoveAt(i);
                         }
@@ -97,40 +95,36 @@ namespace Torriro.Designer.Editor
                     if (this.currentSubFolder == this.currentRoot.Id.ToString("B") + "\\" || this.currentSubFolder == "\\")
                     {
                         this.currentSubFolder = string.Empty;
-                        int num = 240;
-                        this.lvPreview.SetBounds(this.pnlPackagePreview.Left + 1, this.pnlPackagePreview.Top + num + 1, this.pnlPackagePreview.Width - 2, this.pnlPackagePreview.Height - num - 2);
+                        int packageHeaderHeight = 240;
+                        this.lvPreview.SetBounds(this.pnlPackagePreview.Left + 1, this.pnlPackagePreview.Top + packageHeaderHeight + 1, this.pnlPackagePreview.Width - 2, this.pnlPackagePreview.Height - packageHeaderHeight - 2);
                         this.LoadCurrentFolderDirectoryAssets();
                     }
                     else
                     {
                         this.lvPreview.SetBounds(this.pnlPackagePreview.Left + 1, this.pnlPackagePreview.Top + 1, this.pnlPackagePreview.Width - 2, this.pnlPackagePreview.Height - 2);
-                        string localeString = Localization.GetLocaleString(1898);
+                        string localizedCutArt = Localization.GetLocaleString(1898);
                         // Nodes under the localized CutArt parent are searched by keyword. The
                         // localized folder name is swapped for "CutArt" and its backslash turned
                         // into a forward slash to match how the path is stored.
-                        bool flag7 = this.tvDirectory.SelectedNode.Parent.Text.StartsWith(localeString) && this.filter.ContainsValue(Types.CutContent.CutArt.guid);
-                        if (flag7)
+                        if (this.tvDirectory.SelectedNode.Parent.Text.StartsWith(localizedCutArt) && this.filter.ContainsValue(Types.CutContent.CutArt.guid))
                         {
-                            this.assets = AssetList.LoadAssetsByRepositoryAndKeyword(this.currentRoot.Id, this.FixCutArtDBStr(this.tvDirectory.SelectedNode.Name).Replace(localeString, "CutArt"));
+                            this.assets = AssetList.LoadAssetsByRepositoryAndKeyword(this.currentRoot.Id, this.FixCutArtDBStr(this.tvDirectory.SelectedNode.Name).Replace(localizedCutArt, "CutArt"));
                         }
                         else
                         {
-                            bool flag8 = text.StartsWith(Localization.GetLocaleString(18744)) && this.filter.ContainsValue(Types.Project.Design.guid);
-                            if (flag8)
+                            if (text.StartsWith(Localization.GetLocaleString(18744)) && this.filter.ContainsValue(Types.Project.Design.guid))
                             {
                                 this.assets = AssetList.LoadAssetsByRepositoryAndAssetType(this.currentRoot.Id, Types.Project.Design.instance);
                             }
                             else
                             {
-                                bool flag9 = text.StartsWith(Localization.GetLocaleString(20168)) && this.filter.ContainsValue(Types.CutContent.LetterMat.guid);
-                                if (flag9)
+                                if (text.StartsWith(Localization.GetLocaleString(20168)) && this.filter.ContainsValue(Types.CutContent.LetterMat.guid))
                                 {
                                     this.assets = AssetList.LoadAssetsByRepositoryAndAssetType(this.currentRoot.Id, Types.CutContent.LetterMat.instance);
                                 }
                                 else
                                 {
-                                    bool flag10 = text.StartsWith(Localization.GetLocaleString(17718)) && this.filter.ContainsValue(Types.CutContent.Template.guid);
-                                    if (flag10)
+                                    if (text.StartsWith(Localization.GetLocaleString(17718)) && this.filter.ContainsValue(Types.CutContent.Template.guid))
                                     {
                                         this.assets = AssetList.LoadAssetsByRepositoryAndAssetType(this.currentRoot.Id, Types.CutContent.Template.instance);
                                         // The template category shows both templates and
@@ -148,8 +142,7 @@ namespace Torriro.Designer.Editor
                                         }
                                         else
                                         {
-                                            bool flag12 = text.StartsWith(Localization.GetLocaleString(2264)) && this.filter.ContainsValue(Types.CutContent.Ornament.guid);
-                                            if (flag12)
+                                            if (text.StartsWith(Localization.GetLocaleString(2264)) && this.filter.ContainsValue(Types.CutContent.Ornament.guid))
                                             {
                                                 this.assets = AssetList.LoadAssetsByRepositoryAndAssetType(this.currentRoot.Id, Types.CutContent.Ornament.instance);
                                             }
@@ -160,11 +153,9 @@ namespace Torriro.Designer.Editor
                         }
                         // When no category matched and nothing was found, a CutArt subfolder still
                         // lists its child folders.
-                        bool flag13 = this.assets == null || this.assets.Count <= 0;
-                        if (flag13)
+                        if (this.assets == null || this.assets.Count <= 0)
                         {
-                            bool flag14 = this.currentSubFolder.Contains(Localization.GetLocaleString(1898));
-                            if (flag14)
+                            if (this.currentSubFolder.Contains(Localization.GetLocaleString(1898)))
                             {
                                 this.LoadCurrentFolderDirectoryAssets();
                             }
@@ -175,20 +166,18 @@ namespace Torriro.Designer.Editor
                     this.lblPackageShort.Left = this.lblPackageName.Right + 4;
                     // The first package image is the hero picture; without image data the
                     // application logo is shown.
-                    bool flag15 = contentPackage.PackageImages.Count > 0 && contentPackage.PackageImages[0].Data != null;
-                    if (flag15)
+                    if (contentPackage.PackageImages.Count > 0 && contentPackage.PackageImages[0].Data != null)
                     {
                         this.pbPackageHero.Image = Image.FromStream(new MemoryStream(contentPackage.PackageImages[0].Data as byte[]));
                     }
                     else
                     {
-                        this.pbPackageHero.Image = (Image)Resources.wizlogoicon;
+                        this.pbPackageHero.Image = Resources.wizlogoicon;
                     }
                     this.lblPackageTitle.Text = contentPackage.Name;
                     this.lblPackageTitle2.Text = contentPackage.ShortDescription;
                     this.lblPackageVersion.Text = "Version: " + contentPackage.Version.ToString();
-                    bool flag16 = contentPackage.SavedDate != null;
-                    if (flag16)
+                    if (contentPackage.SavedDate != null)
                     {
                         Label label = this.lblPackageVersion;
                         // SavedDate is shown day first without leading zeros, for example
@@ -210,16 +199,14 @@ namespace Torriro.Designer.Editor
             // empty result.
             this.lblBrowseMode.Visible = (this.assets.Count == 0 && this.mode != BrowseMode.Total);
             this.lblBrowseModeInfo.Visible = (this.assets.Count == 0);
-            bool flag17 = this.sortComparer != null;
-            if (flag17)
+            if (this.sortComparer != null)
             {
                 this.assets.Sort(this.sortComparer);
             }
             this.DisplaySortType();
             this.LoadAssetPanel();
             this.HighlightTargetFile();
-            bool isBusy = this.workerImageLoader.IsBusy;
-            if (isBusy)
+            if (this.workerImageLoader.IsBusy)
             {
                 this.workerImageLoader.CancelAsync();
                 // Wait for the cancelled run to finish before starting a new one, because
@@ -240,16 +227,15 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private string FixCutArtDBStr(string name)
         {
-            bool flag = string.IsNullOrEmpty(name);
             string result;
-            if (flag)
+            if (string.IsNullOrEmpty(name))
             {
                 result = name;
             }
             else
             {
-                string localeString = Localization.GetLocaleString(1898);
-                result = name.Replace(localeString + "\\", localeString + "/");
+                string localizedCutArt = Localization.GetLocaleString(1898);
+                result = name.Replace(localizedCutArt + "\\", localizedCutArt + "/");
             }
             return result;
         }
@@ -276,22 +262,19 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private void LoadSearchedFiles(string filename)
         {
-            bool isBusy = this.workerImageLoader.IsBusy;
-            if (isBusy)
+            if (this.workerImageLoader.IsBusy)
             {
                 this.workerImageLoader.CancelAsync();
             }
             this.assets = AssetList.LoadAssetsByKeyWord(filename);
             for (int i = this.assets.Count - 1; i >= 0; i--)
             {
-                bool flag18 = !this.filter.ContainsKey(Path.GetExtension(this.assets[i].FilePath).ToLower());
-                if (flag18)
+                if (!this.filter.ContainsKey(Path.GetExtension(this.assets[i].FilePath).ToLower()))
                 {
                     this.assets.RemoveAt(i);
                 }
             }
-            bool isBusy2 = this.workerImageLoader.IsBusy;
-            if (isBusy2)
+            if (this.workerImageLoader.IsBusy)
             {
                 this.workerImageLoader.CancelAsync();
                 while (this.workerImageLoader.IsBusy)
@@ -308,8 +291,7 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private void LoadAssetPanel()
         {
-            bool flag = this.assets == null;
-            if (flag)
+            if (this.assets == null)
             {
                 // A null list shows an empty view and leaves the count label as it was.
                 this.lvPreview.VirtualListSize = 0;
@@ -318,15 +300,13 @@ namespace Torriro.Designer.Editor
             {
                 this.lvPreview.VirtualListSize = this.assets.Count;
                 this.lblAssetCount.Text = this.assets.Count.ToString();
-                bool flag2 = this.viewMode == BrowseViewMode.Thumbnails;
-                if (flag2)
+                if (this.viewMode == BrowseViewMode.Thumbnails)
                 {
                     this.LoadAssetPanel_ImageList();
                 }
                 else
                 {
-                    bool flag3 = this.viewMode == BrowseViewMode.Details;
-                    if (flag3)
+                    if (this.viewMode == BrowseViewMode.Details)
                     {
                         this.LoadAssetPanel_DetailsList();
                     }
@@ -365,19 +345,15 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private bool HighlightTargetFile()
         {
-            bool flag = string.IsNullOrEmpty(this.targetName);
-            bool flag2 = flag;
             bool result;
-            if (flag2)
+            if (string.IsNullOrEmpty(this.targetName))
             {
                 result = false;
             }
             else
             {
                 this.targetIndex = this.assets.FindIndex((AssetRec a) => a.FilePath == this.targetName || a.FilePath.EndsWith(Path.DirectorySeparatorChar + this.targetName));
-                bool flag3 = this.targetIndex == -1;
-                bool flag4 = flag3;
-                if (flag4)
+                if (this.targetIndex == -1)
                 {
                     result = false;
                 }
@@ -398,8 +374,7 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private void SetPreviewColumns()
         {
-            bool flag = this.lvPreview.Columns.Count == 0;
-            if (flag)
+            if (this.lvPreview.Columns.Count == 0)
             {
                 this.lvPreview.Columns.Add(Localization.GetLocaleString(1172), this.columnWidths[0]);
                 this.lvPreview.Columns.Add(Localization.GetLocaleString(17455), this.columnWidths[1]);
@@ -428,17 +403,15 @@ namespace Torriro.Designer.Editor
         {
             // Nothing is chosen when the selection is empty or its last index lies past the end of
             // assets.
-            bool flag = this.lvPreview.SelectedIndices.Count == 0 || this.assets.Count < this.lvPreview.SelectedIndices[this.lvPreview.SelectedIndices.Count - 1];
             bool result;
-            if (flag)
+            if (this.lvPreview.SelectedIndices.Count == 0 || this.assets.Count < this.lvPreview.SelectedIndices[this.lvPreview.SelectedIndices.Count - 1])
             {
                 this.SelectedAsset = null;
                 result = false;
             }
             else
             {
-                bool flag2 = this.mode != BrowseMode.Total;
-                if (flag2)
+                if (this.mode != BrowseMode.Total)
                 {
                     // Filtered modes remember the current repository and folder as the next
                     // starting point.
@@ -461,8 +434,7 @@ namespace Torriro.Designer.Editor
                 this.SelectedAsset = this.SelectedAssets.Last<AssetRec>();
                 // Picking for a nesting layout asks for quantities unless the last pick is already
                 // a nest layout; cancelling that dialog cancels the whole pick.
-                bool flag3 = this.Destination == BrowseDestination.Nesting && this.SelectedAsset.AssetTypeID != Types.Project.NestLayout.guid && new frmSelectionQuantity(this.SelectedAssets).ShowDialog() == DialogResult.Cancel;
-                if (flag3)
+                if (this.Destination == BrowseDestination.Nesting && this.SelectedAsset.AssetTypeID != Types.Project.NestLayout.guid && new frmSelectionQuantity(this.SelectedAssets).ShowDialog() == DialogResult.Cancel)
                 {
                     result = false;
                 }
@@ -486,9 +458,7 @@ namespace Torriro.Designer.Editor
             ValueTuple<Guid?, string>? result;
             if (tabDown)
             {
-                bool flag19 = this.tvDirectory.SelectedNode == null;
-                bool flag20 = flag19;
-                if (flag20)
+                if (this.tvDirectory.SelectedNode == null)
                 {
                     result = null;
                 }
@@ -513,22 +483,19 @@ namespace Torriro.Designer.Editor
             // the run starts are dropped here and re-queued by the loop below if they still lack
             // an image.
             this.renderList.Clear();
-            bool flag = this.assets == null || this.assets.Count == 0;
-            if (!flag)
+            if (!(this.assets == null || this.assets.Count == 0))
             {
                 BackgroundWorker backgroundWorker = sender as BackgroundWorker;
-                int num = 0;
+                int imagesAdded = 0;
                 try
                 {
-                    bool flag2 = this.viewMode == BrowseViewMode.Details;
-                    if (flag2)
+                    if (this.viewMode == BrowseViewMode.Details)
                     {
                         for (int i = 0; i < this.assets.Count; i++)
                         {
                             // Cancellation is checked on every item so that a folder change or
                             // closing of the control stops the loop within one asset.
-                            bool flag3 = backgroundWorker.CancellationPending || ucBrowse.isClosing || this.Disposing;
-                            if (flag3)
+                            if (backgroundWorker.CancellationPending || ucBrowse.isClosing || this.Disposing)
                             {
                                 e.Cancel = true;
                                 return;
@@ -536,15 +503,13 @@ namespace Torriro.Designer.Editor
                             try
                             {
                                 // An empty asset type marks a folder entry rather than a file.
-                                bool flag4 = this.assets[i].AssetTypeID == Guid.Empty;
-                                if (flag4)
+                                if (this.assets[i].AssetTypeID == Guid.Empty)
                                 {
                                     this.imageListPreviewSm.Images.Add(this.assets[i].ID.ToString(), Resources.folder_small);
                                 }
                                 else
                                 {
-                                    bool flag5 = AssetUtil.IsDesign(this.assets[i]);
-                                    if (flag5)
+                                    if (AssetUtil.IsDesign(this.assets[i]))
                                     {
                                         this.imageListPreviewSm.Images.Add(this.assets[i].ID.ToString(), Resources.project);
                                     }
@@ -556,8 +521,7 @@ namespace Torriro.Designer.Editor
                             }
                             catch (Exception)
                             {
-                                bool flag6 = this.assets[i].AssetTypeID == Guid.Empty;
-                                if (flag6)
+                                if (this.assets[i].AssetTypeID == Guid.Empty)
                                 {
                                     this.imageListPreviewSm.Images.Add(Resources.folderImage);
                                 }
@@ -568,8 +532,7 @@ namespace Torriro.Designer.Editor
                             }
                             // Progress is reported every 100 items only, to keep the number of UI
                             // refreshes low on large folders; item 0 also triggers one.
-                            bool flag7 = i % 100 == 0;
-                            if (flag7)
+                            if (i % 100 == 0)
                             {
                                 backgroundWorker.ReportProgress(i);
                             }
@@ -581,24 +544,20 @@ namespace Torriro.Designer.Editor
                     for (int j = 0; j < this.assets.Count; j++)
                     {
                         AssetRec assetRec = this.assets[j];
-                        bool flag8 = backgroundWorker.CancellationPending || ucBrowse.isClosing || this.Disposing;
-                        if (flag8)
+                        if (backgroundWorker.CancellationPending || ucBrowse.isClosing || this.Disposing)
                         {
                             e.Cancel = true;
                             return;
                         }
-                        bool flag9 = assetRec.AssetTypeID == Guid.Empty;
-                        if (flag9)
+                        if (assetRec.AssetTypeID == Guid.Empty)
                         {
-                            bool flag10 = assetRec.Image == null;
-                            if (flag10)
+                            if (assetRec.Image == null)
                             {
                                 assetRec.Image = Resources.folderImage;
                             }
                             try
                             {
-                                bool flag11 = assetRec.Image != null;
-                                if (flag11)
+                                if (assetRec.Image != null)
                                 {
                                     this.imageListPreview.Images.Add(assetRec.ID.ToString(), assetRec.Image);
                                 }
@@ -610,13 +569,11 @@ namespace Torriro.Designer.Editor
                         else
                         {
                             ImageRec thumbnailImageRec = assetRec.GetThumbnailImageRec();
-                            bool flag12 = thumbnailImageRec != null;
-                            if (flag12)
+                            if (thumbnailImageRec != null)
                             {
                                 assetRec.Image = thumbnailImageRec.GetImageData();
                             }
-                            bool flag13 = assetRec.Image == null;
-                            if (flag13)
+                            if (assetRec.Image == null)
                             {
                                 this.AddToRenderList(assetRec);
                             }
@@ -625,8 +582,7 @@ namespace Torriro.Designer.Editor
                                 // Checked again just before touching the image list, because
                                 // rendering the thumbnail above can take long enough for the
                                 // control to start closing.
-                                bool flag14 = backgroundWorker.CancellationPending || ucBrowse.isClosing || this.Disposing;
-                                if (flag14)
+                                if (backgroundWorker.CancellationPending || ucBrowse.isClosing || this.Disposing)
                                 {
                                     return;
                                 }
@@ -640,11 +596,10 @@ namespace Torriro.Designer.Editor
                             {
                             }
                         }
-                        num++;
-                        bool flag15 = num % 100 == 0;
-                        if (flag15)
+                        imagesAdded++;
+                        if (imagesAdded % 100 == 0)
                         {
-                            backgroundWorker.ReportProgress(num);
+                            backgroundWorker.ReportProgress(imagesAdded);
                         }
                     }
                     // Reporting 0 forces one more list refresh once every placeholder or stored
@@ -656,8 +611,7 @@ namespace Torriro.Designer.Editor
                     // reported progress here is the number still waiting, not a count done.
                     while (this.renderList.Count > 0)
                     {
-                        bool cancellationPending = backgroundWorker.CancellationPending;
-                        if (cancellationPending)
+                        if (backgroundWorker.CancellationPending)
                         {
                             e.Cancel = true;
                             break;
@@ -701,18 +655,15 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private void AddToRenderList(AssetRec asset)
         {
-            bool flag = asset == null;
-            if (!flag)
+            if (asset != null)
             {
-                bool flag2 = asset.Image == null;
-                if (flag2)
+                if (asset.Image == null)
                 {
                     this.renderList.Add(asset);
                 }
                 else
                 {
-                    bool flag3 = asset.InsertDT == null || !asset.RenderCorrect;
-                    if (flag3)
+                    if (asset.InsertDT == null || !asset.RenderCorrect)
                     {
                         this.renderList.Add(asset);
                     }
@@ -730,8 +681,7 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private void tvComputer_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            bool flag = this.isLoading || e.Node == null;
-            if (!flag)
+            if (!(this.isLoading || e.Node == null))
             {
                 this.Cursor = Cursors.WaitCursor;
                 this.tvDirectory.Cursor = Cursors.WaitCursor;
@@ -739,8 +689,7 @@ namespace Torriro.Designer.Editor
                 try
                 {
                     this.currentSubFolder = e.Node.Name;
-                    bool flag2 = string.IsNullOrEmpty(this.sortFolder);
-                    if (flag2)
+                    if (string.IsNullOrEmpty(this.sortFolder))
                     {
                         this.sortFolder = this.currentSubFolder;
                     }
@@ -752,8 +701,7 @@ namespace Torriro.Designer.Editor
                     this.lvPreview.Refresh();
                     this.searchMode = false;
                     this.LoadLocalFiles();
-                    bool isBusy = this.workerImageLoader.IsBusy;
-                    if (isBusy)
+                    if (this.workerImageLoader.IsBusy)
                     {
                         this.workerImageLoader.CancelAsync();
                     }
@@ -762,9 +710,8 @@ namespace Torriro.Designer.Editor
                     this.assets.Sort(this.sortComparer);
                     this.DisplaySortType();
                     this.LoadAssetPanel();
-                    bool flag3 = this.HighlightTargetFile();
-                    bool isBusy2 = this.workerImageLoader.IsBusy;
-                    if (isBusy2)
+                    bool targetFound = this.HighlightTargetFile();
+                    if (this.workerImageLoader.IsBusy)
                     {
                         this.workerImageLoader.CancelAsync();
                         while (this.workerImageLoader.IsBusy)
@@ -776,21 +723,18 @@ namespace Torriro.Designer.Editor
                     this.AddMissingFolderNodes(e.Node, this.currentSubFolder);
                     // Folders reached through history are not recorded again, so going back and
                     // forward does not grow the history.
-                    bool flag4 = this.selectedFromHistory;
-                    if (!flag4)
+                    if (!this.selectedFromHistory)
                     {
                         BrowseUtil.AddPath(null, e.Node);
                     }
-                    bool flag5 = this.lvPreview.Items.Count > 0 && this.targetIndex == -1;
-                    if (flag5)
+                    if (this.lvPreview.Items.Count > 0 && this.targetIndex == -1)
                     {
                         this.lvPreview.EnsureVisible(0);
                     }
                     this.UpdateFolderNavButtonStates();
                     // The earlier selection is cleared unless the target file was found and
                     // selected.
-                    bool flag6 = !flag3;
-                    if (flag6)
+                    if (!targetFound)
                     {
                         this.ClearSelection();
                     }
@@ -810,11 +754,10 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private void LoadLocalFiles()
         {
-            string name = this.tvComputer.SelectedNode.Name;
-            bool flag = !Directory.Exists(name);
-            if (!flag)
+            string folderPath = this.tvComputer.SelectedNode.Name;
+            if (Directory.Exists(folderPath))
             {
-                DirectoryInfo directoryInfo = new DirectoryInfo(name);
+                DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
                 this.lblCurrentPath.Text = directoryInfo.FullName;
                 this.ClearAssets();
                 this.SetComputerCurrentRoot();
@@ -829,8 +772,7 @@ namespace Torriro.Designer.Editor
                          Guid key = this.filter[x.Extension.ToLower()];
                          // Plain images and SVG files are skipped even when the filter accepts
                          // their extension.
-                         bool flag2 = key == Types.Image.Content.guid || key == Types.Project.SVG.guid;
-                         if (!flag2)
+                         if (!(key == Types.Image.Content.guid || key == Types.Project.SVG.guid))
                          {
                              AssetRec assetRec = new AssetRec();
                              assetRec.AssetTypeID = key;
@@ -848,8 +790,7 @@ namespace Torriro.Designer.Editor
                 this.LoadCurrentFolderDirectoryAssets();
                 this.lblBrowseMode.Visible = (this.assets.Count == 0 && this.mode != BrowseMode.Total);
                 this.lblBrowseModeInfo.Visible = (this.assets.Count == 0);
-                bool isBusy = this.workerImageLoader.IsBusy;
-                if (isBusy)
+                if (this.workerImageLoader.IsBusy)
                 {
                     this.workerImageLoader.CancelAsync();
                     while (this.workerImageLoader.IsBusy)
