@@ -26,13 +26,13 @@ namespace Torriro.Designer.Trace
 	{
 		private void ShowModePanel()
 		{
-			bool flag = this.currentUIMode != frmPathTrace.TraceForceMode.None;
-			this.pnlMode.Visible = flag;
+			bool modeShown = this.currentUIMode != frmPathTrace.TraceForceMode.None;
+			this.pnlMode.Visible = modeShown;
 			// When the mode panel is visible, the nav buttons and the panels shift down by 34
 			// pixels, and the panels shrink by the same amount.
-			this.btnNav1.Top = (this.btnNav2.Top = (this.btnNav3.Top = (this.btnNav4.Top = (this.btnNav5.Top = flag ? 68 : 34))));
-			this.pnlMain.SetBounds(this.pnlMain.Left, flag ? 73 : 39, this.pnlMain.Width, base.Height - (flag ? 103 : 69));
-			this.pnlOptions.SetBounds(this.pnlOptions.Left, flag ? 73 : 39, this.pnlOptions.Width, base.Height - (flag ? 103 : 69));
+			this.btnNav1.Top = (this.btnNav2.Top = (this.btnNav3.Top = (this.btnNav4.Top = (this.btnNav5.Top = modeShown ? 68 : 34))));
+			this.pnlMain.SetBounds(this.pnlMain.Left, modeShown ? 73 : 39, this.pnlMain.Width, base.Height - (modeShown ? 103 : 69));
+			this.pnlOptions.SetBounds(this.pnlOptions.Left, modeShown ? 73 : 39, this.pnlOptions.Width, base.Height - (modeShown ? 103 : 69));
 			// Returning to the designer is offered only in cut-art mode when the form was opened
 			// from the designer.
 			this.btnBackToDesigner.Visible = (this.currentUIMode == frmPathTrace.TraceForceMode.CutArt && this.fromDesigner);
@@ -496,41 +496,41 @@ namespace Torriro.Designer.Trace
 				string[] paths = Array.FindAll<string>(clipboardElements, (str) => Array.IndexOf<string>(clipboardElements, str) != 0 && Array.IndexOf<string>(clipboardElements, str) != clipboardElements.Length - 1 && clipboardElements[Array.IndexOf<string>(clipboardElements, str)-1]=="Path");
 				float num = 0f;
 				float num2 = 0f;
-				string text2 = null;
-                string text3 = null;
-				foreach (string text4 in paths)
+				string pastedPath = null;
+                string pathText = null;
+				foreach (string path in paths)
 				{
 					// The values read here sit a fixed 8 and 4 elements before the path text. The
 					// clipboard layout must keep that spacing, or these reads land on other fields
 					// or go out of range.
-					string str = clipboardElements[Array.IndexOf(clipboardElements, text4) - 8];
-					string str2 = clipboardElements[Array.IndexOf(clipboardElements, text4) - 4];
+					string str = clipboardElements[Array.IndexOf(clipboardElements, path) - 8];
+					string str2 = clipboardElements[Array.IndexOf(clipboardElements, path) - 4];
 					num = (num < Framework.ToFloat(str)) ? Framework.ToFloat(str) : num;
 					// The test compares against str, not str2. So num2 only takes str2 when num2
 					// is below the str value.
 					num2 = ((num2 < Framework.ToFloat(str)) ? Framework.ToFloat(str2) : num2);
 					// Each pasted path gets a "U:1;" unit prefix before parsing. All paths are
 					// parsed into the one circuits collection, in clipboard order.
-					text3 = "U:1;" + text4;
-					PathStringUtil.Parse(text3, circuits, 0, true);
+					pathText = "U:1;" + path;
+					PathStringUtil.Parse(pathText, circuits, 0, true);
 				}
 				circuits.ForEach(delegate(Circuit circuit) {
                     circuit.Translate(compensatedX, compensatedY);
 					});
-				float[] array = new float[2];
-				string str3 = null;
+				float[] startPoint = new float[2];
+				string shiftedStart = null;
 				// The loop pairs paths[j] with circuits.ElementAt(j). That assumes each clipboard
 				// path parsed into exactly one circuit, in the same order.
 				for (int j = 0; j < paths.Length; j++)
 				{
 					if (paths[j].Contains("Z:"))
 					{
-						text3 = paths[j];
+						pathText = paths[j];
 						// The extract runs from 'F' up to the first ';' after it.
-						text3 = text3.Substring(text3.IndexOf('F'), text3.IndexOf(';', text3.IndexOf('F')) - text3.IndexOf('F'));
+						pathText = pathText.Substring(pathText.IndexOf('F'), pathText.IndexOf(';', pathText.IndexOf('F')) - pathText.IndexOf('F'));
 						for (int k = 0; k < 2; k++)
 						{
-							array[k] = Framework.ToFloat(text3.Split(new char[]
+							startPoint[k] = Framework.ToFloat(pathText.Split(new char[]
 							{
 								':'
 							})[1].Split(new char[]
@@ -539,23 +539,23 @@ namespace Torriro.Designer.Trace
 							})[k]);
 							// The first coordinate gets the X offset and the second the Y offset.
 							// This matches the translation already applied to the parsed circuits.
-							array[k] += ((k == 0) ? compensatedX : compensatedY);
+							startPoint[k] += ((k == 0) ? compensatedX : compensatedY);
 						}
-						str3 = "F0:" + array[0].ToString() + "," + array[1].ToString() + ";";
-						text3 = "*U:1;" + circuits.ElementAt(j).GetPath();
+						shiftedStart = "F0:" + startPoint[0].ToString() + "," + startPoint[1].ToString() + ";";
+						pathText = "*U:1;" + circuits.ElementAt(j).GetPath();
 						// The regenerated path's segment from 'F' up to 'Z' is swapped for the
 						// shifted "F0:x,y;" point. The point comes from the clipboard, not from
 						// the circuit.
-						text2 += text3.Replace(text3.Substring(text3.IndexOf('F'), text3.IndexOf('Z') - text3.IndexOf('F')), str3);
+						pastedPath += pathText.Replace(pathText.Substring(pathText.IndexOf('F'), pathText.IndexOf('Z') - pathText.IndexOf('F')), shiftedStart);
 					}
 					else
 					{
-						text2 = text2 + "*U:1;" + circuits.ElementAt(j).GetPath();
+						pastedPath = pastedPath + "*U:1;" + circuits.ElementAt(j).GetPath();
 					}
 				}
-				// text2 starts as null, so the first appended string is used on its own. If no
+				// pastedPath starts as null, so the first appended string is used on its own. If no
 				// path was found, null is passed on.
-				this.traceViewer.SetPath(text2, location, UnitOfMeasure.Inches.guid, true, false, false, false, false);
+				this.traceViewer.SetPath(pastedPath, location, UnitOfMeasure.Inches.guid, true, false, false, false, false);
 				this.traceZoomView.UpdateView();
 				this.traceViewer.Refresh();
 			}
@@ -599,10 +599,10 @@ namespace Torriro.Designer.Trace
 		{
 			// Control tags hold one-based layer numbers. The value is converted to the zero-based
 			// CurrentLayer.
-			int num = Framework.ToInt<object>((sender as Control).Tag) - 1;
-			if (num != this.traceViewer.CurrentLayer)
+			int layerIndex = Framework.ToInt<object>((sender as Control).Tag) - 1;
+			if (layerIndex != this.traceViewer.CurrentLayer)
 			{
-				this.traceViewer.CurrentLayer = num;
+				this.traceViewer.CurrentLayer = layerIndex;
 			}
 			this.HighlightCurrentLayer();
 		}
@@ -666,20 +666,20 @@ namespace Torriro.Designer.Trace
 			string text = this.traceViewer.GetPath(false, true, false);
 			// The path string is '*'-separated. Empty pieces are dropped so that a trailing '*'
 			// adds no circuit.
-			string[] array = text.Split("*".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+			string[] pathPieces = text.Split("*".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 			StringBuilder stringBuilder = new StringBuilder();
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < pathPieces.Length; i++)
 			{
 				// A piece with no 'S' or 's' gets an outside path sized to the design appended.
-				if (!array[i].Contains("S") && !array[i].Contains("s"))
+				if (!pathPieces[i].Contains("S") && !pathPieces[i].Contains("s"))
 				{
-					array[i] += PathStringUtil.OutsidePath(this.traceViewer.DesignSize.Width, this.traceViewer.DesignSize.Height, 101);
+					pathPieces[i] += PathStringUtil.OutsidePath(this.traceViewer.DesignSize.Width, this.traceViewer.DesignSize.Height, 101);
 				}
 				// This converts from the current unit back to inches. For example, if the
 				// adjustment is 25.4, a value of 254 becomes 10.
-				array[i] = PathStringUtil.ScalePathString(array[i], 1f, 1f / CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
-				array[i] = PathStringUtil.ReplacePathScales(array[i], 1f);
-				stringBuilder.Append(array[i] + "*");
+				pathPieces[i] = PathStringUtil.ScalePathString(pathPieces[i], 1f, 1f / CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+				pathPieces[i] = PathStringUtil.ReplacePathScales(pathPieces[i], 1f);
+				stringBuilder.Append(pathPieces[i] + "*");
 			}
 			text = stringBuilder.ToString();
 			// The left zone is set to cut the outside before the preview opens.
