@@ -119,10 +119,10 @@ namespace Torriro.Designer.Editor
 					{
 						// Cached thumbnails are deleted so the reload regenerates them from the
 						// current files.
-						string text = Localization.GetWizPath() + "\\Images\\" + imageRec.Id.ToString() + ".png";
-						if (File.Exists(text))
+						string thumbnailPath = Localization.GetWizPath() + "\\Images\\" + imageRec.Id.ToString() + ".png";
+						if (File.Exists(thumbnailPath))
 						{
-							File.Delete(text);
+							File.Delete(thumbnailPath);
 						}
 					}
 				}
@@ -218,17 +218,17 @@ namespace Torriro.Designer.Editor
 							}
 						}
 						Image image = OutputImageUtil.RenderOutput(projectViewer, tProjectRec.Design, projectViewer.Pens, frmOutputImageBulk.ConformToAspectRatio, frmOutputImageBulk.MaxDimension, projectViewer.BackColor, frmOutputImageBulk.BevelWidth, frmOutputImageBulk.ShadowWidth);
-						string text = string.Empty;
+						string imagePath = string.Empty;
 						try
 						{
-							text = Path.ChangeExtension(selectedAsset.GetFullFilePath(), ".png");
-							OutputImageUtil.SaveImage(image, Path.ChangeExtension(text, ".png"), 50);
+							imagePath = Path.ChangeExtension(selectedAsset.GetFullFilePath(), ".png");
+							OutputImageUtil.SaveImage(image, Path.ChangeExtension(imagePath, ".png"), 50);
 						}
 						catch (Exception ex)
 						{
 							// A failed save is reported and the loop carries on with the next
 							// asset.
-							MessageBox.Show("Could not save image: \r\n" + text + "\r\n" + ex.Message);
+							MessageBox.Show("Could not save image: \r\n" + imagePath + "\r\n" + ex.Message);
 						}
 					}
 				}
@@ -258,21 +258,21 @@ namespace Torriro.Designer.Editor
 			}
 			// The menu can open for any tree except tvDirectory; the node under the mouse decides
 			// which item shows, and with no node every item stays hidden.
-			string text = treeView.GetNodeAt(treeView.PointToClient(Cursor.Position))?.FullPath;
-			if (!string.IsNullOrEmpty(text))
+			string folderPath = treeView.GetNodeAt(treeView.PointToClient(Cursor.Position))?.FullPath;
+			if (!string.IsNullOrEmpty(folderPath))
 			{
 				// Node paths built under a drive node can carry a doubled separator after the
 				// drive letter; collapsing it and adding a trailing backslash gives the form that
 				// RepositoryList.IsDuplicate and FindRepositoryByPath are called with here.
-				if (text.Contains(":\\\\"))
+				if (folderPath.Contains(":\\\\"))
 				{
-					text = text.Replace(":\\\\", ":\\");
+					folderPath = folderPath.Replace(":\\\\", ":\\");
 				}
-				if (!text.EndsWith("\\"))
+				if (!folderPath.EndsWith("\\"))
 				{
-					text += "\\";
+					folderPath += "\\";
 				}
-				if (RepositoryList.IsDuplicate(text))
+				if (RepositoryList.IsDuplicate(folderPath))
 				{
 					tsmiGoToShortcut.Visible = true;
 				}
@@ -325,20 +325,20 @@ namespace Torriro.Designer.Editor
 			TreeNode nodeAt = treeView.GetNodeAt(treeView.PointToClient(toolStripMenuItem.Owner.Location));
 			if (nodeAt != null)
 			{
-				string text = nodeAt.FullPath;
-				if (text.Contains(":\\\\"))
+				string folderPath = nodeAt.FullPath;
+				if (folderPath.Contains(":\\\\"))
 				{
-					text = text.Replace(":\\\\", ":\\");
+					folderPath = folderPath.Replace(":\\\\", ":\\");
 				}
-				if (!text.EndsWith("\\"))
+				if (!folderPath.EndsWith("\\"))
 				{
-					text += "\\";
+					folderPath += "\\";
 				}
 				tabTreeViews.ViewTab = tpRepositories;
-				RepositoryRec repositoryRec = RepositoryRec.FindRepositoryByPath(text);
+				RepositoryRec repositoryRec = RepositoryRec.FindRepositoryByPath(folderPath);
 				if (repositoryRec != null)
 				{
-					var tuple = BrowseUtil.FindPath(repositoryRec.Id, text, tvDirectory.Nodes, returnRootNode: true);
+					var tuple = BrowseUtil.FindPath(repositoryRec.Id, folderPath, tvDirectory.Nodes, returnRootNode: true);
 					NavToNodeItem(tuple);
 				}
 			}
