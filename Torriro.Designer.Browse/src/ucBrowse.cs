@@ -276,15 +276,15 @@ namespace Torriro.Designer.Browse
         else if (this.currentRoot.Type == RepositoryType.Package.instance)
         {
           this.tabHeader.ViewTab = this.tpHeaderPackage;
-          ContentPackage tag = this.currentRoot.Tag as ContentPackage;
+          ContentPackage contentPackage = this.currentRoot.Tag as ContentPackage;
           string text = this.tvDirectory.SelectedNode.Text;
           // The package top level shows as "{guid}\" or "\". The preview is moved 240 px down to
           // leave room for the package header.
           if (this.currentSubFolder == this.currentRoot.Id.ToString("B") + "\\" || this.currentSubFolder == "\\")
           {
             this.currentSubFolder = string.Empty;
-            int num = 240;
-            ((Control) this.lvPreview).SetBounds(this.pnlPackagePreview.Left + 1, this.pnlPackagePreview.Top + num + 1, this.pnlPackagePreview.Width - 2, this.pnlPackagePreview.Height - num - 2);
+            int packageHeaderHeight = 240;
+            ((Control) this.lvPreview).SetBounds(this.pnlPackagePreview.Left + 1, this.pnlPackagePreview.Top + packageHeaderHeight + 1, this.pnlPackagePreview.Width - 2, this.pnlPackagePreview.Height - packageHeaderHeight - 2);
             this.LoadCurrentFolderDirectoryAssets();
           }
           else
@@ -316,25 +316,25 @@ namespace Torriro.Designer.Browse
                 this.LoadCurrentFolderDirectoryAssets();
             }
           }
-          this.lblPackageName.Text = tag.Name;
-          this.lblPackageShort.Text = tag.ShortDescription;
+          this.lblPackageName.Text = contentPackage.Name;
+          this.lblPackageShort.Text = contentPackage.ShortDescription;
           this.lblPackageShort.Left = this.lblPackageName.Right + 4;
           // The first package image is shown when it has data; otherwise the built-in logo is
           // used.
-          if (tag.PackageImages.Count > 0 && tag.PackageImages[0].Data != null)
-            this.pbPackageHero.Image = Image.FromStream((Stream) new MemoryStream(tag.PackageImages[0].Data as byte[]));
+          if (contentPackage.PackageImages.Count > 0 && contentPackage.PackageImages[0].Data != null)
+            this.pbPackageHero.Image = Image.FromStream((Stream) new MemoryStream(contentPackage.PackageImages[0].Data as byte[]));
           else
             this.pbPackageHero.Image = (Image) Torriro.Designer.Browse.Properties.Resources.wizlogoicon;
-          this.lblPackageTitle.Text = tag.Name;
-          this.lblPackageTitle2.Text = tag.ShortDescription;
-          this.lblPackageVersion.Text = "Version: " + tag.Version;
-          if (tag.SavedDate.HasValue)
+          this.lblPackageTitle.Text = contentPackage.Name;
+          this.lblPackageTitle2.Text = contentPackage.ShortDescription;
+          this.lblPackageVersion.Text = "Version: " + contentPackage.Version;
+          if (contentPackage.SavedDate.HasValue)
           {
             Label lblPackageVersion = this.lblPackageVersion;
             // The date uses the fixed pattern d/M/yyyy, not the current culture.
-            lblPackageVersion.Text = lblPackageVersion.Text + "    Release Date: " + tag.SavedDate.Value.ToString("d/M/yyyy");
+            lblPackageVersion.Text = lblPackageVersion.Text + "    Release Date: " + contentPackage.SavedDate.Value.ToString("d/M/yyyy");
           }
-          this.lblPackageDetail.Text = tag.LongDescription;
+          this.lblPackageDetail.Text = contentPackage.LongDescription;
         }
       }
       else
