@@ -454,9 +454,8 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private ValueTuple<Guid?, string>? SetDefaultBrowseLocation()
         {
-            bool tabDown = this.btnNav1.TabDown;
             ValueTuple<Guid?, string>? result;
-            if (tabDown)
+            if (this.btnNav1.TabDown)
             {
                 if (this.tvDirectory.SelectedNode == null)
                 {

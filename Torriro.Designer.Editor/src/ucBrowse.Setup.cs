@@ -91,19 +91,19 @@ namespace Torriro.Designer.Editor
 		private void SelectModeFilter()
 		{
 			Torriro.Common.Controls.WizButton button = btnFilterElements;
-			int item;
+			int checkedIndex;
 			switch (mode)
 			{
-				case BrowseMode.CutArt: item = 1; break;
-				case BrowseMode.Box: item = 5; break;
-				case BrowseMode.Ornaments: item = 3; break;
-				case BrowseMode.Projects: button = btnFilterProjects; item = 0; break;
-				case BrowseMode.Layouts: button = btnFilterProjects; item = 4; break;
+				case BrowseMode.CutArt: checkedIndex = 1; break;
+				case BrowseMode.Box: checkedIndex = 5; break;
+				case BrowseMode.Ornaments: checkedIndex = 3; break;
+				case BrowseMode.Projects: button = btnFilterProjects; checkedIndex = 0; break;
+				case BrowseMode.Layouts: button = btnFilterProjects; checkedIndex = 4; break;
 				default: return;
 			}
 			button.TabDown = true;
 			foreach (ToolStripMenuItem menuItem in button.PopupMenu.Items)
-				menuItem.Checked = button.PopupMenu.Items.IndexOf(menuItem) == item;
+				menuItem.Checked = button.PopupMenu.Items.IndexOf(menuItem) == checkedIndex;
 		}
 
 		/// <summary>

@@ -197,14 +197,12 @@ namespace Torriro.Designer.Editor
 
         private void btnBack_MouseDown(object sender, MouseEventArgs e)
         {
-            (Guid? repId, TreeNode n) item = BrowseUtil.PreviousPath();
-            NavToNodeItem(item);
+            NavToNodeItem(BrowseUtil.PreviousPath());
         }
 
         private void btnForward_MouseDown(object sender, MouseEventArgs e)
         {
-            (Guid? repId, TreeNode n) item = BrowseUtil.NextPath();
-            NavToNodeItem(item);
+            NavToNodeItem(BrowseUtil.NextPath());
         }
 
         /// <summary>
