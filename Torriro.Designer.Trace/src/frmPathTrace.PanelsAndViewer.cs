@@ -724,25 +724,25 @@ namespace Torriro.Designer.Trace
 
 		private void traceViewer_MouseMove(object sender, MouseEventArgs e)
 		{
-			PointF pointF = this.traceViewer.ScreenToWorld(new PointF((float)e.X, (float)e.Y));
+			PointF worldPoint = this.traceViewer.ScreenToWorld(new PointF(e.X, e.Y));
 			MasterType currentUnitOfMeasure = CoreGlobals.CurrentUnitOfMeasure;
-			string text = "N3";
-			string str = Localization.GetLocaleString(536);
+			string numberFormat = "N3";
+			string unitSuffix = Localization.GetLocaleString(536);
 			string guidString = currentUnitOfMeasure.GuidString;
 			// Specific unit GUIDs get fewer decimal places and their own suffix. All other units
 			// show three decimals.
 			if (guidString == "a4d820bb-5476-4c56-99c4-9b36f32e0ae8")
 			{
-				text = "N2";
-				str = Localization.GetLocaleString(537);
+				numberFormat = "N2";
+				unitSuffix = Localization.GetLocaleString(537);
 			}
 			else if (guidString == "c07874db-81c8-4489-849c-85ea3a6daf41")
 			{
-				text = "N1";
-				str = Localization.GetLocaleString(538);
+				numberFormat = "N1";
+				unitSuffix = Localization.GetLocaleString(538);
 			}
-			this.lblXPos.Text = pointF.X.ToString(text) + str;
-			this.lblYPos.Text = pointF.Y.ToString(text) + str;
+			this.lblXPos.Text = worldPoint.X.ToString(numberFormat) + unitSuffix;
+			this.lblYPos.Text = worldPoint.Y.ToString(numberFormat) + unitSuffix;
 		}
 
 		private void traceViewer_ObjectAdded(object sender, EventArgs e)

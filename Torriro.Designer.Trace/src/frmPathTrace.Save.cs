@@ -722,7 +722,7 @@ namespace Torriro.Designer.Trace
             // X = 0.75 gives 1.75, the baseline in the translated frame. It is compared with the
             // end point found on the untranslated circuits, and a gap over 0.01 offers to reset
             // the baseline.
-            float tempBaseline = (float)selectedCircuits[selectedRow].Circuit.Entities[0].Start.X - (float)(xAdjust);
+            float tempBaseline = (float)selectedCircuits[selectedRow].Circuit.Entities[0].Start.X - xAdjust;
 
             if (Math.Abs(designXY.X - tempBaseline) > 0.01)
             {
@@ -734,7 +734,7 @@ namespace Torriro.Designer.Trace
             {
                 // Corner ornaments take the horizontal baseline from the second temporary circuit,
                 // so this step runs only when there are at least two of them in corner mode.
-                float tempBaselineH = (float)selectedCircuits[1].Circuit.Entities[0].Start.Y - (float)(yAdjust);
+                float tempBaselineH = (float)selectedCircuits[1].Circuit.Entities[0].Start.Y - yAdjust;
                 if (Math.Abs(designXYH.Y - tempBaselineH) > 0.01)
                 {
                     if (MessageBox.Show(Localization.GetLocaleString(22237), Localization.GetLocaleString(22176), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
