@@ -1779,19 +1779,19 @@ namespace Torriro.Designer.Business
 					writer.WriteStartElement("RecentCuts");
 					foreach (AssetRec rec in RecentCuts)
 					{
-						string str = string.Empty;
+						string extension = string.Empty;
 						switch (rec.AssetTypeID.ToString())
 						{
 							case "69eda3d7-1aa2-4bbf-8fbf-140d77a5a512": //Project
-								str = ".WZX";
+								extension = ".WZX";
 								break;
 
 							case "73b57357-3053-4a9d-92e4-b796572a86c4": //BoxProject
-								str = ".WBX";
+								extension = ".WBX";
 								break;
 
 							case "2b306c15-3061-42ed-8d2c-65a6a04a2448": //Path
-								str = ".PATH";
+								extension = ".PATH";
 								break;
 						}
 						// An asset of any other type gets a path with no extension, which will not
@@ -1801,7 +1801,7 @@ namespace Torriro.Designer.Business
 						// The stored path is rebuilt from the folder and ID, not taken from the
 						// asset. It therefore always points at the file AddNewTempFiles wrote,
 						// with the extension chosen by type above.
-						writer.WriteElementString("AssetPath", RecentFolderPath + rec.ID.Value.ToString() + str);
+						writer.WriteElementString("AssetPath", RecentFolderPath + rec.ID.Value.ToString() + extension);
 						writer.WriteEndElement();
 						
 					}

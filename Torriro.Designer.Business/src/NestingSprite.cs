@@ -70,29 +70,29 @@ namespace Torriro.Designer.Business
 
         public override string ToString()
         {
-            var str = new StringBuilder();
+            var svg = new StringBuilder();
 
-            str.AppendLine("<svg width=\"" + _width.ToString() + "\" height=\"" + _height.ToString() + "\" xmlns=\"http://www.w3.org/2000/svg\">");
+            svg.AppendLine("<svg width=\"" + _width.ToString() + "\" height=\"" + _height.ToString() + "\" xmlns=\"http://www.w3.org/2000/svg\">");
 
             /// putting a base layer for easy checks
-            str.AppendLine("\t<rect width=\"" + _width.ToString() + "\" height=\"" + _height.ToString() + "\" style=\"fill:rgb(0,0,0)\"/>");
+            svg.AppendLine("\t<rect width=\"" + _width.ToString() + "\" height=\"" + _height.ToString() + "\" style=\"fill:rgb(0,0,0)\"/>");
 
             foreach (var mappedImage in _mappedImages)
             {
-                str.AppendLine("\t<rect x =\"" + mappedImage.X.ToString() + "\" y =\"" + mappedImage.Y.ToString() + "\" width=\"" + mappedImage.ImageInfo.Width.ToString() + "\" height=\"" + mappedImage.ImageInfo.Height.ToString() + "\" style=\"fill:rgb(0,0,255);stroke-width:1;stroke:rgb(0,255,0)\" />");
+                svg.AppendLine("\t<rect x =\"" + mappedImage.X.ToString() + "\" y =\"" + mappedImage.Y.ToString() + "\" width=\"" + mappedImage.ImageInfo.Width.ToString() + "\" height=\"" + mappedImage.ImageInfo.Height.ToString() + "\" style=\"fill:rgb(0,0,255);stroke-width:1;stroke:rgb(0,255,0)\" />");
 
                 // Drop positions are relative to their image, so the image offset is added to
                 // place them on the sheet.
                 foreach (var drop in mappedImage.ImageInfo.Drops)
                 {
-                    str.AppendLine("\t<rect x =\"" + (drop.X + mappedImage.X).ToString() + "\" y =\"" + (drop.Y + mappedImage.Y).ToString() + "\" width=\"" + drop.Width.ToString() + "\" height=\"" + drop.Height.ToString() + "\" style=\"fill:rgb(0,0,0)\" />");
+                    svg.AppendLine("\t<rect x =\"" + (drop.X + mappedImage.X).ToString() + "\" y =\"" + (drop.Y + mappedImage.Y).ToString() + "\" width=\"" + drop.Width.ToString() + "\" height=\"" + drop.Height.ToString() + "\" style=\"fill:rgb(0,0,0)\" />");
                 }
 
-                str.AppendLine("");
+                svg.AppendLine("");
             }
 
-            str.AppendLine("</svg>");
-            return str.ToString();
+            svg.AppendLine("</svg>");
+            return svg.ToString();
         }
 
         /// <summary>

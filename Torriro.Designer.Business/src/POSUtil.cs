@@ -462,16 +462,16 @@ namespace Torriro.Designer.Business {
                 return null;
 
             string[] list = File.ReadAllLines(path);
-            List<string> array = new List<string>();
+            List<string> entries = new List<string>();
 
             for (int x = 0; x < list.Length; x++) {
                 if (File.Exists(list[x]))
-                    array.Add(list[x]);
+                    entries.Add(list[x]);
                 else
-                    array.Add("(?) " + list[x]);
+                    entries.Add("(?) " + list[x]);
             }
 
-            return array.ToArray();
+            return entries.ToArray();
         }
 
         /// <summary>
@@ -485,14 +485,14 @@ namespace Torriro.Designer.Business {
 
             item = item.ToUpper();
             string[] list = File.ReadAllLines(path);
-            List<string> array = new List<string>();
+            List<string> keptLines = new List<string>();
 
             for (int x = 0; x < list.Length; x++) {
                 if (list[x].ToUpper() != item)
-                    array.Add(list[x]);
+                    keptLines.Add(list[x]);
             }
 
-            File.WriteAllLines(path, array);
+            File.WriteAllLines(path, keptLines);
         }
     }
 }
