@@ -5,6 +5,7 @@ using Torriro.Common;
 using Torriro.Common.Business;
 using Torriro.Common.Core;
 using Torriro.Designer.Business;
+using Torriro.Designer.Browse;
 using Resources = Torriro.Designer.Editor.Properties.Resources;
 
 namespace Torriro.Designer.Editor
@@ -70,7 +71,7 @@ namespace Torriro.Designer.Editor
 		{
 			btnNav1.Text = Localization.GetLocaleString(18313);
 			btnRemove.Text = deleteToolStripMenuItem.Text = Localization.GetLocaleString(11044);
-			btnNewFolder.Text = Localization.GetLocaleString(18881);
+			btnNewFolder.Text = Localization.GetLocaleString(StringTable.STR_NEWFOLDER);
 			btnSearch.Text = Localization.GetLocaleString(11173);
 			btnViewPDF.Text = Localization.GetLocaleString(18888);
 			btnSendToCMC.Text = cutToolStripMenuItem.Text = Localization.GetLocaleString(504);

@@ -18,6 +18,7 @@ using Torriro.Common.Project.RenderEngine;
 using Torriro.Common.Products;
 using Torriro.Common.UI;
 using Torriro.Designer.Business;
+using Torriro.Designer.Browse;
 using Resources = Torriro.Designer.Editor.Properties.Resources;
 using System.Linq;
 using System.Diagnostics;
@@ -84,7 +85,7 @@ namespace Torriro.Designer.Editor
             RepositoryRec repRec = tvDirectory.SelectedNode.Tag as RepositoryRec;
             if (repRec == null)
                 return;
-            if (MessageBox.Show(Localization.GetLocaleString(22206), Localization.GetLocaleString(22205), MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show(Localization.GetLocaleString(StringTable.STR_FILE_LOCATION_DELETE_WARNING), Localization.GetLocaleString(StringTable.STR_FILE_LOCATION_DELETE_QUESTION), MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
 
             // The id is read before Delete so the cleanup below works from the value taken before
@@ -249,20 +250,20 @@ namespace Torriro.Designer.Editor
             {
                 if (currentRoot == null)
                 {
-                    MessageBox.Show(Localization.GetLocaleString(18882), Localization.GetLocaleString(18881));
+                    MessageBox.Show(Localization.GetLocaleString(StringTable.STR_ADDFOLDER_NOSELECTION), Localization.GetLocaleString(StringTable.STR_NEWFOLDER));
                     return;
                 }
                 else if (currentRoot.Type != RepositoryType.FileSystem.instance)
                 {
-                    MessageBox.Show(Localization.GetLocaleString(18883), Localization.GetLocaleString(18881));
+                    MessageBox.Show(Localization.GetLocaleString(StringTable.STR_ADDFOLDER_WEBREPO), Localization.GetLocaleString(StringTable.STR_NEWFOLDER));
                     return;
                 }
             }
 
             string curDir = currentSubFolder;
-            string defaultFolderName = Localization.GetLocaleString(18887)
+            string defaultFolderName = Localization.GetLocaleString(StringTable.STR_NEWFOLDER_NAME_FORMAT)
                 .Replace("%1", curDir);
-            frmInputBox inputBox = new frmInputBox(Localization.GetLocaleString(18881), defaultFolderName, Localization.GetLocaleString(18886), false);
+            frmInputBox inputBox = new frmInputBox(Localization.GetLocaleString(StringTable.STR_NEWFOLDER), defaultFolderName, Localization.GetLocaleString(StringTable.STR_DEFAULT_FOLDERNAME), false);
 
             if (inputBox.ShowDialog() != DialogResult.OK) return;
 
@@ -272,7 +273,7 @@ namespace Torriro.Designer.Editor
                 string newDir = Path.Combine(curDir, inputBox.Input);
                 if (Directory.Exists(newDir))
                 {
-                    MessageBox.Show(Localization.GetLocaleString(18884), Localization.GetLocaleString(18881));
+                    MessageBox.Show(Localization.GetLocaleString(StringTable.STR_NEWFOLDER_EXISTS), Localization.GetLocaleString(StringTable.STR_NEWFOLDER));
                     return;
                 }
 
@@ -310,7 +311,7 @@ namespace Torriro.Designer.Editor
             catch (Exception exc)
             {
                 Console.WriteLine(exc.Message);
-                MessageBox.Show(Localization.GetLocaleString(18885), Localization.GetLocaleString(18881));
+                MessageBox.Show(Localization.GetLocaleString(StringTable.STR_NEWFOLDER_CREATE_FAILURE), Localization.GetLocaleString(StringTable.STR_NEWFOLDER));
             }
         }
 
