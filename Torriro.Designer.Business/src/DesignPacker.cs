@@ -287,8 +287,8 @@ namespace Torriro.Designer.Business
                 while (oFlow.Count != 0)
                 {
                     images = oFlow;
-                    NestMapper mapper2 = new NestMapper(canvas, 1f, imageLists[0].Count);
-                    spriteList.Add(mapper2.Mapping(images, sheetWidth, sheetHeight, out oFlow));
+                    NestMapper overflowMapper = new NestMapper(canvas, 1f, imageLists[0].Count);
+                    spriteList.Add(overflowMapper.Mapping(images, sheetWidth, sheetHeight, out oFlow));
                 }
 
                 if (spriteList.Count < spriteCount && spriteList.Count != 0)

@@ -116,9 +116,9 @@ namespace Torriro.Designer.Business
 
             try
             {
-                var http4 = (HttpWebRequest) WebRequest.Create(url + command);
-                http4.Method = "GET";
-                using (var httpResponse = (HttpWebResponse) http4.GetResponse())
+                var request = (HttpWebRequest) WebRequest.Create(url + command);
+                request.Method = "GET";
+                using (var httpResponse = (HttpWebResponse) request.GetResponse())
                 {
                     using (var streamResponse = httpResponse.GetResponseStream())
                     {

@@ -746,7 +746,7 @@ namespace Torriro.Designer.Editor
         }
         private void btnBoxSizesSwap_Click(object sender, EventArgs e)
         {
-            float temp1 = edBoxWidth.Value;
+            float oldWidth = edBoxWidth.Value;
 
             isLoading = true; // stop the calc boxviewer from being called - it'll be called when we set Height anyway
             edBoxWidth.Value = edBoxHeight.Value;
@@ -754,7 +754,7 @@ namespace Torriro.Designer.Editor
 
             // Setting the height fires the change handler, which then saves both fields with their
             // swapped values.
-            edBoxHeight.Value = temp1;
+            edBoxHeight.Value = oldWidth;
         }
         #endregion
 

@@ -251,9 +251,9 @@ namespace Torriro.Designer.Editor
         /// </summary>
         private int CompareItemDates(AssetRec asset, ImageRec image)
         {
-            DateTime date = (asset.UpdateDT != null) ? asset.UpdateDT.Value : (asset.InsertDT != null) ? asset.InsertDT.Value : DateTime.MinValue;
-            DateTime date2 = (image.UpdateDT != null) ? image.UpdateDT.Value : (image.InsertDT != null) ? image.InsertDT.Value : DateTime.MinValue;
-            return DateTime.Compare(date, date2);
+            DateTime assetDate = (asset.UpdateDT != null) ? asset.UpdateDT.Value : (asset.InsertDT != null) ? asset.InsertDT.Value : DateTime.MinValue;
+            DateTime imageDate = (image.UpdateDT != null) ? image.UpdateDT.Value : (image.InsertDT != null) ? image.InsertDT.Value : DateTime.MinValue;
+            return DateTime.Compare(assetDate, imageDate);
         }
 
         /// <summary>

@@ -98,9 +98,9 @@ namespace Torriro.Designer.Trace
                     {
                         try
                         {
-                            CutArtOpening dummy1 = new CutArtOpening();
-                            dummy1.ImportCutArtFile(asset.GetFullFilePath());
-                            pathData = dummy1.PathStr;
+                            CutArtOpening cutArt = new CutArtOpening();
+                            cutArt.ImportCutArtFile(asset.GetFullFilePath());
+                            pathData = cutArt.PathStr;
                         }
                         catch
                         {

@@ -197,27 +197,27 @@ namespace Torriro.Designer.UI
             // The sixth character of the box name is read as a 1-based layer digit selecting the
             // matching reveal; names too short to have it throw, and digits outside
             // 1..reveals.Length leave the reveals untouched.
-            int toInt32 = Framework.ToInt(((WizTextButtonBox)sender).Name[6].ToString());
-            if (((toInt32 - 1) >= 0) && ((toInt32 - 1) < reveals.Length))
+            int layerNumber = Framework.ToInt(((WizTextButtonBox)sender).Name[6].ToString());
+            if (((layerNumber - 1) >= 0) && ((layerNumber - 1) < reveals.Length))
             { 
               // A fillet locks its reveal to the fillet's own width so the two cannot disagree;
               // any other product unlocks it again.
               if (item.MaterialCategory == Core.Types.Ticket.MaterialCategory.Matboard.Fillet.instance ||
                   item.MaterialCategory == Core.Types.Ticket.MaterialCategory.Moulding.Fillet.instance )
               { // Make sure if using Fillet that reveal is locked and set to frame width
-                reveals[toInt32 - 1].ReadOnly = true;
+                reveals[layerNumber - 1].ReadOnly = true;
                 TFrameRec frm = ProductGlobals.GetProduct(item.ID) as TFrameRec;
-                reveals[toInt32 - 1].Value = frm.Width;
+                reveals[layerNumber - 1].Value = frm.Width;
               }
               else
               {
                 // Only a reveal that was locked by a fillet is reset to the store default, so a
                 // reveal the user typed for a mat survives a change of mat.
-                if (reveals[toInt32 - 1].ReadOnly)
+                if (reveals[layerNumber - 1].ReadOnly)
                 {
-                  reveals[toInt32 - 1].Value = CommonGlobals.Store.Settings.StoreSetup.DefaultReveal;
+                  reveals[layerNumber - 1].Value = CommonGlobals.Store.Settings.StoreSetup.DefaultReveal;
                 }
-                reveals[toInt32 - 1].ReadOnly = false;
+                reveals[layerNumber - 1].ReadOnly = false;
               }
             }
           }
