@@ -101,11 +101,11 @@ namespace Torriro.Designer.Editor {
             btnSendToCMC.Enabled = true;
             btnView.Enabled = true;
             lblAssetCount.Text = lvPreview.SelectedIndices.Count + " | " + assets.Count;
-            bool dirApp = false;
+            bool isElement = false;
             bool design = false;
             bool nesting = false;
             bool cmcLayout = false;
-            bool isProject = false;
+            bool isPluginTemplate = false;
             bool noassettype = false;
             bool isPath = false;
 
@@ -129,16 +129,16 @@ namespace Torriro.Designer.Editor {
                     cmcLayout = true;
                 }
 
-                if (!dirApp) {
-                    dirApp = AssetUtil.IsElement(curAsset);
+                if (!isElement) {
+                    isElement = AssetUtil.IsElement(curAsset);
                 }
 
                 if (!design) {
                     design = AssetUtil.IsDesign(curAsset);
                 }
 
-                if (!isProject) {
-                    isProject = AssetUtil.IsPluginTemplate(curAsset);
+                if (!isPluginTemplate) {
+                    isPluginTemplate = AssetUtil.IsPluginTemplate(curAsset);
                 }
 
                 if (!isPath) {
@@ -175,8 +175,8 @@ namespace Torriro.Designer.Editor {
             btnMoveElement.Enabled = locallySelected == lvPreview.SelectedIndices.Count;
             btnDeleteElement.Enabled = locallySelected == lvPreview.SelectedIndices.Count;
 
-            var availableDestinations = BrowseUtil.GetAvailableDestinations(mode, noassettype, dirApp, design,
-                nesting, cmcLayout, isProject, isPath, lvPreview.SelectedIndices.Count);
+            var availableDestinations = BrowseUtil.GetAvailableDestinations(mode, noassettype, isElement, design,
+                nesting, cmcLayout, isPluginTemplate, isPath, lvPreview.SelectedIndices.Count);
             // The view button is rewired on every selection change; removing all three handlers
             // first keeps it from firing more than one destination or stacking the same handler
             // twice.
