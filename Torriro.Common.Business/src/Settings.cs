@@ -1,6 +1,6 @@
 // Settings: base of every settings block. A block is its XML, stored in the local database's
 // "Settings" collection as a SettingsPoco under its master type and the entity (business, store or
-// user) it belongs to, the rows 003 Migrate copies from the old store.
+// user) it belongs to, the rows Torriro.Migrate copies from the old store.
 namespace Torriro.Common.Business
 {
 	using System;
