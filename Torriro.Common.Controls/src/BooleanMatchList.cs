@@ -28,8 +28,8 @@ namespace Torriro.Common.Controls
         {
             if (items.Count < count)
             {
-                int num = count - items.Count;
-                for (int i = 0; i < num; i++)
+                int addCount = count - items.Count;
+                for (int i = 0; i < addCount; i++)
                 {
                     items.Add(defaultValue);
                 }
@@ -37,8 +37,8 @@ namespace Torriro.Common.Controls
             }
             if (items.Count > count)
             {
-                int num = items.Count - count;
-                for (int i = 0; i < num; i++)
+                int removeCount = items.Count - count;
+                for (int i = 0; i < removeCount; i++)
                 {
                     items.RemoveAt(items.Count - 1);
                 }

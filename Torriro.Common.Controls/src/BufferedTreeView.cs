@@ -43,19 +43,19 @@ namespace Torriro.Common.Controls
             // The fill spans the measured text width, not the whole row; the text sits one pixel
             // lower inside it.
             var rect = new Rectangle(e.Bounds.Location.X, e.Bounds.Location.Y, size.Width, e.Bounds.Height);
-            var rect2 = new Rectangle(new Point(e.Bounds.Location.X, e.Bounds.Location.Y + 1), rect.Size);
+            var textRect = new Rectangle(new Point(e.Bounds.Location.X, e.Bounds.Location.Y + 1), rect.Size);
 
             if (e.Node == e.Node.TreeView.SelectedNode)
             {
                 textColour = SystemColors.HighlightText;
                 e.Graphics.FillRectangle(SystemBrushes.Highlight, rect);
                 ControlPaint.DrawFocusRectangle(e.Graphics, rect, textColour, SystemColors.Highlight);
-                TextRenderer.DrawText(e.Graphics, e.Node.Text, textFont, rect2, textColour, TextFormatFlags.Default);
+                TextRenderer.DrawText(e.Graphics, e.Node.Text, textFont, textRect, textColour, TextFormatFlags.Default);
                 return;
             }
 
             e.Graphics.FillRectangle(SystemBrushes.Window, rect);
-            TextRenderer.DrawText(e.Graphics, e.Node.Text, textFont, rect2, textColour, TextFormatFlags.Default);
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, textFont, textRect, textColour, TextFormatFlags.Default);
         }
     }
 }

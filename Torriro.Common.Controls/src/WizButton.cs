@@ -762,8 +762,8 @@ namespace Torriro.Common.Controls
             // outline.
             captionPt.X += 1;
 
-            using (Brush b2 = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
-                DrawText(graphics, captionPt, b2);
+            using (Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
+                DrawText(graphics, captionPt, textBrush);
 
 
             if(isToggleStyle)
@@ -805,18 +805,18 @@ namespace Torriro.Common.Controls
                 b = new LinearGradientBrush(ClientRectangle, fillColor, 
                     fillColor.Lighten(-60), 90f);
 
-                GraphicsPath gp2;
+                GraphicsPath pressedPath;
                 if (isSplitDown)
                 {
-                    gp2 = RoundedRectangle.Create(Width - splitButtonWidth, 0, splitButtonWidth - 2, Height - 2,
+                    pressedPath = RoundedRectangle.Create(Width - splitButtonWidth, 0, splitButtonWidth - 2, Height - 2,
                         4, RoundedRectangle.RectangleCorners.TopRight | RoundedRectangle.RectangleCorners.BottomRight);
                 }
                 else
                 {
-                    gp2 = RoundedRectangle.Create(0, 0, Width - splitButtonWidth - 2, Height - 2, 
+                    pressedPath = RoundedRectangle.Create(0, 0, Width - splitButtonWidth - 2, Height - 2, 
                         4, RoundedRectangle.RectangleCorners.TopLeft | RoundedRectangle.RectangleCorners.BottomLeft);
                 }
-                graphics.FillPath(b, gp2);
+                graphics.FillPath(b, pressedPath);
             }
 
             graphics.DrawLine(Pens.Gray, Width - splitButtonWidth - 1, 3, 
@@ -871,15 +871,15 @@ namespace Torriro.Common.Controls
 
             // The glyph part on the left is at least Height+4 wide, or wider to fit one glyph
             // frame plus 4 pixels.
-            float width1 = Math.Max(Height + 4, glyphImage != null ? glyphImage.Width / numGlyphs + 4 : Height + 4);
+            float glyphPartWidth = Math.Max(Height + 4, glyphImage != null ? glyphImage.Width / numGlyphs + 4 : Height + 4);
             // The sliding knob is half the remaining track less 10, but never narrower than
             // Height-4.
-            float width2 = Math.Max((float)(Width - width1) / 2f - 10, Height - 4);
+            float knobWidth = Math.Max((float)(Width - glyphPartWidth) / 2f - 10, Height - 4);
             // Checked places the knob at the right end of the track, unchecked at the left. The
             // On/Off label is centred in the free side.
-            var tabRect = isTabDown ? new RectangleF(Width - (width2) - 4, 2, width2, Height - 6) : new RectangleF(width1 + 2, 2, width2, Height - 6);
+            var tabRect = isTabDown ? new RectangleF(Width - (knobWidth) - 4, 2, knobWidth, Height - 6) : new RectangleF(glyphPartWidth + 2, 2, knobWidth, Height - 6);
 
-            gp = RoundedRectangle.Create(new RectangleF(width1, 1, Width - width1 - 2, Height - 4));
+            gp = RoundedRectangle.Create(new RectangleF(glyphPartWidth, 1, Width - glyphPartWidth - 2, Height - 4));
             if(isTabDown)
             {
                 graphics.FillPath(new SolidBrush(Color.FromArgb(128, Enabled ? Color.LemonChiffon : Color.WhiteSmoke)), gp);
@@ -901,13 +901,13 @@ namespace Torriro.Common.Controls
             {
                 var glyphWidth = glyphImage.Width / numGlyphs;
                 // calculate center of the left button
-                DrawGlyph(graphics, glyphImage, Framework.ToInt((width1 - glyphWidth) / 2f), (Height - glyphImage.Height) / 2, numGlyphs, Enabled, isTabDown);
+                DrawGlyph(graphics, glyphImage, Framework.ToInt((glyphPartWidth - glyphWidth) / 2f), (Height - glyphImage.Height) / 2, numGlyphs, Enabled, isTabDown);
             }
 
             if(isTabDown)
             {
                 SizeF sz = graphics.MeasureString(toggleOnText, Font);
-                PointF pt = new PointF((tabRect.Left - width1 - sz.Width)/2 + width1, (Height - sz.Height) / 2f);
+                PointF pt = new PointF((tabRect.Left - glyphPartWidth - sz.Width)/2 + glyphPartWidth, (Height - sz.Height) / 2f);
                 DrawText(graphics, pt, isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor), Font, toggleOnText);
             }
             else
@@ -952,9 +952,9 @@ namespace Torriro.Common.Controls
             }
 
             PointF captionPt = GetCaptionPoint(graphics);
-            Brush b2 = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor);
+            Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor);
 
-            DrawText(graphics, captionPt, b2);
+            DrawText(graphics, captionPt, textBrush);
         }
 
         private void DrawTouch(Graphics graphics)
@@ -1661,11 +1661,11 @@ namespace Torriro.Common.Controls
                 // frame rectangle can be cut from it.
                 Bitmap bm = new Bitmap(image.Width, image.Height);
 
-                Graphics g2 = Graphics.FromImage(bm);
-                ControlPaint.DrawImageDisabled(g2, image, 0, 0, Color.FromArgb(0, Color.Silver));
+                Graphics disabledGraphics = Graphics.FromImage(bm);
+                ControlPaint.DrawImageDisabled(disabledGraphics, image, 0, 0, Color.FromArgb(0, Color.Silver));
 
                 graphics.DrawImage(bm, dstRect, sizeRect, GraphicsUnit.Pixel);
-                g2.Dispose();
+                disabledGraphics.Dispose();
                 bm.Dispose();
 
             }

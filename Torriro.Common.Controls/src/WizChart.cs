@@ -219,7 +219,7 @@ namespace Torriro.Common.Controls
         private void DrawAxis(Graphics g)
         {
             Pen axisPen = new Pen(Brushes.Black, 2);
-            Pen axisPen2 = new Pen(Brushes.Black);
+            Pen tickPen = new Pen(Brushes.Black);
             Pen gridPen = new Pen(Color.Gray);
             gridPen.DashPattern = new float[] { 4, 2, 4, 2 };
             Font font = new Font(Font.FontFamily, 8);
@@ -241,7 +241,7 @@ namespace Torriro.Common.Controls
                     if (verticalAxis.DrawGridLines == true)
                         g.DrawLine(gridPen, marginLeft, bottom - axisDiv * div, right, bottom - axisDiv * div);
 
-                    g.DrawLine(axisPen2, marginLeft - 5, bottom - axisDiv * div, marginLeft, bottom - axisDiv * div);
+                    g.DrawLine(tickPen, marginLeft - 5, bottom - axisDiv * div, marginLeft, bottom - axisDiv * div);
                     // The label is the share of yRange at that tick, so with yRange 20 and 10
                     // ticks the labels read 2, 4, up to 20.
                     string tickText = ((float)yRange / (float)verticalAxis.NumTicks * div).ToString("N0");
@@ -262,7 +262,7 @@ namespace Torriro.Common.Controls
                         if (verticalAxis.DrawGridLines == true)
                             g.DrawLine(gridPen, marginLeft, bottom - points[p].Y * scaleY, right, bottom - points[p].Y * scaleY);
 
-                        g.DrawLine(axisPen2, marginLeft - 5, bottom - points[p].Y * scaleY, marginLeft, bottom - points[p].Y * scaleY);
+                        g.DrawLine(tickPen, marginLeft - 5, bottom - points[p].Y * scaleY, marginLeft, bottom - points[p].Y * scaleY);
                         string tickText = points[p].Y.ToString("N0");
                         size = g.MeasureString(tickText, font, 8, format);
                         g.DrawString(tickText,
@@ -274,7 +274,7 @@ namespace Torriro.Common.Controls
             size = g.MeasureString(verticalAxis.Label, font, 8, format);
             g.DrawString(verticalAxis.Label, font, Brushes.Black, marginLeft - 36, marginTop + ((bottom - marginTop) - size.Height) / 2, format);
 
-            g.DrawLine(axisPen2, marginLeft, bottom, marginLeft, bottom + 5);
+            g.DrawLine(tickPen, marginLeft, bottom, marginLeft, bottom + 5);
             // A single "0" marks the shared origin of both axes.
             size = g.MeasureString("0", font);
             g.DrawString("0", font, Brushes.Black, marginLeft - size.Width / 2, bottom + 7);
@@ -288,7 +288,7 @@ namespace Torriro.Common.Controls
                     if (horizontalAxis.DrawGridLines == true)
                         g.DrawLine(gridPen, marginLeft + axisDiv * div, bottom, marginLeft + axisDiv * div, marginTop);
 
-                    g.DrawLine(axisPen2, marginLeft + axisDiv * div, bottom, marginLeft + axisDiv * div, bottom + 5);
+                    g.DrawLine(tickPen, marginLeft + axisDiv * div, bottom, marginLeft + axisDiv * div, bottom + 5);
                     string text = ((float)xRange / (float)horizontalAxis.NumTicks * div).ToString("N0");
                     size = g.MeasureString(text, font);
                     g.DrawString(text, 
@@ -304,7 +304,7 @@ namespace Torriro.Common.Controls
                         if (horizontalAxis.DrawGridLines == true)
                             g.DrawLine(gridPen, points[p].X * scaleX + marginLeft, bottom, points[p].X * scaleX + marginLeft, marginTop);
 
-                        g.DrawLine(axisPen2, points[p].X * scaleX + marginLeft, bottom, points[p].X * scaleX + marginLeft, bottom + 5);
+                        g.DrawLine(tickPen, points[p].X * scaleX + marginLeft, bottom, points[p].X * scaleX + marginLeft, bottom + 5);
                         string text = points[p].X.ToString("N0");
                         size = g.MeasureString(text, font);
                         g.DrawString(text,
@@ -321,7 +321,7 @@ namespace Torriro.Common.Controls
                          bottom + 20);
 
             axisPen.Dispose();
-            axisPen2.Dispose();
+            tickPen.Dispose();
             gridPen.Dispose();
             font.Dispose();
         }
@@ -377,7 +377,7 @@ namespace Torriro.Common.Controls
             Brush brushLine = new SolidBrush(colLines);
             // Inverted line color, so the selection halo stands out from the point dot drawn on
             // top of it.
-            Brush brushLine2 = new SolidBrush(Color.FromArgb(255-colLines.R, 255-colLines.G, 255-colLines.B));
+            Brush haloBrush = new SolidBrush(Color.FromArgb(255-colLines.R, 255-colLines.G, 255-colLines.B));
             Brush brushGrad = new LinearGradientBrush(new Point(0, 0), new Point(Width, Height), ColorUtil.Lighten(ForeColor, 15), ColorUtil.Lighten(ForeColor, -45));
 
             GraphicsPath path = new GraphicsPath();
@@ -398,7 +398,7 @@ namespace Torriro.Common.Controls
                         // The halo is drawn first so the smaller dot stays visible over it.
                         if (selectedPoints.IndexOf(points[i]) != -1)
                         {
-                            g.FillEllipse(brushLine2, 
+                            g.FillEllipse(haloBrush, 
                                           p.X - handleSize, 
                                           p.Y - handleSize, 
                                           handleSize * 2, 
@@ -446,7 +446,7 @@ namespace Torriro.Common.Controls
 
             pen.Dispose();
             brushLine.Dispose();
-            brushLine2.Dispose();
+            haloBrush.Dispose();
             brushGrad.Dispose();
         }
         

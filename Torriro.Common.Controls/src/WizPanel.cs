@@ -147,18 +147,18 @@ namespace Torriro.Common.Controls {
 					break;
 				case WizPanelType.NormalNoCaption: {
 					using (var bitmap = Resources.PANEL_Sub2) {
-						Rectangle[] rect2 = new Rectangle[9];
-						rect2[0] = SR[0];
-						rect2[3] = SR[3];
-						rect2[6] = SR[6];
-						rect2[1] = new Rectangle(20, 0, 1, 18);
+						Rectangle[] sourceRects = new Rectangle[9];
+						sourceRects[0] = SR[0];
+						sourceRects[3] = SR[3];
+						sourceRects[6] = SR[6];
+						sourceRects[1] = new Rectangle(20, 0, 1, 18);
 						// Right-hand slices are taken from the bitmap's right edge, so the
 						// caption-less bitmap may differ in width from SR's 174 px layout.
-						rect2[2] = new Rectangle(bitmap.Width - 20, 0, 20, 18);
-						rect2[5] = new Rectangle(bitmap.Width - 20, 20, 20, 1);
-						rect2[7] = new Rectangle(20, 24, 1, 11);
-						rect2[8] = new Rectangle(bitmap.Width - 20, 24, 20, 11);
-						DrawPanel(e.Graphics, bitmap, rect2);
+						sourceRects[2] = new Rectangle(bitmap.Width - 20, 0, 20, 18);
+						sourceRects[5] = new Rectangle(bitmap.Width - 20, 20, 20, 1);
+						sourceRects[7] = new Rectangle(20, 24, 1, 11);
+						sourceRects[8] = new Rectangle(bitmap.Width - 20, 24, 20, 11);
+						DrawPanel(e.Graphics, bitmap, sourceRects);
 						// After the frame is drawn nothing else is painted; Transparent's case
 						// just breaks.
 						goto case WizPanelType.Transparent;
@@ -189,9 +189,9 @@ namespace Torriro.Common.Controls {
 					if (this.Parent != null) {
 						e.Graphics.FillRectangle(new SolidBrush(this.Parent.BackColor), new Rectangle(0, 0, this.Width, this.Height));
 					}
-					GraphicsPath path1 = ThemeSupport.GetRoundedRectPath(this.Width, this.Height, this.radius);
-					e.Graphics.FillPath(new SolidBrush(this.BackColor), path1);
-					e.Graphics.DrawPath(Pens.Black, path1);
+					GraphicsPath solidPath = ThemeSupport.GetRoundedRectPath(this.Width, this.Height, this.radius);
+					e.Graphics.FillPath(new SolidBrush(this.BackColor), solidPath);
+					e.Graphics.DrawPath(Pens.Black, solidPath);
 					break;
 				case WizPanelType.SemiTransparent:
 					path = ThemeSupport.GetRoundedRectPath(this.Width, this.Height, this.radius);
@@ -217,25 +217,25 @@ namespace Torriro.Common.Controls {
 					path.Dispose();
 					break;
 				case WizPanelType.RoundedFillGray:
-					GraphicsPath path2 = ThemeSupport.GetRoundedRectPath(this.Width, this.Height, this.radius);
+					GraphicsPath grayPath = ThemeSupport.GetRoundedRectPath(this.Width, this.Height, this.radius);
 					e.Graphics.FillPath(new LinearGradientBrush(
 						new Rectangle(0, 0, this.Width, this.Height),
 						ColorUtil.Lighten(this.BackColor, -20), ColorUtil.Lighten(this.BackColor, 20), 90f),
-						path2);
-					e.Graphics.DrawPath(new Pen(new SolidBrush(Color.FromArgb(25, 25, 25)), 2), path2);
+						grayPath);
+					e.Graphics.DrawPath(new Pen(new SolidBrush(Color.FromArgb(25, 25, 25)), 2), grayPath);
 					break;
 				case WizPanelType.BlendWizOrangeRight:
 					// Width minus radius split in thirds: the last third plus radius is orange,
 					// the gradient covers that third. E.g. width 310, radius 10 gives segments of
 					// 100, gradient from x 200 to 300, solid orange to 310.
-					float segmentWidth2 = (this.Width - this.radius) / 3f;
+					float segmentWidth = (this.Width - this.radius) / 3f;
 					LinearGradientBrush linBrush = new LinearGradientBrush(
-						new RectangleF(0, 0, segmentWidth2, this.Height),
+						new RectangleF(0, 0, segmentWidth, this.Height),
 						this.BackColor, ThemeSupport.TorriroOrange,
 						LinearGradientMode.Horizontal);
 					e.Graphics.Clear(this.BackColor);
-					e.Graphics.FillRectangle(new SolidBrush(ThemeSupport.TorriroOrange), new RectangleF(segmentWidth2 * 2, 0, segmentWidth2 + radius, this.Height));
-					e.Graphics.FillRectangle(linBrush, new RectangleF(segmentWidth2 * 2, 0, segmentWidth2, this.Height));
+					e.Graphics.FillRectangle(new SolidBrush(ThemeSupport.TorriroOrange), new RectangleF(segmentWidth * 2, 0, segmentWidth + radius, this.Height));
+					e.Graphics.FillRectangle(linBrush, new RectangleF(segmentWidth * 2, 0, segmentWidth, this.Height));
 					break;
 				case WizPanelType.MultiEditor:
 					// Header strip is black only when this panel's top-level form is the active
@@ -243,8 +243,8 @@ namespace Torriro.Common.Controls {
 					var form = GetTopmostParent(this.Parent) as Form;
 					var active = Form.ActiveForm;
 					e.Graphics.Clear(this.BackColor);
-					using (SolidBrush path3 = new SolidBrush(form != null && form == active ? Color.Black : Color.FromArgb(61, 57, 52))) {
-						e.Graphics.FillRectangle(path3, new Rectangle(0, 0, this.Width, 7));
+					using (SolidBrush headerBrush = new SolidBrush(form != null && form == active ? Color.Black : Color.FromArgb(61, 57, 52))) {
+						e.Graphics.FillRectangle(headerBrush, new Rectangle(0, 0, this.Width, 7));
 					}
 					using (var topRuleLine = new Pen(Color.FromArgb(170, 18, 0))) {
 						e.Graphics.DrawLine(topRuleLine, 0, 7, this.Width, 7);

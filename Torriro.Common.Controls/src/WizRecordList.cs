@@ -906,10 +906,10 @@ namespace Torriro.Common.Controls
 
             if (isSelected)
             {
-                System.Drawing.Drawing2D.SmoothingMode smt = g.SmoothingMode;
+                System.Drawing.Drawing2D.SmoothingMode priorMode = g.SmoothingMode;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                 g.FillRectangle(SystemBrushes.Highlight, itemBounds);
-                g.SmoothingMode = smt;
+                g.SmoothingMode = priorMode;
             }
 
             if (item.DataItem == null || item.DataItem.Length == 0)
@@ -953,13 +953,13 @@ namespace Torriro.Common.Controls
 
             if (isSelected)
             {
-                System.Drawing.Drawing2D.SmoothingMode smt = g.SmoothingMode;
+                System.Drawing.Drawing2D.SmoothingMode priorMode = g.SmoothingMode;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                 int offset = 3;
                 // The highlight reaches past the image by 3 pixels on each side and down into the
                 // caption strip below it.
                 g.FillRectangle(SystemBrushes.Highlight, new Rectangle(itemBounds.Left - offset, itemBounds.Top - offset, itemBounds.Width + (offset * 2) + 1, itemBounds.Width + thumbnailHPadding + offset));
-                g.SmoothingMode = smt;
+                g.SmoothingMode = priorMode;
             }
 
             if (item.Thumbnail != null)
