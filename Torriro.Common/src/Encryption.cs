@@ -96,12 +96,12 @@ namespace Torriro.Common {
 		 */
 		public static string GetEncryptedFromXmlString(string xmlText) {
 			byte[] raw = new byte[xmlText.Length / 2];
-			StringBuilder raw2 = new StringBuilder();
+			StringBuilder decoded = new StringBuilder();
 			for (int i = 0; (i * 2) < (xmlText.Length - 1); i++) {
 				raw[i] = System.Convert.ToByte(xmlText.Substring((i * 2), 2), 16);
-				raw2.Append((char)raw[i]);
+				decoded.Append((char)raw[i]);
 			}			
-			return raw2.ToString();
+			return decoded.ToString();
 		}				
 
 		#endregion
