@@ -254,11 +254,11 @@ namespace Torriro.CameraCapture.Business
             DsError.ThrowExceptionForHR(captureGraphBuilder.SetFiltergraph((IGraphBuilder) filterGraph));
 
             Guid baseFilterGuid = typeof(IBaseFilter).GUID;
-            object tmp = null;
+            object filterObject = null;
 
             // Creates a fresh filter instance for this device each time the method runs.
-            device.Mon.BindToObject(null, null, ref baseFilterGuid, out tmp);
-            sourceFilter = (IBaseFilter)tmp;
+            device.Mon.BindToObject(null, null, ref baseFilterGuid, out filterObject);
+            sourceFilter = (IBaseFilter)filterObject;
 
             #region Add Capture filter to our graph.
             // The source filter must be in the graph before the capture builder can find its pins
@@ -611,25 +611,25 @@ namespace Torriro.CameraCapture.Business
                 mtConfig.subType = currentMediaType.subType;
                 mtConfig.sampleSize = currentMediaType.sampleSize;
 
-                VideoInfoHeader v1 = new VideoInfoHeader();
-                Marshal.PtrToStructure(mtConfig.formatPtr, v1);
+                VideoInfoHeader configHeader = new VideoInfoHeader();
+                Marshal.PtrToStructure(mtConfig.formatPtr, configHeader);
 
-                VideoInfoHeader v2 = new VideoInfoHeader();
-                Marshal.PtrToStructure(currentMediaType.formatPtr, v2);
+                VideoInfoHeader currentHeader = new VideoInfoHeader();
+                Marshal.PtrToStructure(currentMediaType.formatPtr, currentHeader);
 
-                v1.BmiHeader.Width = v2.BmiHeader.Width;
-                v1.BmiHeader.Height = v2.BmiHeader.Height;
-                v1.BmiHeader.ImageSize = v2.BmiHeader.ImageSize;
+                configHeader.BmiHeader.Width = currentHeader.BmiHeader.Width;
+                configHeader.BmiHeader.Height = currentHeader.BmiHeader.Height;
+                configHeader.BmiHeader.ImageSize = currentHeader.BmiHeader.ImageSize;
                 // Passing true frees the old structure contents at formatPtr before overwriting
                 // them.
-                Marshal.StructureToPtr(v1, mtConfig.formatPtr, true);
+                Marshal.StructureToPtr(configHeader, mtConfig.formatPtr, true);
 
                 // The grabber is told the size only when SetFormat succeeds, so it matches what
                 // GetVideoSize later reads back.
                 hr = config.SetFormat(mtConfig);
                 if (hr < 0)
                     return false;
-                this.grabberCB.SetVideoSize(v2.BmiHeader.Width, v2.BmiHeader.Height);
+                this.grabberCB.SetVideoSize(currentHeader.BmiHeader.Width, currentHeader.BmiHeader.Height);
             }
             catch (Exception ex)
             {
@@ -702,17 +702,17 @@ namespace Torriro.CameraCapture.Business
 
             try
             {
-                object tmp = null;
+                object filterObject = null;
                 Guid baseFilterGuid = typeof(IBaseFilter).GUID;
 
                 // Binds a new filter instance on each call, apart from the one in the graph.
                 // Settings apply to the device itself.
-                device.Mon.BindToObject(null, null, ref baseFilterGuid, out tmp);
+                device.Mon.BindToObject(null, null, ref baseFilterGuid, out filterObject);
 
-                IAMVideoProcAmp properties = (IAMVideoProcAmp)tmp;
+                IAMVideoProcAmp properties = (IAMVideoProcAmp)filterObject;
                 // A device without IAMCameraControl leaves cameraControl null, so only exposure
                 // fails there.
-                var cameraControl = tmp as IAMCameraControl;
+                var cameraControl = filterObject as IAMCameraControl;
 
                 VideoProcAmpFlags videoProcAmpFlags;
 
@@ -805,13 +805,13 @@ namespace Torriro.CameraCapture.Business
 
             try
             {
-                object tmp = null;
+                object filterObject = null;
                 Guid baseFilterGuid = typeof(IBaseFilter).GUID;
 
-                device.Mon.BindToObject(null, null, ref baseFilterGuid, out tmp);
+                device.Mon.BindToObject(null, null, ref baseFilterGuid, out filterObject);
 
-                IAMVideoProcAmp properties = (IAMVideoProcAmp)tmp;
-                var cameraControl = tmp as IAMCameraControl;
+                IAMVideoProcAmp properties = (IAMVideoProcAmp)filterObject;
+                var cameraControl = filterObject as IAMCameraControl;
 
                 switch (setting)
                 {

@@ -163,14 +163,14 @@ namespace Torriro.Common.Admin
             if (items.Count > 0 && orientation == TabOrientation.SubTab)
             {
                 // This is the total measured width of all tabs, excluding the leading margin.
-                var wortCase = items[items.Count - 1].Bounds.Right - startMargin;
+                var totalWidth = items[items.Count - 1].Bounds.Right - startMargin;
                 x = startMargin;
                 foreach (var item in items)
                 {
                     // Each tab is scaled by its share of the measured total, so the tabs fill the
                     // width minus the margin. For example, with a margin of 4, measured widths of
                     // 40 and 60 give a total of 100. At Width 205, the tabs become 80 and 120.
-                    item.Bounds = new RectangleF(x, 0, item.Bounds.Width / wortCase * (Width - startMargin - 1), Height - 5);
+                    item.Bounds = new RectangleF(x, 0, item.Bounds.Width / totalWidth * (Width - startMargin - 1), Height - 5);
                     x += item.Bounds.Width;
                 }
             }

@@ -193,14 +193,14 @@ namespace Torriro.Common.UI
         public static Cursor CreateCursor(Bitmap bmp, int x, int y)
         {
             IntPtr ptr = bmp.GetHicon();
-            Win32Api.IconInfo tmp = new Win32Api.IconInfo();
-            Win32Api.GetIconInfo(ptr, ref tmp);
-            tmp.xHotspot = x;
-            tmp.yHotspot = y;
+            Win32Api.IconInfo iconInfo = new Win32Api.IconInfo();
+            Win32Api.GetIconInfo(ptr, ref iconInfo);
+            iconInfo.xHotspot = x;
+            iconInfo.yHotspot = y;
             // With fIcon false, CreateIconIndirect builds a cursor whose click point is (x, y) in
             // bitmap pixels.
-            tmp.fIcon = false;
-            return new Cursor(Win32Api.CreateIconIndirect(ref tmp));
+            iconInfo.fIcon = false;
+            return new Cursor(Win32Api.CreateIconIndirect(ref iconInfo));
         }
         #endregion
     }
