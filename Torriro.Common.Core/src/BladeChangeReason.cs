@@ -51,7 +51,7 @@ namespace Torriro.Common.Core
 					/// Resolved on every read by looking up the parent's Guid string, so the result
 					/// depends on that Guid being registered.
 					/// </summary>
-					public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+					public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 					public String	ResourceID	{ get { return resourceID; }}
 
 					/// <summary>
@@ -141,7 +141,7 @@ namespace Torriro.Common.Core
 					public System.Guid Guid    { get { return guid;    }}
 					public long     Ordinal   { get { return ordinal;   }}
 					public System.Guid ParentID  { get { return parentID;  }}
-					public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+					public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 					public String	ResourceID	{ get { return resourceID; }}
 
 					public bool IsA( Type t )
@@ -217,7 +217,7 @@ namespace Torriro.Common.Core
 					public System.Guid Guid    { get { return guid;    }}
 					public long     Ordinal   { get { return ordinal;   }}
 					public System.Guid ParentID  { get { return parentID;  }}
-					public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+					public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 					public String	ResourceID	{ get { return resourceID; }}
 
 					public bool IsA( Type t )

@@ -136,7 +136,7 @@ namespace Torriro.Common.Core
         {
             await System.Threading.Tasks.Task.Run(() =>
             {
-                LiveLogger((int)eventType, (int)subType, dataXML, appVersion);
+                LiveLogger((int)eventType, subType, dataXML, appVersion);
             });
         }
 

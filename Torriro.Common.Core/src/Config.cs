@@ -47,7 +47,7 @@ namespace Torriro.Common.Core
 			/// No parent node exists for this root, so what comes back depends on what TypeFromID
 			/// returns for an unknown ID.
 			/// </summary>
-			public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+			public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 			public String	ResourceID	{ get { return resourceID; }}
 
 			public bool IsA( Type t )
@@ -237,7 +237,7 @@ namespace Torriro.Common.Core
 				public System.Guid Guid    { get { return guid;    }}
 				public long     Ordinal   { get { return ordinal;   }}
 				public System.Guid ParentID  { get { return parentID;  }}
-				public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+				public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 				public String	ResourceID	{ get { return resourceID; }}
 
 				public bool IsA( Type t )
@@ -401,7 +401,7 @@ namespace Torriro.Common.Core
 					public System.Guid Guid    { get { return guid;    }}
 					public long     Ordinal   { get { return ordinal;   }}
 					public System.Guid ParentID  { get { return parentID;  }}
-					public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+					public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 					public String	ResourceID	{ get { return resourceID; }}
 
 					public bool IsA( Type t )
@@ -489,7 +489,7 @@ namespace Torriro.Common.Core
 						public System.Guid Guid    { get { return guid;    }}
 						public long     Ordinal   { get { return ordinal;   }}
 						public System.Guid ParentID  { get { return parentID;  }}
-						public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+						public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 						public String	ResourceID	{ get { return resourceID; }}
 
 						public bool IsA( Type t )
@@ -561,7 +561,7 @@ namespace Torriro.Common.Core
 						public System.Guid Guid    { get { return guid;    }}
 						public long     Ordinal   { get { return ordinal;   }}
 						public System.Guid ParentID  { get { return parentID;  }}
-						public MasterType Parent    { get { return (MasterType)Types.TypeFromID(parentID.ToString()); }}
+						public MasterType Parent    { get { return Types.TypeFromID(parentID.ToString()); }}
 						public String	ResourceID	{ get { return resourceID; }}
 
 						public bool IsA( Type t )

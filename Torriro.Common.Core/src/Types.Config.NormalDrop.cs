@@ -132,7 +132,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20110 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20110);
+					return Localization.GetLocaleString(20110);
 				}
 
 				public string Name
@@ -273,7 +273,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20111 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20111);
+					return Localization.GetLocaleString(20111);
 				}
 
 				public string Name
@@ -398,7 +398,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20112 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20112);
+					return Localization.GetLocaleString(20112);
 				}
 
 				public string Name
@@ -523,7 +523,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20113 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20113);
+					return Localization.GetLocaleString(20113);
 				}
 
 				public string Name
@@ -649,7 +649,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 1115 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(1115);
+					return Localization.GetLocaleString(1115);
 				}
 
 				public string Name
@@ -776,7 +776,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20143 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20143);
+					return Localization.GetLocaleString(20143);
 				}
 
 				public string Name
@@ -935,7 +935,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20144 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20144);
+					return Localization.GetLocaleString(20144);
 				}
 
 				public string Name
@@ -1069,7 +1069,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20145 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20145);
+					return Localization.GetLocaleString(20145);
 				}
 
 				public string Name
@@ -1191,7 +1191,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20146 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20146);
+					return Localization.GetLocaleString(20146);
 				}
 
 				public string Name
@@ -1313,7 +1313,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20147 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20147);
+					return Localization.GetLocaleString(20147);
 				}
 
 				public string Name
@@ -1435,7 +1435,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 20148 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(20148);
+					return Localization.GetLocaleString(20148);
 				}
 
 				public string Name
@@ -1561,7 +1561,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 1115 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(1115);
+					return Localization.GetLocaleString(1115);
 				}
 
 				public string Name
@@ -1687,7 +1687,7 @@ namespace Torriro.Common.Core
 				public static string toString() 
 				{
 					// The literal 1257 must match the resourceID constant above.
-					return (string)Localization.GetLocaleString(1257);
+					return Localization.GetLocaleString(1257);
 				}
 
 				public string Name

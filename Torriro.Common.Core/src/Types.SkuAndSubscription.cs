@@ -19,7 +19,7 @@ namespace Torriro.Common.Core {
 					/// The number passed to GetLocaleString must match the resource identifier this
 					/// entry reports.
 					/// </summary>
-					public static string toString() { return Localization.GetLocaleString((int)17005); }
+					public static string toString() { return Localization.GetLocaleString(17005); }
 					public string Name { get { return name; } }
 					public string FullName { get { return fullName; } }
 					public string GuidString { get { return guidstring; } }
@@ -79,7 +79,7 @@ namespace Torriro.Common.Core {
 			/// The label is fetched from localization on each call, so it follows the current
 			/// locale rather than a cached string.
 			/// </summary>
-			public static string toString() { return Localization.GetLocaleString((int)7094); }
+			public static string toString() { return Localization.GetLocaleString(7094); }
 			public string Name { get { return name; } }
 			public string FullName { get { return fullName; } }
 			public string GuidString { get { return guidstring; } }
@@ -134,7 +134,7 @@ namespace Torriro.Common.Core {
 				public const string guidstring = "63e439b6-3420-4910-b6ec-2963492efa68"; public const Int64 ordinal = 1;public const string resourceID = "7093";
 				Vendor() {}
 				public override string ToString() { return toString(); }
-				public static string toString() { return Localization.GetLocaleString((int)7093); }
+				public static string toString() { return Localization.GetLocaleString(7093); }
 				public string Name { get { return name; } }
 				public string FullName { get { return fullName; } }
 				public string GuidString { get { return guidstring; } }
@@ -170,7 +170,7 @@ namespace Torriro.Common.Core {
 				public const string guidstring = "8382c66e-0a92-4f0c-bdeb-d74cb98e9f58"; public const Int64 ordinal = 2;public const string resourceID = "17937";
 				UserDefined() {}
 				public override string ToString() { return toString(); }
-				public static string toString() { return Localization.GetLocaleString((int)17937); }
+				public static string toString() { return Localization.GetLocaleString(17937); }
 				public string Name { get { return name; } }
 				public string FullName { get { return fullName; } }
 				public string GuidString { get { return guidstring; } }
@@ -205,7 +205,7 @@ namespace Torriro.Common.Core {
 				public const string guidstring = "c5b97750-00a9-4240-ae65-ed7642b16392"; public const Int64 ordinal = 3;public const string resourceID = "7095";
 				UPC() {}
 				public override string ToString() { return toString(); }
-				public static string toString() { return Localization.GetLocaleString((int)7095); }
+				public static string toString() { return Localization.GetLocaleString(7095); }
 				public string Name { get { return name; } }
 				public string FullName { get { return fullName; } }
 				public string GuidString { get { return guidstring; } }
@@ -239,7 +239,7 @@ namespace Torriro.Common.Core {
 				public const string guidstring = "32654e0c-df01-43ca-b53f-61ec52dc18d4"; public const Int64 ordinal = 4;public const string resourceID = "20446";
 				Alternate() {}
 				public override string ToString() { return toString(); }
-				public static string toString() { return Localization.GetLocaleString((int)20446); }
+				public static string toString() { return Localization.GetLocaleString(20446); }
 				public string Name { get { return name; } }
 				public string FullName { get { return fullName; } }
 				public string GuidString { get { return guidstring; } }
@@ -272,7 +272,7 @@ namespace Torriro.Common.Core {
 			public const string guidstring = "173a030b-cac6-4b69-8362-4e03ae125b51"; public const Int64 ordinal = 1;public const string resourceID = "20451";
 			SubscriptionLevel() {}
 			public override string ToString() { return toString(); }
-			public static string toString() { return Localization.GetLocaleString((int)20451); }
+			public static string toString() { return Localization.GetLocaleString(20451); }
 			public string Name { get { return name; } }
 			public string FullName { get { return fullName; } }
 			public string GuidString { get { return guidstring; } }
@@ -313,7 +313,7 @@ namespace Torriro.Common.Core {
 				public const string guidstring = "3104cc33-4a13-4b73-b975-4bd885d54278"; public const Int64 ordinal = 1;public const string resourceID = "20452";
 				Unsubscribed() {}
 				public override string ToString() { return toString(); }
-				public static string toString() { return Localization.GetLocaleString((int)20452); }
+				public static string toString() { return Localization.GetLocaleString(20452); }
 				public string Name { get { return name; } }
 				public string FullName { get { return fullName; } }
 				public string GuidString { get { return guidstring; } }
@@ -344,7 +344,7 @@ namespace Torriro.Common.Core {
 				public const string guidstring = "9838ea8a-5135-4573-9cb0-b22520bf7e4d"; public const Int64 ordinal = 2;public const string resourceID = "18001";
 				Subscribed() {}
 				public override string ToString() { return toString(); }
-				public static string toString() { return Localization.GetLocaleString((int)18001); }
+				public static string toString() { return Localization.GetLocaleString(18001); }
 				public string Name { get { return name; } }
 				public string FullName { get { return fullName; } }
 				public string GuidString { get { return guidstring; } }
@@ -378,7 +378,7 @@ namespace Torriro.Common.Core {
 					public const string guidstring = "918a6b51-6610-47c0-b291-f19c4e4d016b"; public const Int64 ordinal = 1;public const string resourceID = "15096";
 					Preferred() {}
 					public override string ToString() { return toString(); }
-					public static string toString() { return Localization.GetLocaleString((int)15096); }
+					public static string toString() { return Localization.GetLocaleString(15096); }
 					public string Name { get { return name; } }
 					public string FullName { get { return fullName; } }
 					public string GuidString { get { return guidstring; } }
@@ -417,7 +417,7 @@ namespace Torriro.Common.Core {
 			public const string guidstring = "6af9fd92-7188-4067-be95-aeaa6313dd16"; public const Int64 ordinal = 1;public const string resourceID = "15002";
 			Ticket() {}
 			public override string ToString() { return toString(); }
-			public static string toString() { return Localization.GetLocaleString((int)15002); }
+			public static string toString() { return Localization.GetLocaleString(15002); }
 			public string Name { get { return name; } }
 			public string FullName { get { return fullName; } }
 			public string GuidString { get { return guidstring; } }
@@ -454,7 +454,7 @@ namespace Torriro.Common.Core {
 				public const string guidstring = "f71ccb5a-11b7-49d3-bee7-5e667dc25787"; public const Int64 ordinal = 1;public const string resourceID = "20462";
 				MaterialCategory() {}
 				public override string ToString() { return toString(); }
-				public static string toString() { return Localization.GetLocaleString((int)20462); }
+				public static string toString() { return Localization.GetLocaleString(20462); }
 				public string Name { get { return name; } }
 				public string FullName { get { return fullName; } }
 				public string GuidString { get { return guidstring; } }
@@ -496,7 +496,7 @@ namespace Torriro.Common.Core {
 					public const string guidstring = "74abfb04-ca96-4158-89f5-715873d52543"; public const Int64 ordinal = 10;public const string resourceID = "15718";
 					Moulding() {}
 					public override string ToString() { return toString(); }
-					public static string toString() { return Localization.GetLocaleString((int)15718); }
+					public static string toString() { return Localization.GetLocaleString(15718); }
 					public string Name { get { return name; } }
 					public string FullName { get { return fullName; } }
 					public string GuidString { get { return guidstring; } }
@@ -533,7 +533,7 @@ namespace Torriro.Common.Core {
 						public const string guidstring = "f41c4f68-3dd8-4124-b971-21f1c16d51ac"; public const Int64 ordinal = 11;public const string resourceID = "1602";
 						Frame() {}
 						public override string ToString() { return toString(); }
-						public static string toString() { return Localization.GetLocaleString((int)1602); }
+						public static string toString() { return Localization.GetLocaleString(1602); }
 						public string Name { get { return name; } }
 						public string FullName { get { return fullName; } }
 						public string GuidString { get { return guidstring; } }
@@ -569,7 +569,7 @@ namespace Torriro.Common.Core {
 						public const string guidstring = "60d7fff4-1915-41dc-b113-50359b0c55be"; public const Int64 ordinal = 12;public const string resourceID = "2188";
 						Fillet() {}
 						public override string ToString() { return toString(); }
-						public static string toString() { return Localization.GetLocaleString((int)2188); }
+						public static string toString() { return Localization.GetLocaleString(2188); }
 						public string Name { get { return name; } }
 						public string FullName { get { return fullName; } }
 						public string GuidString { get { return guidstring; } }
