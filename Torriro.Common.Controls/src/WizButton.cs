@@ -669,8 +669,8 @@ namespace Torriro.Common.Controls
                 case ContentAlignment.MiddleCenter:
                 case ContentAlignment.BottomCenter:
                     captionPt = new PointF((captionWidth - captionSize.Width) 
-                        / (float)(2) + iDisplacement, 
-                        (this.Height - captionSize.Height) / (float)(2) + iDisplacement);
+                        / 2 + iDisplacement, 
+                        (this.Height - captionSize.Height) / 2 + iDisplacement);
                     break;
 
                 case ContentAlignment.TopLeft:
@@ -687,7 +687,7 @@ namespace Torriro.Common.Controls
                     }
                     captionPt = new PointF((3) + iDisplacement + 
                         GLYPH_PADDING, (this.Height - captionSize.Height) 
-                        / (float)(2) + iDisplacement);
+                        / 2 + iDisplacement);
                     break;
 
                 case ContentAlignment.TopRight:
@@ -704,7 +704,7 @@ namespace Torriro.Common.Controls
                     captionPt = new PointF((captionWidth - captionSize.Width) 
                         - glyphXAdjust - (3) - GLYPH_PADDING + iDisplacement,
                         (this.Height - captionSize.Height) 
-                        / (float)(2) + iDisplacement);
+                        / 2 + iDisplacement);
                     break;
             }
             return captionPt;
@@ -762,7 +762,7 @@ namespace Torriro.Common.Controls
             // outline.
             captionPt.X += 1;
 
-            using (Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
+            using (Brush textBrush = isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
                 DrawText(graphics, captionPt, textBrush);
 
 
@@ -952,7 +952,7 @@ namespace Torriro.Common.Controls
             }
 
             PointF captionPt = GetCaptionPoint(graphics);
-            Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor);
+            Brush textBrush = isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor);
 
             DrawText(graphics, captionPt, textBrush);
         }
@@ -1176,7 +1176,7 @@ namespace Torriro.Common.Controls
 
             PointF captionPt = GetCaptionPoint(graphics);
 
-            using (Brush txtBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
+            using (Brush txtBrush = isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
             {
                 var old = graphics.TextRenderingHint;
                 graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -1274,7 +1274,7 @@ namespace Torriro.Common.Controls
 
             PointF captionPt = GetCaptionPoint(graphics);
 
-            using (Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
+            using (Brush textBrush = isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
             {
                 var old = graphics.TextRenderingHint;
                 graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
@@ -1330,7 +1330,7 @@ namespace Torriro.Common.Controls
 
             PointF captionPt = GetCaptionPoint(graphics);
 
-            using (Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
+            using (Brush textBrush = isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
             {
                 var old = graphics.TextRenderingHint;
                 graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -1384,7 +1384,7 @@ namespace Torriro.Common.Controls
 
             PointF captionPt = GetCaptionPoint(graphics);
 
-            using (Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
+            using (Brush textBrush = isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
             {
                 DrawText(graphics, captionPt, textBrush);
             }
@@ -1476,7 +1476,7 @@ namespace Torriro.Common.Controls
 
             PointF captionPt = GetCaptionPoint(graphics);
 
-            using (Brush textBrush = isHover ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
+            using (Brush textBrush = isHover ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor))
             {
                 DrawText(graphics, captionPt, textBrush);
             }
@@ -1520,7 +1520,7 @@ namespace Torriro.Common.Controls
 
             PointF captionPt = GetCaptionPoint(graphics);
 
-            Brush textBrush = (isHover) ? (Brush)new SolidBrush(hoverColor) : new SolidBrush(ForeColor);
+            Brush textBrush = (isHover) ? new SolidBrush(hoverColor) : new SolidBrush(ForeColor);
 
             DrawText(graphics, captionPt, textBrush);
         }

@@ -169,8 +169,8 @@ namespace Torriro.Common.Controls
                     {
                         for (int i = 0; i < Text.Length; i++)
                         {
-                            g.TranslateTransform((float)(diameter * (1.0 - Math.Cos(2 * Math.PI / ((double)Text.Length) * i + rotationAngle / 180 * Math.PI))),
-                                                 (float)(diameter * (1.0 - Math.Sin(2 * Math.PI / ((double)Text.Length) * i + rotationAngle / 180 * Math.PI))));
+                            g.TranslateTransform((float)(diameter * (1.0 - Math.Cos(2 * Math.PI / Text.Length * i + rotationAngle / 180 * Math.PI))),
+                                                 (float)(diameter * (1.0 - Math.Sin(2 * Math.PI / Text.Length * i + rotationAngle / 180 * Math.PI))));
 
                             // 360 / Text.Length is integer division, so 7 characters rotate by 51
                             // degrees each step.
@@ -184,8 +184,8 @@ namespace Torriro.Common.Controls
                     {
                         for (int i = 0; i < Text.Length; i++)
                         {
-                            g.TranslateTransform((float)(diameter * (1.0 - Math.Cos(2 * Math.PI / ((double)Text.Length) * i + rotationAngle / 180 * Math.PI))),
-                                                 (float)(diameter * (1.0 + Math.Sin(2 * Math.PI / ((double)Text.Length) * i + rotationAngle / 180 * Math.PI))));
+                            g.TranslateTransform((float)(diameter * (1.0 - Math.Cos(2 * Math.PI / Text.Length * i + rotationAngle / 180 * Math.PI))),
+                                                 (float)(diameter * (1.0 + Math.Sin(2 * Math.PI / Text.Length * i + rotationAngle / 180 * Math.PI))));
 
                             g.RotateTransform(-(float)90 - (float)rotationAngle - 360 / Text.Length * i);
                             g.DrawString(Text[i].ToString(), Font, drawBrush, 0, 0);
