@@ -251,7 +251,7 @@ namespace Torriro.CameraCapture.Business
             mediaControl = (IMediaControl) filterGraph;
             videoWindow = (IVideoWindow) filterGraph;
 
-            DsError.ThrowExceptionForHR(captureGraphBuilder.SetFiltergraph((IGraphBuilder) filterGraph));
+            DsError.ThrowExceptionForHR(captureGraphBuilder.SetFiltergraph(filterGraph));
 
             Guid baseFilterGuid = typeof(IBaseFilter).GUID;
             object filterObject = null;
@@ -662,7 +662,7 @@ namespace Torriro.CameraCapture.Business
         {
             DsError.ThrowExceptionForHR(videoWindow.put_Owner(Container.Handle));
             // Child style clips the video to the container, and the renderer window moves with it.
-            DsError.ThrowExceptionForHR(videoWindow.put_WindowStyle(unchecked((WindowStyle)(WindowStyle.Child | WindowStyle.ClipChildren))));
+            DsError.ThrowExceptionForHR(videoWindow.put_WindowStyle(unchecked(WindowStyle.Child | WindowStyle.ClipChildren)));
 
             ResizeVideoWindow();
 

@@ -24,7 +24,7 @@ namespace Torriro.CameraCapture.Business
             LockableBitmap bitmap = new LockableBitmap(source);
 
             Point center = ac == Point.Empty ?
-                new Point((int)(source.Width / 2), (int)(source.Height / 2)) : ac;
+                new Point(source.Width / 2, source.Height / 2) : ac;
 
             float max = 0.00f;
             float min = 1.00f;

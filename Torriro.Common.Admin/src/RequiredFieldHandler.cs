@@ -197,7 +197,7 @@ namespace Torriro.Common.Admin {
             }
         }
         public RequiredFieldPair(ComboBox comboBox, Label label, int minimumSelectedIndex) 
-            : this((Control) comboBox, label) {
+            : this(comboBox, label) {
             minComboSelInx = minimumSelectedIndex;
         }
     }

@@ -50,8 +50,8 @@ using Torriro.Common.Products;
                 CurEdit.Top = pnlOptions.Height;
                 // The window is sized around the edit control: a 700 x 400 control with a 24-high
                 // panel gives 729 x 532.
-                this.Width = (int)( CurEdit.Width + 29 );
-                this.Height = (int)( CurEdit.Height + this.pnlOptions.Height + 108 );
+                this.Width = CurEdit.Width + 29;
+                this.Height = CurEdit.Height + this.pnlOptions.Height + 108;
             }
             else
             {

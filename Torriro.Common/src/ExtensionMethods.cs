@@ -35,12 +35,12 @@ namespace Torriro.Common
 
 		public static bool ToBoolean<T>(this T value)
 		{
-			return (value is string) ? Framework.ToBoolean(value as string) : Framework.ToBoolean((object)value);
+			return (value is string) ? Framework.ToBoolean(value as string) : Framework.ToBoolean(value);
 		}
 
 		public static Guid ToGuid<T>(this T value)
 		{
-			return (value is string) ? Framework.ToGuid(value as string) : Framework.ToGuid((object)value);
+			return (value is string) ? Framework.ToGuid(value as string) : Framework.ToGuid(value);
 		}
 
 		/// <summary>
