@@ -87,8 +87,7 @@ namespace Torriro.Common.Core
 					/// </summary>
 					public static ArrayList GetChildren()
 					{
-						ArrayList al = new ArrayList();
-						return al;
+						return new ArrayList();
 					}
 
 					public ArrayList Children
@@ -170,8 +169,7 @@ namespace Torriro.Common.Core
 
 					public static ArrayList GetChildren()
 					{
-						ArrayList al = new ArrayList();
-						return al;
+						return new ArrayList();
 					}
 
 					public ArrayList Children
@@ -244,8 +242,7 @@ namespace Torriro.Common.Core
 
 					public static ArrayList GetChildren()
 					{
-						ArrayList al = new ArrayList();
-						return al;
+						return new ArrayList();
 					}
 
 					public ArrayList Children

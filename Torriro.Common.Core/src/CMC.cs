@@ -138,8 +138,7 @@ namespace Torriro.Common.Core
                     public static ArrayList GetChildren()
                     {
                         // A leaf has no children, so this is always an empty list, never null.
-                        ArrayList subtypes = new ArrayList(0);
-                        return subtypes;
+                        return new ArrayList(0);
                     }
 
                     public ArrayList Children
@@ -238,8 +237,7 @@ namespace Torriro.Common.Core
                     }
                     public static ArrayList GetChildren()
                     {
-                        ArrayList subtypes = new ArrayList(0);
-                        return subtypes;
+                        return new ArrayList(0);
                     }
 
                     public ArrayList Children
@@ -334,8 +332,7 @@ namespace Torriro.Common.Core
                     }
                     public static ArrayList GetChildren()
                     {
-                        ArrayList subtypes = new ArrayList(0);
-                        return subtypes;
+                        return new ArrayList(0);
                     }
 
                     public ArrayList Children
@@ -430,8 +427,7 @@ namespace Torriro.Common.Core
                     }
                     public static ArrayList GetChildren()
                     {
-                        ArrayList subtypes = new ArrayList(0);
-                        return subtypes;
+                        return new ArrayList(0);
                     }
 
                     public ArrayList Children
@@ -526,8 +522,7 @@ namespace Torriro.Common.Core
                     }
                     public static ArrayList GetChildren()
                     {
-                        ArrayList subtypes = new ArrayList(0);
-                        return subtypes;
+                        return new ArrayList(0);
                     }
 
                     public ArrayList Children
@@ -792,8 +787,7 @@ namespace Torriro.Common.Core
                         }
                         public static ArrayList GetChildren()
                         {
-                            ArrayList subtypes = new ArrayList(0);
-                            return subtypes;
+                            return new ArrayList(0);
                         }
 
                         public ArrayList Children
@@ -893,8 +887,7 @@ namespace Torriro.Common.Core
                         }
                         public static ArrayList GetChildren()
                         {
-                            ArrayList subtypes = new ArrayList(0);
-                            return subtypes;
+                            return new ArrayList(0);
                         }
 
                         public ArrayList Children
@@ -990,8 +983,7 @@ namespace Torriro.Common.Core
                         }
                         public static ArrayList GetChildren()
                         {
-                            ArrayList subtypes = new ArrayList(0);
-                            return subtypes;
+                            return new ArrayList(0);
                         }
 
                         public ArrayList Children
@@ -1087,8 +1079,7 @@ namespace Torriro.Common.Core
                         }
                         public static ArrayList GetChildren()
                         {
-                            ArrayList subtypes = new ArrayList(0);
-                            return subtypes;
+                            return new ArrayList(0);
                         }
 
                         public ArrayList Children
@@ -1184,8 +1175,7 @@ namespace Torriro.Common.Core
                         }
                         public static ArrayList GetChildren()
                         {
-                            ArrayList subtypes = new ArrayList(0);
-                            return subtypes;
+                            return new ArrayList(0);
                         }
 
                         public ArrayList Children
@@ -1285,8 +1275,7 @@ namespace Torriro.Common.Core
                         }
                         public static ArrayList GetChildren()
                         {
-                            ArrayList subtypes = new ArrayList(0);
-                            return subtypes;
+                            return new ArrayList(0);
                         }
 
                         public ArrayList Children

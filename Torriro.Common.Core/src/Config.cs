@@ -517,8 +517,7 @@ namespace Torriro.Common.Core
 
 						public static ArrayList GetChildren()
 						{
-							ArrayList al = new ArrayList();
-							return al;
+							return new ArrayList();
 						}
 
 						public ArrayList Children

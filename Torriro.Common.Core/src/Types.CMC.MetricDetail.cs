@@ -40,8 +40,7 @@ namespace Torriro.Common.Core
 						/// Always empty, which marks this type as a leaf of the hierarchy.
 						/// </summary>
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						/// <summary>
@@ -123,8 +122,7 @@ namespace Torriro.Common.Core
 						/// Returns an empty list because this type has no children.
 						/// </summary>
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						/// <summary>
@@ -170,8 +168,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.StartTime instance=new CMC.Metric.Detail.StartTime();
@@ -213,8 +210,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.FinishTime instance=new CMC.Metric.Detail.FinishTime();
@@ -256,8 +252,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.CuttingTime instance=new CMC.Metric.Detail.CuttingTime();
@@ -299,8 +294,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.PauseTime instance=new CMC.Metric.Detail.PauseTime();
@@ -342,8 +336,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.BladeType instance=new CMC.Metric.Detail.BladeType();
@@ -385,8 +378,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.BladeChangeReason instance=new CMC.Metric.Detail.BladeChangeReason();
@@ -429,8 +421,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.BoundsTop instance=new CMC.Metric.Detail.BoundsTop();
@@ -472,8 +463,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.BoundsLeft instance=new CMC.Metric.Detail.BoundsLeft();
@@ -515,8 +505,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.BoundsBottom instance=new CMC.Metric.Detail.BoundsBottom();
@@ -558,8 +547,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.BoundsRight instance=new CMC.Metric.Detail.BoundsRight();
@@ -601,8 +589,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.FieldChangedID instance=new CMC.Metric.Detail.FieldChangedID();
@@ -644,8 +631,7 @@ namespace Torriro.Common.Core
 						}
 						public ArrayList Leaves{get{return GetLeafSubtypes();}}
 						public static ArrayList GetChildren(){
-							ArrayList alist = new ArrayList();
-							return alist;
+							return new ArrayList();
 						}
 						public ArrayList Children{get{return GetChildren();}}
 						public static CMC.Metric.Detail.OldValue instance=new CMC.Metric.Detail.OldValue();

@@ -122,8 +122,7 @@ namespace Torriro.Common.Core {
                     public static string toString() {
                         // Looks up by number, not by resourceID; a change to one must be copied to
                         // the other.
-                        string resourceString = Localization.GetLocaleString(20057);
-                        return resourceString;
+                        return Localization.GetLocaleString(20057);
                     }
 
                     /// <summary>
@@ -268,8 +267,7 @@ namespace Torriro.Common.Core {
                     /// Converts the object to a string (the Name of the object).
                     /// </summary>
                     public static string toString() {
-                        string resourceString = Localization.GetLocaleString(20055);
-                        return resourceString;
+                        return Localization.GetLocaleString(20055);
                     }
 
                     /// <summary>
@@ -404,8 +402,7 @@ namespace Torriro.Common.Core {
                     /// </summary>
                     public static string toString() {
                         // Keep in step with resourceID.
-                        string resourceString = Localization.GetLocaleString(1435);
-                        return resourceString;
+                        return Localization.GetLocaleString(1435);
                     }
 
                     /// <summary>
@@ -537,8 +534,7 @@ namespace Torriro.Common.Core {
                     /// Converts the object to a string (the Name of the object).
                     /// </summary>
                     public static string toString() {
-                        string resourceString = Localization.GetLocaleString(20013);
-                        return resourceString;
+                        return Localization.GetLocaleString(20013);
                     }
 
                     /// <summary>
@@ -676,8 +672,7 @@ namespace Torriro.Common.Core {
                     public static string toString() {
                         // Shared resource 16604; changing that string changes both Complete
                         // statuses.
-                        string resourceString = Localization.GetLocaleString(16604);
-                        return resourceString;
+                        return Localization.GetLocaleString(16604);
                     }
 
                     /// <summary>
@@ -809,8 +804,7 @@ namespace Torriro.Common.Core {
                     /// </summary>
                     public static string toString() {
                         // Keep in step with resourceID.
-                        string resourceString = Localization.GetLocaleString(1358);
-                        return resourceString;
+                        return Localization.GetLocaleString(1358);
                     }
 
                     /// <summary>
@@ -955,8 +949,7 @@ namespace Torriro.Common.Core {
                 /// </summary>
                 public static string toString() {
                     // Localized group name; differs by culture, so do not store it.
-                    string resourceString = Localization.GetLocaleString(20051);
-                    return resourceString;
+                    return Localization.GetLocaleString(20051);
                 }
 
                 /// <summary>
@@ -1107,8 +1100,7 @@ namespace Torriro.Common.Core {
                     /// </summary>
                     public static string toString() {
                         // Keep in step with resourceID.
-                        string resourceString = Localization.GetLocaleString(20052);
-                        return resourceString;
+                        return Localization.GetLocaleString(20052);
                     }
 
                     /// <summary>
@@ -1245,8 +1237,7 @@ namespace Torriro.Common.Core {
                     /// </summary>
                     public static string toString() {
                         // Keep in step with resourceID.
-                        string resourceString = Localization.GetLocaleString(1236);
-                        return resourceString;
+                        return Localization.GetLocaleString(1236);
                     }
 
                     /// <summary>
@@ -1386,8 +1377,7 @@ namespace Torriro.Common.Core {
                     /// </summary>
                     public static string toString() {
                         // Same text as ZoneStatus.Complete in every locale.
-                        string resourceString = Localization.GetLocaleString(16604);
-                        return resourceString;
+                        return Localization.GetLocaleString(16604);
                     }
 
                     /// <summary>
@@ -1527,8 +1517,7 @@ namespace Torriro.Common.Core {
                 /// </summary>
                 public static string toString() {
                     // Localized group name; do not persist.
-                    string resourceString = Localization.GetLocaleString(20015);
-                    return resourceString;
+                    return Localization.GetLocaleString(20015);
                 }
 
                 /// <summary>
@@ -1719,8 +1708,7 @@ namespace Torriro.Common.Core {
                     /// </summary>
                     public static string toString() {
                         // Keep in step with resourceID.
-                        string resourceString = Localization.GetLocaleString(20045);
-                        return resourceString;
+                        return Localization.GetLocaleString(20045);
                     }
 
                     /// <summary>
@@ -1853,8 +1841,7 @@ namespace Torriro.Common.Core {
                     /// </summary>
                     public static string toString() {
                         // Keep in step with resourceID.
-                        string resourceString = Localization.GetLocaleString(20016);
-                        return resourceString;
+                        return Localization.GetLocaleString(20016);
                     }
 
                     /// <summary>

@@ -141,8 +141,7 @@ namespace Torriro.Common.Core
 							/// </summary>
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -208,8 +207,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -259,8 +257,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -310,8 +307,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -369,8 +365,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -420,8 +415,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -471,8 +465,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -522,8 +515,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -573,8 +565,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -624,8 +615,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -675,8 +665,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
@@ -726,8 +715,7 @@ namespace Torriro.Common.Core
 
 							public static System.Collections.ArrayList GetChildren()
 							{
-								System.Collections.ArrayList kids = new System.Collections.ArrayList();
-								return kids;
+								return new System.Collections.ArrayList();
 							}
 							public System.Collections.ArrayList Children { get { return GetChildren(); } }
 							// Leaf - instantiate
