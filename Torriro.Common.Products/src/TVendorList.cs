@@ -149,8 +149,7 @@ namespace Torriro.Common.Products
       try
       {
         ILiteCollection<VendorPoco> collection = GetCollection();
-        VendorPoco vendor = collection?.FindById(id);
-        return vendor;
+        return collection?.FindById(id);
       }
       catch
       {
@@ -164,8 +163,7 @@ namespace Torriro.Common.Products
       {
         ILiteCollection<VendorPoco> collection = GetCollection();
         // Finds the first match by name, ignoring case. A null name makes the method return null.
-        VendorPoco vendor = collection?.FindOne(v => v.Name.ToLower() == name.ToLower());
-        return vendor;
+        return collection?.FindOne(v => v.Name.ToLower() == name.ToLower());
       }
       catch
       {
@@ -219,8 +217,7 @@ namespace Torriro.Common.Products
         if (collection != null)
         {
           // Returns false when no document has this id.
-          bool success = collection.Delete(id);
-          return success;
+          return collection.Delete(id);
         }
         return false;
       }
@@ -253,8 +250,7 @@ namespace Torriro.Common.Products
       {
         ILiteCollection<VendorPoco> collection = GetCollection();
         // Framework.MinDateTime is used when there is no collection or the query fails.
-        DateTime dt = collection?.Max(vendor => vendor.InsertDT) ?? Framework.MinDateTime;
-        return dt;
+        return collection?.Max(vendor => vendor.InsertDT) ?? Framework.MinDateTime;
       }
       catch
       {
@@ -267,8 +263,7 @@ namespace Torriro.Common.Products
       try
       {
         ILiteCollection<VendorPoco> collection = GetCollection();
-        DateTime dt = collection?.Max(vendor => vendor.UpdateDT) ?? Framework.MinDateTime;
-        return dt;
+        return collection?.Max(vendor => vendor.UpdateDT) ?? Framework.MinDateTime;
       }
       catch
       {
