@@ -99,9 +99,9 @@ namespace Torriro.CameraCapture.Business
             bitmap.Pixel[center.X - 1, center.Y - 1] = Color.Blue;
 
             Graphics graphics = Graphics.FromImage(source);
-            Pen test = new Pen(Color.Blue);
-            graphics.DrawLine(test, center.X, center.Y, (int)l1.X, (int)l1.Y);
-            test.Dispose();
+            Pen radiusPen = new Pen(Color.Blue);
+            graphics.DrawLine(radiusPen, center.X, center.Y, (int)l1.X, (int)l1.Y);
+            radiusPen.Dispose();
 
             bitmap.Dispose();
 

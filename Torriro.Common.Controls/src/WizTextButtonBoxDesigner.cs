@@ -42,16 +42,16 @@ namespace Torriro.Common.Controls
                 // Base baseline and edge snap lines are kept, and the inner text box baseline is
                 // added to them.
                 ArrayList snapLines = base.SnapLines as ArrayList;
-                WizUpDown2 ub = Control as WizUpDown2;
-                if (ub != null)
+                WizUpDown2 upDown = Control as WizUpDown2;
+                if (upDown != null)
                 {
                     // A temporary designer is created for the inner text box just to read its snap
                     // lines and is disposed afterward.
-                    using (ControlDesigner cd = TypeDescriptor.CreateDesigner(ub.textBox, typeof(IDesigner)) as ControlDesigner)
+                    using (ControlDesigner cd = TypeDescriptor.CreateDesigner(upDown.textBox, typeof(IDesigner)) as ControlDesigner)
                     {
                         if (cd != null)
                         {
-                            cd.Initialize(ub.textBox);
+                            cd.Initialize(upDown.textBox);
                             foreach (SnapLine snap in cd.SnapLines)
                             {
                                 // Only the baseline is copied, so text in neighbouring controls
@@ -59,7 +59,7 @@ namespace Torriro.Common.Controls
                                 if (snap.SnapLineType == SnapLineType.Baseline)
                                 {
                                     //We need to adjust the offset of the snaplines because the textbox is not at 0,0 in the control
-                                    snapLines.Add(new SnapLine(snap.SnapLineType, snap.Offset + ub.textBox.Top, snap.Filter, snap.Priority));
+                                    snapLines.Add(new SnapLine(snap.SnapLineType, snap.Offset + upDown.textBox.Top, snap.Filter, snap.Priority));
                                 }
                             }
                         }

@@ -363,14 +363,14 @@ namespace Torriro.Common.Products {
 			string notes = product.Notes;
 			float secondaryWidth = product.SecondaryWidth;
 			float secondaryHeight = product.SecondaryHeight;
-			int rbg = product.Rgb.ToArgb();
+			int rgb = product.Rgb.ToArgb();
 			int secondaryRGB = product.SecondaryRgb.ToArgb();
 			int ordinal = product.Ordinal;
 			Guid? inventoryTypeID = product.InventoryTypeID;
 			return new ProductPoco(id, businessSpaceID, manufacturerID, vendorID, sku, upc, userdefinedSku, description,
 			                       location, unavailable, discontinued, productID, productCategoryID, width, height,
 			                       inserDT, updateDT, deleteDT, insertByID, updateByID, deleteByID, uomID, locationID, quantityOnHand,
-								   minimumQty, thickness, packageQty, notes, secondaryWidth, secondaryHeight, rbg,
+								   minimumQty, thickness, packageQty, notes, secondaryWidth, secondaryHeight, rgb,
 			                       secondaryRGB, ordinal, inventoryTypeID);
 		}
 
