@@ -117,7 +117,7 @@ using Torriro.Common.Products;
                 btnSelect.Visible = selectedClose;
                 // In select mode the close button takes the Cancel caption (the same string as
                 // btnCancel), otherwise the Close caption.
-                btnClose.Text = (selectedClose) ? Localization.GetLocaleString(1016) : Localization.GetLocaleString(1723);
+                btnClose.Text = (selectedClose) ? Localization.GetLocaleString(Localization.iCancel) : Localization.GetLocaleString(1723);
             }
         }   //  SelectedClose
 
@@ -202,7 +202,7 @@ using Torriro.Common.Products;
             this.btnDelete.Text = Localization.GetLocaleString(1192);
             this.btnSelect.Text = Localization.GetLocaleString(17735);
             this.btnClose.Text = Localization.GetLocaleString(1723);
-            this.btnCancel.Text = Localization.GetLocaleString(1016);
+            this.btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
             this.btnEdit.Text = Localization.GetLocaleString(505);
             this.colLast.Text = Localization.GetLocaleString(1062);
             this.colFirst.Text = Localization.GetLocaleString(1045);

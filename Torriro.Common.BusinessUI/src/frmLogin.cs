@@ -56,8 +56,8 @@ namespace Torriro.Common.BusinessUI
 			lblMessage.Text = Localization.GetLocaleString(15518);
 			label2.Text = Localization.GetLocaleString(15346) + ":";
 			label1.Text = Localization.GetLocaleString(15519) + ":";
-			btnCancel.Text = Localization.GetLocaleString(1016);
-			btnOK.Text = Localization.GetLocaleString(1082);
+			btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
+			btnOK.Text = Localization.GetLocaleString(Localization.iOK);
 			Text = Localization.GetLocaleString(20191);
 		}
 

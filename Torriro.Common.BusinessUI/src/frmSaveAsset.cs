@@ -283,7 +283,7 @@ namespace Torriro.Common.BusinessUI
             lblAvailableLocations.Text = Localization.GetLocaleString(17700) + ":";
             btnOtherLocation.Text = Localization.GetLocaleString(17701);
             btnSave.Text = Localization.GetLocaleString(1609);
-            btnCancel.Text = Localization.GetLocaleString(1016);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
         }
 
         private void UpdateNameUI(string fileName)

@@ -19,7 +19,7 @@ namespace Torriro.Common.UI
 
 		private void LoadCaptions()
 		{
-			btnOK.Text = Core.Localization.GetLocaleString(1082); // Ok
+			btnOK.Text = Core.Localization.GetLocaleString(Core.Localization.iOK); // Ok
 			Text = Core.Localization.GetLocaleString(1040); // "Error";
 		}
 

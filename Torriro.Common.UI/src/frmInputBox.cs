@@ -74,8 +74,8 @@ namespace Torriro.Common.UI
 
 		private void LoadCaptions()
 		{
-			btnCancel.Text = Localization.GetLocaleString(1016);
-			btnOk.Text = Localization.GetLocaleString(1082);
+			btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
+			btnOk.Text = Localization.GetLocaleString(Localization.iOK);
 			lblMessage.Text = "label1"; // don't want to localize string used for measurements
 		}
 

@@ -41,8 +41,8 @@ namespace Torriro.Common.UI
 		{
 			this.Text = Localization.GetLocaleString(1275);
 			this.lblEnterPassword.Text = Localization.GetLocaleString(1276) + ":";
-			this.btnOK.Text = Localization.GetLocaleString(1082);
-			this.btnCancel.Text = Localization.GetLocaleString(1016);
+			this.btnOK.Text = Localization.GetLocaleString(Localization.iOK);
+			this.btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
 		}
 
 		private void btnOK_Click(object sender, System.EventArgs e)
