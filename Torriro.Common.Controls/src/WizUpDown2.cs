@@ -633,9 +633,9 @@ namespace Torriro.Common.Controls
 
 					iDiv = sText.IndexOf('/');
 
-					string sTmp = sText.Substring(iDiv + 1);
+					string sDenom = sText.Substring(iDiv + 1);
 					sNum = sText.Substring(0, iDiv);
-					float fDenom = Framework.ToFloat(sTmp);
+					float fDenom = Framework.ToFloat(sDenom);
 					// A zero denominator goes to the catch, which keeps the last good value.
 					if (fDenom == 0)
 						throw new System.FormatException(textBox.Text);
