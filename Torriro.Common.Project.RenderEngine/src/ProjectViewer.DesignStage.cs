@@ -1,4 +1,4 @@
-// The part of the design viewer its other partials call but that was missing: attaching a
+// The part of the design viewer its other partials call: attaching a
 // design, the sprites of its elements, drawing the stage (background, frames, the top mat,
 // shadows, ruler, the design), the flattened renders, the keyboard moves, and the updates that
 // keep attached V-grooves, tape measures and dynamic outsides in step.

@@ -1,4 +1,4 @@
-// A circuit (a 016 Circuit: one path of lines, arcs, splines and ellipses) on the trace canvas,
+// A circuit (a DesignEngine Circuit: one path of lines, arcs, splines and ellipses) on the trace canvas,
 // in the pattern of TraceGuide: its bounds, painting, hit distance, movement and cut order.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The part of the trace viewer its other partials call but that was missing: ending a mouse drag
+// The part of the trace viewer its other partials call: ending a mouse drag
 // (box selection, zoom, finished moves), stopping a drawing, the drawing helpers for the ruler,
 // the selection box, the partial image region and the snaps, and the start values of its
 // options.

@@ -1,5 +1,5 @@
 // The images of the drawing namespace, read from Resources.resx beside this file (a blank
-// placeholder: the art is not in the first commit).
+// placeholder).
 using System.Drawing;
 using System.Resources;
 
