@@ -89,23 +89,23 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			CircuitEntityIntersect intersect = GetIntersect(entity1, entity2);
 			if (intersect != null)
 			{
-				double num = MathUtil.Hypot(intersect.Coord.X - entity1.Start.X, intersect.Coord.Y - entity1.Start.Y);
-				double num2 = MathUtil.Hypot(intersect.Coord.X - entity1.End.X, intersect.Coord.Y - entity1.End.Y);
-				if (joinPoint1 == JoinPointType.Start || (joinPoint1 == JoinPointType.Either && num < num2))
+				double startDistance = MathUtil.Hypot(intersect.Coord.X - entity1.Start.X, intersect.Coord.Y - entity1.Start.Y);
+				double endDistance = MathUtil.Hypot(intersect.Coord.X - entity1.End.X, intersect.Coord.Y - entity1.End.Y);
+				if (joinPoint1 == JoinPointType.Start || (joinPoint1 == JoinPointType.Either && startDistance < endDistance))
 				{
 					entity1.TrimStart(intersect.Coord);
 				}
-				else if (joinPoint1 == JoinPointType.End || (joinPoint1 == JoinPointType.Either && num >= num2))
+				else if (joinPoint1 == JoinPointType.End || (joinPoint1 == JoinPointType.Either && startDistance >= endDistance))
 				{
 					entity1.TrimEnd(intersect.Coord);
 				}
-				num = MathUtil.Hypot(intersect.Coord.X - entity2.Start.X, intersect.Coord.Y - entity2.Start.Y);
-				num2 = MathUtil.Hypot(intersect.Coord.X - entity2.End.X, intersect.Coord.Y - entity2.End.Y);
-				if (joinPoint2 == JoinPointType.Start || (joinPoint2 == JoinPointType.Either && num < num2))
+				startDistance = MathUtil.Hypot(intersect.Coord.X - entity2.Start.X, intersect.Coord.Y - entity2.Start.Y);
+				endDistance = MathUtil.Hypot(intersect.Coord.X - entity2.End.X, intersect.Coord.Y - entity2.End.Y);
+				if (joinPoint2 == JoinPointType.Start || (joinPoint2 == JoinPointType.Either && startDistance < endDistance))
 				{
 					entity2.TrimStart(intersect.Coord);
 				}
-				else if (joinPoint2 == JoinPointType.End || (joinPoint2 == JoinPointType.Either && num >= num2))
+				else if (joinPoint2 == JoinPointType.End || (joinPoint2 == JoinPointType.Either && startDistance >= endDistance))
 				{
 					entity2.TrimEnd(intersect.Coord);
 				}
@@ -122,24 +122,24 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			}
 			// The neighbour is the second entity when joinEntity comes first, otherwise the second
 			// to last.
-			CircuitEntity entity = ((circuit.Entities.IndexOf(joinEntity) == 0) ? circuit.Entities[1] : circuit.Entities[circuit.Entities.Count - 2]);
+			CircuitEntity neighbour = ((circuit.Entities.IndexOf(joinEntity) == 0) ? circuit.Entities[1] : circuit.Entities[circuit.Entities.Count - 2]);
 			if (joinPoint == JoinPointType.Start)
 			{
-				if (!(joinEntity.End == entity.Start) && !(joinEntity.End == entity.End))
+				if (!(joinEntity.End == neighbour.Start) && !(joinEntity.End == neighbour.End))
 				{
-					CircuitEntityIntersect intersect = GetIntersect(joinEntity, entity);
+					CircuitEntityIntersect intersect = GetIntersect(joinEntity, neighbour);
 					if (intersect != null)
 					{
 						joinEntity.TrimEnd(intersect.Coord);
 					}
 				}
 			}
-			else if (joinPoint == JoinPointType.End && !(joinEntity.Start == entity.Start) && !(joinEntity.Start == entity.End))
+			else if (joinPoint == JoinPointType.End && !(joinEntity.Start == neighbour.Start) && !(joinEntity.Start == neighbour.End))
 			{
-				CircuitEntityIntersect intersect2 = GetIntersect(joinEntity, entity);
-				if (intersect2 != null)
+				CircuitEntityIntersect intersect = GetIntersect(joinEntity, neighbour);
+				if (intersect != null)
 				{
-					joinEntity.TrimStart(intersect2.Coord);
+					joinEntity.TrimStart(intersect.Coord);
 				}
 			}
 		}
@@ -148,18 +148,18 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 			// Closed flags are saved before the conversions and offset run, so the closing join
 			// below uses the state as it was on entry.
-			bool[] array = new bool[circuits.Count];
-			int num;
-			for (num = 0; num < circuits.Count; num++)
+			bool[] wasClosed = new bool[circuits.Count];
+			int index;
+			for (index = 0; index < circuits.Count; index++)
 			{
-				array[num] = circuits[num].Closed;
-				circuits[num].ArcToSpline();
-				circuits[num].FlatSplinesToLines();
-				circuits[num].DownSplines();
-				circuits[num].UpSplines();
+				wasClosed[index] = circuits[index].Closed;
+				circuits[index].ArcToSpline();
+				circuits[index].FlatSplinesToLines();
+				circuits[index].DownSplines();
+				circuits[index].UpSplines();
 				// Every circuit runs clockwise before offsetting, so one sign of offset moves all
 				// of them to the same side.
-				circuits[num].SetClockwise();
+				circuits[index].SetClockwise();
 			}
 			foreach (Circuit circuit in circuits)
 			{
@@ -174,22 +174,22 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			{
 				return;
 			}
-			for (num = 0; num < circuits.Count; num++)
+			for (index = 0; index < circuits.Count; index++)
 			{
-				CircuitEntity circuitEntity2;
+				CircuitEntity previousEntity;
 				// A closed circuit also joins its last entity back to its first.
-				if (array[num])
+				if (wasClosed[index])
 				{
-					CircuitEntity circuitEntity = circuits[num].Entities.Last();
-					circuitEntity2 = circuits[num].Entities[0];
-					JoinEntities(circuitEntity, circuitEntity2);
+					CircuitEntity lastEntity = circuits[index].Entities.Last();
+					previousEntity = circuits[index].Entities[0];
+					JoinEntities(lastEntity, previousEntity);
 				}
-				circuitEntity2 = circuits[num].Entities[0];
-				for (int i = 1; i < circuits[num].Entities.Count; i++)
+				previousEntity = circuits[index].Entities[0];
+				for (int i = 1; i < circuits[index].Entities.Count; i++)
 				{
-					CircuitEntity circuitEntity3 = circuits[num].Entities[i];
-					JoinEntities(circuitEntity2, circuitEntity3);
-					circuitEntity2 = circuits[num].Entities[i];
+					CircuitEntity nextEntity = circuits[index].Entities[i];
+					JoinEntities(previousEntity, nextEntity);
+					previousEntity = circuits[index].Entities[i];
 				}
 			}
 		}
@@ -202,79 +202,79 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 			if (circuit.Entities.Count >= 3)
 			{
-				Circuit circuit2 = new Circuit(circuit.Tool, circuit.Layer);
-				Circuit circuit3 = new Circuit(circuit.Tool, circuit.Layer);
-				CircuitEntity circuitEntity = circuit.Entities[0];
+				Circuit unplaced = new Circuit(circuit.Tool, circuit.Layer);
+				Circuit ordered = new Circuit(circuit.Tool, circuit.Layer);
+				CircuitEntity firstEntity = circuit.Entities[0];
 				// An open circuit starts from an entity that has fewer than two neighbours within
 				// tolerance, that is a free end. If none is found, the first entity is used.
 				if (!circuit.Closed)
 				{
-					int num = 0;
+					int neighbourCount = 0;
 					foreach (CircuitEntity entity in circuit.Entities)
 					{
-						num = 0;
-						foreach (CircuitEntity entity2 in circuit.Entities)
+						neighbourCount = 0;
+						foreach (CircuitEntity other in circuit.Entities)
 						{
-							if (entity != entity2 && GetMinDistance(entity, entity2) < tolerance)
+							if (entity != other && GetMinDistance(entity, other) < tolerance)
 							{
-								num++;
+								neighbourCount++;
 							}
 						}
-						if (num < 2)
+						if (neighbourCount < 2)
 						{
-							circuitEntity = entity;
+							firstEntity = entity;
 							break;
 						}
 					}
 				}
-				circuit3.Entities.Add(circuitEntity);
-				foreach (CircuitEntity entity3 in circuit.Entities)
+				ordered.Entities.Add(firstEntity);
+				foreach (CircuitEntity entity in circuit.Entities)
 				{
-					if (entity3 != circuitEntity)
+					if (entity != firstEntity)
 					{
-						circuit2.Entities.Add(entity3);
+						unplaced.Entities.Add(entity);
 					}
 				}
 				int index = 0;
 				// Repeatedly picks the unplaced entity whose nearest endpoint is closest to the
 				// last placed one, then reverses either one so that end meets start.
-				while (circuit2.Entities.Count > 0)
+				while (unplaced.Entities.Count > 0)
 				{
-					CircuitEntity circuitEntity2 = null;
-					double num2 = 999999.0;
-					for (int i = 0; i < circuit2.Entities.Count; i++)
+					CircuitEntity nearest = null;
+					double nearestDistance = 999999.0;
+					for (int i = 0; i < unplaced.Entities.Count; i++)
 					{
-						double minDistance = GetMinDistance(circuit3.Entities[index], circuit2.Entities[i]);
-						if (minDistance < num2)
+						double minDistance = GetMinDistance(ordered.Entities[index], unplaced.Entities[i]);
+						if (minDistance < nearestDistance)
 						{
-							circuitEntity2 = circuit2.Entities[i];
-							num2 = minDistance;
+							nearest = unplaced.Entities[i];
+							nearestDistance = minDistance;
 						}
 					}
-					if (circuitEntity2 != null)
+					if (nearest != null)
 					{
-						EntityJoinType joinType = GetJoinType(circuit3.Entities.Last(), circuitEntity2);
+						EntityJoinType joinType = GetJoinType(ordered.Entities.Last(), nearest);
 						if (joinType == EntityJoinType.StartStart || joinType == EntityJoinType.StartEnd)
 						{
-							circuit3.Entities.Last().Reverse();
+							ordered.Entities.Last().Reverse();
 						}
 						if (joinType == EntityJoinType.EndEnd || joinType == EntityJoinType.StartEnd)
 						{
-							circuitEntity2.Reverse();
+							nearest.Reverse();
 						}
-						circuit3.Entities.Add(circuitEntity2);
-						circuit2.Entities.Remove(circuitEntity2);
+						ordered.Entities.Add(nearest);
+						unplaced.Entities.Remove(nearest);
 						index++;
 					}
 				}
 				// The circuit's own list is replaced only when every entity was placed.
-				if (circuit3.Entities.Count == circuit.Entities.Count)
+				if (ordered.Entities.Count == circuit.Entities.Count)
 				{
 					circuit.Entities.Clear();
 					{
-						foreach (CircuitEntity entity4 in circuit3.Entities)
+						foreach (CircuitEntity entity in ordered.Entities)
 						{
-							circuit.Entities.Add(entity4);
+							circuit.Entities.Add(entity);
 						}
 						return;
 					}
@@ -284,32 +284,32 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		private static CircuitEntityIntersect LineLineIntersect(Line line1, Line line2)
 		{
-			double num = line1.End.Y - line1.Start.Y;
-			double num2 = line1.Start.X - line1.End.X;
-			double num3 = num * line1.Start.X + num2 * line1.Start.Y;
-			double num4 = line2.End.Y - line2.Start.Y;
-			double num5 = line2.Start.X - line2.End.X;
-			double num6 = num4 * line2.Start.X + num5 * line2.Start.Y;
+			double a1 = line1.End.Y - line1.Start.Y;
+			double b1 = line1.Start.X - line1.End.X;
+			double c1 = a1 * line1.Start.X + b1 * line1.Start.Y;
+			double a2 = line2.End.Y - line2.Start.Y;
+			double b2 = line2.Start.X - line2.End.X;
+			double c2 = a2 * line2.Start.X + b2 * line2.Start.Y;
 			CircuitEntityIntersect circuitEntityIntersect = new CircuitEntityIntersect();
 			// Parallel or collinear lines. They count as meeting only when they touch end to end
 			// along one line, and line1's start is returned.
-			if (Math.Abs(num4 * num2 - num5 * num) < 0.0001)
+			if (Math.Abs(a2 * b1 - b2 * a1) < 0.0001)
 			{
-				double num7 = MathUtil.Hypot(line1.Start.X - line2.End.X, line1.Start.Y - line2.End.Y);
-				double num8 = MathUtil.Hypot(line1.End.X - line2.Start.X, line1.End.Y - line2.Start.Y);
-				double x;
-				double num9;
-				if (num7 < num8)
+				double startToEnd = MathUtil.Hypot(line1.Start.X - line2.End.X, line1.Start.Y - line2.End.Y);
+				double endToStart = MathUtil.Hypot(line1.End.X - line2.Start.X, line1.End.Y - line2.Start.Y);
+				double gap;
+				double span;
+				if (startToEnd < endToStart)
 				{
-					x = num7;
-					num9 = MathUtil.Hypot(line1.End.X - line2.End.X, line1.End.Y - line2.End.Y);
+					gap = startToEnd;
+					span = MathUtil.Hypot(line1.End.X - line2.End.X, line1.End.Y - line2.End.Y);
 				}
 				else
 				{
-					x = num8;
-					num9 = MathUtil.Hypot(line1.Start.X - line2.Start.X, line1.Start.Y - line2.Start.Y);
+					gap = endToStart;
+					span = MathUtil.Hypot(line1.Start.X - line2.Start.X, line1.Start.Y - line2.Start.Y);
 				}
-				if (MathUtil.IsEqual(line1.Length + x, num9, 0.0001))
+				if (MathUtil.IsEqual(line1.Length + gap, span, 0.0001))
 				{
 					circuitEntityIntersect.Coord = line1.Start;
 					return circuitEntityIntersect;
@@ -317,9 +317,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				return null;
 			}
 			// Cramer's rule on a·x + b·y = c for both lines.
-			double num10 = (num6 * num2 - num5 * num3) / (num4 * num2 - num5 * num);
-			double y = (num6 * num - num4 * num3) / (num5 * num - num4 * num2);
-			circuitEntityIntersect.Coord = new PointD(num10, y);
+			double x = (c2 * b1 - b2 * c1) / (a2 * b1 - b2 * a1);
+			double y = (c2 * a1 - a2 * c1) / (b2 * a1 - a2 * b1);
+			circuitEntityIntersect.Coord = new PointD(x, y);
 			return circuitEntityIntersect;
 		}
 
@@ -330,39 +330,39 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		/// </summary>
 		private static CircuitEntityIntersect ArcSplineIntersect(Arc arc, Spline spline)
 		{
-			double num;
+			double t;
 			if (spline.Start == arc.End)
 			{
-				num = 1.0;
+				t = 1.0;
 			}
 			else if (spline.End == arc.Start)
 			{
-				num = 0.0;
+				t = 0.0;
 			}
 			else
 			{
-				num = ((MathUtil.Hypot(spline.Start.X - arc.End.X, spline.Start.Y - arc.End.Y) < MathUtil.Hypot(arc.Start.X - spline.End.X, arc.Start.Y - spline.End.Y)) ? 0.0 : 1.0);
+				t = ((MathUtil.Hypot(spline.Start.X - arc.End.X, spline.Start.Y - arc.End.Y) < MathUtil.Hypot(arc.Start.X - spline.End.X, arc.Start.Y - spline.End.Y)) ? 0.0 : 1.0);
 			}
-			double num2 = 0.0;
+			double step = 0.0;
 			double x = 0.0;
 			double y = 0.0;
 			for (int i = 0; i < 15; i++)
 			{
-				x = spline.XofT(num);
-				y = spline.YofT(num);
-				double num3 = x - arc.Center.X;
-				double num4 = y - arc.Center.Y;
-				double num5 = Math.Sqrt(num3 * num3 + num4 * num4);
-				num2 = (arc.Radius * num5 - num3 * num3 - num4 * num4) / (num3 * spline.DXofT(num) + num4 * spline.DYofT(num));
-				if (num2 > 0.12)
+				x = spline.XofT(t);
+				y = spline.YofT(t);
+				double dx = x - arc.Center.X;
+				double dy = y - arc.Center.Y;
+				double distance = Math.Sqrt(dx * dx + dy * dy);
+				step = (arc.Radius * distance - dx * dx - dy * dy) / (dx * spline.DXofT(t) + dy * spline.DYofT(t));
+				if (step > 0.12)
 				{
-					num2 = 0.12;
+					step = 0.12;
 				}
-				if (num2 < -0.1)
+				if (step < -0.1)
 				{
-					num2 = -0.1;
+					step = -0.1;
 				}
-				num += num2;
+				t += step;
 			}
 			CircuitEntityIntersect circuitEntityIntersect = new CircuitEntityIntersect();
 			circuitEntityIntersect.Coord = new PointD(x, y);
@@ -396,16 +396,16 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 					// Same centre with different radii: no crossing.
 					return null;
 				}
-				double num = (radius2 - radius + x * x - x2 * x2) / ((x - x2) * 2.0);
-				line = new Line(new PointD(num, 100.0));
-				line.Start = new PointD(num, -100.0);
+				double lineX = (radius2 - radius + x * x - x2 * x2) / ((x - x2) * 2.0);
+				line = new Line(new PointD(lineX, 100.0));
+				line.Start = new PointD(lineX, -100.0);
 			}
 			else
 			{
-				double num2 = (x2 - x) / (y - y2);
-				double num3 = (x * x - x2 * x2 + y * y - y2 * y2 + radius2 - radius) / (2.0 * (y - y2));
-				line = new Line(new PointD(1.0, num2 + num3));
-				line.Start = new PointD(0.0, num3);
+				double slope = (x2 - x) / (y - y2);
+				double intercept = (x * x - x2 * x2 + y * y - y2 * y2 + radius2 - radius) / (2.0 * (y - y2));
+				line = new Line(new PointD(1.0, slope + intercept));
+				line.Start = new PointD(0.0, intercept);
 			}
 			return ArcLineIntersect(arc1, line);
 		}
@@ -413,34 +413,34 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		private static CircuitEntityIntersect ArcLineIntersect(Arc arc, Line line)
 		{
 			CircuitEntityIntersect circuitEntityIntersect = new CircuitEntityIntersect();
-			double num = line.End.Y - line.Start.Y;
-			double num2 = line.Start.X - line.End.X;
-			double num3 = num * line.Start.X + num2 * line.Start.Y;
-			double num4 = num * num + num2 * num2;
-			double x = num * num * arc.Center.Y + num3 * num2 - num2 * num * arc.Center.X;
-			double num5 = num3 * num3 + num * (arc.Center.X * (num * arc.Center.X - 2.0 * num3) + num * arc.Center.Y * arc.Center.Y - num * arc.Radius * arc.Radius);
-			double num6 = x * x - num4 * num5;
-			num6 = ((num6 > 0.0) ? Math.Sqrt(num6) : 0.0);
-			double num7 = (x + num6) / num4;
-			double num8 = (x - num6) / num4;
-			double x2 = 0.0;
-			double y = 0.0;
+			double a = line.End.Y - line.Start.Y;
+			double b = line.Start.X - line.End.X;
+			double c = a * line.Start.X + b * line.Start.Y;
+			double quadA = a * a + b * b;
+			double halfQuadB = a * a * arc.Center.Y + c * b - b * a * arc.Center.X;
+			double quadC = c * c + a * (arc.Center.X * (a * arc.Center.X - 2.0 * c) + a * arc.Center.Y * arc.Center.Y - a * arc.Radius * arc.Radius);
+			double discriminant = halfQuadB * halfQuadB - quadA * quadC;
+			discriminant = ((discriminant > 0.0) ? Math.Sqrt(discriminant) : 0.0);
+			double root1Y = (halfQuadB + discriminant) / quadA;
+			double root2Y = (halfQuadB - discriminant) / quadA;
+			double root1X = 0.0;
+			double root2X = 0.0;
 			// A horizontal line has a zero y-difference, so the roots are taken the other way to
 			// avoid dividing by it.
-			if (num == 0.0)
+			if (a == 0.0)
 			{
-				num4 = num * num + num2 * num2;
-				double x3 = num2 * num2 * arc.Center.X + num3 * num - num2 * num * arc.Center.Y;
-				num5 = num3 * num3 + num2 * (arc.Center.Y * (num2 * arc.Center.Y - 2.0 * num3) + num2 * arc.Center.X * arc.Center.X - num2 * arc.Radius * arc.Radius);
-				num6 = x3 * x3 - num4 * num5;
-				num6 = ((num6 > 0.0) ? Math.Sqrt(num6) : 0.0);
-				x2 = (x3 + num6) / num4;
-				y = (x3 - num6) / num4;
+				quadA = a * a + b * b;
+				double halfQuadBX = b * b * arc.Center.X + c * a - b * a * arc.Center.Y;
+				quadC = c * c + b * (arc.Center.Y * (b * arc.Center.Y - 2.0 * c) + b * arc.Center.X * arc.Center.X - b * arc.Radius * arc.Radius);
+				discriminant = halfQuadBX * halfQuadBX - quadA * quadC;
+				discriminant = ((discriminant > 0.0) ? Math.Sqrt(discriminant) : 0.0);
+				root1X = (halfQuadBX + discriminant) / quadA;
+				root2X = (halfQuadBX - discriminant) / quadA;
 			}
 			else
 			{
-				x2 = (num3 - num2 * num7) / num;
-				y = (num3 - num2 * num8) / num;
+				root1X = (c - b * root1Y) / a;
+				root2X = (c - b * root2Y) / a;
 			}
 			// Of the two roots, the one nearer the arc end the line meets is kept. A negative
 			// discriminant is treated as zero, so a miss still gives the nearest point rather than
@@ -448,22 +448,22 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			EntityJoinType joinType = GetJoinType(line, arc);
 			if (joinType == EntityJoinType.StartEnd || joinType == EntityJoinType.EndEnd)
 			{
-				if (MathUtil.Hypot(arc.End.X - x2, arc.End.Y - num7) < MathUtil.Hypot(arc.End.X - y, arc.End.Y - num8))
+				if (MathUtil.Hypot(arc.End.X - root1X, arc.End.Y - root1Y) < MathUtil.Hypot(arc.End.X - root2X, arc.End.Y - root2Y))
 				{
-					circuitEntityIntersect.Coord = new PointD(x2, num7);
+					circuitEntityIntersect.Coord = new PointD(root1X, root1Y);
 				}
 				else
 				{
-					circuitEntityIntersect.Coord = new PointD(y, num8);
+					circuitEntityIntersect.Coord = new PointD(root2X, root2Y);
 				}
 			}
-			else if (MathUtil.Hypot(arc.Start.X - x2, arc.Start.Y - num7) < MathUtil.Hypot(arc.Start.X - y, arc.Start.Y - num8))
+			else if (MathUtil.Hypot(arc.Start.X - root1X, arc.Start.Y - root1Y) < MathUtil.Hypot(arc.Start.X - root2X, arc.Start.Y - root2Y))
 			{
-				circuitEntityIntersect.Coord = new PointD(x2, num7);
+				circuitEntityIntersect.Coord = new PointD(root1X, root1Y);
 			}
 			else
 			{
-				circuitEntityIntersect.Coord = new PointD(y, num8);
+				circuitEntityIntersect.Coord = new PointD(root2X, root2Y);
 			}
 			return circuitEntityIntersect;
 		}
@@ -474,44 +474,44 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		/// </summary>
 		private static CircuitEntityIntersect LineSplineIntersect(Line line, Spline spline)
 		{
-			double num;
+			double t;
 			if (spline.Start == line.End)
 			{
-				num = 1.0;
+				t = 1.0;
 			}
 			else if (spline.End == line.Start)
 			{
-				num = 0.0;
+				t = 0.0;
 			}
 			else
 			{
-				num = ((MathUtil.Hypot(spline.Start.X - line.End.X, spline.Start.Y - line.End.Y) < MathUtil.Hypot(line.Start.X - spline.End.X, line.Start.Y - spline.End.Y)) ? 0.0 : 1.0);
+				t = ((MathUtil.Hypot(spline.Start.X - line.End.X, spline.Start.Y - line.End.Y) < MathUtil.Hypot(line.Start.X - spline.End.X, line.Start.Y - spline.End.Y)) ? 0.0 : 1.0);
 			}
-			double num2 = line.End.Y - line.Start.Y;
-			double num3 = line.Start.X - line.End.X;
+			double a = line.End.Y - line.Start.Y;
+			double b = line.Start.X - line.End.X;
+			double step = 0.0;
 			double x = 0.0;
-			double num4 = 0.0;
 			double y = 0.0;
 			for (int i = 0; i < 15; i++)
 			{
-				num4 = spline.XofT(num);
-				y = spline.YofT(num);
-				double num5 = num2 * spline.DXofT(num) + num3 * spline.DYofT(num);
-				x = (num2 * (line.Start.X - num4) + num3 * (line.Start.Y - y)) / num5;
-				if (x > 0.1)
+				x = spline.XofT(t);
+				y = spline.YofT(t);
+				double derivative = a * spline.DXofT(t) + b * spline.DYofT(t);
+				step = (a * (line.Start.X - x) + b * (line.Start.Y - y)) / derivative;
+				if (step > 0.1)
 				{
-					x = 0.1;
+					step = 0.1;
 				}
-				if (x < -0.1)
+				if (step < -0.1)
 				{
-					x = -0.1;
+					step = -0.1;
 				}
-				num += x;
+				t += step;
 			}
-			if (Math.Abs(x) < 0.001)
+			if (Math.Abs(step) < 0.001)
 			{
 				CircuitEntityIntersect circuitEntityIntersect = new CircuitEntityIntersect();
-				circuitEntityIntersect.Coord = new PointD(num4, y);
+				circuitEntityIntersect.Coord = new PointD(x, y);
 				return circuitEntityIntersect;
 			}
 			return null;
@@ -526,36 +526,36 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 			double[] endPointDistances = GetEndPointDistances(spline1, spline2);
 			double minDistance = GetMinDistance(spline1, spline2);
-			double num = ((endPointDistances[0] == minDistance || endPointDistances[1] == minDistance) ? 0.0 : 1.0);
-			double num2 = ((endPointDistances[0] == minDistance || endPointDistances[2] == minDistance) ? 0.0 : 1.0);
-			double num3 = 0.0;
+			double t1 = ((endPointDistances[0] == minDistance || endPointDistances[1] == minDistance) ? 0.0 : 1.0);
+			double t2 = ((endPointDistances[0] == minDistance || endPointDistances[2] == minDistance) ? 0.0 : 1.0);
+			double step = 0.0;
 			for (int i = 0; i < 20; i++)
 			{
-				double num4 = spline1.XofT(num) - spline2.XofT(num2);
-				double num5 = spline1.YofT(num) - spline2.YofT(num2);
-				double num6 = spline1.DXofT(num);
-				double num7 = spline1.DYofT(num);
-				double num8 = spline1.DDXofT(num);
-				double num9 = spline1.DDYofT(num);
-				double num10 = num4 * num6 + num5 * num7;
-				double num11 = num6 * num6 + num4 * num8 + num7 * num7 + num5 * num9;
-				num3 = num10 / num11;
-				num -= num3;
-				num4 = spline1.XofT(num) - spline2.XofT(num2);
-				num5 = spline1.YofT(num) - spline2.YofT(num2);
-				num6 = 0.0 - spline2.DXofT(num2);
-				num7 = 0.0 - spline2.DYofT(num2);
-				num8 = 0.0 - spline2.DDXofT(num2);
-				num9 = 0.0 - spline2.DDYofT(num2);
-				double num12 = num4 * num6 + num5 * num7;
-				num11 = num6 * num6 + num4 * num8 + num7 * num7 + num5 * num9;
-				num3 = num12 / num11;
-				num2 -= num3;
+				double dx = spline1.XofT(t1) - spline2.XofT(t2);
+				double dy = spline1.YofT(t1) - spline2.YofT(t2);
+				double dxdt = spline1.DXofT(t1);
+				double dydt = spline1.DYofT(t1);
+				double d2xdt2 = spline1.DDXofT(t1);
+				double d2ydt2 = spline1.DDYofT(t1);
+				double slope1 = dx * dxdt + dy * dydt;
+				double slopeChange = dxdt * dxdt + dx * d2xdt2 + dydt * dydt + dy * d2ydt2;
+				step = slope1 / slopeChange;
+				t1 -= step;
+				dx = spline1.XofT(t1) - spline2.XofT(t2);
+				dy = spline1.YofT(t1) - spline2.YofT(t2);
+				dxdt = 0.0 - spline2.DXofT(t2);
+				dydt = 0.0 - spline2.DYofT(t2);
+				d2xdt2 = 0.0 - spline2.DDXofT(t2);
+				d2ydt2 = 0.0 - spline2.DDYofT(t2);
+				double slope2 = dx * dxdt + dy * dydt;
+				slopeChange = dxdt * dxdt + dx * d2xdt2 + dydt * dydt + dy * d2ydt2;
+				step = slope2 / slopeChange;
+				t2 -= step;
 			}
-			num = Math.Min(2.0, Math.Max(num, -1.0));
-			num2 = Math.Min(2.0, Math.Max(num2, -1.0));
+			t1 = Math.Min(2.0, Math.Max(t1, -1.0));
+			t2 = Math.Min(2.0, Math.Max(t2, -1.0));
 			CircuitEntityIntersect circuitEntityIntersect = new CircuitEntityIntersect();
-			circuitEntityIntersect.Coord = new PointD((spline1.XofT(num) + spline2.XofT(num2)) / 2.0, (spline1.YofT(num) + spline2.YofT(num2)) / 2.0);
+			circuitEntityIntersect.Coord = new PointD((spline1.XofT(t1) + spline2.XofT(t2)) / 2.0, (spline1.YofT(t1) + spline2.YofT(t2)) / 2.0);
 			return circuitEntityIntersect;
 		}
 
@@ -563,12 +563,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 			// Circuits whose bounds are a single point are removed first. Walking backwards keeps
 			// the indices valid while removing.
-			for (int num = circuits.Count - 1; num >= 0; num--)
+			for (int index = circuits.Count - 1; index >= 0; index--)
 			{
-				RectangleF boundsRec = circuits[num].GetBoundsRec();
+				RectangleF boundsRec = circuits[index].GetBoundsRec();
 				if (boundsRec.Width == 0f && boundsRec.Height == 0f)
 				{
-					circuits.RemoveAt(num);
+					circuits.RemoveAt(index);
 				}
 			}
 			foreach (Circuit circuit in circuits)
@@ -578,51 +578,51 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			// Links each entity to its neighbours through shared intersect nodes, so the Merge
 			// calls can attach further entities wherever paths cross. The ends of an open circuit
 			// get nodes with one side only.
-			foreach (Circuit circuit2 in circuits)
+			foreach (Circuit circuit in circuits)
 			{
-				if (circuit2.Closed)
+				if (circuit.Closed)
 				{
-					CircuitEntity circuitEntity = circuit2.Entities.Last();
-					for (int i = 0; i < circuit2.Entities.Count; i++)
+					CircuitEntity previous = circuit.Entities.Last();
+					for (int i = 0; i < circuit.Entities.Count; i++)
 					{
-						CircuitEntity circuitEntity2 = circuit2.Entities[i];
-						CircuitEntityIntersect circuitEntityIntersect = new CircuitEntityIntersect();
-						circuitEntityIntersect.Coord = circuitEntity2.Start;
-						circuitEntity2.EnterIntersect = circuitEntityIntersect;
-						circuitEntity.ExitIntersect = circuitEntityIntersect;
-						circuitEntityIntersect.InEntities.Add(circuitEntity);
-						circuitEntityIntersect.OutEntities.Add(circuitEntity2);
-						circuitEntity = circuitEntity2;
+						CircuitEntity entity = circuit.Entities[i];
+						CircuitEntityIntersect intersect = new CircuitEntityIntersect();
+						intersect.Coord = entity.Start;
+						entity.EnterIntersect = intersect;
+						previous.ExitIntersect = intersect;
+						intersect.InEntities.Add(previous);
+						intersect.OutEntities.Add(entity);
+						previous = entity;
 					}
 				}
 				else
 				{
-					CircuitEntity circuitEntity3 = circuit2.Entities[0];
-					CircuitEntityIntersect circuitEntityIntersect2 = new CircuitEntityIntersect();
-					circuitEntityIntersect2.Coord = circuitEntity3.Start;
-					circuitEntity3.EnterIntersect = circuitEntityIntersect2;
-					circuitEntityIntersect2.OutEntities.Add(circuitEntity3);
-					CircuitEntity circuitEntity4 = circuitEntity3;
-					for (int j = 1; j < circuit2.Entities.Count; j++)
+					CircuitEntity entity = circuit.Entities[0];
+					CircuitEntityIntersect intersect = new CircuitEntityIntersect();
+					intersect.Coord = entity.Start;
+					entity.EnterIntersect = intersect;
+					intersect.OutEntities.Add(entity);
+					CircuitEntity previous = entity;
+					for (int j = 1; j < circuit.Entities.Count; j++)
 					{
-						circuitEntity3 = circuit2.Entities[j];
-						circuitEntityIntersect2 = new CircuitEntityIntersect();
-						circuitEntityIntersect2.Coord = circuitEntity3.Start;
-						circuitEntity3.EnterIntersect = circuitEntityIntersect2;
-						circuitEntity4.ExitIntersect = circuitEntityIntersect2;
-						circuitEntityIntersect2.InEntities.Add(circuitEntity4);
-						circuitEntityIntersect2.OutEntities.Add(circuitEntity3);
-						circuitEntity4 = circuitEntity3;
+						entity = circuit.Entities[j];
+						intersect = new CircuitEntityIntersect();
+						intersect.Coord = entity.Start;
+						entity.EnterIntersect = intersect;
+						previous.ExitIntersect = intersect;
+						intersect.InEntities.Add(previous);
+						intersect.OutEntities.Add(entity);
+						previous = entity;
 					}
-					circuitEntityIntersect2 = new CircuitEntityIntersect();
-					circuitEntityIntersect2.Coord = circuitEntity4.End;
-					circuitEntity4.ExitIntersect = circuitEntityIntersect2;
-					circuitEntityIntersect2.InEntities.Add(circuitEntity4);
+					intersect = new CircuitEntityIntersect();
+					intersect.Coord = previous.End;
+					previous.ExitIntersect = intersect;
+					intersect.InEntities.Add(previous);
 				}
 			}
-			foreach (Circuit circuit3 in circuits)
+			foreach (Circuit circuit in circuits)
 			{
-				Merge.CircuitSelfIntersect(circuit3);
+				Merge.CircuitSelfIntersect(circuit);
 			}
 			for (int k = 0; k < circuits.Count; k++)
 			{
@@ -633,19 +633,19 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			}
 			// Rotates each closed circuit so it begins at a node with more than one outgoing
 			// entity, if one exists. There are at most as many rotations as entities.
-			foreach (Circuit circuit4 in circuits)
+			foreach (Circuit circuit in circuits)
 			{
-				if (!circuit4.Closed)
+				if (!circuit.Closed)
 				{
 					continue;
 				}
-				for (int m = 0; m < circuit4.Entities.Count; m++)
+				for (int m = 0; m < circuit.Entities.Count; m++)
 				{
-					CircuitEntity circuitEntity5 = circuit4.Entities[0];
-					if (circuitEntity5.EnterIntersect.OutEntities.Count == 1)
+					CircuitEntity first = circuit.Entities[0];
+					if (first.EnterIntersect.OutEntities.Count == 1)
 					{
-						circuit4.Entities.Remove(circuitEntity5);
-						circuit4.Entities.Add(circuitEntity5);
+						circuit.Entities.Remove(first);
+						circuit.Entities.Add(first);
 						continue;
 					}
 					break;
@@ -655,39 +655,39 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		public static List<Circuit> SplitBrokenCircuits(List<Circuit> circuits, double overlapTolerance)
 		{
-			List<Circuit> list = new List<Circuit>();
-			bool flag = false;
+			List<Circuit> pieces = new List<Circuit>();
+			bool needsSplit = false;
 			foreach (Circuit circuit in circuits)
 			{
 				if (circuit.Temporary)
 				{
 					continue;
 				}
-				flag = false;
+				needsSplit = false;
 				foreach (CircuitEntity entity in circuit.Entities)
 				{
 					// Circuits with no crossing node are kept whole.
 					if (entity.EnterIntersect.InEntities.Count > 1 || entity.ExitIntersect.InEntities.Count > 1 || entity.ExitIntersect.OutEntities.Count > 1)
 					{
-						flag = true;
+						needsSplit = true;
 						break;
 					}
 				}
-				if (!flag)
+				if (!needsSplit)
 				{
-					list.Add(circuit);
+					pieces.Add(circuit);
 					continue;
 				}
 				for (int i = 0; i < circuits.Count; i++)
 				{
 					if (circuits[i] != circuit && circuits[i].IsOverlapping(circuit, overlapTolerance))
 					{
-						list.Add(circuit);
-						flag = false;
+						pieces.Add(circuit);
+						needsSplit = false;
 						break;
 					}
 				}
-				if (!flag)
+				if (!needsSplit)
 				{
 					continue;
 				}
@@ -699,9 +699,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						{
 							// A new cut starts at each crossing node and at the first entity, and
 							// each new cut gets a source bevel tool.
-							list.Add(new Circuit(new CMCBevelTool(BevelToolType.Source), circuit.Layer));
+							pieces.Add(new Circuit(new CMCBevelTool(BevelToolType.Source), circuit.Layer));
 						}
-						list.Last().Entities.Add(circuit.Entities[j]);
+						pieces.Last().Entities.Add(circuit.Entities[j]);
 					}
 					continue;
 				}
@@ -712,12 +712,12 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				{
 					if (StartAtIntersect(circuit.Entities[k]) || k == 0)
 					{
-						list.Add(new Circuit(new CMCBevelTool(BevelToolType.Source), circuit.Layer));
+						pieces.Add(new Circuit(new CMCBevelTool(BevelToolType.Source), circuit.Layer));
 					}
-					list.Last().Entities.Add(circuit.Entities[k]);
+					pieces.Last().Entities.Add(circuit.Entities[k]);
 				}
 			}
-			return list;
+			return pieces;
 		}
 
 		public static void TangifyAll(List<Circuit> circuits, double threshold)
@@ -760,16 +760,16 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		public static EntityJoinType GetJoinType(CircuitEntity entity1, CircuitEntity entity2)
 		{
 			double[] endPointDistances = GetEndPointDistances(entity1, entity2);
-			double num = Math.Min(endPointDistances[0], Math.Min(endPointDistances[1], Math.Min(endPointDistances[2], endPointDistances[3])));
-			if (num == endPointDistances[0])
+			double minDistance = Math.Min(endPointDistances[0], Math.Min(endPointDistances[1], Math.Min(endPointDistances[2], endPointDistances[3])));
+			if (minDistance == endPointDistances[0])
 			{
 				return EntityJoinType.StartStart;
 			}
-			if (num == endPointDistances[1])
+			if (minDistance == endPointDistances[1])
 			{
 				return EntityJoinType.StartEnd;
 			}
-			if (num == endPointDistances[2])
+			if (minDistance == endPointDistances[2])
 			{
 				return EntityJoinType.EndStart;
 			}
