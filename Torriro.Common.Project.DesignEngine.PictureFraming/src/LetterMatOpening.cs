@@ -286,9 +286,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			{
 				// The flag is worked out before the field is assigned, because after assignment
 				// the comparison would always be false.
-				bool flag = maintainRatio != value && DoUpdates;
+				bool changed = maintainRatio != value && DoUpdates;
 				maintainRatio = value;
-				if (flag)
+				if (changed)
 				{
 					SetSizes();
 				}
@@ -795,20 +795,19 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		private void SetCutAsFromPath(string path)
 		{
-			string[] array = path.Split(";".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-			bool flag = false;
-			string[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			string[] segments = path.Split(";".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+			bool twoLayer = false;
+			for (int i = 0; i < segments.Length; i++)
 			{
-				string text = array2[i];
+				string segment = segments[i];
 				// A leading '*' on any segment marks a two-layer font. It is applied after the
 				// loop, so the last recognised tool code decides the base cut.
-				if (text[0] == '*')
+				if (segment[0] == '*')
 				{
-					flag = true;
+					twoLayer = true;
 				}
 				// Every segment must contain ':', or Substring receives -1 and throws.
-				switch (text.Substring(0, text.IndexOf(':')))
+				switch (segment.Substring(0, segment.IndexOf(':')))
 				{
 					case "F":
 					case "F0":
@@ -855,7 +854,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						break;
 				}
 			}
-			if (flag)
+			if (twoLayer)
 			{
 				if (cutAs == CutAsBevel.Double)
 				{
@@ -961,24 +960,24 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				return result;
 			}
 
-			int num = 0;
-			int num2 = 0;
-			float num3 = 0f;
-			float num4 = 0f;
+			int letterCount = 0;
+			int spaceCount = 0;
+			float totalLetterWidth = 0f;
+			float widestLetter = 0f;
 			for (int i = 0; i < text.Length; i++)
 			{
 				if (text[i] == ' ')
 				{
-					num2++;
+					spaceCount++;
 				}
 				else if (ValidLetterChar(text[i]))
 				{
-					num++;
+					letterCount++;
 					float charWidth = GetLetterWidth(text[i]);
-					num3 += charWidth;
-					if (charWidth > num4)
+					totalLetterWidth += charWidth;
+					if (charWidth > widestLetter)
 					{
-						num4 = charWidth;
+						widestLetter = charWidth;
 					}
 				}
 			}
@@ -1004,7 +1003,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						// + (letters - 1) * kerning + spaces * tracking. For example, dW 10, 3
 						// letters with widths summing to 2, kerning 0.25 and no spaces gives (10 -
 						// 0.5) / 2 = 4.75.
-						result.X = ((num > 0) ? ((dW - (float)(num - 1) * kerning - (float)num2 * tracking) / num3) : 0f);
+						result.X = ((letterCount > 0) ? ((dW - (float)(letterCount - 1) * kerning - (float)spaceCount * tracking) / totalLetterWidth) : 0f);
 						result.Y = result.X;
 						result.Width = dK;
 					}
@@ -1016,13 +1015,13 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						}
 						if (HeightChanged)
 						{
-							result.X = (textChanged ? letterWidth : ((dW - (float)(num - 1) * kerning - (float)num2 * tracking) / num3));
+							result.X = (textChanged ? letterWidth : ((dW - (float)(letterCount - 1) * kerning - (float)spaceCount * tracking) / totalLetterWidth));
 						}
 						result.Width = dK;
 					}
 					else if (WidthChanged && !HeightChanged)
 					{
-						result.X = ((num > 0) ? ((dW - (float)(num - 1) * kerning - (float)num2 * tracking) / num3) : 0f);
+						result.X = ((letterCount > 0) ? ((dW - (float)(letterCount - 1) * kerning - (float)spaceCount * tracking) / totalLetterWidth) : 0f);
 						result.Y = result.X;
 						result.Width = dK;
 						HeightChanged = false;
@@ -1058,13 +1057,13 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						}
 						if (HeightChanged)
 						{
-							result.X = (textChanged ? letterWidth : ((dW - (float)(num - 1) * kerning - (float)num2 * tracking) / num3));
+							result.X = (textChanged ? letterWidth : ((dW - (float)(letterCount - 1) * kerning - (float)spaceCount * tracking) / totalLetterWidth));
 						}
 						result.Width = dK;
 					}
 					else
 					{
-						result.X = ((num3 == 0f) ? 0f : (textChanged ? letterWidth : ((dW - (float)(num - 1) * kerning - (float)num2 * tracking) / num3)));
+						result.X = ((totalLetterWidth == 0f) ? 0f : (textChanged ? letterWidth : ((dW - (float)(letterCount - 1) * kerning - (float)spaceCount * tracking) / totalLetterWidth)));
 						result.Y = dH;
 						result.Width = dK;
 					}
@@ -1074,9 +1073,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			{
 				// This floor stops a text with no measurable letters from dividing dW by zero
 				// below.
-				if (num4 == 0f)
+				if (widestLetter == 0f)
 				{
-					num4 = 0.01f;
+					widestLetter = 0.01f;
 				}
 				if (maintainRatio)
 				{
@@ -1085,17 +1084,17 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						// Stacked height solves dH = letters * h + (letters - 1) * dK + spaces *
 						// tracking. For example, dH 10, 4 letters, dK 0.5 and no spaces gives (10
 						// - 1.5) / 4 = 2.125.
-						letterHeight = (dH - ((float)(num - 1) * dK + (float)num2 * tracking)) / (float)num;
+						letterHeight = (dH - ((float)(letterCount - 1) * dK + (float)spaceCount * tracking)) / (float)letterCount;
 					}
-					result.X = dW / num4;
-					result.Y = dW / num4;
-					float num5 = letterHeight * (float)num + (float)(num - 1) * dK + (float)num2 * tracking;
-					if (num > 1)
+					result.X = dW / widestLetter;
+					result.Y = dW / widestLetter;
+					float stackHeight = letterHeight * (float)letterCount + (float)(letterCount - 1) * dK + (float)spaceCount * tracking;
+					if (letterCount > 1)
 					{
 						// With more than one letter, the kerning is stretched or shrunk so the
 						// stack still fills dH after the letter height is fixed. With one letter
 						// there is no gap to adjust, which is why that case falls back to dK.
-						result.Width = ((num5 != dH && Width == dW) ? (dK + (dH - num5) / (float)(num - 1)) : (dK - (result.Y - letterHeight) * (float)num / (float)(num - 1)));
+						result.Width = ((stackHeight != dH && Width == dW) ? (dK + (dH - stackHeight) / (float)(letterCount - 1)) : (dK - (result.Y - letterHeight) * (float)letterCount / (float)(letterCount - 1)));
 					}
 					else
 					{
@@ -1104,8 +1103,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				}
 				else
 				{
-					result.X = dW / num4;
-					result.Y = ((num == 0) ? dH : (textChanged ? letterHeight : ((dH - (float)(num - 1) * kerning - (float)num2 * tracking) / (float)num)));
+					result.X = dW / widestLetter;
+					result.Y = ((letterCount == 0) ? dH : (textChanged ? letterHeight : ((dH - (float)(letterCount - 1) * kerning - (float)spaceCount * tracking) / (float)letterCount)));
 					result.Width = dK;
 				}
 			}
@@ -1141,10 +1140,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 
 		private bool ContainsValidLetterChar(string text)
 		{
-			string text2 = text;
-			for (int i = 0; i < text2.Length; i++)
+			for (int i = 0; i < text.Length; i++)
 			{
-				char c = text2[i];
+				char c = text[i];
 				if (c != ' ' && ValidLetterChar(c))
 				{
 					return true;
@@ -1208,7 +1206,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			{
 				SetSizes();
 			}
-			List<TextLevelChar> list = new List<TextLevelChar>();
+			List<TextLevelChar> letters = new List<TextLevelChar>();
 			float lineLength = 0f;
 			float maxX = 0f;
 			// Letters are laid out from the last character to the first, so the first list entry
@@ -1222,7 +1220,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				}
 				else if (ValidLetterChar(reversedText[i]))
 				{
-					list.Add(ProcessNewChar(reversedText[i], ref lineLength, ref maxX));
+					letters.Add(ProcessNewChar(reversedText[i], ref lineLength, ref maxX));
 				}
 			}
 			// Each letter adds a trailing kerning gap; removing one leaves the line length as the
@@ -1237,27 +1235,27 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				{
 					// Without a direction change, the position moves so the opening grows or
 					// shrinks about its rotated center instead of its corner.
-					PointF pointF = GetCenterChange(size, Rotation, 1, Math.Sign(Rotation));
-					position.X -= ((size.Width < lineLength) ? pointF.X : (0f - pointF.X));
-					position.Y -= ((size.Width < lineLength) ? pointF.Y : (0f - pointF.Y));
+					PointF centerChange = GetCenterChange(size, Rotation, 1, Math.Sign(Rotation));
+					position.X -= ((size.Width < lineLength) ? centerChange.X : (0f - centerChange.X));
+					position.Y -= ((size.Width < lineLength) ? centerChange.Y : (0f - centerChange.Y));
 				}
 			}
 			else
 			{
-				foreach (TextLevelChar item in list)
+				foreach (TextLevelChar letterChar in letters)
 				{
 					switch (alignment)
 					{
 						// Letters are placed in reversed order and the stack is mirrored on X, so
 						// Right gives offset 0 and Left gives the full offset.
 						case FontAlignment.Right:
-							item.PosX = 0f;
+							letterChar.PosX = 0f;
 							break;
 						case FontAlignment.Left:
-							item.PosX = maxX - item.Width;
+							letterChar.PosX = maxX - letterChar.Width;
 							break;
 						case FontAlignment.Center:
-							item.PosX = (maxX - item.Width) / 2f;
+							letterChar.PosX = (maxX - letterChar.Width) / 2f;
 							break;
 					}
 				}
@@ -1265,9 +1263,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				position.Height = lineLength;
 				if (!directionChanged)
 				{
-					PointF pointF2 = GetCenterChange(size, (float)System.Math.PI - System.Math.Abs(Rotation), Math.Sign(Rotation), 1);
-					position.X -= ((size.Height < lineLength) ? pointF2.X : (0f - pointF2.X));
-					position.Y -= ((size.Height < lineLength) ? pointF2.Y : (0f - pointF2.Y));
+					PointF centerChange = GetCenterChange(size, (float)System.Math.PI - System.Math.Abs(Rotation), Math.Sign(Rotation), 1);
+					position.X -= ((size.Height < lineLength) ? centerChange.X : (0f - centerChange.X));
+					position.Y -= ((size.Height < lineLength) ? centerChange.Y : (0f - centerChange.Y));
 				}
 			}
 			circuits = new Circuits();
@@ -1280,10 +1278,10 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			try
 			{
 				Matrix matrix = new Matrix();
-				foreach (TextLevelChar item2 in list)
+				foreach (TextLevelChar letterChar in letters)
 				{
 					Circuits letterCircuits = null;
-					LMXLetter? letter = lmxData.GetLetter(item2.Letter);
+					LMXLetter? letter = lmxData.GetLetter(letterChar.Letter);
 					if (letter.HasValue)
 					{
 						letterCircuits = new Circuits();
@@ -1307,34 +1305,34 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						matrix.Reset();
 						// The matrix and the Scale/Translate calls that follow apply the same size
 						// and offset, so each letter's path is transformed by both routes.
-						matrix.Translate(item2.Pos.X, item2.Pos.Y);
+						matrix.Translate(letterChar.Pos.X, letterChar.Pos.Y);
 						matrix.Scale(letterWidth, letterHeight);
-						foreach (Circuit item4 in letterCircuits)
+						foreach (Circuit letterCircuit in letterCircuits)
 						{
-							item4.Path.Transform(matrix);
-							item4.ArcToSpline();
-							item4.Scale(letterWidth, letterHeight);
-							item4.Translate(item2.Pos.X, item2.Pos.Y);
-							circuits.Add(item4);
+							letterCircuit.Path.Transform(matrix);
+							letterCircuit.ArcToSpline();
+							letterCircuit.Scale(letterWidth, letterHeight);
+							letterCircuit.Translate(letterChar.Pos.X, letterChar.Pos.Y);
+							circuits.Add(letterCircuit);
 						}
 					}
 				}
-				foreach (Circuit item5 in circuits)
+				foreach (Circuit circuit in circuits)
 				{
-					item5.SetDirection();
+					circuit.SetDirection();
 					// In two-layer cuts, the inner circuits go to layer 1 and run clockwise.
-					if ((cutAs == CutAsBevel.TwoLayer || cutAs == CutAsBevel.TripleTwoLayer || cutAs == CutAsBevel.DoubleTwoLayer) && circuits.IsInsideCircuit(item5))
+					if ((cutAs == CutAsBevel.TwoLayer || cutAs == CutAsBevel.TripleTwoLayer || cutAs == CutAsBevel.DoubleTwoLayer) && circuits.IsInsideCircuit(circuit))
 					{
-						item5.Layer = 1;
-						if (item5.Entities[0].Direction == CircuitEntityDirection.CounterClockwise)
+						circuit.Layer = 1;
+						if (circuit.Entities[0].Direction == CircuitEntityDirection.CounterClockwise)
 						{
-							item5.Reverse();
+							circuit.Reverse();
 						}
 					}
 					// Drop cuts need the opposite winding, so their paths are reversed.
-					if (ToolUtil.IsDropCutAs(cutAs) || (item5.Tool is CMCBevelTool cMCBevelTool && (cMCBevelTool.Bevel == BevelToolType.Drop || cMCBevelTool.Bevel == BevelToolType.IntricateDrop) && item5.Entities[0].Direction == CircuitEntityDirection.Clockwise))
+					if (ToolUtil.IsDropCutAs(cutAs) || (circuit.Tool is CMCBevelTool bevelTool && (bevelTool.Bevel == BevelToolType.Drop || bevelTool.Bevel == BevelToolType.IntricateDrop) && circuit.Entities[0].Direction == CircuitEntityDirection.Clockwise))
 					{
-						item5.Path.Reverse();
+						circuit.Path.Reverse();
 					}
 				}
 				if (circuits.Count > 0 && circuits[0].Tool is CMCPenTool)
@@ -1365,27 +1363,27 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			// The header gives each letter's byte offset, and this read skips forward to it.
 			binaryReader.ReadBytes(header.LetterPlaces[seekNum]);
 			Circuit circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), 0);
-			bool flag = false;
-			bool flag2 = false;
-			int num = 0;
-			PointF pointF = new PointF(0f, 0f);
+			bool letterEnded = false;
+			bool haveArcCentre = false;
+			int recordCount = 0;
+			PointF lastPoint = new PointF(0f, 0f);
 
 			try
 			{
-				while (!flag)
+				while (!letterEnded)
 				{
-					num++;
+					recordCount++;
 					// Each record is a type byte followed by two doubles. A type of 2 arrives in
 					// pairs, where the first gives the arc's centre and the second its end point.
 					// A type of 255 ends the letter, as does reaching the header's record count.
-					byte b = binaryReader.ReadByte();
+					byte recordType = binaryReader.ReadByte();
 					float x = Convert.ToSingle(binaryReader.ReadDouble());
 					float y = Convert.ToSingle(binaryReader.ReadDouble());
-					switch (b)
+					switch (recordType)
 					{
 						case 0:
-							pointF.X = x;
-							pointF.Y = y;
+							lastPoint.X = x;
+							lastPoint.Y = y;
 							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), 0);
 							// New circuits are inserted at the front, so a letter's circuits end
 							// up in reverse file order.
@@ -1393,44 +1391,44 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 							circuit.PathStart(x, y);
 							break;
 						case 1:
-							pointF.X = x;
-							pointF.Y = y;
+							lastPoint.X = x;
+							lastPoint.Y = y;
 							circuit.PathLine(x, y);
 							break;
 						case 2:
-							if (flag2)
+							if (haveArcCentre)
 							{
-								flag2 = false;
-								circuit.PathArc(pointF.X, pointF.Y, x, y);
-								pointF.X = x;
-								pointF.Y = y;
+								haveArcCentre = false;
+								circuit.PathArc(lastPoint.X, lastPoint.Y, x, y);
+								lastPoint.X = x;
+								lastPoint.Y = y;
 							}
 							else
 							{
-								flag2 = true;
-								pointF.X = x;
-								pointF.Y = y;
+								haveArcCentre = true;
+								lastPoint.X = x;
+								lastPoint.Y = y;
 							}
 							break;
 						case 10:
-							pointF.X = x;
-							pointF.Y = y;
+							lastPoint.X = x;
+							lastPoint.Y = y;
 							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Normal), penNumber), 0);
 							circuits.Insert(0, circuit);
 							circuit.PathStart(x, y);
 							break;
 						case 100:
-							pointF.X = x;
-							pointF.Y = y;
+							lastPoint.X = x;
+							lastPoint.Y = y;
 							circuit = new Circuit(CMCTool.ToolFromCutAs(cutAs, new CMCBevelTool(BevelToolType.Drop), penNumber), 0);
 							circuits.Insert(0, circuit);
 							circuit.PathStart(x, y);
 							break;
 						case byte.MaxValue:
-							flag = true;
+							letterEnded = true;
 							break;
 					}
-					if (num >= header.LetterCount[seekNum])
+					if (recordCount >= header.LetterCount[seekNum])
 					{
 						break;
 					}
