@@ -579,26 +579,26 @@ internal class Menu5 : WizTemplateMenuBase
 			}
 			else
 			{
-				float num1 = (info.InsideY / 2f - var1) / var0;
-				float num2 = var1 / info.InsideX;
-				float num3 = reveal / (float)Math.Sin(Math.Atan2(info.InsideY / 2f - var1, var0));
-				y1[1] = info.BorderX + var0 - num3;
-				if (num2 + num1 == 0f)
+				float notchSlope = (info.InsideY / 2f - var1) / var0;
+				float edgeSlope = var1 / info.InsideX;
+				float revealShift = reveal / (float)Math.Sin(Math.Atan2(info.InsideY / 2f - var1, var0));
+				y1[1] = info.BorderX + var0 - revealShift;
+				if (edgeSlope + notchSlope == 0f)
 				{
-					y1[0] = y1[2] + (y2[0] - y2[2]) / num2;
+					y1[0] = y1[2] + (y2[0] - y2[2]) / edgeSlope;
 				}
 				else
 				{
-					y1[0] = (y1[2] * num2 + y2[0] + y1[1] * num1 - y2[2]) / (num2 + num1);
+					y1[0] = (y1[2] * edgeSlope + y2[0] + y1[1] * notchSlope - y2[2]) / (edgeSlope + notchSlope);
 				}
-				y2[1] = num2 * (y1[2] - y1[0]) + y2[0];
+				y2[1] = edgeSlope * (y1[2] - y1[0]) + y2[0];
 				y2[3] = 2f * y2[2] - y2[1];
 
 				// Once the widened notch passes the centre line, the notch disappears and the
 				// triangle is drawn instead.
 				if (y2[1] >= y2[2])
 				{
-					y1[0] = y1[2] - (y2[2] - y2[0]) / num2;
+					y1[0] = y1[2] - (y2[2] - y2[0]) / edgeSlope;
 					circuit.PathStart(y1[2], y2[0]);
 					circuit.PathLine(y1[0], y2[2]);
 					circuit.PathLine(y1[2], y2[4]);
@@ -668,10 +668,10 @@ internal class Menu5 : WizTemplateMenuBase
 			x = ys;
 			float y = info.BorderX + info.InsideX / 2f - m;
 			float L = ming;
-			float num = (float)Sqrt((xi - y) * (xi - y) + (yi - x) * (yi - x) - L * L);
-			float sum = xi - y != 0f && num != 0f ? atan2(x - yi, y - xi) + atan(L / num) : 0f;
-			float caller = xi + num * cos(sum);
-			float call = yi + num * sin(sum);
+			float tangentLength = (float)Sqrt((xi - y) * (xi - y) + (yi - x) * (yi - x) - L * L);
+			float sum = xi - y != 0f && tangentLength != 0f ? atan2(x - yi, y - xi) + atan(L / tangentLength) : 0f;
+			float caller = xi + tangentLength * cos(sum);
+			float call = yi + tangentLength * sin(sum);
 			float sampleX = m + ming != 0f ? info.BorderX + 0.5f * info.InsideX + 0.5f * info.InsideX * (caller - info.BorderX - 0.5f * info.InsideX) / (m + ming) : 0f;
 			float quart = atan2(xreset * (call - ys), ming * (sampleX - xh));
 			float mTheta = xreset + reveal;
@@ -684,9 +684,9 @@ internal class Menu5 : WizTemplateMenuBase
 				float yReset = yi - call;
 				float xReset = sampleX - xi;
 				float resetTheta2 = reveal * yReset / (float)Sqrt(yReset * yReset + xReset * xReset);
-				float num2 = reveal * xReset / (float)Sqrt(yReset * yReset + xReset * xReset);
+				float revealY = reveal * xReset / (float)Sqrt(yReset * yReset + xReset * xReset);
 				float xCall3 = sampleX + resetTheta2;
-				float yCall3 = call + num2;
+				float yCall3 = call + revealY;
 				float yCall2 = atan2((yCall3 - ys) * mTheta, mMinus * (xCall3 - xh));
 				xCall3 = xh + mTheta * (float)Math.Cos(yCall2);
 				yCall3 = ys + mMinus * (float)Math.Sin(yCall2);
