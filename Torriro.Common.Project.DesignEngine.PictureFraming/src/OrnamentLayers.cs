@@ -13,7 +13,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			get
 			{
 				StringBuilder sb = new StringBuilder();
-				float num;
+				float parameterValue;
 
 				using (XmlWriter writer = XmlWriter.Create(sb, Xml.GetCommonSettings()))
 				{
@@ -40,8 +40,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 							// Details(j) runs before each value is read, as the load loop also
 							// calls Details(k) per value.
 							this[i].Parameters.Details(j);
-							num = this[i].Parameters[j];
-							writer.WriteElementString("Value", num.ToString());
+							parameterValue = this[i].Parameters[j];
+							writer.WriteElementString("Value", parameterValue.ToString());
 						}
 						writer.WriteEndElement();
 

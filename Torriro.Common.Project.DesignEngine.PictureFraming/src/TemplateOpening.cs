@@ -80,16 +80,16 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				{
 					return false;
 				}
-				bool flag = false;
+				bool hasFillet = false;
 				foreach (ProjectLayer layer in base.Layers)
 				{
 					if (layer is FrameLayer)
 					{
-						flag = true;
+						hasFillet = true;
 						break;
 					}
 				}
-				return flag;
+				return hasFillet;
 			}
 		}
 
@@ -661,11 +661,11 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		{
 			WizTemplateMenuInfo info = new WizTemplateMenuInfo();
 			// A zero width or height forces menu 1, button 1 rather than the stored template.
-			bool flag = Width == 0f || Height == 0f;
+			bool noSize = Width == 0f || Height == 0f;
 			int templateNumber = WizTemplates.IDToInt(templateID);
 			// Template numbers encode menu and button: 412 gives menu 4, button 12.
-			info.CurrentMenu = ((!flag) ? Convert.ToInt32(Math.Truncate(templateNumber / 100f)) : 1);
-			info.CurrentButton = (flag ? 1 : (templateNumber - info.CurrentMenu * 100));
+			info.CurrentMenu = ((!noSize) ? Convert.ToInt32(Math.Truncate(templateNumber / 100f)) : 1);
+			info.CurrentButton = (noSize ? 1 : (templateNumber - info.CurrentMenu * 100));
 			info.Reveal = reveals;
 			info.Reveal2 = keyReveals;
 			info.Bevels = bevels;
@@ -2031,14 +2031,14 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			List<PointD> points = new List<PointD>();
 			// This skips the quadrant 0 entities already used at the start, then appends its
 			// remaining in-quadrant entities to close the path.
-			bool flag = false;
+			bool pastStart = false;
 			for (int i = 0; i < src.Entities.Count; i++)
 			{
-				if (!flag && EntityInRect(src.Entities[i], rect))
+				if (!pastStart && EntityInRect(src.Entities[i], rect))
 				{
 					continue;
 				}
-				flag = true;
+				pastStart = true;
 				if (EntityInRect(src.Entities[i], rect))
 				{
 					points.Clear();

@@ -48,9 +48,9 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				}
 				// The keys are copied in dictionary enumeration order. Callers should not rely on
 				// the result being sorted.
-				int[] array = new int[templateData.Keys.Count];
-				templateData.Keys.CopyTo(array, 0);
-				return array;
+				int[] ids = new int[templateData.Keys.Count];
+				templateData.Keys.CopyTo(ids, 0);
+				return ids;
 			}
 		}
 
@@ -785,14 +785,14 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			}
 			// -1 doubles as the parse-failure marker. The text "-1" therefore reaches
 			// Framework.ToGuid rather than IDToGuid(int), exactly like unparseable text does.
-			int num = Framework.ToInt(templateID, -1);
-			if (num == -1)
+			int templateNumber = Framework.ToInt(templateID, -1);
+			if (templateNumber == -1)
 			{
 				return Framework.ToGuid(templateID);
 			}
 			// Numeric text with no matching catalog type gives Guid.Empty through IDToGuid(int),
 			// not an exception.
-			return IDToGuid(num);
+			return IDToGuid(templateNumber);
 		}
 
 		/// <summary>

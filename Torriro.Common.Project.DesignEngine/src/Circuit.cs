@@ -2028,16 +2028,16 @@ namespace Torriro.Common.Project.DesignEngine
                 {
                     if (ent1.EntityType == ent2.EntityType && ent1.AllPoints.Length == ent2.AllPoints.Length)
                     {
-                        bool flag = true;
+                        bool pointsMatch = true;
                         for (int i = 0; i < ent1.AllPoints.Length; i++)
                         {
                             if (!(ent1.AllPoints[i].IsEqual(ent2.AllPoints[i], tolerance)) && !(ent1.AllPoints[i].IsEqual(ent2.AllPoints[(ent1.AllPoints.Length - i) - 1], tolerance)))
                             {
-                                flag = false;
+                                pointsMatch = false;
                                 break;
                             }
                         }
-                        if (flag)
+                        if (pointsMatch)
                         {
                             finds++;
                             break;
