@@ -80,7 +80,7 @@ internal class Menu5 : WizTemplateMenuBase
 			i = info.NumOfLayers - p - 1;
 			// The cutting tool comes from the bevel of this layer, and the layer index is passed
 			// along with it.
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[i]), i);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[i]), i);
 			circuit.Path.StartFigure();
 
 			float x = info.BorderX - reveal;
@@ -141,7 +141,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int p = 0; p < info.NumOfLayers; ++p)
 		{
 			int layer = info.NumOfLayers - p - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
 
 			circuit.Path.StartFigure();
 			float halfInnerDifference, doubleInnerDifference;
@@ -200,7 +200,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int p = 0; p < info.NumOfLayers; ++p)
 		{
 			int layer = info.NumOfLayers - p - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
 			circuit.Path.StartFigure();
 
 			float x, y;
@@ -260,7 +260,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int p = 0; p < info.NumOfLayers; ++p)
 		{
 			int i = info.NumOfLayers - p - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[i]), i);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[i]), i);
 			circuit.Path.StartFigure();
 
 			float slope;
@@ -333,7 +333,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int p = 0; p < info.NumOfLayers; ++p)
 		{
 			int layer = info.NumOfLayers - p - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
 			circuit.Path.StartFigure();
 
 			float revelCalculation = outerCurve + reveal;
@@ -436,7 +436,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int p = 0; p < info.NumOfLayers; ++p)
 		{
 			i = info.NumOfLayers - p - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[i]), i);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[i]), i);
 			circuit.Path.StartFigure();
 			for (int j = 0; j < points; ++j)
 			{
@@ -543,7 +543,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int p = 0; p < info.NumOfLayers; ++p)
 		{
 			i = info.NumOfLayers - p - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[i]), i);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[i]), i);
 			circuit.Path.StartFigure();
 
 			// tan(45° − θ/2) gives how far the corner drops so that the slanted edge is offset by
@@ -649,7 +649,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int i = 0; i < info.NumOfLayers; i++)
 		{
 			int p = info.NumOfLayers - i - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[p]), p);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[p]), p);
 			circuit.Path.StartFigure();
 
 			// The shoulder height moves between 0.5 and 1.0 of the opening height as Var[2] goes
@@ -849,7 +849,7 @@ internal class Menu5 : WizTemplateMenuBase
 		for (int p = 0; p < info.NumOfLayers; ++p)
 		{
 			int i = info.NumOfLayers - p - 1;
-			circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[i]), i);
+			circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[i]), i);
 
 			circuit.Path.StartFigure();
 			bool calcBool = false;

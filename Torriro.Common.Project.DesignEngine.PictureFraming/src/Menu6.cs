@@ -73,7 +73,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 int n = info.NumOfLayers - m - 1;
                 // The cutter comes from the bevel type of the layer itself, not from its place in
                 // the loop.
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 // tan(0.7854) is tan 45°, which is about 1, so m1 is about equal to Var[1] and the
@@ -159,7 +159,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 float m1 = this.info.Var[1] * tan(0.7854f);
@@ -241,7 +241,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 float m1 = this.info.Var[1] * tan(0.7854f);
@@ -319,7 +319,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 float m1 = this.info.Var[1] * tan(0.7854f);
@@ -398,7 +398,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 float x = this.info.BorderX - reveal + this.info.Var[1];
@@ -467,7 +467,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 float x = this.info.BorderX - reveal;
@@ -536,7 +536,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 // Only the outermost layer takes the decorative shape; every layer inside it is
@@ -631,7 +631,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 if (m != info.NumOfLayers - 1)
@@ -722,7 +722,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 if (m != info.NumOfLayers - 1)
@@ -813,7 +813,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 if (m != info.NumOfLayers - 1)
@@ -893,7 +893,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 if (m != info.NumOfLayers - 1)
@@ -984,7 +984,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 if (m != info.NumOfLayers - 1)
@@ -1069,7 +1069,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int m = 0; m < info.NumOfLayers; m++)
             {
                 int n = info.NumOfLayers - m - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[n]), n);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[n]), n);
                 circuit.Path.StartFigure();
 
                 if (m != info.NumOfLayers - 1)
@@ -1194,7 +1194,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int n = 0; n < this.info.NumOfLayers; n++)
             {
                 layer = this.info.NumOfLayers - n - 1;
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(this.info.Bevels[layer]), layer);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(this.info.Bevels[layer]), layer);
                 circuit.Path.StartFigure();
 
                 // Every branch below sets offset and shift, which grow the shape outward by the

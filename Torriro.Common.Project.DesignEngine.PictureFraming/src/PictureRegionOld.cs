@@ -81,20 +81,20 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 						foreach (XmlNode nodeLoc in node.ChildNodes)
 							switch (nodeLoc.Name)
 							{
-								case "LocLeft": locL = ((string)Xml.GetXMLValue(nodeLoc)).ToFloat(); break;
-								case "LocRight": locR = ((string)Xml.GetXMLValue(nodeLoc)).ToFloat(); break;
-								case "LocTop": locT = ((string)Xml.GetXMLValue(nodeLoc)).ToFloat(); break;
-								case "LocBottom": locB = ((string)Xml.GetXMLValue(nodeLoc)).ToFloat(); break;
+								case "LocLeft": locL = Xml.GetXMLValue(nodeLoc).ToFloat(); break;
+								case "LocRight": locR = Xml.GetXMLValue(nodeLoc).ToFloat(); break;
+								case "LocTop": locT = Xml.GetXMLValue(nodeLoc).ToFloat(); break;
+								case "LocBottom": locB = Xml.GetXMLValue(nodeLoc).ToFloat(); break;
 								// Rotation is stored inside Location and is applied to the field
 								// directly.
-								case "Rotation": rotation = ((string)Xml.GetXMLValue(nodeLoc)).ToFloat(); break;
+								case "Rotation": rotation = Xml.GetXMLValue(nodeLoc).ToFloat(); break;
 							}
 
 						location = new RectangleF(locL, locT, locR - locL, locB - locT);
 						break;
 
 					case "RegionIdx":
-						this.regionIdx = ((string)Xml.GetXMLValue(node)).ToInt();
+						this.regionIdx = Xml.GetXMLValue(node).ToInt();
 						break;
 				}
 			}

@@ -325,7 +325,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int x = 0; x <= info.NumOfLayers - 1; x++)
             {
                 int layer = (info.NumOfLayers - x - 1);
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
                 circuit.Path.StartFigure();
                 circuit.PathRect(info.BorderX - Reveal, info.BorderYBottom - Reveal, info.BorderX + info.InsideX + Reveal, info.BorderYBottom + info.InsideY + Reveal);
                 circuit.Path.CloseFigure();
@@ -349,7 +349,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int x = 0; x < info.NumOfLayers; x++)
             {
                 int layer = (info.NumOfLayers - x - 1);
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
                 circuit.EllipseToSplines(new System.Drawing.RectangleF(
                     info.BorderX - Reveal, info.BorderYBottom - Reveal,
                     info.InsideX + Reveal * 2, info.InsideY + Reveal * 2));
@@ -378,7 +378,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int x = 0; x < info.NumOfLayers; x++)
             {
                 layer = (info.NumOfLayers - x - 1);
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
                 circuit.Path.StartFigure();
                 // Keeps each octagon's corner cuts at 45° as the outline grows. tan(22.5°) ≈
                 // 0.4142, so a reveal of 1 moves each corner point 0.4142 along its edge.
@@ -437,7 +437,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int x = 0; x < info.NumOfLayers; x++)
             {
                 layer = (info.NumOfLayers - x - 1);
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
                 float Dx = info.BorderX - Reveal;
                 float Dy = info.BorderYBottom + info.InsideY + Reveal;
                 float Cx = info.BorderX + info.InsideX + Reveal;
@@ -484,7 +484,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             for (int x = 0; x < info.NumOfLayers; x++)
             {
                 layer = (info.NumOfLayers - x - 1);
-                circuit = new Circuit((Tool)CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
+                circuit = new Circuit(CMCTool.ToolFromBevelType(info.Bevels[layer]), layer);
                 float Ax = info.BorderX - Reveal;
                 float Ay = info.BorderYBottom + step * info.Var[0] - Reveal;
 

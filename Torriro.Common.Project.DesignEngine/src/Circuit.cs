@@ -738,7 +738,7 @@ namespace Torriro.Common.Project.DesignEngine
 
         public void FlatSplinesToLines(bool convertUOM, double diff)
         {
-            double uom = convertUOM ? CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches : (float)1.0;
+            double uom = convertUOM ? CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches : 1.0;
             int flatX = 0;
             int flatY = 0;
             for (int i = 0; i < entities.Count; i++)

@@ -918,7 +918,7 @@ namespace Torriro.Common.Project.RenderEngine
 				// The zoom is clamped to at least 1, so the project never shows smaller than its
 				// fitted size. The equality check above runs on the unclamped value, so a request
 				// below 1 still goes through and snaps to 1.
-				value = Math.Max(value, (float)1);
+				value = Math.Max(value, 1f);
 
 				// The ratio of the new zoom to the old one. It must be read before base.ZoomFactor
 				// is assigned, because the getter returns the base value and would otherwise give
