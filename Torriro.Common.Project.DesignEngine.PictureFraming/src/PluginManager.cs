@@ -399,8 +399,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                     {
                         // Needs a public parameterless constructor. A failure is logged and gives
                         // null rather than trying the next type.
-                        BoxPluginBase box = Activator.CreateInstance(types[i]) as BoxPluginBase;
-                        return box;
+                        return Activator.CreateInstance(types[i]) as BoxPluginBase;
                     }
                     catch (Exception e)
                     {
@@ -572,8 +571,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
                 {
                     try
                     {
-                        TemplatePluginBase template = Activator.CreateInstance(types[i]) as TemplatePluginBase;
-                        return template;
+                        return Activator.CreateInstance(types[i]) as TemplatePluginBase;
                     }
                     catch (Exception e)
                     {
