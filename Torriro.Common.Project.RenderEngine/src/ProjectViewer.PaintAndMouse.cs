@@ -299,14 +299,14 @@ namespace Torriro.Common.Project.RenderEngine
             
             // Zoom is capped at 50. Past the cap, the target box is grown by newFactor / 50 about
             // its centre, so the view still centres on what was dragged.
-            if (newFactor <= 50)
+            if (newFactor <= MaxZoom)
             {
                 this.ZoomFactor = newFactor;
             }
             else
             {
-                this.ZoomFactor = 50f;
-                newRect = this.EnlargeRect(newRect, newFactor / 50f);
+                this.ZoomFactor = MaxZoom;
+                newRect = this.EnlargeRect(newRect, newFactor / MaxZoom);
             }
 
             // The scroll origin is the design-unit location multiplied back by the final zoom

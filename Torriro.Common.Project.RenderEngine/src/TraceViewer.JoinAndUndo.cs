@@ -898,7 +898,7 @@ namespace Torriro.Common.Project.RenderEngine
         public void ZoomView()
         {
             // No further zoom at the 500 cap.
-            if (this.zoomFactor == 500f)
+            if (this.zoomFactor == MaxZoom)
                 return;
 
             // The dragged rectangle is first widened to the view's aspect ratio, then converted
@@ -912,13 +912,13 @@ namespace Torriro.Common.Project.RenderEngine
             // 21 px is taken off the width and height before fitting.
             var newZoom = (float)Math.Min((Width - 21) / selectionRect.Width, (Height - 21) / selectionRect.Height);
            
-            ZoomFactor = newZoom <= 500f ? newZoom : 500f;
+            ZoomFactor = newZoom <= MaxZoom ? newZoom : MaxZoom;
             
             // When the fit would pass the cap, the rectangle grows about its centre by
             // newZoom/500, so the chosen area stays centred at zoom 500.
-            if (newZoom > 500f)
+            if (newZoom > MaxZoom)
             {
-                selectionRect = this.EnlargeRect(selectionRect, newZoom / 500f);
+                selectionRect = this.EnlargeRect(selectionRect, newZoom / MaxZoom);
             }
             
             this.ScrollView(new Point((int)(selectionRect.X * zoomFactor), (int)(selectionRect.Y * zoomFactor)));

@@ -494,7 +494,7 @@ namespace Torriro.Common.Project.RenderEngine
 		public void AddLayer(bool incrementLayers)
 		{
 			// Adding stops at nine visible layers.
-			if (visibleLayers == 9) //9 is the most layers for Trace
+			if (visibleLayers == MaxLayers)
 			{
 				return;
 			}
