@@ -198,7 +198,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 		/// Chains the entities into one path, each starting where the previous ended. Circuits of
 		/// fewer than three entities stay as they are.
 		/// </summary>
-		public static void OrderEntites(Circuit circuit, double tolerance)
+		public static void OrderEntities(Circuit circuit, double tolerance)
 		{
 			if (circuit.Entities.Count >= 3)
 			{
@@ -707,7 +707,7 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				}
 				// An open circuit is ordered first, so its pieces are split along one continuous
 				// path.
-				OrderEntites(circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+				OrderEntities(circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
 				for (int k = 0; k < circuit.Entities.Count; k++)
 				{
 					if (StartAtIntersect(circuit.Entities[k]) || k == 0)

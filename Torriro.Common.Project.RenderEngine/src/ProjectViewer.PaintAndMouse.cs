@@ -814,7 +814,7 @@ namespace Torriro.Common.Project.RenderEngine
                             UpdateAttachedTapeMeasures();
                         }
 
-                        this.DeleteOphanedGuides();
+                        this.DeleteOrphanedGuides();
                     }
 
                     if (dragMode == DragSelectionMode.Zoom)

@@ -98,7 +98,7 @@ namespace Torriro.Common.Project.RenderEngine
             this.Invalidate();
         }
 
-        private void DeleteOphanedGuides()
+        private void DeleteOrphanedGuides()
         {
             if (FocusedControlStyle != ControlLayerStyle.Guides) return;
             List<GuideSprite> list = new List<GuideSprite>();

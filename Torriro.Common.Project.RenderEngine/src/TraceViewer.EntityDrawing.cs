@@ -32,7 +32,7 @@ namespace Torriro.Common.Project.RenderEngine
 
 			// Control forces an orthogonal point from the start and overrides any snap. Otherwise
 			// a snap found during the preview wins over the raw mouse point.
-			PointD point = this.IsModifierKeyDown(Keys.Control) ? this.GetOrthagonalPoint(this.startPoint, endPoint) : (snapPoint != PointD.Empty) ? snapPoint : endPoint;
+			PointD point = this.IsModifierKeyDown(Keys.Control) ? this.GetOrthogonalPoint(this.startPoint, endPoint) : (snapPoint != PointD.Empty) ? snapPoint : endPoint;
 
 			switch (this.drawingMode)
 			{
@@ -312,7 +312,7 @@ namespace Torriro.Common.Project.RenderEngine
 		{
 			if (this.clicksReceived == 1)
 			{
-				PointD point = this.IsModifierKeyDown(Keys.Control) ? this.GetOrthagonalPoint(this.startPoint, endPoint) : endPoint;
+				PointD point = this.IsModifierKeyDown(Keys.Control) ? this.GetOrthogonalPoint(this.startPoint, endPoint) : endPoint;
 				Dictionary<PointD, HandleLocation> snapPoints = null;
 				HandleLocation handle = HandleLocation.Outside;
 				float dx;

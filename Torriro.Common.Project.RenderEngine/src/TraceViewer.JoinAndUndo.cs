@@ -60,7 +60,7 @@ namespace Torriro.Common.Project.RenderEngine
 
             // Entities must be ordered end to end before the first and last can be treated as the
             // open ends to join. The 0.05 inch gap tolerance is converted to the current unit.
-            TraceIntersect.OrderEntites(circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+            TraceIntersect.OrderEntities(circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
             circuit.SetClockwise();
 
             CircuitEntity first = circuit.Entities[0];
@@ -190,7 +190,7 @@ namespace Torriro.Common.Project.RenderEngine
                 if(element.Temporary)
                     continue;
 
-                TraceIntersect.OrderEntites(((TraceCircuit)element).Circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+                TraceIntersect.OrderEntities(((TraceCircuit)element).Circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
                 // If a path's ends are less than one screen pixel apart at the current scale
                 // (distance × designScale < 1), they are snapped together. For example, at
                 // designScale 100 a gap of 0.005 units is 0.5 px and gets joined.
@@ -379,17 +379,17 @@ namespace Torriro.Common.Project.RenderEngine
         /// keeping the later one of each match. Each removal shifts indices, so i is lowered along
         /// with j to keep pointing at the same entity.
         /// </summary>
-        private void DeleteDuplicateEntities(List<CircuitEntity> entites)
+        private void DeleteDuplicateEntities(List<CircuitEntity> entities)
         {
             var tolerance = 0.001 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
 
-            for (var i = entites.Count-1; i > 0; i--)
+            for (var i = entities.Count-1; i > 0; i--)
             {
                 for (var j = i-1; j >= 0; j--)
                 {
-                    if (EntitiesEqual(entites[i], entites[j], tolerance))
+                    if (EntitiesEqual(entities[i], entities[j], tolerance))
                     {
-                        entites.RemoveAt(j);
+                        entities.RemoveAt(j);
                         j--;
                         i--;
                     }
@@ -635,7 +635,7 @@ namespace Torriro.Common.Project.RenderEngine
             var adjustValue = CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
             foreach (var traceCircuit in traceCircuits)
             {
-                TraceIntersect.OrderEntites(traceCircuit, 0.05*CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+                TraceIntersect.OrderEntities(traceCircuit, 0.05*CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
                 TraceIntersect.ForceClockwise(traceCircuit);
                 // The circuits are scaled to 1000 units per inch before intersection, and the same
                 // factor is undone after breaking.
@@ -816,7 +816,7 @@ namespace Torriro.Common.Project.RenderEngine
             }
             // Tape measures attached to entities need relinking, because undo swaps in different
             // entity objects at the same positions.
-            RestoreTapeMeasuerAttachments();
+            RestoreTapeMeasureAttachments();
             UpdateTangentStates(circuitControl.Elements);
             OnObjectChanged();
             ClearState();
@@ -847,7 +847,7 @@ namespace Torriro.Common.Project.RenderEngine
             }
         }
 
-        private void RestoreTapeMeasuerAttachments()
+        private void RestoreTapeMeasureAttachments()
         {
             var ieTolerance = 0.001 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches;
             foreach (var tapeMeasure in this.tapeMeasureControl.Attached)

@@ -484,7 +484,7 @@ namespace Torriro.Common.Project.RenderEngine
                     {
                         // allow the user to set the second control point for the Bézier curve or 
                         // the arc control point so a second click generates the element
-                        midPoint = isControlDown ? GetOrthagonalPoint(startPoint, point) : point;
+                        midPoint = isControlDown ? GetOrthogonalPoint(startPoint, point) : point;
                         clicksReceived++;
                     }
                     else if ((clicksReceived == 2) && (drawingMode == DrawingMode.DrawCurve))
@@ -503,7 +503,7 @@ namespace Torriro.Common.Project.RenderEngine
                 // The entities are ordered before the start is set. Entities within 0.05 inch,
                 // scaled to the current unit, count as connected. The mode then moves on to cut
                 // ordering.
-                TraceIntersect.OrderEntites(circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+                TraceIntersect.OrderEntities(circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
                 circuit.SetStart(closestObject.Point);
                 traceMode = TraceMode.OrderCuts;
             }

@@ -46,7 +46,7 @@ namespace Torriro.Common.Project.RenderEngine
         /// The end point moved onto the horizontal or vertical through the start, whichever is
         /// nearer.
         /// </summary>
-        private PointD GetOrthagonalPoint(PointD start, PointD end)
+        private PointD GetOrthogonalPoint(PointD start, PointD end)
         {
             return Math.Abs(end.X - start.X) >= Math.Abs(end.Y - start.Y) ? new PointD(end.X, start.Y) : new PointD(start.X, end.Y);
         }
@@ -106,7 +106,7 @@ namespace Torriro.Common.Project.RenderEngine
                     ZoomView();
                 else if (isMovingPoint || isMovingObject || (traceMode == TraceMode.Edit && resizeHandle != HandleLocation.None))
                 {
-                    DeleteOphanedGuides();
+                    DeleteOrphanedGuides();
                     UpdateTangentStates(circuitControl.Elements);
                     DynamicOutsidesCheck();
                     OnObjectChanged();

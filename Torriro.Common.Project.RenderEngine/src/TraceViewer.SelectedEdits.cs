@@ -377,7 +377,7 @@ namespace Torriro.Common.Project.RenderEngine
 				circuitControl.UnselectElement(element);
 			}
 
-			TraceIntersect.OrderEntites(circuit1, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+			TraceIntersect.OrderEntities(circuit1, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
 
 			// Closes the outline when its first and last entities end up within one screen unit of
 			// each other.
@@ -819,7 +819,7 @@ namespace Torriro.Common.Project.RenderEngine
 			{
 				if (!circuit.Temporary)
 				{
-					TraceIntersect.OrderEntites(circuit.Circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
+					TraceIntersect.OrderEntities(circuit.Circuit, 0.05 * CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
 					TraceIntersect.ForceClockwise(circuit.Circuit);
 				}
 			}

@@ -113,7 +113,7 @@ namespace Torriro.Common.Project.RenderEngine
                 // Entities are ordered with a gap tolerance of 0.05 inch, converted to the current
                 // unit, and then forced clockwise so every circuit is offset in the same
                 // direction.
-                TraceIntersect.OrderEntites(circuit, 0.05 * 
+                TraceIntersect.OrderEntities(circuit, 0.05 * 
                     CoreGlobals.CurrentUnitOfMeasureAdjustmentFromInches);
                 TraceIntersect.ForceClockwise(circuit);
                 // move to microns before offsetting to preserve accuracy
@@ -458,7 +458,7 @@ namespace Torriro.Common.Project.RenderEngine
             controlCollection.FocusedControl = tapeMeasureControl;
 
             AddElementUndo(tapeMeasure, TraceUndoType.ElementAdd, groupID);
-            // A new action clears redo, as in DeleteOphanedGuides.
+            // A new action clears redo, as in DeleteOrphanedGuides.
             redoStack.Clear();
 
             OnObjectAdded();
@@ -499,7 +499,7 @@ namespace Torriro.Common.Project.RenderEngine
             return point;
         }
 
-        private void DeleteOphanedGuides()
+        private void DeleteOrphanedGuides()
         {
             Guid groupID = Guid.NewGuid();
             bool deleted = false;
