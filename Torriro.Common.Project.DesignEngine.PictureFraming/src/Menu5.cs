@@ -696,10 +696,10 @@ internal class Menu5 : WizTemplateMenuBase
 				circuit.PathLine(xCall3, yCall3);
 				if (mTheta != 0 && mMinus != 0)
 				{
-					circuit.PathEllipArc((double)mTheta, mMinus, yCall2, -(double)PI);
-					circuit.PathEllipArc(mTheta, (double)mMinus, PI, PI / 2);
-					circuit.PathEllipArc(mTheta, (double)mMinus, PI / 2d, pair);
-					circuit.PathEllipArc(mTheta, (double)mMinus, PI - pair, PI / 2);
+					circuit.PathEllipArc(mTheta, mMinus, yCall2, -PI);
+					circuit.PathEllipArc(mTheta, mMinus, PI, PI / 2);
+					circuit.PathEllipArc(mTheta, mMinus, PI / 2d, pair);
+					circuit.PathEllipArc(mTheta, mMinus, PI - pair, PI / 2);
 					circuit.PathEllipArc(mTheta, mMinus, PI / 2d, 0.0);
 					circuit.PathEllipArc(mTheta, mMinus, 0.0, -(double)PI - yCall2);
 				}
@@ -737,10 +737,10 @@ internal class Menu5 : WizTemplateMenuBase
 				{
 					sum = (float)Atan2(call - yi, sampleX - xi);
 					float angle = (seaB - sum) * (quart + PI) / (sum - seaA) + quart;
-					float pointX = xh + xreset * (float)Math.Cos((double)angle);
-					float pointY = ys + ming * (float)Math.Sin((double)angle);
-					float pointDif = -ming * (float)Math.Cos((double)angle);
-					float pointRy = xreset * (float)Math.Sin((double)angle);
+					float pointX = xh + xreset * (float)Math.Cos(angle);
+					float pointY = ys + ming * (float)Math.Sin(angle);
+					float pointDif = -ming * (float)Math.Cos(angle);
+					float pointRy = xreset * (float)Math.Sin(angle);
 					float minusY = pointRy * pointX + pointDif * pointY;
 					float pointUsigned = yi - pointY;
 					float pointBifo = pointX - xi;
@@ -758,13 +758,13 @@ internal class Menu5 : WizTemplateMenuBase
 					float Y = xCalc - radCalc2 * radCalc * (float)Sin(Acos((double)((xi - yCalc) / (radCalc * radCalc2))));
 					float xPCalc = yCalc + radCalc2 * (innerXCalcPoint - yCalc);
 					float yPCalc = xCalc + radCalc2 * (innerYCalcPoint - xCalc);
-					float xCalcPoint = xh + mTheta * (float)Math.Cos((double)angle);
-					float yCalcPoint = ys + mMinus * (float)Math.Sin((double)angle);
+					float xCalcPoint = xh + mTheta * (float)Math.Cos(angle);
+					float yCalcPoint = ys + mMinus * (float)Math.Sin(angle);
 
 					circuit.PathStart(X, Y);
 					circuit.PathArc(xPCalc, yPCalc, xCalcPoint, yCalcPoint);
-					circuit.PathEllipArc((double)mTheta, (double)mMinus, (double)angle, (double)(pair - 2 * PI));
-					circuit.PathEllipArc((double)mTheta, (double)mMinus, (double)(PI - pair), (double)(-PI - angle));
+					circuit.PathEllipArc(mTheta, mMinus, angle, pair - 2 * PI);
+					circuit.PathEllipArc(mTheta, mMinus, PI - pair, -PI - angle);
 					circuit.PathArc(2 * xi - xPCalc, yPCalc, X, Y);
 				}
 			}
