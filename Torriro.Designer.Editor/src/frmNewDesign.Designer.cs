@@ -1,4 +1,4 @@
-// The designer half of frmNewDesign (not in the first commit): the mat tab (opening, borders,
+// The designer half of frmNewDesign: the mat tab (opening, borders,
 // outside size, template and layers) and the box tab (box plug-in, its size and parameters) on the
 // left, the mat or box shown on the right. The size edits carry the Tags TicketSizeEdit reads
 // (1, 2 outside width, height; 3, 4, 5, 8 bottom, top, left, right border; 6, 7 opening width,

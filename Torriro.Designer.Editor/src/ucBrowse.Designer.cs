@@ -1,4 +1,4 @@
-// The designer half of ucBrowse (not in the first commit): the controls the browser's code uses,
+// The designer half of ucBrowse: the controls the browser's code uses,
 // laid out as folder trees on the left, the folder or package header and the thumbnails in the
 // middle, and the selection with its actions on the right.
 using System;

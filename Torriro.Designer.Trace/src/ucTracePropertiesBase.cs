@@ -1,5 +1,5 @@
 // Base of the trace screen's panels (ucTraceAndDraw, ucSetBevels, ucOrderCuts, the property
-// panels): written from frmPathTrace and the panels, which create each with the form's viewer,
+// panels): frmPathTrace and the panels create each with the form's viewer,
 // call InitPanel once and UpdatePanel on every change, and read ShowLayers to place the layer list.
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // The base of every sprite a design viewer draws and hit-tests: one design element with its
-// screen rectangle. Written from its subclasses and callers in the render engine.
+// screen rectangle.
 using System.Drawing;
 using Torriro.Common.Project.DesignEngine.PictureFraming;
 

@@ -1,4 +1,4 @@
-// The enumerations of the drawing namespace, written from their callers in the render engine:
+// The enumerations of the drawing namespace, as the render engine uses them:
 // handle and hit-test results of sprites and region controls, render modes and the layout modes
 // of the align, space, fan and center actions.
 namespace Torriro.Common.Project.Drawing

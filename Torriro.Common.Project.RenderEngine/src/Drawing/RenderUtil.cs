@@ -1,6 +1,6 @@
 // Drawing helpers the viewers share: selection handles, three-point arcs, product textures and
-// the display paths of circuits. Written from their callers in the render engine, the cut engine
-// UI and the designer business part.
+// the display paths of circuits, used by the render engine, the cut engine UI and the designer
+// business part.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,5 +1,5 @@
 // The images the design browser and the new-design window draw, read from Resources.resx beside
-// this file (blank placeholders: the art is not in the first commit).
+// this file (blank placeholders: the art is not in the sources).
 using System.Drawing;
 using System.Resources;
 
