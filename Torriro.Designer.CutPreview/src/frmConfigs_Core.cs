@@ -282,7 +282,7 @@ namespace Torriro.Designer.CutPreview
 
 		private void frmConfigs_HelpRequested(object sender, HelpEventArgs hlpevent)
 		{
-			//Bug#32572, Changed the corresponding localestrings for respective help topics
+			// Each config page opens its own help topic, named by its locale string.
 			switch (cfgType)
 			{
 				case ConfigType.ctBevel:
@@ -317,13 +317,13 @@ namespace Torriro.Designer.CutPreview
 
 		private void btnTroubleshooting_HelpRequested(object sender, HelpEventArgs hlpevent)
 		{
-			//Bug#32570, Changed the corresponding localestring  for Troubleshooting button
+			// The Troubleshooting button opens the Troubleshooting help topic.
 			HelpSystem.LaunchHelpConsole(Localization.GetLocaleString(52001));
 		}
 
 		private void gbTroubleshooting_HelpRequested(object sender, HelpEventArgs hlpevent)
 		{
-			//Bug#32570, Changed the corresponding localestring for Troubleshooting groupbox
+			// The Troubleshooting group box opens the Troubleshooting help topic.
 			HelpSystem.LaunchHelpConsole(Localization.GetLocaleString(52001));
 		}
 
