@@ -9,13 +9,13 @@ namespace Torriro.CutEngine.Business
     {
         private int ConvertTangentPenSpline(Torriro.Common.Project.DesignEngine.Spline spline, Torriro.Common.Project.DesignEngine.Tool tool, int layer, CMCHeadState headPos)
         {
-            PointF pointF1 = new PointF(0f, 0f);
-            PointF pointF2 = new PointF(0f, 0f);
+            PointF startPoint = new PointF(0f, 0f);
+            PointF endPoint = new PointF(0f, 0f);
             int headOffsetX = 0;
             int headOffsetY = 0;
-            double s = 0.0;
+            double speed = 0.0;
             double startSpeed = spline.StartSpeed;
-            float num11 = 0.0f;
+            float depth = 0.0f;
             int stepsPerRev = Math.Abs(boardIni.StepsPerRev);
             // A zero-length spline returns 0 before any command is written and before any corner
             // NC is emitted.
@@ -29,17 +29,17 @@ namespace Torriro.CutEngine.Business
             // slack so a sweep a hair over a quarter turn is not counted twice. For example, a
             // sweep of π gives ceil(2.0 − 0.03) = 2, and 1.58 rad gives ceil(0.976) = 1. The count
             // is at least 1, or exactly 0 when CountCorners is off, and it is the return value.
-            int num12 = Framework.ToInt<double>(Math.Ceiling(2.0 * Math.Abs(spline.SweepSum) / Math.PI - 0.03));
-            if (num12 < 1)
-                num12 = 1;
+            int cornerCount = Framework.ToInt<double>(Math.Ceiling(2.0 * Math.Abs(spline.SweepSum) / Math.PI - 0.03));
+            if (cornerCount < 1)
+                cornerCount = 1;
             if (!spline.CountCorners)
-                num12 = 0;
-            for (int index = 0; index < num12; ++index)
+                cornerCount = 0;
+            for (int index = 0; index < cornerCount; ++index)
                 writer.NC();
             if (tool.IsDeboss())
-                num11 = (float)((double)configs.deboss[tool.DebossIndex()].depth * (double)boardIni.DepthInc);
+                depth = (float)((double)configs.deboss[tool.DebossIndex()].depth * (double)boardIni.DepthInc);
             else if (tool.IsPen())
-                num11 = (float)((double)configs.pen[tool.PenIndex()].depth * (double)boardIni.DepthInc);
+                depth = (float)((double)configs.pen[tool.PenIndex()].depth * (double)boardIni.DepthInc);
             // Overcut is changed on the spline itself by the master plus per-tool overshoot, so
             // calling this twice on the same spline adds the overshoot twice.
             if (!spline.EndTan && tool.IsPen())
@@ -53,37 +53,37 @@ namespace Torriro.CutEngine.Business
             {
                 if (!spline.EndTan && !spline.StartTan)
                 {
-                    this.mpPU(headPos, num11);
+                    this.mpPU(headPos, depth);
                     headPos.pen = CMCPenPosition.Up;
                 }
-                return num12;
+                return cornerCount;
             }
-            double num13 = spline.DXofT(spline.StartT);
-            double num14 = spline.DYofT(spline.StartT);
-            double num15 = Math.Sin(spline.StartAngle);
-            double num16 = Math.Cos(spline.StartAngle);
+            double dx = spline.DXofT(spline.StartT);
+            double dy = spline.DYofT(spline.StartT);
+            double sinStart = Math.Sin(spline.StartAngle);
+            double cosStart = Math.Cos(spline.StartAngle);
             // The start point is pulled back by Backup against StartAngle, so the tool enters
             // before the true start of the curve.
-            pointF1.X = Framework.ToFloat<double>(spline.XofT(spline.StartT) - spline.Backup * num16);
-            pointF1.Y = Framework.ToFloat<double>(spline.YofT(spline.StartT) - spline.Backup * num15);
+            startPoint.X = Framework.ToFloat<double>(spline.XofT(spline.StartT) - spline.Backup * cosStart);
+            startPoint.Y = Framework.ToFloat<double>(spline.YofT(spline.StartT) - spline.Backup * sinStart);
             // Atan2(−dx, dy) is the direction perpendicular to the start tangent. Its sin and cos
             // carry the sideways nudge.
-            double num18 = Math.Atan2(-num13, num14);
-            double num19 = Math.Sin(num18);
-            double num20 = Math.Cos(num18);
+            double startNormal = Math.Atan2(-dx, dy);
+            double sinStartNormal = Math.Sin(startNormal);
+            double cosStartNormal = Math.Cos(startNormal);
             // Converts the tangent angle into rotation steps and adds RotateOrigin. With
             // StepsPerRev 400 and a tangent of 90°, this gives 100 + RotateOrigin.
-            double num21 = (double)boardIni.StepsPerRev * Math.Atan2(num14, num13) / (2.0 * Math.PI) + (double)boardIni.RotateOrigin;
+            double targetRotation = (double)boardIni.StepsPerRev * Math.Atan2(dy, dx) / (2.0 * Math.PI) + (double)boardIni.RotateOrigin;
             // When the target is more than half a turn from the current rotation, the logical
             // position is shifted by one full revolution and re-declared with PSR, so the head
             // turns the short way. For example, with 400 steps, r = 10 and a target of 390, r
             // becomes 410 and the move is 20 steps instead of 380.
-            if (2.0 * (num21 - (double)headPos.r) > (double)stepsPerRev)
+            if (2.0 * (targetRotation - (double)headPos.r) > (double)stepsPerRev)
             {
                 headPos.r += stepsPerRev;
                 writer.PSR(headPos.r);
             }
-            else if (2.0 * ((double)headPos.r - num21) > (double)stepsPerRev)
+            else if (2.0 * ((double)headPos.r - targetRotation) > (double)stepsPerRev)
             {
                 headPos.r -= stepsPerRev;
                 writer.PSR(headPos.r);
@@ -116,9 +116,9 @@ namespace Torriro.CutEngine.Business
                 // cancel.
                 if (tool.IsBevel(BevelToolType.Rebate) || tool.IsBevel(BevelToolType.VCutTorriro) || (tool.IsBevel(BevelToolType.VCutTorriroTri) || tool.IsBevel(BevelToolType.VRouteTorriroTri)))
                     nudgeFactor = -nudgeFactor;
-                pointF1.X += Framework.ToFloat<double>(nudgeFactor * (double)nudge * num20);
-                pointF1.Y += Framework.ToFloat<double>(nudgeFactor * (double)nudge * num19);
-                num21 += nudgeFactor * (double)boardIni.NudgeRot;
+                startPoint.X += Framework.ToFloat<double>(nudgeFactor * (double)nudge * cosStartNormal);
+                startPoint.Y += Framework.ToFloat<double>(nudgeFactor * (double)nudge * sinStartNormal);
+                targetRotation += nudgeFactor * (double)boardIni.NudgeRot;
             }
             else if (spline.NudgeUnplunge)
             {
@@ -134,9 +134,9 @@ namespace Torriro.CutEngine.Business
                     if (cutDist >= boardIni.TanOvercut)
                     {
                         writer.END();
-                        this.mpPU(headPos, num11);
+                        this.mpPU(headPos, depth);
                         headPos.pen = CMCPenPosition.Up;
-                        return num12;
+                        return cornerCount;
                     }
                     nudgeFactor = cutDist - (boardIni.TanOvercut + boardIni.PlungeDist) / 2.0;
                     nudgeFactor /= (double)((boardIni.TanOvercut - boardIni.PlungeDist) / 2.0);
@@ -147,17 +147,17 @@ namespace Torriro.CutEngine.Business
                     nudgeFactor = -nudgeFactor;
                 // The unplunge nudge uses UnplungeNudge and subtracts UnplungeRot, where the
                 // plunge nudge used nudge and added NudgeRot.
-                pointF1.X += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * num20);
-                pointF1.Y += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * num19);
-                num21 -= nudgeFactor * (double)boardIni.UnplungeRot;
+                startPoint.X += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * cosStartNormal);
+                startPoint.Y += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * sinStartNormal);
+                targetRotation -= nudgeFactor * (double)boardIni.UnplungeRot;
             }
             this.CheckEntityClampBounds(spline, layer);
             // When the start lies out of bounds the pen is lifted. cutDist is set to PlungeDist so
             // later ramps treat the tool as fully plunged, and both tangent flags are cleared so
             // the rest runs as an untangent cut.
-            if (!this.CheckSplineBounds(spline, (double)pointF1.X, (double)pointF1.Y, layer))
+            if (!this.CheckSplineBounds(spline, (double)startPoint.X, (double)startPoint.Y, layer))
             {
-                this.mpPU(headPos, num11);
+                this.mpPU(headPos, depth);
                 headPos.pen = CMCPenPosition.Up;
                 cutDist = boardIni.PlungeDist;
                 spline.StartTan = false;
@@ -166,10 +166,9 @@ namespace Torriro.CutEngine.Business
             else if (!spline.StartTan)
             {
                 this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
-                _ = boardIni.MoveHeight;
-                headPos.r = Framework.ToInt<double>(num21);
-                headPos.x = Framework.ToInt<float>((float)pointF1.X) - headOffsetX;
-                headPos.y = Framework.ToInt<float>((float)pointF1.Y) - headOffsetY;
+                headPos.r = Framework.ToInt<double>(targetRotation);
+                headPos.x = Framework.ToInt<float>(startPoint.X) - headOffsetX;
+                headPos.y = Framework.ToInt<float>(startPoint.Y) - headOffsetY;
                 this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
                 // Pen and vinyl tools lower the pen before the foot. Other tools lower the foot
                 // first and then the pen.
@@ -178,7 +177,7 @@ namespace Torriro.CutEngine.Business
                     this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
                     if (tool.IsPen() || tool.IsVinyl())
                     {
-                        this.mpPD(headPos, num11);
+                        this.mpPD(headPos, depth);
                         headPos.pen = CMCPenPosition.Down;
                     }
                     if (headPos.foot == CMCPenPosition.Up)
@@ -188,7 +187,7 @@ namespace Torriro.CutEngine.Business
                     }
                     if (headPos.pen == CMCPenPosition.Up)
                     {
-                        this.mpPD(headPos, num11);
+                        this.mpPD(headPos, depth);
                         headPos.pen = CMCPenPosition.Down;
                     }
                 }
@@ -197,17 +196,16 @@ namespace Torriro.CutEngine.Business
             else if (headPos.pen == CMCPenPosition.Up && !movingPlunge && headPos.foot == CMCPenPosition.Up)
             {
                 this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
-                _ = boardIni.MoveHeight;
-                headPos.r = Framework.ToInt<double>(num21);
-                headPos.x = Framework.ToInt<float>((float)pointF1.X) - headOffsetX;
-                headPos.y = Framework.ToInt<float>((float)pointF1.Y) - headOffsetY;
+                headPos.r = Framework.ToInt<double>(targetRotation);
+                headPos.x = Framework.ToInt<float>(startPoint.X) - headOffsetX;
+                headPos.y = Framework.ToInt<float>(startPoint.Y) - headOffsetY;
                 this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
                 if (headPos.foot == CMCPenPosition.Up)
                 {
                     this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
                     if (tool.IsPen() || tool.IsVinyl())
                     {
-                        this.mpPD(headPos, num11);
+                        this.mpPD(headPos, depth);
                         headPos.pen = CMCPenPosition.Down;
                     }
                     writer.FD(currentTool);
@@ -216,29 +214,28 @@ namespace Torriro.CutEngine.Business
                 movingPlunge = true;
                 cutDist = 0;
             }
-            double startT;
+            double t;
             // The curve is sampled every 0.001 in t. Most samples are then dropped by the
             // minimum-step filter below.
-            for (startT = spline.StartT; startT < spline.EndT; startT += 1.0 / 1000.0)
+            for (t = spline.StartT; t < spline.EndT; t += 1.0 / 1000.0)
             {
-                num13 = spline.DXofT(startT);
-                num14 = spline.DYofT(startT);
-                double x2 = Math.Atan2(num14, num13);
-                num21 = (double)boardIni.StepsPerRev * x2 / (2.0 * Math.PI) + (double)boardIni.RotateOrigin;
-                double x1 = x2 - Math.PI / 2.0;
-                double num22 = Math.Sin(x1);
-                double num23 = Math.Cos(x1);
-                double num24 = spline.XofT(startT);
-                double num25 = spline.YofT(startT);
+                dx = spline.DXofT(t);
+                dy = spline.DYofT(t);
+                double tangentAngle = Math.Atan2(dy, dx);
+                targetRotation = (double)boardIni.StepsPerRev * tangentAngle / (2.0 * Math.PI) + (double)boardIni.RotateOrigin;
+                double normalAngle = tangentAngle - Math.PI / 2.0;
+                double sinNormal = Math.Sin(normalAngle);
+                double cosNormal = Math.Cos(normalAngle);
+                double curveX = spline.XofT(t);
+                double curveY = spline.YofT(t);
                 if (movingPlunge && cutDist < boardIni.PlungeDist)
                     plungeFactor = (double)cutDist / (double)boardIni.PlungeDist;
                 else
                     plungeFactor = 1.0;
-                _ = boardIni.MoveHeight;
                 // headOffsetX and headOffsetY scale with (1 − plungeFactor), so they are applied
                 // fully at entry and fade to nothing once PlungeDist is reached.
-                double num26 = num24 + headOffsetX * (1.0 - plungeFactor);
-                double num27 = num25 - headOffsetY * (1.0 - plungeFactor);
+                double targetX = curveX + headOffsetX * (1.0 - plungeFactor);
+                double targetY = curveY - headOffsetY * (1.0 - plungeFactor);
                 if (movingPlunge)
                 {
                     if (boardIni.TanOvercut <= boardIni.PlungeDist)
@@ -258,8 +255,8 @@ namespace Torriro.CutEngine.Business
                         nudgeFactor = -nudgeFactor;
                     if (tool.IsBevel(BevelToolType.Rebate) || tool.IsBevel(BevelToolType.VCutTorriro) || (tool.IsBevel(BevelToolType.VCutTorriroTri) || tool.IsBevel(BevelToolType.VRouteTorriroTri)))
                         nudgeFactor = -nudgeFactor;
-                    num26 += nudgeFactor * (double)nudge * num23;
-                    num27 += nudgeFactor * (double)nudge * num22;
+                    targetX += nudgeFactor * (double)nudge * cosNormal;
+                    targetY += nudgeFactor * (double)nudge * sinNormal;
                 }
                 else if (spline.NudgeUnplunge)
                 {
@@ -275,20 +272,20 @@ namespace Torriro.CutEngine.Business
                         if (cutDist >= boardIni.TanOvercut)
                         {
                             nudgeFactor = 1.0;
-                            headPos.x = Framework.ToInt<double>(num26);
-                            headPos.y = Framework.ToInt<double>(num27);
-                            headPos.r = Framework.ToInt<double>(num21);
-                            s = (double)boardIni.BaseSpeed;
-                            this.mpPOS(headPos.x, headPos.y, headPos.r, headPos.z, Framework.ToInt<double>(Math.Max(s, (double)Framework.ToInt<double>(startSpeed))), Framework.ToInt<double>(startSpeed), Framework.ToInt<double>(s), false, false);
+                            headPos.x = Framework.ToInt<double>(targetX);
+                            headPos.y = Framework.ToInt<double>(targetY);
+                            headPos.r = Framework.ToInt<double>(targetRotation);
+                            speed = (double)boardIni.BaseSpeed;
+                            this.mpPOS(headPos.x, headPos.y, headPos.r, headPos.z, Framework.ToInt<double>(Math.Max(speed, (double)Framework.ToInt<double>(startSpeed))), Framework.ToInt<double>(startSpeed), Framework.ToInt<double>(speed), false, false);
                             writer.END();
                             if (currentTool == Torriro.Common.Project.DesignEngine.ToolType.DB)
                             {
                                 writer.FU();
                                 headPos.foot = CMCPenPosition.Up;
                             }
-                            this.mpPU(headPos, num11);
+                            this.mpPU(headPos, depth);
                             headPos.pen = CMCPenPosition.Up;
-                            return num12;
+                            return cornerCount;
                         }
                         nudgeFactor = cutDist - (boardIni.TanOvercut + boardIni.PlungeDist) / 2.0;
                         nudgeFactor /= (double)((boardIni.TanOvercut - boardIni.PlungeDist) / 2.0);
@@ -297,27 +294,27 @@ namespace Torriro.CutEngine.Business
                         nudgeFactor = -nudgeFactor;
                     if (tool.IsBevel(BevelToolType.Rebate) || tool.IsBevel(BevelToolType.VCutTorriro) || (tool.IsBevel(BevelToolType.VCutTorriroTri) || tool.IsBevel(BevelToolType.VRouteTorriroTri)))
                         nudgeFactor = -nudgeFactor;
-                    num26 += nudgeFactor * (double)boardIni.UnplungeNudge * num23;
-                    num27 += nudgeFactor * (double)boardIni.UnplungeNudge * num22;
-                    num21 -= nudgeFactor * (double)boardIni.UnplungeRot;
+                    targetX += nudgeFactor * (double)boardIni.UnplungeNudge * cosNormal;
+                    targetY += nudgeFactor * (double)boardIni.UnplungeNudge * sinNormal;
+                    targetRotation -= nudgeFactor * (double)boardIni.UnplungeRot;
                 }
                 // A move is emitted only when the rotation changes by at least ArcMinStep steps
                 // and the squared distance reaches ArcMinSeg. ArcMinSeg is therefore compared in
                 // squared units.
-                if ((double)Math.Abs(headPos.r - Framework.ToInt<double>(num21)) >= (double)boardIni.ArcMinStep && (double)boardIni.ArcMinSeg <= ((double)headPos.x - num26) * ((double)headPos.x - num26) + ((double)headPos.y - num27) * ((double)headPos.y - num27))
+                if ((double)Math.Abs(headPos.r - Framework.ToInt<double>(targetRotation)) >= (double)boardIni.ArcMinStep && (double)boardIni.ArcMinSeg <= ((double)headPos.x - targetX) * ((double)headPos.x - targetX) + ((double)headPos.y - targetY) * ((double)headPos.y - targetY))
                 {
                     // A radial correction perpendicular to the path that varies with the tangent
                     // angle, through sin 4θ and sin 2θ, and scales with RadTweak. It is 0 when the
                     // tangent is along either axis.
-                    double num28 = (double)boardIni.RadTweak * (0.25 * Math.Sin(4.0 * x2) - Math.Sin(2.0 * x2));
-                    double num29 = num26 + num28 * num23;
-                    double num30 = num27 + num28 * num22;
-                    if (2.0 * (num21 - (double)headPos.r) > (double)stepsPerRev)
+                    double radialTweak = (double)boardIni.RadTweak * (0.25 * Math.Sin(4.0 * tangentAngle) - Math.Sin(2.0 * tangentAngle));
+                    double tweakedX = targetX + radialTweak * cosNormal;
+                    double tweakedY = targetY + radialTweak * sinNormal;
+                    if (2.0 * (targetRotation - (double)headPos.r) > (double)stepsPerRev)
                     {
                         headPos.r += stepsPerRev;
                         writer.PSR(headPos.r);
                     }
-                    else if (2.0 * ((double)headPos.r - num21) > (double)stepsPerRev)
+                    else if (2.0 * ((double)headPos.r - targetRotation) > (double)stepsPerRev)
                     {
                         headPos.r -= stepsPerRev;
                         writer.PSR(headPos.r);
@@ -325,7 +322,7 @@ namespace Torriro.CutEngine.Business
                     // A sample out of bounds abandons the plunge and unplunge states and lifts the
                     // pen if it was down. Later in-bounds samples then re-lower it through the
                     // pen-up branch.
-                    if (!this.CheckSplineBounds(spline, num29, num30, layer))
+                    if (!this.CheckSplineBounds(spline, tweakedX, tweakedY, layer))
                     {
                         cutDist = boardIni.PlungeDist;
                         movingPlunge = false;
@@ -333,7 +330,7 @@ namespace Torriro.CutEngine.Business
                         if (headPos.pen == CMCPenPosition.Down)
                         {
                             writer.END();
-                            this.mpPU(headPos, num11);
+                            this.mpPU(headPos, depth);
                             headPos.pen = CMCPenPosition.Up;
                         }
                     }
@@ -341,25 +338,25 @@ namespace Torriro.CutEngine.Business
                     {
                         // cutDist grows by the rounded length of each emitted segment, so very
                         // short segments add 0.
-                        cutDist += Framework.ToInt<double>(MathUtil.Hypot((double)headPos.x - num29, (double)headPos.y - num30));
+                        cutDist += Framework.ToInt<double>(MathUtil.Hypot((double)headPos.x - tweakedX, (double)headPos.y - tweakedY));
                         if (headPos.pen == CMCPenPosition.Up && !movingPlunge)
                         {
-                            headPos.r = Framework.ToInt<double>(num21);
-                            headPos.x = Framework.ToInt<double>(num29);
-                            headPos.y = Framework.ToInt<double>(num30);
+                            headPos.r = Framework.ToInt<double>(targetRotation);
+                            headPos.x = Framework.ToInt<double>(tweakedX);
+                            headPos.y = Framework.ToInt<double>(tweakedY);
                             this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
                         }
                         else if (headPos.pen == CMCPenPosition.Down)
                         {
-                            headPos.x = Framework.ToInt<double>(num29);
-                            headPos.y = Framework.ToInt<double>(num30);
-                            headPos.r = Framework.ToInt<double>(num21);
+                            headPos.x = Framework.ToInt<double>(tweakedX);
+                            headPos.y = Framework.ToInt<double>(tweakedY);
+                            headPos.r = Framework.ToInt<double>(targetRotation);
                             // SpeedPoints holds 41 entries for t from 0 to 1 in steps of 1/40.
                             // Indices are clamped to 0..40 and the speed is linearly interpolated.
                             // For example, t = 0.3125 gives 12.5, which is half of point 12 plus
                             // half of point 13.
-                            int index1 = Framework.ToInt<double>(Math.Floor(startT * 40.0));
-                            int index2 = Framework.ToInt<double>(Math.Ceiling(startT * 40.0));
+                            int index1 = Framework.ToInt<double>(Math.Floor(t * 40.0));
+                            int index2 = Framework.ToInt<double>(Math.Ceiling(t * 40.0));
                             if (index1 < 0)
                                 index1 = 0;
                             if (index2 < 0)
@@ -369,14 +366,14 @@ namespace Torriro.CutEngine.Business
                             if (index2 > 40)
                                 index2 = 40;
                             if (index1 == index2)
-                                s = spline.SpeedPoints[index1];
+                                speed = spline.SpeedPoints[index1];
                             else
-                                s = (startT * 40.0 - Math.Floor(startT * 40.0)) * spline.SpeedPoints[index2] + (Math.Ceiling(startT * 40.0) - startT * 40.0) * spline.SpeedPoints[index1];
+                                speed = (t * 40.0 - Math.Floor(t * 40.0)) * spline.SpeedPoints[index2] + (Math.Ceiling(t * 40.0) - t * 40.0) * spline.SpeedPoints[index1];
                             // The move is given the higher of the new and previous speeds as its
                             // peak, starting from the previous speed and ending at the new one.
                             // The new speed becomes the start speed of the next move.
-                            this.mpPOS(headPos.x, headPos.y, headPos.r, headPos.z, Framework.ToInt<double>(Math.Max(s, startSpeed)), Framework.ToInt<double>(startSpeed), Framework.ToInt<double>(s), false, false);
-                            startSpeed = s;
+                            this.mpPOS(headPos.x, headPos.y, headPos.r, headPos.z, Framework.ToInt<double>(Math.Max(speed, startSpeed)), Framework.ToInt<double>(startSpeed), Framework.ToInt<double>(speed), false, false);
+                            startSpeed = speed;
                         }
                         if (movingPlunge)
                         {
@@ -384,25 +381,25 @@ namespace Torriro.CutEngine.Business
                             // is lowered.
                             if (cutDist >= boardIni.PlungeDist && headPos.pen == CMCPenPosition.Up)
                             {
-                                num13 = spline.DXofT(startT);
-                                num14 = spline.DYofT(startT);
-                                num15 = spline.DDXofT(startT);
-                                num16 = spline.DDYofT(startT);
+                                dx = spline.DXofT(t);
+                                dy = spline.DYofT(t);
+                                double ddx = spline.DDXofT(t);
+                                double ddy = spline.DDYofT(t);
                                 // Twice the signed curvature, 2(x′y″ − y′x″) / (x′² + y′²)^1.5, is
                                 // computed at the point where the plunge completes.
-                                plungeCurvature = 2.0 * (num13 * num16 - num14 * num15) / Math.Pow(num13 * num13 + num14 * num14, 1.5);
+                                plungeCurvature = 2.0 * (dx * ddy - dy * ddx) / Math.Pow(dx * dx + dy * dy, 1.5);
                                 if (headPos.foot == CMCPenPosition.Up)
                                 {
                                     this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
                                     if (tool.IsPen())
                                     {
-                                        this.mpPD(headPos, num11);
+                                        this.mpPD(headPos, depth);
                                         headPos.pen = CMCPenPosition.Down;
                                     }
                                     writer.FD(currentTool);
                                     headPos.foot = CMCPenPosition.Down;
                                 }
-                                this.mpPD(headPos, num11);
+                                this.mpPD(headPos, depth);
                                 headPos.pen = CMCPenPosition.Down;
                             }
                             else if (cutDist >= (boardIni.PlungeDist + boardIni.TanOvercut) / 2.0)
@@ -418,40 +415,40 @@ namespace Torriro.CutEngine.Business
                                 this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
                                 if (tool.IsPen())
                                 {
-                                    this.mpPD(headPos, num11);
+                                    this.mpPD(headPos, depth);
                                     headPos.pen = CMCPenPosition.Down;
                                 }
                                 writer.FD(currentTool);
                                 headPos.foot = CMCPenPosition.Down;
                             }
-                            this.mpPD(headPos, num11);
+                            this.mpPD(headPos, depth);
                             headPos.pen = CMCPenPosition.Down;
                         }
                     }
                 }
             }
-            double num31 = spline.DXofT(spline.EndT);
-            double num32 = spline.DYofT(spline.EndT);
-            double num33 = spline.DDXofT(startT);
-            double num34 = spline.DDYofT(startT);
+            double endDx = spline.DXofT(spline.EndT);
+            double endDy = spline.DYofT(spline.EndT);
+            double endDdx = spline.DDXofT(t);
+            double endDdy = spline.DDYofT(t);
             if (!spline.EndTan)
             {
-                double num22 = Math.Atan2(-num31, num32);
-                double num23 = Math.Sin(num22);
-                double num26 = Math.Cos(num22);
-                double num27 = Math.Sin(spline.EndAngle);
-                double num28 = Math.Cos(spline.EndAngle);
+                double normalAngle = Math.Atan2(-endDx, endDy);
+                double sinNormal = Math.Sin(normalAngle);
+                double cosNormal = Math.Cos(normalAngle);
+                double sinEnd = Math.Sin(spline.EndAngle);
+                double cosEnd = Math.Cos(spline.EndAngle);
                 // The end point is pushed past the curve's end by Overcut along EndAngle.
-                pointF2.X = Framework.ToFloat<double>(spline.XofT(spline.EndT) + spline.Overcut * num28);
-                pointF2.Y = Framework.ToFloat<double>(spline.YofT(spline.EndT) + spline.Overcut * num27);
-                double x2 = Math.Atan2(num32, num31);
-                num21 = (double)boardIni.StepsPerRev * x2 / (2.0 * Math.PI) + (double)boardIni.RotateOrigin;
-                if (2.0 * (num21 - (double)headPos.r) > (double)stepsPerRev)
+                endPoint.X = Framework.ToFloat<double>(spline.XofT(spline.EndT) + spline.Overcut * cosEnd);
+                endPoint.Y = Framework.ToFloat<double>(spline.YofT(spline.EndT) + spline.Overcut * sinEnd);
+                double tangentAngle = Math.Atan2(endDy, endDx);
+                targetRotation = (double)boardIni.StepsPerRev * tangentAngle / (2.0 * Math.PI) + (double)boardIni.RotateOrigin;
+                if (2.0 * (targetRotation - (double)headPos.r) > (double)stepsPerRev)
                 {
                     headPos.r += stepsPerRev;
                     writer.PSR(headPos.r);
                 }
-                else if (2.0 * ((double)headPos.r - num21) > (double)stepsPerRev)
+                else if (2.0 * ((double)headPos.r - targetRotation) > (double)stepsPerRev)
                 {
                     headPos.r -= stepsPerRev;
                     writer.PSR(headPos.r);
@@ -473,9 +470,9 @@ namespace Torriro.CutEngine.Business
                     }
                     if (configs.cutFromFront[layer] || tool.FrontCutsRequired())
                         nudgeFactor = -nudgeFactor;
-                    pointF2.X += Framework.ToFloat<double>(nudgeFactor * (double)nudge * num26);
-                    pointF2.Y += Framework.ToFloat<double>(nudgeFactor * (double)nudge * num23);
-                    num21 += nudgeFactor * (double)boardIni.NudgeRot;
+                    endPoint.X += Framework.ToFloat<double>(nudgeFactor * (double)nudge * cosNormal);
+                    endPoint.Y += Framework.ToFloat<double>(nudgeFactor * (double)nudge * sinNormal);
+                    targetRotation += nudgeFactor * (double)boardIni.NudgeRot;
                 }
                 else if (spline.NudgeUnplunge)
                 {
@@ -488,27 +485,27 @@ namespace Torriro.CutEngine.Business
                         if (cutDist >= boardIni.TanOvercut)
                         {
                             writer.END();
-                            this.mpPU(headPos, num11);
+                            this.mpPU(headPos, depth);
                             headPos.pen = CMCPenPosition.Up;
-                            return num12;
+                            return cornerCount;
                         }
                         nudgeFactor = cutDist - (boardIni.TanOvercut + boardIni.PlungeDist) / 2.0;
                         nudgeFactor /= (double)((boardIni.TanOvercut - boardIni.PlungeDist) / 2.0);
                     }
                     if (configs.cutFromFront[layer] || tool.FrontCutsRequired())
                         nudgeFactor = -nudgeFactor;
-                    pointF2.X += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * num26);
-                    pointF2.Y += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * num23);
-                    num21 -= nudgeFactor * (double)boardIni.UnplungeRot;
+                    endPoint.X += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * cosNormal);
+                    endPoint.Y += Framework.ToFloat<double>(nudgeFactor * (double)Framework.ToDouble<int>(boardIni.UnplungeNudge) * sinNormal);
+                    targetRotation -= nudgeFactor * (double)boardIni.UnplungeRot;
                 }
                 // The end move is made only when the point lies above the rail minimums and inside
-                // the mat size. Otherwise it is skipped, but pointF2 is still reported in the end
+                // the mat size. Otherwise it is skipped, but endPoint is still reported in the end
                 // marker.
-                if ((double)pointF2.X > (double)spline.RailMinX && (double)pointF2.Y > (double)spline.RailMinY && ((double)pointF2.X < (double)configs.matWidth && (double)pointF2.Y < (double)configs.matHeight))
+                if ((double)endPoint.X > (double)spline.RailMinX && (double)endPoint.Y > (double)spline.RailMinY && ((double)endPoint.X < (double)configs.matWidth && (double)endPoint.Y < (double)configs.matHeight))
                 {
-                    headPos.x = Framework.ToInt<float>((float)pointF2.X);
-                    headPos.y = Framework.ToInt<float>((float)pointF2.Y);
-                    headPos.r = Framework.ToInt<double>(num21);
+                    headPos.x = Framework.ToInt<float>(endPoint.X);
+                    headPos.y = Framework.ToInt<float>(endPoint.Y);
+                    headPos.r = Framework.ToInt<double>(targetRotation);
                     this.mpPOS(headPos.x, headPos.y, headPos.r, headPos.z, Framework.ToInt<double>(startSpeed), Framework.ToInt<double>(startSpeed), Framework.ToInt<double>(spline.EndSpeed), false, false);
                 }
             }
@@ -518,7 +515,7 @@ namespace Torriro.CutEngine.Business
                 {
                     if (configs.deboss[tool.DebossIndex()].plunge)
                     {
-                        this.mpPU(headPos, num11);
+                        this.mpPU(headPos, depth);
                         headPos.pen = CMCPenPosition.Up;
                     }
                     else
@@ -550,15 +547,15 @@ namespace Torriro.CutEngine.Business
                 }
                 else
                 {
-                    this.mpPU(headPos, num11);
+                    this.mpPU(headPos, depth);
                     headPos.pen = CMCPenPosition.Up;
                 }
             }
             // Start and end markers carry the path token, the exterior flag, the design point and
             // the point actually driven to, each rounded to a whole number.
-            writer.WriteCommand("OCBU,0," + tool.PathStartToken + "," + (spline.ExteriorBU ? "1" : "0") + "," + spline.Start.X.ToString("0") + "," + spline.Start.Y.ToString("0") + "," + pointF1.X.ToString("0") + "," + pointF1.Y.ToString("0"));
-            writer.WriteCommand("OCBU,1," + tool.PathStartToken + "," + (spline.ExteriorOC ? "1" : "0") + "," + spline.End.X.ToString("0") + "," + spline.End.Y.ToString("0") + "," + pointF2.X.ToString("0") + "," + pointF2.Y.ToString("0"));
-            return num12;
+            writer.WriteCommand("OCBU,0," + tool.PathStartToken + "," + (spline.ExteriorBU ? "1" : "0") + "," + spline.Start.X.ToString("0") + "," + spline.Start.Y.ToString("0") + "," + startPoint.X.ToString("0") + "," + startPoint.Y.ToString("0"));
+            writer.WriteCommand("OCBU,1," + tool.PathStartToken + "," + (spline.ExteriorOC ? "1" : "0") + "," + spline.End.X.ToString("0") + "," + spline.End.Y.ToString("0") + "," + endPoint.X.ToString("0") + "," + endPoint.Y.ToString("0"));
+            return cornerCount;
         }
     }
 }

@@ -8,31 +8,29 @@ namespace Torriro.CutEngine.Business {
 		private void UnparkToolZ2(int layer, int offsetX, int offsetY, CMCHeadState headPos, bool newLayer) {
 			// On a stacked job, a new layer after the first keeps xHome in its X target. Every
 			// other case subtracts xHome. The result is clamped to BoardWidth.
-			int num = configs.stacked && layer > 0 && newLayer ? boardIni.RailMin.ToInt() + offsetX : (boardIni.RailMin + offsetX - configs.xHome).ToInt();
-			if (num > boardIni.BoardWidth) {
-				num = boardIni.BoardWidth.ToInt();
+			int targetX = configs.stacked && layer > 0 && newLayer ? boardIni.RailMin.ToInt() + offsetX : (boardIni.RailMin + offsetX - configs.xHome).ToInt();
+			if (targetX > boardIni.BoardWidth) {
+				targetX = boardIni.BoardWidth.ToInt();
 			}
-			int num2 = boardIni.RailMin.ToInt();
-			double num3;
+			int railMin = boardIni.RailMin.ToInt();
+			double rotationAdjust;
 			switch (this.currentTool) {
 				case ToolType.Normal:
 					this.writer.WriteCommand("BT");
-					this.writer.PSX(num);
+					this.writer.PSX(targetX);
 					this.writer.PSY(headPos.y);
 					headPos.r = 0;
 					this.writer.PSR(0);
 					this.writer.PSZ(0);
-					headPos.x = num2 + offsetX;
+					headPos.x = railMin + offsetX;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome).ToInt());
-					headPos.y = num2 + offsetY;
+					headPos.y = railMin + offsetY;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					headPos.r = boardIni.RotateStart;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
-					double zOffset = boardIni.ZOffset;
-					double moveHeight = boardIni.MoveHeight;
 					// Travel height is ZOffset minus MoveHeight.
-					headPos.z = (zOffset - moveHeight).ToInt();
+					headPos.z = boardIni.ZOffset - boardIni.MoveHeight;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 					return;
 				case ToolType.Ninety:
@@ -40,14 +38,14 @@ namespace Torriro.CutEngine.Business {
 					// Only the first circuit moves to the start position. Later circuits
 					// re-declare the current X and Y, offset by HeadSeparation1.
 					if (this.firstCircuit) {
-						this.writer.PSX(num);
+						this.writer.PSX(targetX);
 						this.writer.PSY(headPos.y + boardIni.HeadSeparation1);
 						this.writer.PSR(headPos.r);
 						this.writer.PSZ(0);
-						headPos.x = num2 + offsetX;
+						headPos.x = railMin + offsetX;
 						this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 						this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome).ToInt());
-						headPos.y = num2 + offsetY;
+						headPos.y = railMin + offsetY;
 						this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					} else {
 						this.writer.PSX(headPos.x.ToInt());
@@ -65,29 +63,24 @@ namespace Torriro.CutEngine.Business {
 					}
 					headPos.r = boardIni.RotateStart;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
-					double zOffset2 = boardIni.ZOffset;
-					double moveHeight2 = boardIni.MoveHeight;
-					headPos.z = (zOffset2 - moveHeight2).ToInt();
+					headPos.z = boardIni.ZOffset - boardIni.MoveHeight;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 					return;
 				case ToolType.Intricate:
 					this.writer.WriteCommand("IT");
-					this.writer.PSX(num);
+					this.writer.PSX(targetX);
 					this.writer.PSY(headPos.y);
 					this.writer.PSR(headPos.r);
-					headPos.x = num2 + offsetX;
+					headPos.x = railMin + offsetX;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome).ToInt());
-					headPos.y = num2 + offsetY;
+					headPos.y = railMin + offsetY;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
-					CMCWriter cMCWriter5 = this.writer;
 					// Degrees are converted to steps and the intricate rotation adjustment is
 					// subtracted. The recorded angle is then 0.
-					num3 = 39.6;
-					double num7 = boardIni.StepsPerRev;
-					double num8 = num3 * num7 / 360.0;
-					num3 = configs.intricate.master.rotation;
-					cMCWriter5.PSR((num8 - num3).ToInt());
+					double intricateStart = 39.6 * boardIni.StepsPerRev / 360.0;
+					rotationAdjust = configs.intricate.master.rotation;
+					this.writer.PSR((intricateStart - rotationAdjust).ToInt());
 					headPos.r = 0;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					return;
@@ -95,73 +88,65 @@ namespace Torriro.CutEngine.Business {
 					// Deboss, pen and vinyl apply per-tool X/Y adjustments to the commanded
 					// position only. The recorded position is the unadjusted rail position.
 					this.writer.PSX((boardIni.RailMin + offsetX - configs.xHome - configs.debossMaster.xAdj).ToInt());
-					this.mpUPOS(num2 + offsetX, 0, 0, 0);
+					this.mpUPOS(railMin + offsetX, 0, 0, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome - configs.debossMaster.yAdj).ToInt());
-					this.mpUPOS(num2 + offsetX, num2 + offsetY, 0, 0);
+					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
 					this.writer.PSR(0);
-					this.mpUPOS(num2 + offsetX, num2 + offsetY, 0, 0);
-					headPos.x = num2 + offsetX;
-					headPos.y = num2 + offsetY;
+					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
+					headPos.x = railMin + offsetX;
+					headPos.y = railMin + offsetY;
 					headPos.r = 0;
 					return;
 				case ToolType.Pen:
 					this.writer.PSX((boardIni.RailMin + offsetX - configs.xHome - configs.penMaster.xAdj).ToInt());
-					this.mpUPOS(num2 + offsetX, 0, 0, 0);
+					this.mpUPOS(railMin + offsetX, 0, 0, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome - configs.penMaster.yAdj).ToInt());
-					this.mpUPOS(num2 + offsetX, num2 + offsetY, 0, 0);
+					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
 					this.writer.PSR(0 * boardIni.StepsPerRev / 360);
-					this.mpUPOS(num2 + offsetX, num2 + offsetY, 0, 0);
-					headPos.x = num2 + offsetX;
-					headPos.y = num2 + offsetY;
+					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
+					headPos.x = railMin + offsetX;
+					headPos.y = railMin + offsetY;
 					headPos.r = 0;
 					return;
 				case ToolType.Vinyl:
 					this.writer.PSX((boardIni.RailMin + offsetX - configs.xHome - configs.vinylMaster.xAdj).ToInt());
-					this.mpUPOS(num2 + offsetX, 0, 0, 0);
+					this.mpUPOS(railMin + offsetX, 0, 0, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome - configs.vinylMaster.yAdj).ToInt());
-					this.mpUPOS(num2 + offsetX, num2 + offsetY, 0, 0);
+					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
 					// Vinyl is commanded to 80 degrees in steps, but the recorded angle stays 0.
 					this.writer.PSR(80 * boardIni.StepsPerRev / 360);
-					this.mpUPOS(num2 + offsetX, num2 + offsetY, 0, 0);
-					headPos.x = num2 + offsetX;
-					headPos.y = num2 + offsetY;
+					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
+					headPos.x = railMin + offsetX;
+					headPos.y = railMin + offsetY;
 					headPos.r = 0;
 					return;
 				case ToolType.Deep:
 					this.writer.WriteCommand("DT");
-					this.writer.PSX(num);
+					this.writer.PSX(targetX);
 					this.writer.PSY(headPos.y);
 					this.writer.PSR(headPos.r);
 					this.writer.PSZ(0);
-					headPos.x = num2 + offsetX;
+					headPos.x = railMin + offsetX;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome).ToInt());
-					headPos.y = num2 + offsetY;
+					headPos.y = railMin + offsetY;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
-					CMCWriter cMCWriter7 = this.writer;
-					double num10 = boardIni.RotateStart;
-					num3 = configs.deep.master.rotation;
-					cMCWriter7.PSR((num10 - num3).ToInt());
+					rotationAdjust = configs.deep.master.rotation;
+					this.writer.PSR((boardIni.RotateStart - rotationAdjust).ToInt());
 					headPos.r = boardIni.RotateStart;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
-					double zOffset3 = boardIni.ZOffset;
-					double moveHeight3 = boardIni.MoveHeight;
-					headPos.z = (zOffset3 - moveHeight3).ToInt();
+					headPos.z = boardIni.ZOffset - boardIni.MoveHeight;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 					return;
 				case ToolType.Crease:
-					this.writer.PSX(num);
+					this.writer.PSX(targetX);
 					this.writer.PSY(headPos.y);
 					this.writer.PSR(headPos.r);
-					double num11 = 2.0;
-					double stepsPerInch = boardIni.StepsPerInch;
 					// The crease start is set two inches inside the rail origin on both axes.
-					headPos.x = num2 + offsetX + (int)(num11 * stepsPerInch);
+					headPos.x = railMin + offsetX + (int)(2.0 * boardIni.StepsPerInch);
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome).ToInt());
-					double num12 = 2.0;
-					double stepsPerInch2 = boardIni.StepsPerInch;
-					headPos.y = num2 + offsetY + (int)(num12 * stepsPerInch2);
+					headPos.y = railMin + offsetY + (int)(2.0 * boardIni.StepsPerInch);
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					// The commanded angle subtracts the crease rotation adjustment, but the
 					// recorded angle does not.
@@ -171,15 +156,15 @@ namespace Torriro.CutEngine.Business {
 					return;
 				case ToolType.Front45:
 					this.writer.WriteCommand("FT");
-					this.writer.PSX(num);
+					this.writer.PSX(targetX);
 					this.writer.PSY(headPos.y);
 					headPos.r = 0;
 					this.writer.PSR(0);
 					this.writer.PSZ(0);
-					headPos.x = num2 + offsetX;
+					headPos.x = railMin + offsetX;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome).ToInt());
-					headPos.y = num2 + offsetY;
+					headPos.y = railMin + offsetY;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 					headPos.r = boardIni.RotateStart;
 					this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
@@ -197,15 +182,15 @@ namespace Torriro.CutEngine.Business {
 			}
 			// Stacked layers after the first park X beyond the first mat, at its width plus
 			// StackOffset inches. The recorded head X stays at RailMin plus offset.
-			int num = (boardIni.RailMin + offsetX - configs.xHome + configs.matWidth + boardIni.StackOffset * boardIni.StepsPerInch).ToInt();
-			this.writer.PSX(num);
+			int parkX = (boardIni.RailMin + offsetX - configs.xHome + configs.matWidth + boardIni.StackOffset * boardIni.StepsPerInch).ToInt();
+			this.writer.PSX(parkX);
 			headPos.x = boardIni.RailMin.ToInt() + offsetX;
 			this.mpUPOS(headPos.x, headPos.y, headPos.r, 0);
 		}
 
 		private int ConvertSimplePenLine(Line line, Tool tool, int layer, CMCHeadState headPos) {
-			double num = 0.0;
-			double num2 = 1.0;
+			double startT = 0.0;
+			double endT = 1.0;
 			this.cutDist = 0;
 			float depth = 0f;
 			if (ToolUtil.IsPen(tool)) {
@@ -220,22 +205,22 @@ namespace Torriro.CutEngine.Business {
 			} else if (ToolUtil.IsVinyl(tool)) {
 				line.Overcut += configs.vinylMaster.overshoot + configs.vinyl[0].overshoot;
 			}
-			double num3 = Math.Sin(line.StartAngle);
-			double num4 = Math.Cos(line.StartAngle);
+			double sinAngle = Math.Sin(line.StartAngle);
+			double cosAngle = Math.Cos(line.StartAngle);
 			// Backup pulls the start back along the start angle. Overcut pushes the end forward
 			// along the end angle.
-			double num5 = line.Start.X - line.Backup * num4;
-			double num6 = line.Start.Y - line.Backup * num3;
-			num3 = Math.Sin(line.EndAngle);
-			num4 = Math.Cos(line.EndAngle);
-			double x = line.End.X + line.Overcut * num4;
-			double y = line.End.Y + line.Overcut * num3;
-			double num7 = x - num5;
-			double num8 = y - num6;
+			double startX = line.Start.X - line.Backup * cosAngle;
+			double startY = line.Start.Y - line.Backup * sinAngle;
+			sinAngle = Math.Sin(line.EndAngle);
+			cosAngle = Math.Cos(line.EndAngle);
+			double x = line.End.X + line.Overcut * cosAngle;
+			double y = line.End.Y + line.Overcut * sinAngle;
+			double dx = x - startX;
+			double dy = y - startY;
 			this.CheckEntityClampBounds(line, layer);
-			// CheckLineBounds may narrow the segment to the fraction num..num2 of its length. When
+			// CheckLineBounds may narrow the segment to the fraction startT..endT of its length. When
 			// it returns false, nothing is emitted and the line counts no corner.
-			if (!this.CheckLineBounds(line, num5, num6, x, y, ref num, ref num2, layer)) {
+			if (!this.CheckLineBounds(line, startX, startY, x, y, ref startT, ref endT, layer)) {
 				return 0;
 			}
 			if (line.CountCorners) {
@@ -243,15 +228,15 @@ namespace Torriro.CutEngine.Business {
 			}
 			// These are the clipped end and start points. The start point is where the pen or
 			// blade goes down.
-			x = num5 + num2 * num7;
-			y = num6 + num2 * num8;
-			double num9 = num5 + num * num7;
-			double num10 = num6 + num * num8;
+			x = startX + endT * dx;
+			y = startY + endT * dy;
+			double downX = startX + startT * dx;
+			double downY = startY + startT * dy;
 			this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
-			int num11 = 0;
-			int num12 = 0;
-			headPos.x = num9.ToInt() - num11;
-			headPos.y = num10.ToInt() - num12;
+			int headOffsetX = 0;
+			int headOffsetY = 0;
+			headPos.x = downX.ToInt() - headOffsetX;
+			headPos.y = downY.ToInt() - headOffsetY;
 			this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 			// Pen and vinyl go down before the foot. Deboss goes down only after the foot is down.
 			if (headPos.foot == CMCPenPosition.Up || headPos.pen == CMCPenPosition.Up) {
@@ -284,10 +269,10 @@ namespace Torriro.CutEngine.Business {
 			);
 			// The cut distance uses the design length, without backup or overcut.
 			this.cutDist += MathUtil.Hypot(line.Start.X - line.End.X, line.Start.Y - line.End.Y).ToInt();
-			double num13 = 0.0;
+			double overshoot = 0.0;
 			if (ToolUtil.IsPen(tool)) {
 				this.writer.DELAY(boardIni.PlungeDelay);
-				num13 = configs.pen[ToolUtil.PenIndex(tool)].overshoot + configs.penMaster.overshoot;
+				overshoot = configs.pen[ToolUtil.PenIndex(tool)].overshoot + configs.penMaster.overshoot;
 			} else if (ToolUtil.IsDeboss(tool)) {
 				// With plunge set, deboss lifts after every line. Otherwise it only waits for the
 				// configured delay.
@@ -297,22 +282,22 @@ namespace Torriro.CutEngine.Business {
 				} else {
 					this.writer.DELAY(configs.deboss[ToolUtil.DebossIndex(tool)].delay);
 				}
-				num13 = configs.debossMaster.overshoot + configs.deboss[ToolUtil.DebossIndex(tool)].overshoot;
+				overshoot = configs.debossMaster.overshoot + configs.deboss[ToolUtil.DebossIndex(tool)].overshoot;
 			} else if (ToolUtil.IsVinyl(tool)) {
 				// Vinyl with plunge only marks the pen as up. No lift command is written here.
 				if (configs.vinyl[0].plunge) {
 					headPos.pen = CMCPenPosition.Up;
 				}
-				num13 = configs.vinylMaster.overshoot + configs.vinyl[0].overshoot;
+				overshoot = configs.vinylMaster.overshoot + configs.vinyl[0].overshoot;
 			}
 			// The pen withdraws along the end angle by the total overshoot at base speed. This
 			// undoes the extra length added to Overcut.
-			headPos.x = headPos.x - (num13 * Math.Cos(line.EndAngle)).ToInt();
-			headPos.y = headPos.y - (num13 * Math.Sin(line.EndAngle)).ToInt();
+			headPos.x = headPos.x - (overshoot * Math.Cos(line.EndAngle)).ToInt();
+			headPos.y = headPos.y - (overshoot * Math.Sin(line.EndAngle)).ToInt();
 			this.mpPOS(headPos.x, headPos.y, headPos.r, headPos.z, boardIni.BaseSpeed, boardIni.BaseSpeed, boardIni.BaseSpeed, true, false);
 			// OCBU reports, for backup (0) and overcut (1), the design point followed by the
 			// actual start or end point. The flag marks the exterior case.
-			this.writer.WriteCommand("OCBU,0," + tool.PathStartToken + "," + (line.ExteriorBU ? "1" : "0") + "," + line.Start.X.ToString("0") + "," + line.Start.Y.ToString("0") + "," + num9.ToString("0") + "," + num10.ToString("0"));
+			this.writer.WriteCommand("OCBU,0," + tool.PathStartToken + "," + (line.ExteriorBU ? "1" : "0") + "," + line.Start.X.ToString("0") + "," + line.Start.Y.ToString("0") + "," + downX.ToString("0") + "," + downY.ToString("0"));
 			this.writer.WriteCommand("OCBU,1," + tool.PathStartToken + "," + (line.ExteriorOC ? "1" : "0") + "," + line.End.X.ToString("0") + "," + line.End.Y.ToString("0") + "," + x.ToString("0") + "," + y.ToString("0"));
 			// Returns 1 when the line counts as a corner, so callers can sum corners.
 			return line.CountCorners ? 1 : 0;
@@ -334,37 +319,37 @@ namespace Torriro.CutEngine.Business {
 		}
 
 		private int ConvertSimpleBladeLine(Line line, Tool tool, int layer, CMCHeadState headPos) {
-			double num = 0.0;
-			double num2 = 1.0;
+			double startT = 0.0;
+			double endT = 1.0;
 			// Scales the feed by length over the larger axis span, so the dominant axis moves at
 			// lineSpeed. For example, a 3-by-4 line gives lineSpeed times 5/4.
-			double num3 = this.lineSpeed * MathUtil.Hypot(line.Start.X - line.End.X, line.Start.Y - line.End.Y) / Math.Max(
+			double feedSpeed = this.lineSpeed * MathUtil.Hypot(line.Start.X - line.End.X, line.Start.Y - line.End.Y) / Math.Max(
 				Math.Abs(line.Start.X - line.End.X),
 				Math.Abs(line.Start.Y - line.End.Y)
 			);
 			float depth = (float)this.GetDepthFromTool(tool, layer);
 			this.cutDist = 0;
-			double num4 = Math.Sin(line.StartAngle);
-			double num5 = Math.Cos(line.StartAngle);
-			double num6 = line.Start.X - line.Backup * num5;
-			double num7 = line.Start.Y - line.Backup * num4;
-			num4 = Math.Sin(line.EndAngle);
-			num5 = Math.Cos(line.EndAngle);
-			double num8 = line.End.X + line.Overcut * num5;
-			double num9 = line.End.Y + line.Overcut * num4;
-			double num10 = num8 - num6;
-			double num11 = num9 - num7;
+			double sinAngle = Math.Sin(line.StartAngle);
+			double cosAngle = Math.Cos(line.StartAngle);
+			double startX = line.Start.X - line.Backup * cosAngle;
+			double startY = line.Start.Y - line.Backup * sinAngle;
+			sinAngle = Math.Sin(line.EndAngle);
+			cosAngle = Math.Cos(line.EndAngle);
+			double endX = line.End.X + line.Overcut * cosAngle;
+			double endY = line.End.Y + line.Overcut * sinAngle;
+			double dx = endX - startX;
+			double dy = endY - startY;
 			this.CheckEntityClampBounds(line, layer);
-			if (!this.CheckLineBounds(line, num6, num7, num8, num9, ref num, ref num2, layer)) {
+			if (!this.CheckLineBounds(line, startX, startY, endX, endY, ref startT, ref endT, layer)) {
 				return 0;
 			}
 			if (line.CountCorners) {
 				this.writer.NC();
 			}
-			num8 = num6 + num2 * num10;
-			num9 = num7 + num2 * num11;
-			double num12 = num6 + num * num10;
-			double num13 = num7 + num * num11;
+			endX = startX + endT * dx;
+			endY = startY + endT * dy;
+			double downX = startX + startT * dx;
+			double downY = startY + startT * dy;
 			// Converts the start angle in radians to rotation steps around RotateOrigin. For
 			// example, with StepsPerRev 3600 and an angle of pi/2, this gives 900 plus
 			// RotateOrigin.
@@ -376,10 +361,10 @@ namespace Torriro.CutEngine.Business {
 				this.mpPU(headPos, depth);
 			}
 			this.mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
-			int num14 = 0;
-			int num15 = 0;
-			headPos.x = num12.ToInt() - num14;
-			headPos.y = num13.ToInt() - num15;
+			int headOffsetX = 0;
+			int headOffsetY = 0;
+			headPos.x = downX.ToInt() - headOffsetX;
+			headPos.y = downY.ToInt() - headOffsetY;
 			headPos.r = r.ToInt();
 			this.mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
 			if (headPos.foot == CMCPenPosition.Up || headPos.pen == CMCPenPosition.Up) {
@@ -392,23 +377,23 @@ namespace Torriro.CutEngine.Business {
 			// The blade always plunges at the start point, whatever its earlier state.
 			this.mpPD(headPos, depth);
 			headPos.pen = CMCPenPosition.Down;
-			double num16 = Math.Atan2(line.End.Y - line.Start.Y, line.End.X - line.Start.X);
-			int num17;
+			double chordAngle = Math.Atan2(line.End.Y - line.Start.Y, line.End.X - line.Start.X);
+			int rotSteps;
 			// When the start angle differs from the chord direction, the blade first cuts one inch
 			// at the start angle, ending at the line start. This happens only if that one-inch
-			// fraction lies inside the clipped range [num, num2].
-			if (Math.Abs(line.StartAngle - num16) > 0.0001) {
-				double num18 = boardIni.StepsPerInch / Math.Sqrt(num10 * num10 + num11 * num11);
-				if (num < num18 && num18 < num2) {
-					num12 = line.Start.X;
-					num13 = line.Start.Y;
-					num17 = (boardIni.StepsPerRev / 2.0 * line.StartAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
+			// fraction lies inside the clipped range [startT, endT].
+			if (Math.Abs(line.StartAngle - chordAngle) > 0.0001) {
+				double oneInchT = boardIni.StepsPerInch / Math.Sqrt(dx * dx + dy * dy);
+				if (startT < oneInchT && oneInchT < endT) {
+					downX = line.Start.X;
+					downY = line.Start.Y;
+					rotSteps = (boardIni.StepsPerRev / 2.0 * line.StartAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
 					this.mpPOS(
-						num12.ToInt(),
-						num13.ToInt(),
-						num17,
+						downX.ToInt(),
+						downY.ToInt(),
+						rotSteps,
 						headPos.z,
-						num3.ToInt(),
+						feedSpeed.ToInt(),
 						line.StartSpeed.ToInt(),
 						line.EndSpeed.ToInt(),
 						true,
@@ -418,22 +403,22 @@ namespace Torriro.CutEngine.Business {
 			}
 			// Defaults to the end angle. It is replaced by the chord angle when the end pivot
 			// above runs.
-			num17 = (boardIni.StepsPerRev / 2.0 * line.EndAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
-			if (Math.Abs(line.EndAngle - num16) > 0.0001) {
+			rotSteps = (boardIni.StepsPerRev / 2.0 * line.EndAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
+			if (Math.Abs(line.EndAngle - chordAngle) > 0.0001) {
 				// This mirrors the start case. The last inch is cut at the end angle, and the head
 				// swings to the chord angle at the line end. This happens only if 1 minus one
 				// inch's fraction is inside the clipped range.
-				double num20 = 1.0 - boardIni.StepsPerInch / Math.Sqrt(num10 * num10 + num11 * num11);
-				if (num20 > num && num20 < num2) {
-					num12 = line.End.X;
-					num13 = line.End.Y;
-					num17 = (boardIni.StepsPerRev / 2.0 * num16 / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
+				double lastInchT = 1.0 - boardIni.StepsPerInch / Math.Sqrt(dx * dx + dy * dy);
+				if (lastInchT > startT && lastInchT < endT) {
+					downX = line.End.X;
+					downY = line.End.Y;
+					rotSteps = (boardIni.StepsPerRev / 2.0 * chordAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
 					this.mpPOS(
-						num12.ToInt(),
-						num13.ToInt(),
-						num17,
+						downX.ToInt(),
+						downY.ToInt(),
+						rotSteps,
 						headPos.z,
-						num3.ToInt(),
+						feedSpeed.ToInt(),
 						line.StartSpeed.ToInt(),
 						line.EndSpeed.ToInt(),
 						true,
@@ -441,15 +426,15 @@ namespace Torriro.CutEngine.Business {
 					);
 				}
 			}
-			headPos.x = num8.ToInt();
-			headPos.y = num9.ToInt();
-			headPos.r = num17.ToInt();
+			headPos.x = endX.ToInt();
+			headPos.y = endY.ToInt();
+			headPos.r = rotSteps.ToInt();
 			this.mpPOS(
 				headPos.x,
 				headPos.y,
 				headPos.r,
 				headPos.z,
-				num3.ToInt(),
+				feedSpeed.ToInt(),
 				line.StartSpeed.ToInt(),
 				line.EndSpeed.ToInt(),
 				true,
@@ -459,13 +444,13 @@ namespace Torriro.CutEngine.Business {
 			// unplungeBackoff is in thousandths of an inch. The blade backs along the chord before
 			// lifting. For example, with StepsPerInch 1000 and a backoff of 50, the blade moves
 			// back 50 steps.
-			double num21 = boardIni.StepsPerInch * unplungeBackoff / 1000.0;
-			num8 = headPos.x - num21 * Math.Cos(num16);
-			num9 = headPos.y - num21 * Math.Sin(num16);
+			double backoff = boardIni.StepsPerInch * unplungeBackoff / 1000.0;
+			endX = headPos.x - backoff * Math.Cos(chordAngle);
+			endY = headPos.y - backoff * Math.Sin(chordAngle);
 			this.writer.DELAY(1);
 			this.mpPOS(
-				num8.ToInt(),
-				num9.ToInt(),
+				endX.ToInt(),
+				endY.ToInt(),
 				headPos.r,
 				headPos.z,
 				boardIni.BaseSpeed.ToInt(),
@@ -474,11 +459,11 @@ namespace Torriro.CutEngine.Business {
 				true,
 				true
 			);
-			headPos.x = num8.ToInt();
-			headPos.y = num9.ToInt();
+			headPos.x = endX.ToInt();
+			headPos.y = endY.ToInt();
 			this.mpPU(headPos, depth);
-			this.writer.WriteCommand("OCBU,0," + tool.PathStartToken + "," + (line.ExteriorBU ? "1" : "0") + "," + line.Start.X.ToString("0") + "," + line.Start.Y.ToString("0") + "," + num12.ToString("0") + "," + num13.ToString("0"));
-			this.writer.WriteCommand("OCBU,1," + tool.PathStartToken + "," + (line.ExteriorOC ? "1" : "0") + "," + line.End.X.ToString("0") + "," + line.End.Y.ToString("0") + "," + num8.ToString("0") + "," + num9.ToString("0"));
+			this.writer.WriteCommand("OCBU,0," + tool.PathStartToken + "," + (line.ExteriorBU ? "1" : "0") + "," + line.Start.X.ToString("0") + "," + line.Start.Y.ToString("0") + "," + downX.ToString("0") + "," + downY.ToString("0"));
+			this.writer.WriteCommand("OCBU,1," + tool.PathStartToken + "," + (line.ExteriorOC ? "1" : "0") + "," + line.End.X.ToString("0") + "," + line.End.Y.ToString("0") + "," + endX.ToString("0") + "," + endY.ToString("0"));
 			return line.CountCorners ? 1 : 0;
 		}
 	}
