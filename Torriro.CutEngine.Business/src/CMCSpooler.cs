@@ -2544,27 +2544,27 @@ namespace Torriro.CutEngine.Business
         /// </summary>
         private string NextStr(ref string command)
         {
-            int num = -1;
+            int separatorIndex = -1;
             for (int i = 0; i < command.Length; i++)
             {
                 if (command[i] == ',' || command[i] == ';')
                 {
-                    num = i;
+                    separatorIndex = i;
                     break;
                 }
             }
-            string str= string.Empty;
-            if (num != -1)
+            string token= string.Empty;
+            if (separatorIndex != -1)
             {
-                str = command.Substring(0, num);
-                command = command.Remove(0, num + 1);
+                token = command.Substring(0, separatorIndex);
+                command = command.Remove(0, separatorIndex + 1);
             }
             else
             {
-                str = command;
+                token = command;
                 command = string.Empty;
             }
-            return str;
+            return token;
         }
 
         private long GetTickCountEx(long frequency)
@@ -3184,10 +3184,10 @@ namespace Torriro.CutEngine.Business
                     if (func == "DB") type = ToolType.TopSpindle;
                     else if (func == "PN") type = ToolType.Custom;
                     else if (func == "VN") type = ToolType.BottomSpindle;
-                    int num = Framework.ToInt(values[1]);
-                    result = OnChangeCartridge(type, num, false, false);
+                    int toolNumber = Framework.ToInt(values[1]);
+                    result = OnChangeCartridge(type, toolNumber, false, false);
                     currentTool = type;
-                    currentToolNum = num;
+                    currentToolNum = toolNumber;
                     doVGrooves = false;
                     if (result == DialogResult.Cancel)
                     {

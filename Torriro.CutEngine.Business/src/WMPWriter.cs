@@ -114,29 +114,29 @@ namespace Torriro.CutEngine.Business
                 if (dR < 0) param += 4;
                 if (dZ > 0) param += 8;
 
-                // Packets longer than 127 ticks are split. For example, myTime 300 gives num 3 and
+                // Packets longer than 127 ticks are split. For example, myTime 300 gives slicesLeft 3 and
                 // ticks 101, so two slices of a third are written here and the rest falls through
                 // to the final write.
                 if (myTime > 127)
                 {
-                    int num, newX, newY, newR, newZ;
+                    int slicesLeft, newX, newY, newR, newZ;
                     // The loop divides what is left by the slices still to go, so integer
                     // remainders pile into the last slice and the total steps are kept exactly.
-                    num = myTime / 120 + 1;
-                    myTime = myTime / num + 1;
-                    while (num > 1)
+                    slicesLeft = myTime / 120 + 1;
+                    myTime = myTime / slicesLeft + 1;
+                    while (slicesLeft > 1)
                     {
-                        newX = (int)(dX) / num;
-                        newY = (int)(dY) / num;
-                        newR = (int)(dR) / num;
-                        newZ = (int)(dZ) / num;
+                        newX = (int)(dX) / slicesLeft;
+                        newY = (int)(dY) / slicesLeft;
+                        newR = (int)(dR) / slicesLeft;
+                        newZ = (int)(dZ) / slicesLeft;
                         ///write command
                         WriteCommand(myCmd, new[] { newX, newY, newR, newZ, param, myTime, ioBits, 0 });
                         dX -= newX;
                         dY -= newY;
                         dR -= newR;
                         dZ -= newZ;
-                        num--;
+                        slicesLeft--;
                     }
                 }
             }
