@@ -299,16 +299,16 @@ namespace Torriro.Designer.CutPreview
 			TestBoxSetup();
 			// Per-layer front-cut flags: a layer is forced to front cutting when a registration
 			// exists or its path string is marked for front cutting.
-			bool[] array = new bool[zone.LayerCount];
+			bool[] frontCutFlags = new bool[zone.LayerCount];
 			for (int i = 0; i < zone.LayerCount; i++)
 			{
-				array[i] = zone.CutFromFront[i];
+				frontCutFlags[i] = zone.CutFromFront[i];
 				// Accumulated over the passes, so after the loop it holds whether any layer's
 				// path contains a "V"; the match ignores case.
 				zone.Configs.vGrooves = (i > 0 && zone.Configs.vGrooves) || sheetPaths[i].IndexOf("V", StringComparison.CurrentCultureIgnoreCase) != -1;
 				if (registration != null || PathStringUtil.IsCutFromFront(sheetPaths[i]))
 				{
-					array[i] = true;
+					frontCutFlags[i] = true;
 				}
 			}
 			zone.Configs.use90Outside = zone.State.NinetyOutside;
@@ -319,10 +319,10 @@ namespace Torriro.Designer.CutPreview
 			zone.Configs.BoundsErrorsReset();
 			// Tangent threshold passed to Tangify; it stays 0 when openings are merged and becomes
 			// the default threshold plus 0.5 otherwise.
-			double num = 0.0;
+			double tangentThreshold = 0.0;
 			if (!zone.State.MergeOpenings)
 			{
-				num = DesignerGlobals.Defaults.TangentThreshold + 0.5;
+				tangentThreshold = DesignerGlobals.Defaults.TangentThreshold + 0.5;
 			}
 			if (spooler.HardwareFlavor == WizHardwareFlavor.Wmp2)
 			{
@@ -330,7 +330,7 @@ namespace Torriro.Designer.CutPreview
 			}
 			for (int j = 0; j < zone.LayerCount; j++)
 			{
-				zone.Configs.cutFromFront[j] = array[j];
+				zone.Configs.cutFromFront[j] = frontCutFlags[j];
 				// An empty path string leaves no CmcLayer or corner count for this layer, so
 				// CmcLayers and LayerCornerCounts can end up shorter than LayerCount and their
 				// indices may not match layer numbers.
@@ -342,25 +342,25 @@ namespace Torriro.Designer.CutPreview
 				// Each layer is parsed into the same Circuits collection, so it is cleared first;
 				// otherwise the previous layer's circuits would be converted again.
 				PathStringUtil.Parse(sheetPaths[j], circuits, j, false);
-				foreach (Circuit item in circuits)
+				foreach (Circuit circuit in circuits)
 				{
 					// With a registration every entity is rotated about the registration centre
 					// before scaling, so the rotation happens in sheet units.
 					if (registration != null)
 					{
 						PointD pointD = new PointD(registration.Center.X, registration.Center.Y);
-						for (int k = 0; k < item.Entities.Count; k++)
+						for (int k = 0; k < circuit.Entities.Count; k++)
 						{
-							item.Entities[k].DoRotate(registration.Angle, pointD);
+							circuit.Entities[k].DoRotate(registration.Angle, pointD);
 						}
 					}
-					item.DownSplines();
+					circuit.DownSplines();
 					// Scales from sheet units to cutter steps; for example an SPU of 1000 turns a
 					// 2.5 unit line into 2500 steps.
-					item.Scale(zone.SPU, zone.SPU);
-					item.UpdateEntityTypes();
-					item.Tangify(num);
-					item.FlatSplinesToLines(false, 0.1);
+					circuit.Scale(zone.SPU, zone.SPU);
+					circuit.UpdateEntityTypes();
+					circuit.Tangify(tangentThreshold);
+					circuit.FlatSplinesToLines(false, 0.1);
 				}
 				zone.Configs.SetTangentThreshold(DesignerGlobals.Defaults.TangentThreshold + 0.5);
 				zone.Configs.vGrooveThickness = vGrooveThickness;
@@ -377,7 +377,7 @@ namespace Torriro.Designer.CutPreview
 				}
 				pbCutProgress.Value = 0;
 				pbCutProgress.Maximum = circuits.Count;
-				int item2 = convert.Convert(circuits, zone.Configs, j, cmcLayer.Commands, zone.State);
+				int cornerCount = convert.Convert(circuits, zone.Configs, j, cmcLayer.Commands, zone.State);
 				// Previous cuts are attached only when a matching entry exists, so a shorter
 				// PreviousCuts list just leaves later layers without them.
 				if (cmc.PreviousCuts != null && j < cmc.PreviousCuts.Count && j >= 0)
@@ -385,8 +385,8 @@ namespace Torriro.Designer.CutPreview
 					cmcLayer.PreviousCommands = cmc.PreviousCuts[j].GetCommands();
 				}
 				zone.CmcLayers.Add(cmcLayer);
-				cmcLayer.ForceFrontCuts = array[j];
-				zone.LayerCornerCounts.Add(item2);
+				cmcLayer.ForceFrontCuts = frontCutFlags[j];
+				zone.LayerCornerCounts.Add(cornerCount);
 				CMCRec.WriteLayerData(cmcLayer, convert, zone.Side.Name, j);
 				cmcLayer.LayerSetup = ToolUtil.GetFlexInitialToolConfig(circuits, spooler.HardwareFlavor);
 				using45[j] = convert.ContainsTool(circuits, ToolType.CutTool45, j);
@@ -428,7 +428,7 @@ namespace Torriro.Designer.CutPreview
 		{
 			// A project already in the queue only raises its TotalAdded count; a new project
 			// starts at 1.
-			bool flag = true;
+			bool isNewProject = true;
 			if (queueListProjects.Count > 0)
 			{
 				foreach (IKineticListItem item in queueListProjects.Items)
@@ -436,12 +436,12 @@ namespace Torriro.Designer.CutPreview
 					KineticAssetListItem kineticAssetListItem = (KineticAssetListItem)item;
 					if ((kineticAssetListItem.Value as AssetRec).ID == addedItem.ID)
 					{
-						flag = false;
+						isNewProject = false;
 						kineticAssetListItem.TotalAdded++;
 					}
 				}
 			}
-			if (flag)
+			if (isNewProject)
 			{
 				queueListProjects.AddItem(addedItem).TotalAdded = 1;
 			}

@@ -20,15 +20,15 @@ public partial class frmPathTrace : frmWizBaseForm
 
     private void SetOrnamentBaseline()
     {
-        float num = -1f;
+        float baselineX = -1f;
         Circuits circuits = traceViewer.GetCircuits(false);
         if (circuits.Count > 0)
         {
-            num = (float)Ornament.FindEndPoint(circuits, OrnamentSide.End).X;
+            baselineX = (float)Ornament.FindEndPoint(circuits, OrnamentSide.End).X;
         }
         // -1 marks "no end point found"; with no circuits the method returns and the guide line is
         // neither moved nor shown.
-        if (num == -1f)
+        if (baselineX == -1f)
         {
             return;
         }
@@ -41,8 +41,8 @@ public partial class frmPathTrace : frmWizBaseForm
                 temporaryCircuit.Visible = true;
                 Line line = temporaryCircuit.Circuit.Entities[0] as Line;
                 // Both ends take the same X and keep their own Y, so the line stays vertical.
-                line.Start = new PointD(num, line.Start.Y);
-                line.End = new PointD(num, line.End.Y);
+                line.Start = new PointD(baselineX, line.Start.Y);
+                line.End = new PointD(baselineX, line.End.Y);
                 traceViewer.Invalidate();
                 break;
             }

@@ -100,7 +100,7 @@ namespace Torriro.Designer.CutPreview
             cb90.Checked = toolLower.HasValue;
             // With no upper tool number, the tool is treated as number 1. This picks the first
             // string in the emboss range below.
-            int num = toolUpperNum.HasValue ? toolUpperNum.Value : 1;
+            int toolNumber = toolUpperNum.HasValue ? toolUpperNum.Value : 1;
             if (!toolUpper.HasValue)
             {
                 lblInsertCartridge.Text = Localization.GetLocaleString(60013);
@@ -134,16 +134,16 @@ namespace Torriro.Designer.CutPreview
                         {
                             // Emboss tools map to consecutive string ids starting at 3053. For
                             // example, tool number 2 gives 3053 + 2 - 1 = 3054.
-                            lblInsertCartridge.Text = Localization.GetLocaleString(3053 + num - 1);
-                            if (num == 1)
+                            lblInsertCartridge.Text = Localization.GetLocaleString(3053 + toolNumber - 1);
+                            if (toolNumber == 1)
                             {
                                 pbTool.Image = Properties.Resources.ConfigsDeboss;
                             }
-                            else if (num == 2)
+                            else if (toolNumber == 2)
                             {
                                 pbTool.Image = Properties.Resources.ConfigsDebossMed;
                             }
-                            else if (num == 3)
+                            else if (toolNumber == 3)
                             {
                                 pbTool.Image = Properties.Resources.ConfigsDebossThin;
                             }
@@ -165,12 +165,12 @@ namespace Torriro.Designer.CutPreview
             // The pen number is 1-based against the default pen list. Pen 3 shows "3 - " followed
             // by Pens[2].Label. A number of 0 or above the list count shows only the number and
             // the dash. With no pen, the number falls back to 1, but the pen controls are hidden.
-            num = toolPenNum.HasValue ? toolPenNum.Value : 1;
+            toolNumber = toolPenNum.HasValue ? toolPenNum.Value : 1;
             cbPen.Checked = toolPenNum.HasValue;
             pbPen.Visible = toolPenNum.HasValue;
             lblPenName.Visible = toolPenNum.HasValue;
             lblInsertPen.Visible = toolPenNum.HasValue;
-            lblInsertPen.Text = num.ToString() + " - " + ((num > 0 && num <= DesignerGlobals.Defaults.Pens.Count) ? DesignerGlobals.Defaults.Pens[num - 1].Label : string.Empty);
+            lblInsertPen.Text = toolNumber.ToString() + " - " + ((toolNumber > 0 && toolNumber <= DesignerGlobals.Defaults.Pens.Count) ? DesignerGlobals.Defaults.Pens[toolNumber - 1].Label : string.Empty);
 
             isLoading = false;
             UpdateImage();
