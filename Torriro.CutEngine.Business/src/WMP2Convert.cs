@@ -102,7 +102,7 @@ namespace Torriro.CutEngine.Business {
 					this.mpUPOS(railMin + offsetX, 0, 0, 0);
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome - configs.penMaster.yAdj).ToInt());
 					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
-					this.writer.PSR(0 * boardIni.StepsPerRev / 360);
+					this.writer.PSR(PenAngleZ2 * boardIni.StepsPerRev / 360);
 					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
 					headPos.x = railMin + offsetX;
 					headPos.y = railMin + offsetY;
@@ -114,7 +114,7 @@ namespace Torriro.CutEngine.Business {
 					this.writer.PSY((boardIni.RailMin + offsetY - configs.yHome - configs.vinylMaster.yAdj).ToInt());
 					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
 					// Vinyl is commanded to 80 degrees in steps, but the recorded angle stays 0.
-					this.writer.PSR(80 * boardIni.StepsPerRev / 360);
+					this.writer.PSR(VinylAngle * boardIni.StepsPerRev / 360);
 					this.mpUPOS(railMin + offsetX, railMin + offsetY, 0, 0);
 					headPos.x = railMin + offsetX;
 					headPos.y = railMin + offsetY;
@@ -353,7 +353,7 @@ namespace Torriro.CutEngine.Business {
 			// Converts the start angle in radians to rotation steps around RotateOrigin. For
 			// example, with StepsPerRev 3600 and an angle of pi/2, this gives 900 plus
 			// RotateOrigin.
-			double r = boardIni.StepsPerRev / 2.0 * line.StartAngle / 3.141592653589793 + boardIni.RotateOrigin;
+			double r = boardIni.StepsPerRev / 2.0 * line.StartAngle / Math.PI + boardIni.RotateOrigin;
 			this.OverRotCheck((int)r, ref headPos);
 			// Lifts the blade before the travel move if it was left down.
 			if (headPos.pen == CMCPenPosition.Down) {
@@ -387,7 +387,7 @@ namespace Torriro.CutEngine.Business {
 				if (startT < oneInchT && oneInchT < endT) {
 					downX = line.Start.X;
 					downY = line.Start.Y;
-					rotSteps = (boardIni.StepsPerRev / 2.0 * line.StartAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
+					rotSteps = (boardIni.StepsPerRev / 2.0 * line.StartAngle / Math.PI + boardIni.RotateOrigin).ToInt();
 					this.mpPOS(
 						downX.ToInt(),
 						downY.ToInt(),
@@ -403,7 +403,7 @@ namespace Torriro.CutEngine.Business {
 			}
 			// Defaults to the end angle. It is replaced by the chord angle when the end pivot
 			// above runs.
-			rotSteps = (boardIni.StepsPerRev / 2.0 * line.EndAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
+			rotSteps = (boardIni.StepsPerRev / 2.0 * line.EndAngle / Math.PI + boardIni.RotateOrigin).ToInt();
 			if (Math.Abs(line.EndAngle - chordAngle) > 0.0001) {
 				// This mirrors the start case. The last inch is cut at the end angle, and the head
 				// swings to the chord angle at the line end. This happens only if 1 minus one
@@ -412,7 +412,7 @@ namespace Torriro.CutEngine.Business {
 				if (lastInchT > startT && lastInchT < endT) {
 					downX = line.End.X;
 					downY = line.End.Y;
-					rotSteps = (boardIni.StepsPerRev / 2.0 * chordAngle / 3.141592653589793 + boardIni.RotateOrigin).ToInt();
+					rotSteps = (boardIni.StepsPerRev / 2.0 * chordAngle / Math.PI + boardIni.RotateOrigin).ToInt();
 					this.mpPOS(
 						downX.ToInt(),
 						downY.ToInt(),

@@ -1652,7 +1652,7 @@ namespace Torriro.CutEngine.Business
                     // 1. Remove the pen
                     mpPU(0);
                     // 2. Move the R to a safe location.
-                    mpUPOS(headPos.x, headPos.y, 80 * boardIni.StepsPerRev / 360, 0);
+                    mpUPOS(headPos.x, headPos.y, VinylAngle * boardIni.StepsPerRev / 360, 0);
                     writer.PSR(0);
                     // 3. Then head straight up without moving laterally.
                     mpUPOS(headPos.x, (boardIni.RailMin + offsetY - configs.yHome - configs.vinylMaster.yAdj).ToInt(), 0, 0);
@@ -1666,7 +1666,7 @@ namespace Torriro.CutEngine.Business
                     // 1. Remove the pen
                     mpPU(0);
                     // 2. Move the R to a safe location.
-                    mpUPOS(headPos.x, headPos.y, 90 * boardIni.StepsPerRev / 360, 0);
+                    mpUPOS(headPos.x, headPos.y, PenAngle * boardIni.StepsPerRev / 360, 0);
                     writer.PSR(0);
                     // 3. Then head straight up without moving laterally.
                     mpUPOS(headPos.x, (boardIni.RailMin + offsetY - configs.yHome - configs.penMaster.yAdj).ToInt(), 0, 0);
@@ -1825,7 +1825,7 @@ namespace Torriro.CutEngine.Business
                     mpUPOS(RailMin + offsetX, RailMin + offsetY, 0, 0);
                     // Pen and vinyl are unparked at the same 90° and 80° they were parked at, and
                     // are then treated as rotation 0.
-                    writer.PSR(90 * boardIni.StepsPerRev / 360);
+                    writer.PSR(PenAngle * boardIni.StepsPerRev / 360);
                     mpUPOS(RailMin + offsetX, RailMin + offsetY, 0, 0);
                     headPos.x = RailMin + offsetX;
                     headPos.y = RailMin + offsetY;
@@ -1836,7 +1836,7 @@ namespace Torriro.CutEngine.Business
                     mpUPOS(RailMin + offsetX, 0, 0, 0);
                     writer.PSY((boardIni.RailMin + offsetY - configs.yHome - configs.vinylMaster.yAdj).ToInt());
                     mpUPOS(RailMin + offsetX, RailMin + offsetY, 0, 0);
-                    writer.PSR(80 * boardIni.StepsPerRev / 360);
+                    writer.PSR(VinylAngle * boardIni.StepsPerRev / 360);
                     mpUPOS(RailMin + offsetX, RailMin + offsetY, 0, 0);
                     headPos.x = RailMin + offsetX;
                     headPos.y = RailMin + offsetY;
