@@ -375,11 +375,11 @@ namespace Torriro.Designer.CutPreview
                 if (file.Exists) file.CopyTo(dir.FullName + file.Name);
             }
 
-            string result2 = string.Empty;
+            string factoryConfig = string.Empty;
             try
             {
                 CoreGlobals.LogMessage("User Started Factory Reset");
-                result2 = ConfigTracking.LoadFactoryConfig(ControllerGlobals.Spooler.HardwareFlavor);
+                factoryConfig = ConfigTracking.LoadFactoryConfig(ControllerGlobals.Spooler.HardwareFlavor);
             }
             catch (Exception ex)
             {
@@ -392,9 +392,9 @@ namespace Torriro.Designer.CutPreview
 
             // An empty result means the service returned no factory data; the user configs are
             // left as they were, but the backup folder is not restored here.
-            if (!string.IsNullOrEmpty(result2))
+            if (!string.IsNullOrEmpty(factoryConfig))
             {
-                userConfigs.Load(result2, "Default");
+                userConfigs.Load(factoryConfig, "Default");
                 TabSelect(cfgType);
                 CoreGlobals.LogMessage("Factory Configs Reset");
             }

@@ -15,22 +15,22 @@ namespace Torriro.Designer.CutPreview
     {
       // The far X edge of the last sheet (width + left edge) is the mirror line for the X
       // positions.
-      float height = sheetViewer.NestLayout.Sheets.Last().Bounds.Width + sheetViewer.NestLayout.Sheets.Last().Bounds.Location.X;
+      float farEdgeX = sheetViewer.NestLayout.Sheets.Last().Bounds.Width + sheetViewer.NestLayout.Sheets.Last().Bounds.Location.X;
       foreach (var item in sheetViewer.NestLayout.Sheets.Last())
       {
         // Mirrors the item's left edge across that line, keeping its width. Example: edge 100, X
         // 10, width 20 gives 70.
-        float flipx = height - item.Location.X - item.OutsideSize.Width;
+        float flipx = farEdgeX - item.Location.X - item.OutsideSize.Width;
         item.Location = new PointF(flipx, item.Location.Y);
       }
     }
 
     public void Rotate90Right()
     {
-      float height = sheetViewer.NestLayout.Sheets.Last().Bounds.Width + sheetViewer.NestLayout.Sheets.Last().Bounds.Location.X;
+      float farEdgeX = sheetViewer.NestLayout.Sheets.Last().Bounds.Width + sheetViewer.NestLayout.Sheets.Last().Bounds.Location.X;
       foreach (var item in sheetViewer.NestLayout.Sheets.Last())
       {
-        float flipx = height - item.RotatedLocation.X - item.RotatedOutsideSize.Width;        
+        float flipx = farEdgeX - item.RotatedLocation.X - item.RotatedOutsideSize.Width;        
         sheetViewer.RotateLayer(item, new PointF(item.RotatedLocation.Y, flipx));
       }
     }

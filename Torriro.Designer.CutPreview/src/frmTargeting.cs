@@ -167,9 +167,9 @@ namespace Torriro.Designer.CutPreview {
             var max = 0;
             var maxIndex = -1;
             for (var videoCapabilitiesIndex = 0; videoCapabilitiesIndex < videoCapabilities.Length; videoCapabilitiesIndex++) {
-                var videoCapabilities1 = videoCapabilities[videoCapabilitiesIndex];
-                if (videoCapabilities1.FrameSize.Width * videoCapabilities1.FrameSize.Height > max) {
-                    max = videoCapabilities1.FrameSize.Width * videoCapabilities1.FrameSize.Height;
+                var capability = videoCapabilities[videoCapabilitiesIndex];
+                if (capability.FrameSize.Width * capability.FrameSize.Height > max) {
+                    max = capability.FrameSize.Width * capability.FrameSize.Height;
                     maxIndex = videoCapabilitiesIndex;
                 }
             }
