@@ -23,12 +23,12 @@ namespace Torriro.CutEngine.Business
             PointF newPoint = new PointF(0, 0);
             PointF penPoint = new PointF(0, 0);
 
-            double lastRadius;
-            double segmentLength, cornerFactor;
+            double targetRotation;
+            double normalAngle, radialTweak;
             double curX, curY;
 
             int cornerNC;
-            double tempdbl, speed = 0, lastSpeed = spline.StartSpeed;
+            double tangentAngle, speed = 0, lastSpeed = spline.StartSpeed;
             float depth = 0;
             int deltaRot = Math.Abs(this.boardIni.StepsPerRev);
 
@@ -83,20 +83,20 @@ namespace Torriro.CutEngine.Business
 
             // Atan2(-dx, dy) is the tangent angle minus pi/2, so sin and cos point along the
             // left-hand normal of the path.
-            segmentLength = Math.Atan2(-dxdt, dydt);
-            sin = Math.Sin(segmentLength);
-            cos = Math.Cos(segmentLength);
-            lastRadius = boardIni.StepsPerRev * Math.Atan2(dydt, dxdt) / (2 * Math.PI) + boardIni.RotateOrigin;
+            normalAngle = Math.Atan2(-dxdt, dydt);
+            sin = Math.Sin(normalAngle);
+            cos = Math.Cos(normalAngle);
+            targetRotation = boardIni.StepsPerRev * Math.Atan2(dydt, dxdt) / (2 * Math.PI) + boardIni.RotateOrigin;
 
             // Rotation is kept within half a revolution of the target. When the tangent angle
             // wraps past +/-pi, the head's step count moves by one full revolution so the next
             // move turns the short way. PSR is sent only when that happens.
-            if (2 * (lastRadius - headPos.r) > deltaRot)
+            if (2 * (targetRotation - headPos.r) > deltaRot)
             {
                 headPos.r += deltaRot;
                 this.writer.PSR(headPos.r);
             }
-            else if (2 * (headPos.r - lastRadius) > deltaRot)
+            else if (2 * (headPos.r - targetRotation) > deltaRot)
             {
                 headPos.r -= deltaRot;
                 this.writer.PSR(headPos.r);
@@ -117,7 +117,7 @@ namespace Torriro.CutEngine.Business
             {
                 mpRO(headPos.x, headPos.y, headPos.r, headPos.z);
 
-                headPos.r = Framework.ToInt(lastRadius);
+                headPos.r = Framework.ToInt(targetRotation);
                 headPos.x = Framework.ToInt(newPoint.X);
                 headPos.y = Framework.ToInt(newPoint.Y);
                 mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
@@ -155,12 +155,12 @@ namespace Torriro.CutEngine.Business
             {
                 dxdt = spline.DXofT(t);
                 dydt = spline.DYofT(t);
-                tempdbl = Math.Atan2(dydt, dxdt);
-                lastRadius = boardIni.StepsPerRev * tempdbl / (2 * Math.PI) + boardIni.RotateOrigin;
+                tangentAngle = Math.Atan2(dydt, dxdt);
+                targetRotation = boardIni.StepsPerRev * tangentAngle / (2 * Math.PI) + boardIni.RotateOrigin;
 
-                segmentLength = tempdbl - Math.PI / 2;
-                sin = Math.Sin(segmentLength);
-                cos = Math.Cos(segmentLength);
+                normalAngle = tangentAngle - Math.PI / 2;
+                sin = Math.Sin(normalAngle);
+                cos = Math.Cos(normalAngle);
 
                 curX = spline.XofT(t);
                 curY = spline.YofT(t);
@@ -176,7 +176,7 @@ namespace Torriro.CutEngine.Business
 
                 // ArcMinSeg is compared with the squared distance, so it is in squared length
                 // units.
-                if (System.Math.Abs(headPos.r - Framework.ToInt(lastRadius)) < boardIni.ArcMinStep || boardIni.ArcMinSeg > (headPos.x - curX) * (headPos.x - curX) + (headPos.y - curY) * (headPos.y - curY))
+                if (System.Math.Abs(headPos.r - Framework.ToInt(targetRotation)) < boardIni.ArcMinStep || boardIni.ArcMinSeg > (headPos.x - curX) * (headPos.x - curX) + (headPos.y - curY) * (headPos.y - curY))
                 {
                     continue;
                 }
@@ -184,16 +184,16 @@ namespace Torriro.CutEngine.Business
                 // Rotation-dependent offset along the normal, scaled by RadTweak. It is zero when
                 // the tangent is axis-aligned. Example: at a tangent angle of pi/4 it is RadTweak
                 // * (0.25*sin(pi) - sin(pi/2)) = -RadTweak.
-                cornerFactor = boardIni.RadTweak * (0.25 * Math.Sin(4 * tempdbl) - Math.Sin(2 * tempdbl));
-                curX += cornerFactor * cos;
-                curY += cornerFactor * sin;
+                radialTweak = boardIni.RadTweak * (0.25 * Math.Sin(4 * tangentAngle) - Math.Sin(2 * tangentAngle));
+                curX += radialTweak * cos;
+                curY += radialTweak * sin;
 
-                if (2 * (lastRadius - headPos.r) > deltaRot)
+                if (2 * (targetRotation - headPos.r) > deltaRot)
                 {
                     headPos.r += deltaRot;
                     this.writer.PSR(headPos.r);
                 }
-                else if (2 * (headPos.r - lastRadius) > deltaRot)
+                else if (2 * (headPos.r - targetRotation) > deltaRot)
                 {
                     headPos.r -= deltaRot;
                     this.writer.PSR(headPos.r);
@@ -219,7 +219,7 @@ namespace Torriro.CutEngine.Business
 
                 if ((headPos.pen == CMCPenPosition.Up) && !movingPlunge)
                 {
-                    headPos.r = Framework.ToInt(lastRadius);
+                    headPos.r = Framework.ToInt(targetRotation);
                     headPos.x = Framework.ToInt(curX);
                     headPos.y = Framework.ToInt(curY);
                     mpUPOS(headPos.x, headPos.y, headPos.r, headPos.z);
@@ -228,7 +228,7 @@ namespace Torriro.CutEngine.Business
                 {
                     headPos.x = Framework.ToInt(curX);
                     headPos.y = Framework.ToInt(curY);
-                    headPos.r = Framework.ToInt(lastRadius);
+                    headPos.r = Framework.ToInt(targetRotation);
 
                     // SpeedPoints holds 41 samples for t = 0..1 in steps of 1/40. The speed is
                     // linear between the two nearest samples. Example: t = 0.3 gives 12 * 0.3,
@@ -275,24 +275,24 @@ namespace Torriro.CutEngine.Business
             dxdt = spline.DXofT(spline.EndT);
             dydt = spline.DYofT(spline.EndT);
             // These second derivatives are overwritten before they are read.
-            cornerFactor = spline.DDXofT(t);
-            tempdbl = spline.DDYofT(t);
+            radialTweak = spline.DDXofT(t);
+            tangentAngle = spline.DDYofT(t);
 
-            segmentLength = Math.Atan2(-dxdt, dydt);
-            sin = Math.Sin(segmentLength);
-            cos = Math.Cos(segmentLength);
+            normalAngle = Math.Atan2(-dxdt, dydt);
+            sin = Math.Sin(normalAngle);
+            cos = Math.Cos(normalAngle);
             double endSin = Math.Sin(spline.EndAngle), endCos = Math.Cos(spline.EndAngle);
             penPoint.X = (float)(spline.XofT(spline.EndT) + spline.Overcut * endCos);
             penPoint.Y = (float)(spline.YofT(spline.EndT) + spline.Overcut * endSin);
-            tempdbl = Math.Atan2(dydt, dxdt);
-            lastRadius = boardIni.StepsPerRev * tempdbl / (2 * Math.PI) + boardIni.RotateOrigin;
+            tangentAngle = Math.Atan2(dydt, dxdt);
+            targetRotation = boardIni.StepsPerRev * tangentAngle / (2 * Math.PI) + boardIni.RotateOrigin;
 
-            if (2 * (lastRadius - headPos.r) > deltaRot)
+            if (2 * (targetRotation - headPos.r) > deltaRot)
             {
                 headPos.r += deltaRot;
                 this.writer.PSR(headPos.r);
             }
-            else if (2 * (headPos.r - lastRadius) > deltaRot)
+            else if (2 * (headPos.r - targetRotation) > deltaRot)
             {
                 headPos.r -= deltaRot;
                 this.writer.PSR(headPos.r);
@@ -332,7 +332,7 @@ namespace Torriro.CutEngine.Business
 
                 penPoint.X += Framework.ToFloat(this.nudgeFactor * this.nudge * cos);
                 penPoint.Y += Framework.ToFloat(this.nudgeFactor * this.nudge * sin);
-                lastRadius = lastRadius + this.nudgeFactor * boardIni.NudgeRot;
+                targetRotation = targetRotation + this.nudgeFactor * boardIni.NudgeRot;
             }
             else if (spline.NudgeUnplunge)
             {
@@ -364,7 +364,7 @@ namespace Torriro.CutEngine.Business
 
                 penPoint.X += Framework.ToFloat(this.nudgeFactor * Framework.ToDouble(boardIni.UnplungeNudge) * cos);
                 penPoint.Y += Framework.ToFloat(this.nudgeFactor * Framework.ToDouble(boardIni.UnplungeNudge) * sin);
-                lastRadius = lastRadius - this.nudgeFactor * boardIni.UnplungeRot;
+                targetRotation = targetRotation - this.nudgeFactor * boardIni.UnplungeRot;
             }
 
             //Make an effort to keep the plungerail onboard
@@ -373,7 +373,7 @@ namespace Torriro.CutEngine.Business
             {
                 headPos.x = Framework.ToInt(penPoint.X);
                 headPos.y = Framework.ToInt(penPoint.Y);
-                headPos.r = Framework.ToInt(lastRadius);
+                headPos.r = Framework.ToInt(targetRotation);
                 mpPOS(headPos.x, headPos.y, headPos.r, headPos.z, Framework.ToInt(lastSpeed), Framework.ToInt(lastSpeed), Framework.ToInt(spline.EndSpeed), false, false);
             }
 
