@@ -2122,13 +2122,13 @@ namespace Torriro.CutEngine.Business
                 aborted = false;
                 // packetsSent counts bytes, not packets. Each packet is PACKET_SIZE (10) bytes, so
                 // the loop ends once packetsToSend * 10 bytes have gone out.
-                while (packetsSent < (packetsToSend*10) && !aborted && ACPowerGood())
+                while (packetsSent < (packetsToSend*PACKET_SIZE) && !aborted && ACPowerGood())
                 {
                     GetStatus();
                     if (currentStatus.availBuf > 0)
                     {
                         UInt32 packetsOffset = 0;
-                        UInt32 totalToSend = (UInt32)((packetsToSend * 10U) - packetsSent);
+                        UInt32 totalToSend = (packetsToSend * PACKET_SIZE) - packetsSent;
                         // availBuf reports free controller space in units of 256 bytes. The send
                         // is cut down to a whole number of 10-byte packets: availBuf 1 gives 256
                         // bytes, which rounds to 250 bytes, or 25 packets.
@@ -2142,8 +2142,8 @@ namespace Torriro.CutEngine.Business
 
                             // One bulk transfer carries at most 60 bytes (six packets), the size
                             // of sendData.
-                            if (buftosend > 60)
-                                buftosend = 60;
+                            if (buftosend > BUFFER_SIZE)
+                                buftosend = BUFFER_SIZE;
 
                             if (!isDPAttached && !isECUAttached)
                             {
@@ -2155,7 +2155,7 @@ namespace Torriro.CutEngine.Business
                             var remainingPackets = (int)(buftosend / PACKET_SIZE);
                             // This is the index of the first packet not yet sent, counting those
                             // already sent in earlier passes plus those sent earlier in this pass.
-                            uint offset = (packetsSent + packetsOffset) / (uint)PACKET_SIZE;
+                            uint offset = (packetsSent + packetsOffset) / PACKET_SIZE;
                             for (int n = 0; n < remainingPackets; n++)
                             {
                                 Array.Copy(motionPackets[offset + n].ToByteArray(), 0, sendData, n * 10, 10);

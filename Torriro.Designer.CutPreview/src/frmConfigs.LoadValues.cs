@@ -154,7 +154,7 @@ namespace Torriro.Designer.CutPreview
 			resetConfigsToolStripMenuItem.DropDownItems.Add("9000", null, resetConfigsToolStripMenuItem_Click);
 
 			for (int i = 0; i < resetConfigsToolStripMenuItem.DropDownItems.Count; i++)
-				resetConfigsToolStripMenuItem.DropDownItems[i].Tag = (object)(i + 1);
+				resetConfigsToolStripMenuItem.DropDownItems[i].Tag = i + 1;
 		}
 
 		private void btnNav_Click(object sender, EventArgs e)
