@@ -1,6 +1,6 @@
 // ConfigImageRegionsList: the areas of the bevel adjustment pictures in frmConfigs that name a
 // setting (a click there focuses the field). The areas belong to the pictures' art, which is not
-// in the first commit, so no area is known and every point is outside them.
+// in the sources, so no area is known and every point is outside them.
 using System;
 
 namespace Torriro.Designer.CutPreview

@@ -1,4 +1,4 @@
-// frmCutPreview: the handlers its designer wires that the first commit lacks (toggles, origin,
+// frmCutPreview: the handlers its designer wires that its other pieces lack (toggles, origin,
 // layer rows, outside cuts, abort countdown, help menu) and the helpers its code calls (dodge,
 // auto offset, sheet capacity, layer rows scroll).
 using System;

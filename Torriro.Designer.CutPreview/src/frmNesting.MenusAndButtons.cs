@@ -1,4 +1,4 @@
-// frmNesting: the handlers its designer wires that the first commit lacks (layout, sheet, edit,
+// frmNesting: the handlers its designer wires that its other pieces lack (layout, sheet, edit,
 // cut order, zoom and help menus and buttons, the sheet rows), the property panels it switches
 // between, and packing the designs onto the sheet for frmAutoNesting.
 using System;

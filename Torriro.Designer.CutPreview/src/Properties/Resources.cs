@@ -1,5 +1,5 @@
 // The images the cut screens draw, read from Resources.resx beside this file (blank
-// placeholders: the art is not in the first commit).
+// placeholders: the art is not in the sources).
 using System.Drawing;
 using System.Resources;
 
