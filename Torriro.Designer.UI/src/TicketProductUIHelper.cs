@@ -194,7 +194,7 @@ namespace Torriro.Designer.UI
         {
           if (reveals != null)
           {
-            // The sixth character of the box name is read as a 1-based layer digit selecting the
+            // The seventh character of the box name is read as a 1-based layer digit selecting the
             // matching reveal; names too short to have it throw, and digits outside
             // 1..reveals.Length leave the reveals untouched.
             int layerNumber = Framework.ToInt(((WizTextButtonBox)sender).Name[6].ToString());
