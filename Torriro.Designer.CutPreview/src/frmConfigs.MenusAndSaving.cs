@@ -375,11 +375,11 @@ namespace Torriro.Designer.CutPreview
                 if (file.Exists) file.CopyTo(dir.FullName + file.Name);
             }
 
-            string factoryConfig = string.Empty;
+            string factoryConfigFile = string.Empty;
             try
             {
                 CoreGlobals.LogMessage("User Started Factory Reset");
-                factoryConfig = ConfigTracking.LoadFactoryConfig(ControllerGlobals.Spooler.HardwareFlavor);
+                factoryConfigFile = ConfigTracking.LoadFactoryConfig(ControllerGlobals.Spooler.HardwareFlavor);
             }
             catch (Exception ex)
             {
@@ -392,9 +392,9 @@ namespace Torriro.Designer.CutPreview
 
             // An empty result means the service returned no factory data; the user configs are
             // left as they were, but the backup folder is not restored here.
-            if (!string.IsNullOrEmpty(factoryConfig))
+            if (!string.IsNullOrEmpty(factoryConfigFile))
             {
-                userConfigs.Load(factoryConfig, "Default");
+                userConfigs.Load(factoryConfigFile, "Default");
                 TabSelect(cfgType);
                 CoreGlobals.LogMessage("Factory Configs Reset");
             }
