@@ -67,9 +67,9 @@ namespace Torriro.Common.UI
 
 		protected virtual void LoadCaptions()
 		{
-			btnOK.Text				= Localization.GetLocaleString(1082);     // OK
+			btnOK.Text				= Localization.GetLocaleString(Localization.iOK);     // OK
 			pnlInput.Caption		= Localization.GetLocaleString(18282);    // Input
-			btnCancel.Text			= Localization.GetLocaleString(1016);     // Cancel
+			btnCancel.Text			= Localization.GetLocaleString(Localization.iCancel);     // Cancel
 			lblValue.Text			= Localization.GetLocaleString(18283);	 // Enter Value
 			Text					= Localization.GetLocaleString(18284);	 // Input Value
 		}

@@ -44,8 +44,8 @@ namespace Torriro.CutEngine.UI
             Text = Localization.GetLocaleString(30100);
             lblDesignNames.Text = Localization.GetLocaleString(16575);
             lblQuantity.Text = Localization.GetLocaleString(1930);
-            btnOk.Text = Localization.GetLocaleString(1082);
-            btnCancel.Text = Localization.GetLocaleString(1016);
+            btnOk.Text = Localization.GetLocaleString(Localization.iOK);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
 
         }
 

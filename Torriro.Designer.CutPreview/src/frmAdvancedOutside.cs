@@ -66,8 +66,8 @@ namespace Torriro.Designer.CutPreview
             this.lblCutPattern.Text = Localization.GetLocaleString(17823) + ":";
             this.lblTrimMode.Text = Localization.GetLocaleString(17824) + ":";
 
-            this.btnCancel.Text = Localization.GetLocaleString(1016);
-            this.btnOK.Text = Localization.GetLocaleString(1082);
+            this.btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
+            this.btnOK.Text = Localization.GetLocaleString(Localization.iOK);
 
             // Combo item order must match the enum order, because SelectedIndex is cast straight
             // to and from OutsideCutMode, OutsideCutPattern and OutsideRemanentTrim.

@@ -43,7 +43,7 @@ namespace Torriro.Designer.CutPreview
             cbRotateDesigns.Text = Localization.GetLocaleString(517) + " " + Localization.GetLocaleString(16575);
             lblPadding.Text = Localization.GetLocaleString(1130);
             cbDropUtilization.Text = Localization.GetLocaleString(30103);
-            btnCancel.Text = Localization.GetLocaleString(1016);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
             btnStart.Text = Localization.GetLocaleString(17841);
         }
 

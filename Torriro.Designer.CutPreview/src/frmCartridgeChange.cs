@@ -68,8 +68,8 @@ namespace Torriro.Designer.CutPreview
       {
          this.Text = Localization.GetLocaleString(3017);
          lblSetDepth.Text = Localization.GetLocaleString(17391);
-         btnOK.Text = Localization.GetLocaleString(1082);
-         btnCancel.Text = Localization.GetLocaleString(1016);
+         btnOK.Text = Localization.GetLocaleString(Localization.iOK);
+         btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
       }
     #endregion
 

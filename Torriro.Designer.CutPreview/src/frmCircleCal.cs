@@ -294,8 +294,8 @@ namespace Torriro.Designer.CutPreview
             btnDecRotFine.Text = "<  " + Localization.GetLocaleString(1941);
             lblLocked.Text = Localization.GetLocaleString(17470);
 
-            btnCancel.Text = Localization.GetLocaleString(1016);
-            btnOK.Text = Localization.GetLocaleString(1082);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
+            btnOK.Text = Localization.GetLocaleString(Localization.iOK);
 
             cbBevelType.Items.AddRange(new object[] {
                 Localization.GetLocaleString(18681),   // Clockwise Bevel

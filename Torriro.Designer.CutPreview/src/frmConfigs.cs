@@ -506,8 +506,8 @@ namespace Torriro.Designer.CutPreview
             btnOverride.Text = Localization.GetLocaleString(15113);
             // The troubleshooting button and the troubleshooting group box share one caption.
             btnTroubleshooting.Text = Localization.GetLocaleString(1954);
-            btnOk.Text = Localization.GetLocaleString(1082);
-            btnCancel.Text = Localization.GetLocaleString(1016);
+            btnOk.Text = Localization.GetLocaleString(Localization.iOK);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
             lblAdjustVGRotation.Text = Localization.GetLocaleString(2255);
             rbAdjustRotationOutside.Text = Localization.GetLocaleString(1257);
             rbAdjustRotationInside.Text = Localization.GetLocaleString(2256);

@@ -50,11 +50,11 @@ namespace Torriro.Designer.CutPreview
             edDepth.Size = new Size(90, 23);
             edDepth.IntegerOnly = true;
             edDepth.MinimumValue = 0;
-            btnContinue.Text = Localization.GetLocaleString(1082);
+            btnContinue.Text = Localization.GetLocaleString(Localization.iOK);
             btnContinue.Location = new Point(60, 146);
             btnContinue.Size = new Size(95, 30);
             btnContinue.Click += btnContinue_Click;
-            btnCancel.Text = Localization.GetLocaleString(1016);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
             btnCancel.Location = new Point(165, 146);
             btnCancel.Size = new Size(95, 30);
             btnCancel.Click += btnCancel_Click;

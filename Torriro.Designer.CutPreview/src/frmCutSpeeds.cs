@@ -136,8 +136,8 @@ namespace Torriro.Designer.CutPreview
             wizPanel1.Caption = Localization.GetLocaleString(1962); //Set Speed Percentages
 
             //Generic form captions
-            this.btnCancel.Text = Localization.GetLocaleString(1016);    //Cancel
-            this.btnOK.Text = Localization.GetLocaleString(1082);        //OK
+            this.btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);    //Cancel
+            this.btnOK.Text = Localization.GetLocaleString(Localization.iOK);        //OK
 
             //gbSpeedPercentage
             this.gbSpeedPercentage.Text = Localization.GetLocaleString(1939); //Speed Percentage:

@@ -100,8 +100,8 @@ namespace Torriro.Designer.CutPreview {
 		private void LoadCaptions() {
 			this.Text = Localization.GetLocaleString(18500);
 			this.lblWarning.Text = Localization.GetLocaleString(18501);
-			this.btnOK.Text = Localization.GetLocaleString(1082);
-			this.btnCancel.Text = Localization.GetLocaleString(1016);
+			this.btnOK.Text = Localization.GetLocaleString(Localization.iOK);
+			this.btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
 		}
 		#endregion
 

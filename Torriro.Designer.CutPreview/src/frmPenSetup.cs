@@ -49,7 +49,7 @@ namespace Torriro.Designer.CutPreview
             this.lblInstructions.Text = Localization.GetLocaleString(1892);//"Click 'Lower' to place pen down.";
 
             this.btnDrawAgain.Text = Localization.GetLocaleString(1897);//"Draw Again";
-            this.btnOK.Text = Localization.GetLocaleString(1082); //"OK";
+            this.btnOK.Text = Localization.GetLocaleString(Localization.iOK); //"OK";
 
             lblPen.Text = Localization.GetLocaleString(1847) + " %:";
         }

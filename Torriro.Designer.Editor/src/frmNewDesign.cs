@@ -328,8 +328,8 @@ namespace Torriro.Designer.Editor
 			lblCopies.Text			= Localization.GetLocaleString(1998) + ":";		// Copies:
 
 			// Buttons
-			btnOK.Text				= Localization.GetLocaleString(1082); //OK
-			btnCancel.Text			= Localization.GetLocaleString(1016);		// Cancel
+			btnOK.Text				= Localization.GetLocaleString(Localization.iOK); //OK
+			btnCancel.Text			= Localization.GetLocaleString(Localization.iCancel);		// Cancel
 			btnReset.Text			= Localization.GetLocaleString(1110);		// Reset
 		}
 

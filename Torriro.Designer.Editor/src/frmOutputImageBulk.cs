@@ -43,9 +43,9 @@ namespace Torriro.Designer.Editor
 			edShadowWidth.Bounds = new Rectangle(200, 170, 100, 23);
 			edShadowWidth.IntegerOnly = true;
 			edShadowWidth.Value = 8;
-			WizButton btnOK = new WizButton { Bounds = new Rectangle(110, 206, 95, 30), Text = Localization.GetLocaleString(1082), DialogResult = DialogResult.OK };
+			WizButton btnOK = new WizButton { Bounds = new Rectangle(110, 206, 95, 30), Text = Localization.GetLocaleString(Localization.iOK), DialogResult = DialogResult.OK };
 			btnOK.Click += (s, e) => { DialogResult = DialogResult.OK; Close(); };
-			WizButton btnCancel = new WizButton { Bounds = new Rectangle(215, 206, 95, 30), Text = Localization.GetLocaleString(1016) };
+			WizButton btnCancel = new WizButton { Bounds = new Rectangle(215, 206, 95, 30), Text = Localization.GetLocaleString(Localization.iCancel) };
 			btnCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
 			Controls.AddRange(btnColors);
 			Controls.AddRange(new Control[] { cbConform, edMaxDimension, edBevelWidth, edShadowWidth, btnOK, btnCancel });

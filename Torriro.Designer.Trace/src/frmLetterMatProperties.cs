@@ -24,8 +24,8 @@ namespace Torriro.Designer.Trace
             InitializeComponent();
             Text = Localization.GetLocaleString(22076);
             lblMinHeight.Text = Localization.GetLocaleString(18863) + ":";
-            btnOK.Text = Localization.GetLocaleString(1082);
-            btnCancel.Text = Localization.GetLocaleString(1016);
+            btnOK.Text = Localization.GetLocaleString(Localization.iOK);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
             SetMetricUpDownIncrements(this);
         }
 

@@ -168,7 +168,7 @@ namespace Torriro.Designer.UI
 		{
 			Text = Localization.GetLocaleString(1136);		//	Choose Template 
 			tabsMenu.Text = "wizTabSet1";
-			btnCancel.Text = Localization.GetLocaleString(1016);		//	Cancel
+			btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);		//	Cancel
 
 			tabsMenu.ClearTabs();
 

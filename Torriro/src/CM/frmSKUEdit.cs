@@ -73,7 +73,7 @@ namespace Torriro.CM
         private void LoadCaptions()
         {
             pnlSKUEdit.Caption = Localization.GetLocaleString(17863);
-            wizButton2.Text = Localization.GetLocaleString(1016);
+            wizButton2.Text = Localization.GetLocaleString(Localization.iCancel);
             wizButton1.Text = Localization.GetLocaleString(1609);
             label1.Text = Localization.GetLocaleString(7094) + ":";
             this.Text = Localization.GetLocaleString(7094) + ":";

@@ -32,8 +32,8 @@ namespace Torriro.Designer.Admin
 
         private void LoadCaptions()
         {
-            btnOK.Text = Localization.GetLocaleString(1082);
-            btnCancel.Text = Localization.GetLocaleString(1016);
+            btnOK.Text = Localization.GetLocaleString(Localization.iOK);
+            btnCancel.Text = Localization.GetLocaleString(Localization.iCancel);
         }
 
         private void SaveDepths()

@@ -495,8 +495,8 @@ namespace Torriro.Designer.Admin
             gbCMC.Text = Localization.GetLocaleString(17794) + ":";
             btnEditDefaultDepthDesc.Text = Localization.GetLocaleString(505);
             btnEditDefaultVGDepthDesc.Text = Localization.GetLocaleString(505);
-            btnCancelDefaultDepthDesc.Text = Localization.GetLocaleString(1016);
-            btnCancelDefaultVGDepthDesc.Text = Localization.GetLocaleString(1016);
+            btnCancelDefaultDepthDesc.Text = Localization.GetLocaleString(Localization.iCancel);
+            btnCancelDefaultVGDepthDesc.Text = Localization.GetLocaleString(Localization.iCancel);
             cbCMCBoardSize.Items.Clear();
             cbCMCBoardSize.Items.Add(Localization.GetLocaleString(17796));
             cbCMCBoardSize.Items.Add(Localization.GetLocaleString(17797));
