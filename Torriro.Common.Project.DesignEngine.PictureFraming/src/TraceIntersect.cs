@@ -181,8 +181,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 				if (wasClosed[index])
 				{
 					CircuitEntity lastEntity = circuits[index].Entities.Last();
-					previousEntity = circuits[index].Entities[0];
-					JoinEntities(lastEntity, previousEntity);
+					CircuitEntity firstEntity = circuits[index].Entities[0];
+					JoinEntities(lastEntity, firstEntity);
 				}
 				previousEntity = circuits[index].Entities[0];
 				for (int i = 1; i < circuits[index].Entities.Count; i++)
