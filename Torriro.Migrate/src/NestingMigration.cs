@@ -297,9 +297,9 @@ namespace Torriro.Migrate
                 }
 
                 newLayer.ID = layerID;
-                // ProjectID is set to the layer ID, not to projectID, which matches the keys
-                // used for path shapes in GetLayoutProjects.
-                newLayer.ProjectID = layerID;
+                // A path layer's ProjectID is its layer ID and any other layer's is projectID,
+                // matching the keys GetLayoutProjects gives path shapes and projects.
+                newLayer.ProjectID = newLayer is PathLayer ? layerID : projectID;
                 // Missing indexes become -1 and missing positions or rotation become 0. For
                 // example, an empty CutIndexInt gives CutIndex -1.
                 newLayer.LayerNum = !string.IsNullOrEmpty(layerRow[4].ToString()) ? int.Parse(layerRow[4].ToString()) : -1;

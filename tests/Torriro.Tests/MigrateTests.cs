@@ -227,6 +227,7 @@ namespace Torriro.Tests
 			var layout = new NestingLayout();
 			Assert.True(layout.Load(assets.Single(a => a.ID == OldStore.Layout1).GetFullFilePath()));
 			Assert.Single(layout.Sheets);
+			Assert.Equal(OldStore.Design, layout.Sheets[0][0].ProjectID);
 
 			var images = CommonGlobals.DB.GetCollection<ImageRec>("Images");
 			Assert.Equal(2, images.Count());
