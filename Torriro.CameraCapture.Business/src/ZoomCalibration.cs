@@ -42,7 +42,7 @@ namespace Torriro.CameraCapture.Business
             // cross it.
             float ITRESHOLD = min + (max - min) * 0.4f;
             
-            PointF l1 = PointF.Empty;
+            PointF l1 = new PointF(0, center.Y);
             for (int x = center.X - 1; x >= 0; x--)
             {
                 float h, s, l;
@@ -51,14 +51,14 @@ namespace Torriro.CameraCapture.Business
                 bitmap.Pixel[x, center.Y] = Color.Red;
                 if (l < ITRESHOLD)
                 {
-                    // If no pixel falls below the threshold, the point stays (0,0), which then
-                    // skews the centre and radius.
+                    // If no pixel falls below the threshold, the point stays at the image border
+                    // in this row, the nearest the edge can lie.
                     l1 = new PointF(x, center.Y);
                     break;
                 }
             }
 
-            PointF l2 = PointF.Empty;
+            PointF l2 = new PointF(source.Width - 1, center.Y);
             for (int x = center.X + 1; x < source.Width; x++)
             {
                 float h, s, l;
@@ -72,7 +72,7 @@ namespace Torriro.CameraCapture.Business
                 }
             }
 
-            PointF l3 = PointF.Empty;
+            PointF l3 = new PointF(center.X, 0);
             for (int y = center.Y - 1; y >= 0; y--)
             {
                 float h, s, l;
