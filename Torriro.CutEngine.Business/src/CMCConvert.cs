@@ -3286,14 +3286,14 @@ namespace Torriro.CutEngine.Business
             // rejected whole.
             if (Math.Abs(ex - sx) < 0.0001)
             {
-                if (Math.Abs((double)(minXSheet - (sx + configs.originX))) <= epsilon)
+                if ((minXSheet - (sx + configs.originX)) >= epsilon)
                 {
                     line.StartTan = false;
                     movingPlunge = false;
                     line.NudgeUnplunge = false;
                     return false;
                 }
-                if (Math.Abs((double)(maxXSheet - (sx + configs.originX))) <= epsilon)
+                if ((maxXSheet - (sx + configs.originX)) <= -epsilon)
                 {
                     line.StartTan = false;
                     movingPlunge = false;

@@ -61,13 +61,13 @@ namespace Torriro.Tests
 		/// Converts the design for the left zone as the cut screen does: the sheet's paths parsed
 		/// into circuits, scaled to steps and tangents marked, then handed to the converter.
 		/// </summary>
-		protected static List<string> Convert(CMCConvert convert, out int corners)
+		protected static List<string> Convert(CMCConvert convert, out int corners, string design = Design)
 		{
 			var zone = ControllerGlobals.CMC.LeftZone;
 			zone.Configs = new ConvertConfig { matWidth = 8 * zone.SPU, matHeight = 10 * zone.SPU, layerCount = 1 };
 			zone.State.SheetSize = new SizeF(8, 10);
 			var circuits = new Circuits();
-			PathStringUtil.Parse(Design, circuits, 0, false);
+			PathStringUtil.Parse(design, circuits, 0, false);
 			foreach (Circuit circuit in circuits)
 			{
 				circuit.DownSplines();
@@ -129,6 +129,18 @@ namespace Torriro.Tests
 			Assert.All(lifts, z => Assert.Equal(580, z));
 			Assert.Contains("PSZ,0", commands);
 			Assert.All(commands.Where(c => c.StartsWith("UPOS,")), c => Assert.Equal(5, c.Split(',').Length));
+		}
+
+		/// <summary>
+		/// A rectangle whose left side lies on the sheet's left edge: that side is not cut, the
+		/// other three are.
+		/// </summary>
+		[Fact]
+		public void ASideOnTheSheetsLeftEdgeIsNotCut()
+		{
+			Convert(new WMP2Convert(WizHardwareFlavor.Z2DualHead, BimType.BIM9000), out int corners, "F0:0,846.5;L:0,3386;L:3386,3386;L:3386,846.5;L:0,846.5;");
+
+			Assert.Equal(3, corners);
 		}
 	}
 
