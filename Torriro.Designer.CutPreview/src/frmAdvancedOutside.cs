@@ -235,8 +235,6 @@ namespace Torriro.Designer.CutPreview
 
         private void toggleCutOutside_MouseDown(object sender, MouseEventArgs e)
         {
-            // This writes to the zone at once, not on OK, so Cancel leaves this value changed.
-            this.state.CutOutside = toggleCutOutside.TabDown;
             // Keeps the toggle and the mode combo in step. On restores the remembered mode, and
             // Off selects the Off mode.
             if (toggleCutOutside.TabDown && cbMode.SelectedIndex == (int)OutsideCutMode.Off)

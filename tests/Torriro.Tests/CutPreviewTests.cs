@@ -606,6 +606,22 @@ namespace Torriro.Tests
 				Assert.Equal((int)OutsideCutMode.SharedEdge, Field<ComboBox>(form, "cbMode").SelectedIndex);
 			}
 		}
+
+		/// <summary>
+		/// Turning the outside cut on and then pressing Cancel leaves the zone's outside cut off.
+		/// </summary>
+		[Fact]
+		public void CancelKeepsTheOutsideCutTheZoneHad()
+		{
+			var state = new ZoneState(ControllerGlobals.CMC.LeftZone) { CutOutside = false, OutsideMode = OutsideCutMode.Off };
+			using (var form = new frmAdvancedOutside(state))
+			{
+				form.Show();
+				Call(Field<WizButton>(form, "toggleCutOutside"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+				Call(Field<WizButton>(form, "btnCancel"), "OnClick", EventArgs.Empty);
+			}
+			Assert.False(state.CutOutside);
+		}
 	}
 
 	/// <summary>
