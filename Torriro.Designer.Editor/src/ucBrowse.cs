@@ -601,7 +601,9 @@ namespace Torriro.Designer.Editor {
                     }
 
                     Win32Api.MoveToRecycleBin(curPath);
-                    Directory.Delete(curPath, true);
+                    if (Directory.Exists(curPath)) {
+                        Directory.Delete(curPath, true);
+                    }
 
                     // In the repository tab tree node names are paths relative to the root wrapped
                     // in separators; in the computer tab they are full paths with a trailing
