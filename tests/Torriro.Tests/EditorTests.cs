@@ -1,5 +1,5 @@
 // Tests of the editor's design browser in the control page (listing, thumbnails, search, date sort,
-// move, delete, the Cut pick) and its new-design window (a two-opening mat from a template, saved
+// move, rename, delete, the Cut pick) and its new-design window (a two-opening mat from a template, saved
 // as an asset the browser lists; the Box tab refusing OK with no box plug-in taken in).
 using System;
 using System.Drawing;
@@ -265,6 +265,23 @@ namespace Torriro.Tests
 			Assert.Empty(Listed());
 			Assert.False(File.Exists(moved));
 			Assert.Null(AssetRec.LoadAsset(rose.ID.Value));
+		}
+
+		[Fact]
+		public void ARenamedDesignKeepsItsPathRelativeToTheRepository()
+		{
+			TProjectRec rose = SaveDesign(repository, "rose.wzx", DateTime.Now);
+			ShowBrowser();
+			Open(repository);
+			Select(0);
+			ClickAndAnswer(Find<WizButton>("btnRenameElement"), box =>
+			{
+				Find<TextBox>(box, "txtInput").Text = "lily";
+				box.DialogResult = DialogResult.OK;
+			});
+
+			Assert.True(File.Exists(Path.Combine(repository.DirectoryPath, "lily.wzx")));
+			Assert.Equal("lily.wzx", AssetRec.LoadAsset(rose.ID.Value).FilePath);
 		}
 
 		[Fact]
