@@ -595,7 +595,7 @@ namespace Torriro.Designer.Business
 			{
 				ID = contentID,
 				FilePath = fileName.Replace(root.DirectoryPath, String.Empty),
-				AssetTypeID = Types.CutContent.LetterMat.guid,
+				AssetTypeID = fileName.ToLower().EndsWith(".wcx") ? Types.CutContent.CutArt.guid : Types.CutContent.LetterMat.guid,
 				RepositoryID = root.Id
 			};
 

@@ -205,6 +205,27 @@ namespace Torriro.Tests
 			Assert.True(asset.IsPackageFile());
 			Assert.Equal(16, ((TProjectRec)AssetFactory.ResolveProjectFromAsset(asset)).OutsideWidth);
 		}
+
+		[Fact]
+		public void TheCutArtOfAWfxDesignIsKeptAsCutArt()
+		{
+			TProjectRec project = NewDesign("rose.wfx", Guid.Empty);
+			var cutArt = new CutArtOpening { PathStr = "U:1;F0:0,0;L:0,2;L:3,2;L:3,0;L:0,0;*", ContentID = Guid.NewGuid() };
+			project.Design.AddCutArtOpening(cutArt, 3, 2);
+			string wcx = Path.Combine(folder, "rose.wcx");
+			cutArt.SaveCutArt(wcx);
+			string xml = new WZXSaveFormat().ProjectToXML(project.Design, project.ID.Value);
+			string wfx = Path.Combine(folder, "rose.wfx");
+			using (var zip = new Ionic.Zip.ZipFile())
+			{
+				zip.AddEntry("design.xml", "WFX" + new Torriro.Common.FileEncryption().Encrypt(new Torriro.Common.EncryptionKey(Torriro.Common.EncryptionKey.KeyType.TorriroFrameshop), xml));
+				zip.AddFile(wcx, "");
+				zip.Save(wfx);
+			}
+
+			ProjectImport.ImportWFX(wfx, false);
+			Assert.Equal(Types.CutContent.CutArt.guid, AssetRec.LoadAsset(cutArt.ContentID).AssetTypeID);
+		}
 	}
 
 	/// <summary>
