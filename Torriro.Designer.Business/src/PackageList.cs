@@ -208,7 +208,8 @@ namespace Torriro.Designer.Business
                 if (this[i].Item3 != PackageState.None)
                 {
                     this.packagesToInstall++;
-                    installer.DownloadAndInstallFile(this[i].Item1, i, null, null, packageList_InstallComplete);
+                    if (!installer.DownloadAndInstallFile(this[i].Item1, i, null, null, packageList_InstallComplete))
+                        this.packagesToInstall--;
                 }
             }
         }

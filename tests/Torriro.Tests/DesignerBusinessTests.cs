@@ -226,6 +226,46 @@ namespace Torriro.Tests
 			ProjectImport.ImportWFX(wfx, false);
 			Assert.Equal(Types.CutContent.CutArt.guid, AssetRec.LoadAsset(cutArt.ContentID).AssetTypeID);
 		}
+
+		[Fact]
+		public void TheInstallOfTheListedPackagesIsReportedDoneWhenOneHasNoFileUrl()
+		{
+			var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			port.Start();
+			string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+			port.Stop();
+			string content = Types.PackageType.Content.guid.ToString();
+			byte[] listing = System.Text.Encoding.UTF8.GetBytes("[{\"Id\":\"" + Guid.NewGuid() + "\",\"Name\":\"Roses\",\"PackageTypeId\":\"" + content + "\",\"Version\":1,\"FileUrl\":\"" + new Uri(Path.Combine(folder, "Roses.wizpkg")).AbsoluteUri + "\"},"
+				+ "{\"Id\":\"" + Guid.NewGuid() + "\",\"Name\":\"Tulips\",\"PackageTypeId\":\"" + content + "\",\"Version\":1,\"FileUrl\":\"\"}]");
+			new WebServicesSettings { BaseURL = url }.Save();
+			InstallCompleteEventArgs installed = null;
+			using (var server = new System.Net.HttpListener())
+			{
+				server.Prefixes.Add(url + "/");
+				server.Start();
+				server.BeginGetContext(result =>
+				{
+					System.Net.HttpListenerContext request = server.EndGetContext(result);
+					request.Response.OutputStream.Write(listing, 0, listing.Length);
+					request.Response.Close();
+				}, null);
+				DesignerGlobals.CustomerPackages.InstallComplete = (sender, e) => installed = e;
+				try
+				{
+					DesignerGlobals.CustomerPackages.LoadCustomerPackagesAsync(null);
+					for (int i = 0; i < 300 && installed == null; i++)
+					{
+						System.Windows.Forms.Application.DoEvents();
+						Thread.Sleep(50);
+					}
+				}
+				finally
+				{
+					DesignerGlobals.CustomerPackages.InstallComplete = null;
+				}
+			}
+			Assert.Equal(PackageImportError.PackageEmpty, installed?.Error);
+		}
 	}
 
 	/// <summary>
