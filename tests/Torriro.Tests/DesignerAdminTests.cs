@@ -1,7 +1,10 @@
 // Tests of Torriro.Designer.Admin, the designer's admin pages in Torriro.exe's admin window: each
-// saves a changed value to the stored designer settings, and the page opened again reads it back.
+// saves a changed value to the stored designer settings, and the page opened again reads it back;
+// the defaults page saves the image size limit to the store's settings.
 using System.Windows.Forms;
 using Torriro.Common.Admin;
+using Torriro.Common.Business;
+using Torriro.Common.Controls;
 using Torriro.Designer.Admin;
 using Torriro.Designer.Business;
 using Xunit;
@@ -44,6 +47,22 @@ namespace Torriro.Tests
 				Assert.Equal("ROSE", Value<ucEditorDefaults>(admin, "txtDefaultLMText"));
 				Assert.Equal(!previousCuts, Value<ucCuttingDefaults>(admin, "cbShowPreviousCuts"));
 				Assert.Equal(!cropMarks, Value<ucDaVinciDefaults>(admin, "cbPrintCropMarks"));
+			});
+		}
+
+		[Fact]
+		public void TheDefaultsPageSavesTheImageSizeLimitToTheStore()
+		{
+			Run<frmAdmin>(new[] { "/Admin" }, admin =>
+			{
+				SettingsDefaults page = Open<SettingsDefaults>(admin);
+				((WizUpDown2)Find(page, "edMaxImageDimension")).Value = 2048;
+				((CheckBox)Find(page, "cbLimitImageSize")).Checked = false;
+				Save(admin);
+
+				CommonGlobals.Store.LoadSettings();
+				Assert.False(CommonGlobals.Store.Settings.StoreSetup.LimitImageSize);
+				Assert.Equal(2048, CommonGlobals.Store.Settings.StoreSetup.MaxImageDimension);
 			});
 		}
 	}

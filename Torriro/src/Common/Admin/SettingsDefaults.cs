@@ -257,8 +257,8 @@ namespace Torriro.Common.Admin
 		}
 
 		/// <summary>
-		/// The three store size lists are cleared and refilled from the working copies, then the
-		/// store is saved, before the designer settings are written.
+		/// The three store size lists are cleared and refilled from the working copies and the
+		/// image size limit is set, then the store is saved, before the designer settings are written.
 		/// </summary>
 		private void SaveSettings()
 		{
@@ -283,7 +283,6 @@ namespace Torriro.Common.Admin
 				CommonGlobals.Store.Settings.Sizes.SheetSizes.Add(i);
 			}
 
-            CommonGlobals.Store.SaveStore(true);
 			settings.OpeningSizeFirst = cbOpeningSizeFirst.Checked;
 
 			settings.BordersOrdering = (BordersOrder)cboBorderOrder.SelectedIndex;
@@ -302,6 +301,7 @@ namespace Torriro.Common.Admin
 			storeSettings.StoreSetup.LimitImageSize = cbLimitImageSize.Checked;
 			// The cast to int drops any fraction in the value shown.
 			storeSettings.StoreSetup.MaxImageDimension = (int)edMaxImageDimension.Value;
+            CommonGlobals.Store.SaveStore(true);
             
 			settings.SaveDesignerSettings();
 
