@@ -3,8 +3,9 @@
 // stand-in (content packages installed, subscribed SKUs taken in), the windows the browser's picks
 // open (a new design saved and listed, a box saved as a box, the cut screen with its trace, nesting
 // and licence windows, the Explorer Action), and the admin window's pages driven through their
-// controls: vendors added and edited, frame and mat products with a SKU added, found by search and
-// deleted, a vendor subscribed to, and the connection and locale pages saving a changed value.
+// controls: vendors added and edited, a new vendor deleted before it is saved, frame and mat
+// products with a SKU added, found by search and deleted, a vendor subscribed to, and the
+// connection and locale pages saving a changed value.
 using System;
 using System.IO;
 using System.Linq;
@@ -492,6 +493,18 @@ namespace Torriro.Tests
 				var stored = new TVendorList();
 				stored.LoadAll();
 				Assert.Equal(2, stored.Count);
+			});
+		}
+
+		[Fact]
+		public void ANewVendorDeletedBeforeItIsSavedIsDroppedFromTheList()
+		{
+			Run<frmAdmin>(Admin, admin =>
+			{
+				VendorDetails page = Open<VendorDetails>(admin);
+				Click(admin, "btnAdd");
+				Click(admin, "btnDelete");
+				Assert.Empty(Records(page).Items.Cast<WizRecordListItem>());
 			});
 		}
 

@@ -336,6 +336,9 @@ namespace Torriro.CM
                 throw new ArgumentNullException(Localization.GetLocaleString(15087));
             }
             TVendorRec vendor = item.Record as TVendorRec;
+            // A new vendor that was never saved has no ID; only its row is dropped.
+            if (!vendor.HasValidID)
+                return true;
             TVendorList vendorList = new TVendorList();
             // Only a vendor found in the database is removed from ProductGlobals.Vendors and
             // deleted; otherwise nothing changes and false is returned.
