@@ -1253,10 +1253,11 @@ namespace Torriro.Common.Project.DesignEngine
 
         public override void Offset(double dist)
         {
-            start.X += dist;
+            // Both axes shrink by dist, so the ellipse moves to the right of its travel as its
+            // splines do; the centre, and points[0] with it, stay where they are.
             start.Y += dist;
-            center.X += dist;
-            center.Y += dist;
+            a -= dist;
+            b -= dist;
         }
 
         public override PointD[] GetTestPoints(RectangleF bounds, int numPoints)

@@ -217,6 +217,22 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void AnEllipseOffsetsToTheSameSideAsItsSplinesAndKeepsItsCentre()
+		{
+			Circuit splines = new Circuit(new Tool(), 0);
+			splines.PathEllipse(new PointD(10, 10), new PointD(4, 2));
+			splines.ArcToSpline();
+			Ellipse ellipse = new Ellipse(new PointD(10, 10), 4, 2);
+
+			splines.Entities[0].Offset(1);
+			ellipse.Offset(1);
+			Assert.True(ellipse.Start.IsEqual(splines.Entities[0].Start, 1e-9));
+			Assert.Equal(new[] { 3.0, 1.0 }, new[] { ellipse.A, ellipse.B });
+			Assert.Equal(new PointD(10, 10), ellipse.Center);
+			Assert.Equal(ellipse.Center, ellipse.Points[0]);
+		}
+
+		[Fact]
 		public void TrimmingAnArcEndKeepsTheShortTrimmedArc()
 		{
 			Arc arc = new Arc(new PointD(10, 0), new PointD(0, 10), new PointD(-10, 0));
