@@ -66,12 +66,11 @@ namespace Torriro.Plugins.PluginUtil
 
         public override void Offset(double dist)
         {
-            // Both axes are moved by dist, which shifts the ellipse diagonally instead of growing
-            // or shrinking it.
-            start.X += dist;
+            // Both axes shrink by dist, so the ellipse moves to the right of its travel as its
+            // splines do; the centre, and points[0] with it, stay where they are.
             start.Y += dist;
-            center.X += dist;
-            center.Y += dist;
+            a -= dist;
+            b -= dist;
         }
 
         public override PointD[] GetTestPoints(RectangleF bounds, int numPoints)
