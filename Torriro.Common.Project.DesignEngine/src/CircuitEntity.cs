@@ -391,8 +391,9 @@ namespace Torriro.Common.Project.DesignEngine {
         }
 
         /// <summary>
-        /// Intersect coordinates are scaled too, unlike in Translate, Transform and DoRotate, so a
-        /// scaled piece stays on its junctions.
+        /// Intersect coordinates are moved to the scaled ends too, unlike in Translate, Transform
+        /// and DoRotate, so a scaled piece stays on its junctions; a junction shared with the
+        /// neighbouring piece is not scaled a second time.
         /// </summary>
         public virtual void Scale(float xScale, float yScale) {
             start.X *= xScale;
@@ -402,10 +403,10 @@ namespace Torriro.Common.Project.DesignEngine {
                 points[i].Y *= yScale;
             }
             if (enterIntersect != null) {
-                enterIntersect.Coord = new PointD(enterIntersect.Coord.X * xScale, enterIntersect.Coord.Y * yScale);
+                enterIntersect.Coord = start;
             }
             if (exitIntersect != null) {
-                exitIntersect.Coord = new PointD(exitIntersect.Coord.X * xScale, exitIntersect.Coord.Y * yScale);
+                exitIntersect.Coord = End;
             }
         }
 

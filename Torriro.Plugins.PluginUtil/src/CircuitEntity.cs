@@ -320,15 +320,15 @@ namespace Torriro.Plugins.PluginUtil
                 this.points[i].X *= xScale;
                 this.points[i].Y *= yScale;
             }
-            // A crossing may be shared with the neighbouring segment, so scaling both segments
-            // applies the factor to that crossing twice.
+            // A crossing may be shared with the neighbouring segment, so it is moved to the
+            // scaled end rather than scaled again.
             if (this.enterIntersect != null)
             {
-                this.enterIntersect.Coord = new PointD(this.enterIntersect.Coord.X * xScale, this.enterIntersect.Coord.Y * yScale);
+                this.enterIntersect.Coord = this.start;
             }
             if (this.exitIntersect != null)
             {
-                this.exitIntersect.Coord = new PointD(this.exitIntersect.Coord.X * xScale, this.exitIntersect.Coord.Y * yScale);
+                this.exitIntersect.Coord = this.End;
             }
         }
 

@@ -87,6 +87,20 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void AMergedOutlineScaledBackStaysOnItsJunctions()
+		{
+			Circuits circuits = new Circuits();
+			PathStringUtil.Parse("U:1;F0:0,0;L:0,2;L:3,2;L:3,0;L:0,0;F0:1,1;L:1,3;L:4,3;L:4,1;L:1,1;", circuits, 0, true);
+			Circuits merged = Merge.MergeCircuits(circuits, 1);
+			Assert.Single(merged);
+			for (int i = 1; i < merged[0].Entities.Count; i++)
+			{
+				CircuitEntity e = merged[0].Entities[i];
+				Assert.True(e.EnterIntersect.Coord.IsEqual(e.Start, 1e-6) && e.ExitIntersect.Coord.IsEqual(e.End, 1e-6));
+			}
+		}
+
+		[Fact]
 		public void AtAnIntersectTheLeftmostOutgoingPieceIsTaken()
 		{
 			Line incoming = new Line(new PointD(5, 0)) { Start = new PointD(0, 0) };
