@@ -37,9 +37,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
 			CutType = layer.CutType;
 			Reveal = layer.Reveal;
 			OrnamentsOnly = layer.OrnamentsOnly;
-			// Parameters is shared with the source layer, not copied, so edits to one show in
-			// both.
-			Parameters = layer.Parameters;
+			// Parameters is copied, so edits to one layer do not show in the other.
+			Parameters = layer.Parameters?.Clone();
 		}
 
 		public bool IsCuttingLayer()

@@ -155,6 +155,18 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void ACopiedTemplateKeepsItsOwnOrnamentLayerParameters()
+		{
+			var template = new OrnamentsTemplate();
+			template.MixedLayers.Add(new OrnamentLayer(0) { Parameters = new TemplateParameters(WizTemplates.IDToGuid(103)) });
+			float before = template.MixedLayers[0].Parameters[0];
+			var copy = new OrnamentsTemplate(template);
+			copy.MixedLayers[0].Parameters[0] = before + 1;
+			Assert.Equal(before + 1, copy.MixedLayers[0].Parameters[0]);
+			Assert.Equal(before, template.MixedLayers[0].Parameters[0]);
+		}
+
+		[Fact]
 		public void ABuiltInTemplateBuildsOneOutlinePerLayerGrownByTheReveals()
 		{
 			var design = new DesignProject(16, 20, Types.UnitOfMeasure.Inches.instance.Guid);
