@@ -405,8 +405,8 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
          */
         public string PathString(float spi)
         {
-            // get box path string
-            string pathString = box.PathString(boxInfo);
+            // get box path string; a box that is not found has no path, only the unit header
+            string pathString = box != null ? box.PathString(boxInfo) : "U:1;";
 
             // The path is rescaled from its own SPI, defaulting to 1, to the spi passed in.
             return PathStringUtil.ScalePathString(pathString, PathStringUtil.ReadPathSPI(pathString, 1f), spi);

@@ -167,6 +167,18 @@ namespace Torriro.Tests
 		}
 
 		[Fact]
+		public void ASheetWithABoxLayerWhoseBoxIsNotFoundStillGivesItsPath()
+		{
+			var layout = new NestingLayout();
+			var sheet = new Sheet(layout, Guid.NewGuid(), new SizeF(32, 40), Guid.Empty, 0.06f, true);
+			layout.Add(sheet);
+			sheet.Add(new PathLayer("U:1;F0:0,0;L:0,2;L:3,2;", sheet, new PointF(4, 0), Guid.NewGuid(), Guid.NewGuid(), 0, 0, "", 1));
+			string withoutBox = sheet.GetPathString(sheet.SheetSize, 0, true, false, false);
+			sheet.Add(new BoxLayer());
+			Assert.Equal(withoutBox + "U:1;", sheet.GetPathString(sheet.SheetSize, 0, true, false, false));
+		}
+
+		[Fact]
 		public void ABuiltInTemplateBuildsOneOutlinePerLayerGrownByTheReveals()
 		{
 			var design = new DesignProject(16, 20, Types.UnitOfMeasure.Inches.instance.Guid);
