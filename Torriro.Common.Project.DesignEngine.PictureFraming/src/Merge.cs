@@ -47,13 +47,15 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
         /// <summary>
         /// Works in scaled units: every circuit is multiplied by 1000 * spi on entry and by 0.001
         /// on exit, so geometry tolerances such as 0.1, 0.5 and 0.001 apply to scaled values. With
-        /// spi = 10, one input unit becomes 10000 scaled units. On any exception the partly
-        /// processed input list is returned instead of the result.
+        /// spi = 10, one input unit becomes 10000 scaled units. On any exception a copy of the
+        /// input taken on entry is returned unmerged instead of the result, scaled by spi as the
+        /// result would be.
         /// </summary>
         public static Circuits MergeCircuits(Circuits circuits, float spi)
         {
             Circuits beveledCircuits = new Circuits();
             Circuits finalCircuits = new Circuits();
+            Circuits unmergedCircuits = new Circuits(circuits);
             try
             {
                 for (int i0 = 0; i0 < circuits.Count; i0++)
@@ -359,7 +361,11 @@ namespace Torriro.Common.Project.DesignEngine.PictureFraming
             catch (Exception ex)
             {
                 CoreGlobals.LogException(ex);
-                return circuits;
+                foreach (Circuit cir in unmergedCircuits)
+                {
+                    cir.Scale(spi, spi);
+                }
+                return unmergedCircuits;
             }
         }
 
