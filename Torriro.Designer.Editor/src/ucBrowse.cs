@@ -435,7 +435,7 @@ namespace Torriro.Designer.Editor {
             // The record is saved before the file moves, so a failing move leaves the record
             // pointing at the new path.
             if (SelectedAssets[0].RepositoryID != Guid.Empty) {
-                SelectedAssets[0].FilePath = Path.Combine(Path.GetDirectoryName(SelectedAssets[0].FilePath), input.Input + Path.GetExtension(curPath));
+                SelectedAssets[0].FilePath = Path.Combine(Path.GetDirectoryName(SelectedAssets[0].FilePath), Path.GetFileName(newPath));
                 SelectedAssets[0].SaveAsset();
             }
 
