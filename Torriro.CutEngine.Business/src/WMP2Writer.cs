@@ -332,12 +332,12 @@ namespace Torriro.CutEngine.Business
 
             // Each square is widened to long, so long moves do not overflow.
             double xySteps = Math.Sqrt((long)steps[0] * steps[0] + (long)steps[1] * steps[1]);
-            // When X and Y do not change, the move is dropped entirely, so Z-only or R-only
-            // changes here do not update curLoc.
-            if (xySteps == 0)
-                return;
 
             double fullSteps = Math.Sqrt((long)steps[0] * steps[0] + (long)steps[1] * steps[1] + (long)steps[2] * steps[2] + (long)steps[3] * steps[3]);
+            // When X and Y do not change (a Z-only or R-only move), there is no XY length to
+            // scale from, so the move runs at the speeds given.
+            if (xySteps == 0)
+                xySteps = fullSteps;
 
             // Speeds are given for the XY plane. Scaling by full/XY length turns them into path
             // speed over all four axes, so the XY part keeps the asked-for speed. For example,
@@ -381,10 +381,10 @@ namespace Torriro.CutEngine.Business
             steps[3] = z - curLoc.z;
 
             double xySteps = Math.Sqrt((long)steps[0] * steps[0] + steps[1] * steps[1]);
-            if (xySteps == 0)
-                return;
 
             double fullSteps = Math.Sqrt((long)steps[0] * steps[0] + steps[1] * steps[1] + steps[2] * steps[2] + steps[3] * steps[3]);
+            if (xySteps == 0)
+                xySteps = fullSteps;
 
             double topSpeed = cutSpeedXY * fullSteps / xySteps;
             double startSpeed = startSpeedXY * fullSteps / xySteps;

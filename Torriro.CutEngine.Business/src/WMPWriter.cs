@@ -336,13 +336,13 @@ namespace Torriro.CutEngine.Business
             var zSteps = z - curLoc.z + (int)(zOld - zNew);
 
             var oldDist = Math.Sqrt(xSteps * xSteps + ySteps * ySteps);
-            // A move with no X or Y travel returns before curLoc is updated, because the speed
-            // scaling divides by this distance.
-            if (oldDist == 0) return;
 
             // The speeds given for the XY plane are scaled up to the full four-axis length. For
             // example, 300 XY steps with 400 rotation steps gives a factor of 500/300.
             var newDist = Math.Sqrt(xSteps * xSteps + ySteps * ySteps + rSteps * rSteps + zSteps * zSteps);
+            // A move with no X or Y travel (only Z or rotation) has no XY length to scale from,
+            // so it runs at the speeds given.
+            if (oldDist == 0) oldDist = newDist;
             var topSpeed = cutSpeedXY * newDist / oldDist;
             var startSpeed = startSpeedXY * newDist / oldDist;
             var endSpeed = endSpeedXY * newDist / oldDist;

@@ -142,6 +142,32 @@ namespace Torriro.Tests
 
 			Assert.Equal(3, corners);
 		}
+
+		/// <summary>
+		/// A four-axis cut move that only lowers Z is made and tracked, so the X move after it
+		/// carries no Z steps.
+		/// </summary>
+		[Theory]
+		[InlineData("WMP", true)]
+		[InlineData("WMP2", true)]
+		[InlineData("WMP2", false)]
+		public void AMoveThatOnlyLowersZIsMadeBeforeTheNextCut(string format, bool axisSpeeds)
+		{
+			var board = new BoardIni();
+			board.Load(WizHardwareFlavor.Z2DualHead, BimType.BIM9000);
+			CMCWriter writer = format == "WMP" ? new WMPWriter(board, new ConvertConfig()) : (CMCWriter)new WMP2Writer(board, new ConvertConfig());
+			foreach (int x in new[] { 0, 300 })
+			{
+				if (axisSpeeds)
+					writer.POS(x, 0, 0, 200, 1000, 500, 500, true, false, 0, 0, 100);
+				else
+					writer.POS(x, 0, 0, 200, 1000, 500, 500, true, false, 100);
+			}
+
+			List<string> commands = writer.GetCommands();
+			Assert.Equal(new[] { "POS,0,0,0,200", "POS,300,0,0,200" }, commands.Where(c => c.StartsWith("POS,")));
+			Assert.All(commands.SkipWhile(c => c != "POS,300,0,0,200").Skip(1), c => Assert.Equal("0", c.Split(',')[4]));
+		}
 	}
 
 	public class CutEngineSpoolerTests : CutterTest
